@@ -1,0 +1,229 @@
+using System;
+using System.IO;
+using System.Text;
+
+namespace PlayerIOClient.Internal {
+	/// <summary>
+	/// Strips websocket framing from received bytes, unmasks payloads and passes them to the
+	/// wrapped deserializer; a ping payload is echoed back as a pong instead.
+	/// </summary>
+	internal class WebsocketDeserializer : identifier991 {
+
+		/// <summary>
+		/// Ten spare bytes at the front of each outgoing buffer, enough for the largest header (2 +
+		/// 8 length bytes), so framing never moves the payload.
+		/// </summary>
+		static byte[] websocketPadding = new byte[10];
+		identifier991 underlyingDeserializer;
+		int maskIndex = 0;
+		byte[] mask = new byte[4];
+		int expectedBytes = 0;
+		MemoryStream pingReply;
+		MemoryStream leftover;
+
+		public WebsocketDeserializer(identifier991 underlyingDeserializer) {
+			this.underlyingDeserializer = underlyingDeserializer;
+		}
+
+		public override void Deserialize(byte[] buffer, int start, int count, identifier1002 messageHandler) {
+			//Add/use leftover data from the last receive
+			if (this.leftover != null) {
+				this.leftover.Write(buffer, start, count);
+				// Leftover plus new bytes form one array, so a header split across receives is
+				// parsed whole.
+				buffer = this.leftover.ToArray();
+				this.leftover = null;
+				start = 0;
+				count = buffer.Length;
+			}
+			int end = start + count;
+			while (count > 0) {
+				//Start new message
+				if (expectedBytes == 0) {
+					//Read header
+					if (count >= 6) {
+						//Check op code
+						int opcode = buffer[start] & 0x0f;
+						switch (opcode) {
+							default:
+								// Opcodes other than 0, 1, 2, 8 and 9 end decoding with an
+								// exception, including pong (10).
+								throw new ApplicationException("Unkown websocket opcode: " + opcode);
+							case 0: //Cont. frame
+							case 1: //Text message
+							case 2: //Binary message
+								int bytes = buffer[start + 1] & 127;
+								int i = start + 2;
+								if (bytes == 126 || bytes == 127) {
+									//Long message
+									if (bytes == 126 && count >= 8) {
+										// The extended length is big-endian; reversing in place
+										// turns it into BitConverter's little-endian order, e.g.
+										// 0x01 0x00 gives 256.
+										Array.Reverse(buffer, start + 2, 2);
+										bytes = BitConverter.ToUInt16(buffer, start + 2);
+										i = start + 4;
+									}
+									else if (bytes == 127 && count >= 14) {
+										Array.Reverse(buffer, start + 2, 8);
+										ulong longLength = BitConverter.ToUInt64(buffer, start + 2);
+										// Larger lengths would overflow the int expectedBytes
+										// count.
+										if (longLength > int.MaxValue) {
+											throw new ApplicationException("Websocket frame length too large: " + longLength);
+										}
+										bytes = (int)longLength;
+										i = start + 10;
+									}
+									else {
+										//Save for later
+										this.leftover = new MemoryStream(count);
+										this.leftover.Write(buffer, start, count);
+										return;
+									}
+								}
+
+								//Is this a ping reply?
+								if (this.pingReply != null) {
+									// The pong copies the ping's length byte with the mask bit
+									// cleared, so its payload goes out unmasked.
+									byte pingReplyHeader = (byte)(buffer[start + 1] & 127);
+									this.pingReply.WriteByte(pingReplyHeader);
+									if (pingReplyHeader == 126) {
+										this.pingReply.Write(buffer, start + 2, 2);
+									} else if (pingReplyHeader == 127) {
+										this.pingReply.Write(buffer, start + 2, 8);
+									}
+								}
+
+								//Handle mask key, read next 4 bytes of header
+								if ((buffer[start + 1] & (1 << 7)) != 0) {
+									// A mask key needs the header plus 4 bytes, yet only 6, 8 or
+									// 14 bytes were checked.
+									Array.Copy(buffer, i, mask, 0, 4);
+									start = i + 4;
+								}
+								else {
+									start = i;
+								}
+
+								count = end - start;
+								expectedBytes = bytes;
+								maskIndex = 0;
+								continue;
+							case 8:
+								//Connection close
+								messageHandler.Disconnect();
+								return;
+							case 9:
+								//Ping, build pong answer
+								pingReply = new MemoryStream();
+								//write pong frame
+								pingReply.WriteByte(10);
+								// A ping shares the data frame path; pingReply being set sends its
+								// payload to the pong.
+								goto case 0;
+						}
+					}
+					else {
+						//Save for later
+						this.leftover = new MemoryStream(count);
+						this.leftover.Write(buffer, start, count);
+						return;
+					}
+				}
+
+				// Stops at the frame end, so the next frame header in this buffer is not unmasked.
+				int partLen = Math.Min(end, start + expectedBytes);
+				//Handle received data
+				for (int i = start; i < partLen; i++) {
+					//Handle data mask
+					buffer[i] ^= mask[maskIndex++ % 4];
+				}
+
+				//Update stats
+				int handled = partLen - start;
+				expectedBytes -= handled;
+
+				//Send data to underlying deserializer through messageHandler for batching and correct message size
+				if (this.pingReply != null)
+				{
+					// The pong is sent only when the frame ends; a chunk that completes the frame
+					// is not appended.
+					if(expectedBytes == 0)
+					{
+						//Send the pong and clear it, as the message is complete, and the next message should be handled normally
+						messageHandler.SendBytes(this.pingReply.ToArray());
+						this.pingReply = null;
+					}
+					else
+					{
+						this.pingReply.Write(buffer, start, handled);
+					}
+				}
+				else { 
+					// A frame split across receives reaches the wrapped deserializer in several
+					// pieces.
+					underlyingDeserializer.Deserialize(buffer, start, handled, messageHandler);
+				}
+
+				start = partLen;
+				count = end - start;
+			}
+		}
+
+		//Frames the given message with a websocket frame
+		internal static identifier980.identifier986 Frame(identifier989 writer, identifier980 message, identifier992 serializer, out identifier980.identifier986 serializedMessage) {
+			//Write padding
+			writer.Write(websocketPadding);
+
+			// The message follows the 10 padding bytes; len excludes them.
+			serializer.Serialize(message, writer);
+			var buffer = writer.GetBytes();
+			int len = (int)writer.identifier988 - websocketPadding.Length;
+			serializedMessage = new identifier980.identifier986(buffer, 10, len);
+
+			return frame(buffer, len);
+		}
+
+		internal static identifier980.identifier986 Frame(identifier989 writer, identifier980.identifier986 serializedMessage) {
+			//Write padding
+			writer.Write(websocketPadding);
+
+			//Write original messages
+			writer.Write(serializedMessage.Array, serializedMessage.Start, serializedMessage.Count);
+
+			//Get array and do framing
+			var buffer = writer.GetBytes();
+			return frame(buffer, serializedMessage.Count);
+		}
+
+		/// <summary>
+		/// Writes the smallest header right before the payload at offset 10 and returns the slice
+		/// from the header on. 130 is FIN with the binary opcode, unmasked. E.g. 300 bytes: header
+		/// at 6, 126 then two length bytes, 304 bytes in all.
+		/// </summary>
+		private static identifier980.identifier986 frame(byte[] bytes, int bytesWritten) {
+			if (bytesWritten < 126) {
+				bytes[8] = 130;
+				bytes[9] = (byte)bytesWritten;
+				return new identifier980.identifier986(bytes, 8, bytesWritten + 2);
+			}
+
+			if (bytesWritten < 65535) {
+				var lengthBytes = identifier979.GetBytes((ushort)bytesWritten);
+				bytes[6] = 130;
+				bytes[7] = 126;
+				bytes[8] = lengthBytes[0];
+				bytes[9] = lengthBytes[1];
+				return new identifier980.identifier986(bytes, 6, bytesWritten + 4);
+			}
+
+			var larger = identifier979.GetBytes((ulong)bytesWritten);
+			bytes[0] = 130;
+			bytes[1] = 127;
+			Array.Copy(larger, 0, bytes, 2, 8);
+			return new identifier980.identifier986(bytes, 0, bytesWritten + 10);
+		}
+	}
+}

@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+
+namespace PlayerIOClient.Internal
+{
+    class identifier960 : identifier918<string>
+    {
+        public override void AddInitialValues(IDictionary<string, identifier922> dict)
+        {
+        }
+
+        /// <summary>
+        /// The lookup key is the text itself, unchanged.
+        /// </summary>
+        public override string MakeKey(string value)
+        {
+            return value;
+        }
+    }
+}
