@@ -161,7 +161,7 @@ namespace PlayerIOClient.Internal{
 			output.AppendLine(indent+"#endregion");
 		}
 		
-		private string getReadValue(identifier1025 field){
+		private string getReadValue(ProtoFieldDefinition field){
 			// Repeated fields append. Others assign, so a later occurrence of a singular field
 			// overwrites an earlier one.
 			string prefix = field.Option == identifier1024.Repeated ? field.Name+".Add(" : field.Name+" = ";
@@ -183,7 +183,7 @@ namespace PlayerIOClient.Internal{
 			}
 		}
 		
-		private string getWriteValue(identifier1025 field, string variableName){
+		private string getWriteValue(ProtoFieldDefinition field, string variableName){
 			if(field is ProtobufScalarField){
 				var ef = (ProtobufScalarField)field;
 				// The tag is written before the value. The wire type enum name is spliced in as
@@ -198,7 +198,7 @@ namespace PlayerIOClient.Internal{
 			}
 		}
 		
-		private string getCalculateSize(identifier1025 field, string variableName){
+		private string getCalculateSize(ProtoFieldDefinition field, string variableName){
 			// Each term is the tag size plus the value size, wrapped in parentheses so it can be
 			// added as one term.
 			string final = "(ProtobufSizeCalculator.GetTagSize("+field.FieldNumber+")+";

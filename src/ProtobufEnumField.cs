@@ -1,5 +1,5 @@
 namespace PlayerIOClient.Internal {
-	internal class ProtobufEnumField : identifier1025 {
+	internal class ProtobufEnumField : ProtoFieldDefinition {
 		/// <summary>
 		/// Enum values travel as varints and are passed to the base as nullable.
 		/// </summary>

@@ -6,9 +6,9 @@ namespace PlayerIOClient.Internal{
 		/// Keyed by field number, so adding a field whose number already exists replaces the
 		/// earlier field.
 		/// </summary>
-		private Dictionary<int, identifier1025> fields = new Dictionary<int, identifier1025>();
+		private Dictionary<int, ProtoFieldDefinition> fields = new Dictionary<int, ProtoFieldDefinition>();
 		public readonly string Name;
-		public IEnumerable<identifier1025> Fields {get{
+		public IEnumerable<ProtoFieldDefinition> Fields {get{
 				return this.fields.Values;
 			}}
 		
@@ -16,7 +16,7 @@ namespace PlayerIOClient.Internal{
 			this.Name = name;
 		}
 		
-		public ProtobufMessageDefinition Add(identifier1025 field){
+		public ProtobufMessageDefinition Add(ProtoFieldDefinition field){
 			this.fields[field.FieldNumber] = field;
 			return this;
 		}

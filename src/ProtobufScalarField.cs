@@ -3,7 +3,7 @@ namespace PlayerIOClient.Internal{
 	/// <summary>
 	/// Maps each scalar type to a C# type, a wire type and nullability for the base field.
 	/// </summary>
-	internal class ProtobufScalarField : identifier1025{
+	internal class ProtobufScalarField : ProtoFieldDefinition{
 		
 		public readonly identifier1023 Type;
 		public ProtobufScalarField(string name, identifier1023 type, int tag, identifier1024 option) : base(name, getCSharpType(type), getWireType(type), tag, option, getCanBeNull(type)){

@@ -790,7 +790,7 @@ namespace PlayerIOClient.Internal
 					// inside the network callbacks are already on another thread, so they are
 					// reported directly.
 					if (inClientCallThread) {
-						identifier1020.QueueUserWorkItem((state) => error(pioError as E), null);
+						SafeThreadPool.QueueUserWorkItem((state) => error(pioError as E), null);
 					} else {
 						error(pioError as E);
 					}
