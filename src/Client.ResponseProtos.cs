@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 
+using IRespBase = PlayerIOClient.Internal.identifier1022;
+using Converter = PlayerIOClient.Internal.identifier29;
 namespace PlayerIOClient.Internal {
 	public abstract partial class Channel {
 		public partial class GetRoomsArgs : IRespBase {
@@ -9,45 +11,45 @@ namespace PlayerIOClient.Internal {
 			/// with the wrong wire type throws a ProtobufException naming that field. Unknown field
 			/// numbers are skipped, so fields added later by the sender do not break this reader.
 			/// </summary>
-			public void Deserialize(Protocol.Reader reader) {
+			public void Deserialize(identifier1046 reader) {
 				int _MsgType;
 
-				Protocol.Type _FieldType;
+				identifier1026 _FieldType;
 				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
 					switch (_MsgType) {
 						case 1:
 							// RoomType is a length-delimited string. If the field appears more
 							// than once, the last value read replaces the earlier ones.
-							if (_FieldType == Protocol.Type.LengthDelimited) {
+							if (_FieldType == identifier1026.LengthDelimited) {
 								RoomType = reader.ReadString();
-							} else throw new Protocol.ProtobufException(1, "RoomType");
+							} else throw new identifier1041.identifier1042(1, "RoomType");
 							break;
 						case 2:
 							// SearchCriteria is a repeated field: each occurrence adds one
 							// Property to the list. The list is created only when the first entry
 							// arrives, so it stays null when the message has no criteria.
-							if (_FieldType == Protocol.Type.LengthDelimited) {
+							if (_FieldType == identifier1026.LengthDelimited) {
 								if (SearchCriteria == null) SearchCriteria = new System.Collections.Generic.List<global::PlayerIOClient.Internal.Channel.Property>();
 								SearchCriteria.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.Channel.Property()));
-							} else throw new Protocol.ProtobufException(2, "SearchCriteria");
+							} else throw new identifier1041.identifier1042(2, "SearchCriteria");
 							break;
 						case 3:
 							// ResultLimit, ResultOffset and OnlyDevRooms are varints. If they are
 							// absent on the wire they keep their current value, which is 0 or
 							// false for a new instance.
-							if (_FieldType == Protocol.Type.Varint) {
+							if (_FieldType == identifier1026.Varint) {
 								ResultLimit = reader.ReadInt32();
-							} else throw new Protocol.ProtobufException(3, "ResultLimit");
+							} else throw new identifier1041.identifier1042(3, "ResultLimit");
 							break;
 						case 4:
-							if (_FieldType == Protocol.Type.Varint) {
+							if (_FieldType == identifier1026.Varint) {
 								ResultOffset = reader.ReadInt32();
-							} else throw new Protocol.ProtobufException(4, "ResultOffset");
+							} else throw new identifier1041.identifier1042(4, "ResultOffset");
 							break;
 						case 5:
-							if (_FieldType == Protocol.Type.Varint) {
+							if (_FieldType == identifier1026.Varint) {
 								OnlyDevRooms = reader.ReadBool();
-							} else throw new Protocol.ProtobufException(5, "OnlyDevRooms");
+							} else throw new identifier1041.identifier1042(5, "OnlyDevRooms");
 							break;
 						default:
 							reader.Skip(_MsgType, _FieldType);
@@ -72,7 +74,7 @@ namespace PlayerIOClient.Internal {
 				// serialization writes. Otherwise the length prefix an enclosing message writes
 				// for this one will not match the bytes that follow.
 				if (this.RoomType != null) {
-					size += Protocol.CalSz.GetTagSize(1) + Protocol.CalSz.GetStringSize(this.RoomType);
+					size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(this.RoomType);
 				}
 
 				// Each non-null criterion costs its own tag plus a length-prefixed message. Null
@@ -81,7 +83,7 @@ namespace PlayerIOClient.Internal {
 				if (this.SearchCriteria != null && this.SearchCriteria.Count > 0) {
 					foreach (var resource in this.SearchCriteria) {
 						if (resource != null) {
-							size += Protocol.CalSz.GetTagSize(2) + Protocol.CalSz.GetMessageSize(resource, sizeCacheId);
+							size += identifier1047.GetTagSize(2) + identifier1047.GetMessageSize(resource, sizeCacheId);
 						}
 					}
 				}
@@ -90,15 +92,15 @@ namespace PlayerIOClient.Internal {
 				// expected on the wire, so a reader sees a 0 limit or offset the same as an absent
 				// one.
 				if (this.ResultLimit != (int)(0)) {
-					size += Protocol.CalSz.GetTagSize(3) + Protocol.CalSz.GetInt32Size(this.ResultLimit);
+					size += identifier1047.GetTagSize(3) + identifier1047.GetInt32Size(this.ResultLimit);
 				}
 
 				if (this.ResultOffset != (int)(0)) {
-					size += Protocol.CalSz.GetTagSize(4) + Protocol.CalSz.GetInt32Size(this.ResultOffset);
+					size += identifier1047.GetTagSize(4) + identifier1047.GetInt32Size(this.ResultOffset);
 				}
 
 				if (this.OnlyDevRooms != (bool)false) {
-					size += Protocol.CalSz.GetTagSize(5) + Protocol.CalSz.GetBoolSize(this.OnlyDevRooms);
+					size += identifier1047.GetTagSize(5) + identifier1047.GetBoolSize(this.OnlyDevRooms);
 				}
 
 				// The cache is stored only after the full sum is computed, so a size that was
@@ -126,30 +128,30 @@ namespace PlayerIOClient.Internal {
 			/// null or empty list writes nothing, and Deserialize then leaves rooms_ null rather
 			/// than empty.
 			/// </summary>
-			public void Serialize(Protocol.Writer writer, object sizeCacheId) {
+			public void Serialize(identifier1048 writer, object sizeCacheId) {
 				if (this.rooms_ != null && this.rooms_.Count > 0) {
 					foreach (var resource in this.rooms_) {
 						if (resource != null) {
-							writer.WriteTag(1, Protocol.Type.LengthDelimited);
+							writer.WriteTag(1, identifier1026.LengthDelimited);
 							writer.WriteMessage(resource, sizeCacheId);
 						}
 					}
 				}
 			}
 
-			public void Deserialize(Protocol.Reader reader) {
+			public void Deserialize(identifier1046 reader) {
 				int _MsgType;
 
-				Protocol.Type _FieldType;
+				identifier1026 _FieldType;
 				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
 					switch (_MsgType) {
 						case 1:
-							if (_FieldType == Protocol.Type.LengthDelimited) {
+							if (_FieldType == identifier1026.LengthDelimited) {
 								// Rooms accumulate in arrival order. Callers must handle rooms_
 								// being null when the response held no rooms.
 								if (this.rooms_ == null) this.rooms_ = new System.Collections.Generic.List<global::PlayerIOClient.Internal.Channel.RoomInfo>();
 								this.rooms_.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.Channel.RoomInfo()));
-							} else throw new Protocol.ProtobufException(1, "Rooms");
+							} else throw new identifier1041.identifier1042(1, "Rooms");
 							break;
 						default:
 							reader.Skip(_MsgType, _FieldType);
@@ -170,7 +172,7 @@ namespace PlayerIOClient.Internal {
 				if (this.rooms_ != null && this.rooms_.Count > 0) {
 					foreach (var resource in this.rooms_) {
 						if (resource != null) {
-							size += Protocol.CalSz.GetTagSize(1) + Protocol.CalSz.GetMessageSize(resource, sizeCacheId);
+							size += identifier1047.GetTagSize(1) + identifier1047.GetMessageSize(resource, sizeCacheId);
 						}
 					}
 				}
@@ -232,21 +234,21 @@ namespace PlayerIOClient.Internal {
 			/// Null strings, a zero user count and a null or empty RoomData are omitted from the
 			/// output. After a round trip they come back as null, 0 and null.
 			/// </summary>
-			public void Serialize(Protocol.Writer writer, object sizeCacheId) {
+			public void Serialize(identifier1048 writer, object sizeCacheId) {
 				if (this.Id != null) {
-					writer.WriteTag(1, Protocol.Type.LengthDelimited);
+					writer.WriteTag(1, identifier1026.LengthDelimited);
 					writer.WriteString(this.Id);
 				}
 
 				if (this.RoomType != null) {
-					writer.WriteTag(2, Protocol.Type.LengthDelimited);
+					writer.WriteTag(2, identifier1026.LengthDelimited);
 					writer.WriteString(this.RoomType);
 				}
 
 				// OnlineUsers is written as an Int32 varint, so a negative value still encodes but
 				// takes the full varint width.
 				if (this.OnlineUsers != (int)0) {
-					writer.WriteTag(3, Protocol.Type.Varint);
+					writer.WriteTag(3, identifier1026.Varint);
 					writer.WriteInt32(this.OnlineUsers);
 				}
 
@@ -255,41 +257,41 @@ namespace PlayerIOClient.Internal {
 				if (this.RoomData != null && this.RoomData.Count > 0) {
 					foreach (var resource in this.RoomData) {
 						if (resource != null) {
-							writer.WriteTag(4, Protocol.Type.LengthDelimited);
+							writer.WriteTag(4, identifier1026.LengthDelimited);
 							writer.WriteMessage(resource, sizeCacheId);
 						}
 					}
 				}
 			}
 
-			public void Deserialize(Protocol.Reader reader) {
+			public void Deserialize(identifier1046 reader) {
 				int _MsgType;
 
-				Protocol.Type _FieldType;
+				identifier1026 _FieldType;
 				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
 					switch (_MsgType) {
 						case 1:
-							if (_FieldType == Protocol.Type.LengthDelimited) {
+							if (_FieldType == identifier1026.LengthDelimited) {
 								this.Id = reader.ReadString();
-							} else throw new Protocol.ProtobufException(1, "Id");
+							} else throw new identifier1041.identifier1042(1, "Id");
 							break;
 						case 2:
-							if (_FieldType == Protocol.Type.LengthDelimited) {
+							if (_FieldType == identifier1026.LengthDelimited) {
 								this.RoomType = reader.ReadString();
-							} else throw new Protocol.ProtobufException(2, "RoomType");
+							} else throw new identifier1041.identifier1042(2, "RoomType");
 							break;
 						case 3:
-							if (_FieldType == Protocol.Type.Varint) {
+							if (_FieldType == identifier1026.Varint) {
 								this.OnlineUsers = reader.ReadInt32();
-							} else throw new Protocol.ProtobufException(3, "OnlineUsers");
+							} else throw new identifier1041.identifier1042(3, "OnlineUsers");
 							break;
 						case 4:
-							if (_FieldType == Protocol.Type.LengthDelimited) {
+							if (_FieldType == identifier1026.LengthDelimited) {
 								// RoomData is created on the first field-4 entry, so it remains
 								// null for rooms that carry no data.
 								if (this.RoomData == null) this.RoomData = new System.Collections.Generic.List<global::PlayerIOClient.Internal.Channel.Property>();
 								this.RoomData.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.Channel.Property()));
-							} else throw new Protocol.ProtobufException(4, "RoomData");
+							} else throw new identifier1041.identifier1042(4, "RoomData");
 							break;
 						default:
 							reader.Skip(_MsgType, _FieldType);
@@ -308,21 +310,21 @@ namespace PlayerIOClient.Internal {
 
 				int size = 0;
 				if (this.Id != null) {
-					size += Protocol.CalSz.GetTagSize(1) + Protocol.CalSz.GetStringSize(this.Id);
+					size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(this.Id);
 				}
 
 				if (this.RoomType != null) {
-					size += Protocol.CalSz.GetTagSize(2) + Protocol.CalSz.GetStringSize(this.RoomType);
+					size += identifier1047.GetTagSize(2) + identifier1047.GetStringSize(this.RoomType);
 				}
 
 				if (this.OnlineUsers != (int)0) {
-					size += Protocol.CalSz.GetTagSize(3) + Protocol.CalSz.GetInt32Size(this.OnlineUsers);
+					size += identifier1047.GetTagSize(3) + identifier1047.GetInt32Size(this.OnlineUsers);
 				}
 
 				if (this.RoomData != null && this.RoomData.Count > 0) {
 					foreach (var resource in this.RoomData) {
 						if (resource != null) {
-							size += Protocol.CalSz.GetTagSize(4) + Protocol.CalSz.GetMessageSize(resource, sizeCacheId);
+							size += identifier1047.GetTagSize(4) + identifier1047.GetMessageSize(resource, sizeCacheId);
 						}
 					}
 				}
@@ -435,21 +437,21 @@ namespace PlayerIOClient.Internal {
 				set { this._Closed = value; }
 			}
 
-			public void Serialize(Protocol.Writer writer, object sizeCacheId) {
+			public void Serialize(identifier1048 writer, object sizeCacheId) {
 				if (this.extendedRoomId != null) {
-					writer.WriteTag(1, Protocol.Type.LengthDelimited);
+					writer.WriteTag(1, identifier1026.LengthDelimited);
 					writer.WriteString(this.extendedRoomId);
 				}
 
 				// A player count of 0 and closed == false are not written. The receiver cannot
 				// tell them apart from the fields being absent.
 				if (this.newPlayerCount != (int)0) {
-					writer.WriteTag(2, Protocol.Type.Varint);
+					writer.WriteTag(2, identifier1026.Varint);
 					writer.WriteInt32(this.newPlayerCount);
 				}
 
 				if (this.closed != (bool)false) {
-					writer.WriteTag(3, Protocol.Type.Varint);
+					writer.WriteTag(3, identifier1026.Varint);
 					writer.WriteBool(this.closed);
 				}
 			}
@@ -458,26 +460,26 @@ namespace PlayerIOClient.Internal {
 			/// Same reading rules as the other messages: a wrong wire type throws, and unknown
 			/// fields are skipped.
 			/// </summary>
-			public void Deserialize(Protocol.Reader reader) {
+			public void Deserialize(identifier1046 reader) {
 				int _MsgType;
 
-				Protocol.Type _FieldType;
+				identifier1026 _FieldType;
 				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
 					switch (_MsgType) {
 						case 1:
-							if (_FieldType == Protocol.Type.LengthDelimited) {
+							if (_FieldType == identifier1026.LengthDelimited) {
 								this.extendedRoomId = reader.ReadString();
-							} else throw new Protocol.ProtobufException(1, "ExtendedRoomId");
+							} else throw new identifier1041.identifier1042(1, "ExtendedRoomId");
 							break;
 						case 2:
-							if (_FieldType == Protocol.Type.Varint) {
+							if (_FieldType == identifier1026.Varint) {
 								this.newPlayerCount = reader.ReadInt32();
-							} else throw new Protocol.ProtobufException(2, "NewPlayerCount");
+							} else throw new identifier1041.identifier1042(2, "NewPlayerCount");
 							break;
 						case 3:
-							if (_FieldType == Protocol.Type.Varint) {
+							if (_FieldType == identifier1026.Varint) {
 								this.closed = reader.ReadBool();
-							} else throw new Protocol.ProtobufException(3, "Closed");
+							} else throw new identifier1041.identifier1042(3, "Closed");
 							break;
 						default:
 							reader.Skip(_MsgType, _FieldType);
@@ -496,15 +498,15 @@ namespace PlayerIOClient.Internal {
 
 				int size = 0;
 				if (this.extendedRoomId != null) {
-					size += Protocol.CalSz.GetTagSize(1) + Protocol.CalSz.GetStringSize(this.extendedRoomId);
+					size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(this.extendedRoomId);
 				}
 
 				if (this.newPlayerCount != (int)0) {
-					size += Protocol.CalSz.GetTagSize(2) + Protocol.CalSz.GetInt32Size(this.newPlayerCount);
+					size += identifier1047.GetTagSize(2) + identifier1047.GetInt32Size(this.newPlayerCount);
 				}
 
 				if (this.closed != (bool)false) {
-					size += Protocol.CalSz.GetTagSize(3) + Protocol.CalSz.GetBoolSize(this.closed);
+					size += identifier1047.GetTagSize(3) + identifier1047.GetBoolSize(this.closed);
 				}
 
 				_CachedSizeId = sizeCacheId;
@@ -518,13 +520,13 @@ namespace PlayerIOClient.Internal {
 		/// </summary>
 		public class joinRoomOutput : IRespBase {
 			#region IProtoBufBase Members
-			public void Serialize(Protocol.Writer writer, object sizeCacheId) {
+			public void Serialize(identifier1048 writer, object sizeCacheId) {
 			}
 
-			public void Deserialize(Protocol.Reader reader) {
+			public void Deserialize(identifier1046 reader) {
 				int _MsgType;
 
-				Protocol.Type _FieldType;
+				identifier1026 _FieldType;
 				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
 					switch (_MsgType) {
 						default:
@@ -650,70 +652,70 @@ namespace PlayerIOClient.Internal {
 			/// Each null string is omitted. ExtraData entries that are null are skipped, and an
 			/// empty list writes nothing.
 			/// </summary>
-			public void Serialize(Protocol.Writer writer, object sizeCacheId) {
+			public void Serialize(identifier1048 writer, object sizeCacheId) {
 				if (this.Source != null) {
-					writer.WriteTag(1, Protocol.Type.LengthDelimited);
+					writer.WriteTag(1, identifier1026.LengthDelimited);
 					writer.WriteString(this.Source);
 				}
 
 				if (this.Error != null) {
-					writer.WriteTag(2, Protocol.Type.LengthDelimited);
+					writer.WriteTag(2, identifier1026.LengthDelimited);
 					writer.WriteString(this.Error);
 				}
 
 				if (this.Details != null) {
-					writer.WriteTag(3, Protocol.Type.LengthDelimited);
+					writer.WriteTag(3, identifier1026.LengthDelimited);
 					writer.WriteString(this.Details);
 				}
 
 				if (this.Stacktrace != null) {
-					writer.WriteTag(4, Protocol.Type.LengthDelimited);
+					writer.WriteTag(4, identifier1026.LengthDelimited);
 					writer.WriteString(this.Stacktrace);
 				}
 
 				if (this.ExtraData != null && this.ExtraData.Count > 0) {
 					foreach (var resource in this.ExtraData) {
 						if (resource != null) {
-							writer.WriteTag(5, Protocol.Type.LengthDelimited);
+							writer.WriteTag(5, identifier1026.LengthDelimited);
 							writer.WriteMessage(resource, sizeCacheId);
 						}
 					}
 				}
 			}
 
-			public void Deserialize(Protocol.Reader reader) {
+			public void Deserialize(identifier1046 reader) {
 				int _MsgType;
 
-				Protocol.Type _FieldType;
+				identifier1026 _FieldType;
 				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
 					switch (_MsgType) {
 						case 1:
-							if (_FieldType == Protocol.Type.LengthDelimited) {
+							if (_FieldType == identifier1026.LengthDelimited) {
 								this.Source = reader.ReadString();
-							} else throw new Protocol.ProtobufException(1, "Source");
+							} else throw new identifier1041.identifier1042(1, "Source");
 							break;
 						case 2:
-							if (_FieldType == Protocol.Type.LengthDelimited) {
+							if (_FieldType == identifier1026.LengthDelimited) {
 								this.Error = reader.ReadString();
-							} else throw new Protocol.ProtobufException(2, "Error");
+							} else throw new identifier1041.identifier1042(2, "Error");
 							break;
 						case 3:
-							if (_FieldType == Protocol.Type.LengthDelimited) {
+							if (_FieldType == identifier1026.LengthDelimited) {
 								this.Details = reader.ReadString();
-							} else throw new Protocol.ProtobufException(3, "Details");
+							} else throw new identifier1041.identifier1042(3, "Details");
 							break;
 						case 4:
-							if (_FieldType == Protocol.Type.LengthDelimited) {
+							if (_FieldType == identifier1026.LengthDelimited) {
 								this.Stacktrace = reader.ReadString();
-							} else throw new Protocol.ProtobufException(4, "Stacktrace");
+							} else throw new identifier1041.identifier1042(4, "Stacktrace");
 							break;
 						case 5:
-							if (_FieldType == Protocol.Type.LengthDelimited) {
+							if (_FieldType == identifier1026.LengthDelimited) {
 								// ExtraData is created on the first field-5 entry, so it stays
 								// null when no extra data was sent.
 								if (ExtraData == null) this.ExtraData = new List<Internal.Channel.Property>();
 								this.ExtraData.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.Channel.Property()));
-							} else throw new Protocol.ProtobufException(5, "ExtraData");
+							} else throw new identifier1041.identifier1042(5, "ExtraData");
 							break;
 						default:
 							reader.Skip(_MsgType, _FieldType);
@@ -733,25 +735,25 @@ namespace PlayerIOClient.Internal {
 
 				int size = 0;
 				if (this.Source != null) {
-					size += Protocol.CalSz.GetTagSize(1) + Protocol.CalSz.GetStringSize(this.Source);
+					size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(this.Source);
 				}
 
 				if (this.Error != null) {
-					size += Protocol.CalSz.GetTagSize(2) + Protocol.CalSz.GetStringSize(this.Error);
+					size += identifier1047.GetTagSize(2) + identifier1047.GetStringSize(this.Error);
 				}
 
 				if (this.Details != null) {
-					size += Protocol.CalSz.GetTagSize(3) + Protocol.CalSz.GetStringSize(this.Details);
+					size += identifier1047.GetTagSize(3) + identifier1047.GetStringSize(this.Details);
 				}
 
 				if (this.Stacktrace != null) {
-					size += Protocol.CalSz.GetTagSize(4) + Protocol.CalSz.GetStringSize(this.Stacktrace);
+					size += identifier1047.GetTagSize(4) + identifier1047.GetStringSize(this.Stacktrace);
 				}
 
 				if (this.ExtraData != null && this.ExtraData.Count > 0) {
 					foreach (global::PlayerIOClient.Internal.Channel.Property resource in this.ExtraData) {
 						if (resource != null) {
-							size += Protocol.CalSz.GetTagSize(5) + Protocol.CalSz.GetMessageSize(resource, sizeCacheId);
+							size += identifier1047.GetTagSize(5) + identifier1047.GetMessageSize(resource, sizeCacheId);
 						}
 					}
 				}
@@ -767,13 +769,13 @@ namespace PlayerIOClient.Internal {
 		/// </summary>
 		public class PlayerInsightEventOutput : IRespBase {
 			#region IProtoBufBase Members
-			public void Serialize(Protocol.Writer writer, object sizeCacheId) {
+			public void Serialize(identifier1048 writer, object sizeCacheId) {
 			}
 
-			public void Deserialize(Protocol.Reader reader) {
+			public void Deserialize(identifier1046 reader) {
 				int _MsgType;
 
-				Protocol.Type _FieldType;
+				identifier1026 _FieldType;
 				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
 					switch (_MsgType) {
 						default:
@@ -883,9 +885,9 @@ namespace PlayerIOClient.Internal {
 				set { this._RoomData = value; }
 			}
 
-			public void Serialize(Protocol.Writer writer, object sizeCacheId) {
+			public void Serialize(identifier1048 writer, object sizeCacheId) {
 				if (this.ExtendedRoomId != null) {
-					writer.WriteTag(1, Protocol.Type.LengthDelimited);
+					writer.WriteTag(1, identifier1026.LengthDelimited);
 					writer.WriteString(this.ExtendedRoomId);
 				}
 
@@ -893,7 +895,7 @@ namespace PlayerIOClient.Internal {
 				// visibility unset. Any other value, including a negative one, is written as an
 				// Int32 varint.
 				if (this.Visible != (int)0) {
-					writer.WriteTag(2, Protocol.Type.Varint);
+					writer.WriteTag(2, identifier1026.Varint);
 					writer.WriteInt32(this.Visible);
 				}
 
@@ -901,34 +903,34 @@ namespace PlayerIOClient.Internal {
 				if (this.RoomData != null && this.RoomData.Count > 0) {
 					foreach (var resource in this.RoomData) {
 						if (resource != null) {
-							writer.WriteTag(3, Protocol.Type.LengthDelimited);
+							writer.WriteTag(3, identifier1026.LengthDelimited);
 							writer.WriteMessage(resource, sizeCacheId);
 						}
 					}
 				}
 			}
 
-			public void Deserialize(Protocol.Reader reader) {
+			public void Deserialize(identifier1046 reader) {
 				int _MsgType;
 
-				Protocol.Type _FieldType;
+				identifier1026 _FieldType;
 				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
 					switch (_MsgType) {
 						case 1:
-							if (_FieldType == Protocol.Type.LengthDelimited) {
+							if (_FieldType == identifier1026.LengthDelimited) {
 								this.ExtendedRoomId = reader.ReadString();
-							} else throw new Protocol.ProtobufException(1, "ExtendedRoomId");
+							} else throw new identifier1041.identifier1042(1, "ExtendedRoomId");
 							break;
 						case 2:
-							if (_FieldType == Protocol.Type.Varint) {
+							if (_FieldType == identifier1026.Varint) {
 								this.Visible = reader.ReadInt32();
-							} else throw new Protocol.ProtobufException(2, "Visible");
+							} else throw new identifier1041.identifier1042(2, "Visible");
 							break;
 						case 3:
-							if (_FieldType == Protocol.Type.LengthDelimited) {
+							if (_FieldType == identifier1026.LengthDelimited) {
 								if (this.RoomData == null) this.RoomData = new System.Collections.Generic.List<global::PlayerIOClient.Internal.Channel.Property>();
 								this.RoomData.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.Channel.Property()));
-							} else throw new Protocol.ProtobufException(3, "RoomData");
+							} else throw new identifier1041.identifier1042(3, "RoomData");
 							break;
 						default:
 							reader.Skip(_MsgType, _FieldType);
@@ -947,17 +949,17 @@ namespace PlayerIOClient.Internal {
 
 				int size = 0;
 				if (this.ExtendedRoomId != null) {
-					size += Protocol.CalSz.GetTagSize(1) + Protocol.CalSz.GetStringSize(this.ExtendedRoomId);
+					size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(this.ExtendedRoomId);
 				}
 
 				if (this.Visible != (int)0) {
-					size += Protocol.CalSz.GetTagSize(2) + Protocol.CalSz.GetInt32Size(this.Visible);
+					size += identifier1047.GetTagSize(2) + identifier1047.GetInt32Size(this.Visible);
 				}
 
 				if (this.RoomData != null && this.RoomData.Count > 0) {
 					foreach (var resource in this.RoomData) {
 						if (resource != null) {
-							size += Protocol.CalSz.GetTagSize(3) + Protocol.CalSz.GetMessageSize(resource, sizeCacheId);
+							size += identifier1047.GetTagSize(3) + identifier1047.GetMessageSize(resource, sizeCacheId);
 						}
 					}
 				}
@@ -973,13 +975,13 @@ namespace PlayerIOClient.Internal {
 		/// </summary>
 		public class updateRoomOutput : IRespBase {
 			#region IProtoBufBase Members
-			public void Serialize(Protocol.Writer writer, object sizeCacheId) {
+			public void Serialize(identifier1048 writer, object sizeCacheId) {
 			}
 
-			public void Deserialize(Protocol.Reader reader) {
+			public void Deserialize(identifier1046 reader) {
 				int _MsgType;
 
-				Protocol.Type _FieldType;
+				identifier1026 _FieldType;
 				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
 					switch (_MsgType) {
 						default:
@@ -1078,40 +1080,40 @@ namespace PlayerIOClient.Internal {
 			/// Objects are written before LoadExisting. Null entries are dropped, and LoadExisting
 			/// is written only when it is true.
 			/// </summary>
-			public void Serialize(Protocol.Writer writer, object sizeCacheId) {
+			public void Serialize(identifier1048 writer, object sizeCacheId) {
 				if (this.Objects != null && this.Objects.Count > 0) {
 					foreach (var resource in this.Objects) {
 						if (resource != null) {
-							writer.WriteTag(1, Protocol.Type.LengthDelimited);
+							writer.WriteTag(1, identifier1026.LengthDelimited);
 							writer.WriteMessage(resource, sizeCacheId);
 						}
 					}
 				}
 
 				if (this.LoadExisting != (bool)false) {
-					writer.WriteTag(2, Protocol.Type.Varint);
+					writer.WriteTag(2, identifier1026.Varint);
 					writer.WriteBool(this.LoadExisting);
 				}
 			}
 
-			public void Deserialize(Protocol.Reader reader) {
+			public void Deserialize(identifier1046 reader) {
 				int _MsgType;
 
-				Protocol.Type _FieldType;
+				identifier1026 _FieldType;
 				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
 					switch (_MsgType) {
 						case 1:
-							if (_FieldType == Protocol.Type.LengthDelimited) {
+							if (_FieldType == identifier1026.LengthDelimited) {
 								// Objects is created on the first field-1 entry, so it stays null
 								// if none arrive.
 								if (this.Objects == null) this.Objects = new System.Collections.Generic.List<global::PlayerIOClient.Internal.Channel.LiveQueryObject>();
 								this.Objects.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.Channel.LiveQueryObject()));
-							} else throw new Protocol.ProtobufException(1, "Objects");
+							} else throw new identifier1041.identifier1042(1, "Objects");
 							break;
 						case 2:
-							if (_FieldType == Protocol.Type.Varint) {
+							if (_FieldType == identifier1026.Varint) {
 								this.LoadExisting = reader.ReadBool();
-							} else throw new Protocol.ProtobufException(2, "LoadExisting");
+							} else throw new identifier1041.identifier1042(2, "LoadExisting");
 							break;
 						default:
 							reader.Skip(_MsgType, _FieldType);
@@ -1133,13 +1135,13 @@ namespace PlayerIOClient.Internal {
 				if (this.Objects != null && this.Objects.Count > 0) {
 					foreach (var resource in this.Objects) {
 						if (resource != null) {
-							size += Protocol.CalSz.GetTagSize(1) + Protocol.CalSz.GetMessageSize(resource, sizeCacheId);
+							size += identifier1047.GetTagSize(1) + identifier1047.GetMessageSize(resource, sizeCacheId);
 						}
 					}
 				}
 
 				if (this.LoadExisting != (bool)false) {
-					size += Protocol.CalSz.GetTagSize(2) + Protocol.CalSz.GetBoolSize(this.LoadExisting);
+					size += identifier1047.GetTagSize(2) + identifier1047.GetBoolSize(this.LoadExisting);
 				}
 
 				_CachedSizeId = sizeCacheId;

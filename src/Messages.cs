@@ -1,6 +1,11 @@
 using System;
 using System.Collections.Generic;
 
+using IProtoMessage = PlayerIOClient.Internal.identifier1022;
+using ProtoWriter = PlayerIOClient.Internal.identifier1048;
+using ProtoReader = PlayerIOClient.Internal.identifier1046;
+using ProtoSize = PlayerIOClient.Internal.identifier1047;
+using WireType = PlayerIOClient.Internal.identifier1026;
 namespace PlayerIOClient.Internal
 {
     public abstract partial class Messages
@@ -87,7 +92,7 @@ namespace PlayerIOClient.Internal
                             } else {
                                 // A known tag with an unexpected wire type is treated as corrupt
                                 // input instead of being skipped.
-                                throw new ProtoErrors.InvalidProtocolBufferException(1, "Objects");
+                                throw new identifier1041.identifier1042(1, "Objects");
                             }
                             break;
                         default:
@@ -251,21 +256,21 @@ namespace PlayerIOClient.Internal
                             if (wire == WireType.LengthDelimited) {
                                 Table = reader.ReadString();
                             } else {
-                                throw new ProtoErrors.InvalidProtocolBufferException(1, "Table");
+                                throw new identifier1041.identifier1042(1, "Table");
                             }
                             break;
                         case 2:
                             if (wire == WireType.LengthDelimited) {
                                 Key = reader.ReadString();
                             } else {
-                                throw new ProtoErrors.InvalidProtocolBufferException(2, "Key");
+                                throw new identifier1041.identifier1042(2, "Key");
                             }
                             break;
                         case 3:
                             if (wire == WireType.LengthDelimited) {
                                 OnlyIfVersion = reader.ReadString();
                             } else {
-                                throw new ProtoErrors.InvalidProtocolBufferException(3, "OnlyIfVersion");
+                                throw new identifier1041.identifier1042(3, "OnlyIfVersion");
                             }
                             break;
                         case 4:
@@ -273,7 +278,7 @@ namespace PlayerIOClient.Internal
                                 if (Changes == null) Changes = new List<ChangedProperty>();
                                 Changes.Add(reader.ReadMessage(new ChangedProperty()));
                             } else {
-                                throw new ProtoErrors.InvalidProtocolBufferException(4, "Changes");
+                                throw new identifier1041.identifier1042(4, "Changes");
                             }
                             break;
                         case 5:
@@ -282,7 +287,7 @@ namespace PlayerIOClient.Internal
                                 // one, so the last value read wins.
                                 FullOverwrite = reader.ReadBool();
                             } else {
-                                throw new ProtoErrors.InvalidProtocolBufferException(5, "FullOverwrite");
+                                throw new identifier1041.identifier1042(5, "FullOverwrite");
                             }
                             break;
                         default:
@@ -395,7 +400,7 @@ namespace PlayerIOClient.Internal
                                 // unknown values from the wire are kept as undefined enum values.
                                 LockType = (SetLockType)reader.ReadInt32();
                             } else {
-                                throw new ProtoErrors.InvalidProtocolBufferException(1, "LockType");
+                                throw new identifier1041.identifier1042(1, "LockType");
                             }
                             break;
                         case 2:
@@ -403,14 +408,14 @@ namespace PlayerIOClient.Internal
                                 if (Changesets == null) Changesets = new List<Changeset>();
                                 Changesets.Add(reader.ReadMessage(new Changeset()));
                             } else {
-                                throw new ProtoErrors.InvalidProtocolBufferException(2, "Changesets");
+                                throw new identifier1041.identifier1042(2, "Changesets");
                             }
                             break;
                         case 3:
                             if (wire == WireType.Varint) {
                                 CreateIfMissing = reader.ReadBool();
                             } else {
-                                throw new ProtoErrors.InvalidProtocolBufferException(3, "CreateIfMissing");
+                                throw new identifier1041.identifier1042(3, "CreateIfMissing");
                             }
                             break;
                         default:
@@ -489,7 +494,7 @@ namespace PlayerIOClient.Internal
                                 // order to pair versions with the requests that produced them.
                                 Versions.Add(reader.ReadString());
                             } else {
-                                throw new ProtoErrors.InvalidProtocolBufferException(1, "Versions");
+                                throw new identifier1041.identifier1042(1, "Versions");
                             }
                             break;
                         default:
@@ -593,7 +598,7 @@ namespace PlayerIOClient.Internal
                                 if (ObjectIds == null) ObjectIds = new List<ObjectId>();
                                 ObjectIds.Add(reader.ReadMessage(new ObjectId()));
                             } else {
-                                throw new ProtoErrors.InvalidProtocolBufferException(1, "ObjectIds");
+                                throw new identifier1041.identifier1042(1, "ObjectIds");
                             }
                             break;
                         default:
@@ -757,14 +762,14 @@ namespace PlayerIOClient.Internal
                             if (wire == WireType.LengthDelimited) {
                                 Table = reader.ReadString();
                             } else {
-                                throw new ProtoErrors.InvalidProtocolBufferException(1, "Table");
+                                throw new identifier1041.identifier1042(1, "Table");
                             }
                             break;
                         case 2:
                             if (wire == WireType.LengthDelimited) {
                                 Index = reader.ReadString();
                             } else {
-                                throw new ProtoErrors.InvalidProtocolBufferException(2, "Index");
+                                throw new identifier1041.identifier1042(2, "Index");
                             }
                             break;
                         case 3:
@@ -772,14 +777,14 @@ namespace PlayerIOClient.Internal
                                 if (IndexValue == null) IndexValue = new List<ObjectProperty>();
                                 IndexValue.Add(reader.ReadMessage(new ObjectProperty()));
                             } else {
-                                throw new ProtoErrors.InvalidProtocolBufferException(3, "IndexValue");
+                                throw new identifier1041.identifier1042(3, "IndexValue");
                             }
                             break;
                         case 4:
                             if (wire == WireType.Varint) {
                                 Limit = reader.ReadInt32();
                             } else {
-                                throw new ProtoErrors.InvalidProtocolBufferException(4, "Limit");
+                                throw new identifier1041.identifier1042(4, "Limit");
                             }
                             break;
                         default:
@@ -857,7 +862,7 @@ namespace PlayerIOClient.Internal
                                 if (Objects == null) Objects = new List<DBObject>();
                                 Objects.Add(reader.ReadMessage(new DBObject()));
                             } else {
-                                throw new ProtoErrors.InvalidProtocolBufferException(1, "Objects");
+                                throw new identifier1041.identifier1042(1, "Objects");
                             }
                             break;
                         default:

@@ -1,3 +1,9 @@
+using ISerializable = PlayerIOClient.Internal.identifier1022;
+using IWriter = PlayerIOClient.Internal.identifier1048;
+using IReader = PlayerIOClient.Internal.identifier1046;
+using WireSize = PlayerIOClient.Internal.identifier1047;
+using WireType = PlayerIOClient.Internal.identifier1026;
+using Converter = PlayerIOClient.Internal.identifier29;
 namespace PlayerIOClient.Internal
 {
 		public abstract partial class TestClient
@@ -21,7 +27,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														Token = reader.ReadString();
 												} else {
-														throw new WireFormat.Error(1, "Token");
+														throw new identifier1041.identifier1042(1, "Token");
 												}
 												break;
 
@@ -29,7 +35,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														UserId = reader.ReadString();
 												} else {
-														throw new WireFormat.Error(2, "UserId");
+														throw new identifier1041.identifier1042(2, "UserId");
 												}
 												break;
 
@@ -37,7 +43,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.Varint) {
 														ShowBranding = reader.ReadBool();
 												} else {
-														throw new WireFormat.Error(3, "ShowBranding");
+														throw new identifier1041.identifier1042(3, "ShowBranding");
 												}
 												break;
 
@@ -45,7 +51,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														GameFSRedirectMap = reader.ReadString();
 												} else {
-														throw new WireFormat.Error(4, "GameFSRedirectMap");
+														throw new identifier1041.identifier1042(4, "GameFSRedirectMap");
 												}
 												break;
 
@@ -53,7 +59,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														PartnerId = reader.ReadString();
 												} else {
-														throw new WireFormat.Error(5, "PartnerId");
+														throw new identifier1041.identifier1042(5, "PartnerId");
 												}
 												break;
 
@@ -64,7 +70,7 @@ namespace PlayerIOClient.Internal
 														// state rather than merging into it.
 														PlayerInsightState = reader.ReadMessage(new PlayerInsightState());
 												} else {
-														throw new WireFormat.Error(6, "PlayerInsightState");
+														throw new identifier1041.identifier1042(6, "PlayerInsightState");
 												}
 												break;
 
@@ -214,7 +220,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.Varint) {
 														ErrorCode = reader.ReadInt32();
 												} else {
-														throw new WireFormat.Error(1, "ErrorCode");
+														throw new identifier1041.identifier1042(1, "ErrorCode");
 												}
 												break;
 
@@ -222,7 +228,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														Message = reader.ReadString();
 												} else {
-														throw new WireFormat.Error(2, "Message");
+														throw new identifier1041.identifier1042(2, "Message");
 												}
 												break;
 
@@ -230,7 +236,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														UsernameError = reader.ReadString();
 												} else {
-														throw new WireFormat.Error(3, "UsernameError");
+														throw new identifier1041.identifier1042(3, "UsernameError");
 												}
 												break;
 
@@ -238,7 +244,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														PasswordError = reader.ReadString();
 												} else {
-														throw new WireFormat.Error(4, "PasswordError");
+														throw new identifier1041.identifier1042(4, "PasswordError");
 												}
 												break;
 
@@ -246,7 +252,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														EmailError = reader.ReadString();
 												} else {
-														throw new WireFormat.Error(5, "EmailError");
+														throw new identifier1041.identifier1042(5, "EmailError");
 												}
 												break;
 
@@ -254,7 +260,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														CaptchaError = reader.ReadString();
 												} else {
-														throw new WireFormat.Error(6, "CaptchaError");
+														throw new identifier1041.identifier1042(6, "CaptchaError");
 												}
 												break;
 
@@ -454,7 +460,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														GameId = reader.ReadString();
 												} else {
-														throw new WireFormat.Error(1, "GameId");
+														throw new identifier1041.identifier1042(1, "GameId");
 												}
 												break;
 
@@ -462,7 +468,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														UsernameOrEmail = reader.ReadString();
 												} else {
-														throw new WireFormat.Error(2, "UsernameOrEmail");
+														throw new identifier1041.identifier1042(2, "UsernameOrEmail");
 												}
 												break;
 
@@ -690,7 +696,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														GameId = reader.ReadString();
 												} else {
-														throw new WireFormat.Error(1, "GameId");
+														throw new identifier1041.identifier1042(1, "GameId");
 												}
 												break;
 
@@ -698,7 +704,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														UserId = reader.ReadString();
 												} else {
-														throw new WireFormat.Error(2, "UserId");
+														throw new identifier1041.identifier1042(2, "UserId");
 												}
 												break;
 
@@ -706,7 +712,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														GameAuthToken = reader.ReadString();
 												} else {
-														throw new WireFormat.Error(3, "GameAuthToken");
+														throw new identifier1041.identifier1042(3, "GameAuthToken");
 												}
 												break;
 
@@ -719,7 +725,7 @@ namespace PlayerIOClient.Internal
 														PlayerInsightSegments = PlayerInsightSegments ?? new System.Collections.Generic.List<string>();
 														PlayerInsightSegments.Add(reader.ReadString());
 												} else {
-														throw new WireFormat.Error(4, "PlayerInsightSegments");
+														throw new identifier1041.identifier1042(4, "PlayerInsightSegments");
 												}
 												break;
 
@@ -727,7 +733,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														ClientAPI = reader.ReadString();
 												} else {
-														throw new WireFormat.Error(5, "ClientAPI");
+														throw new identifier1041.identifier1042(5, "ClientAPI");
 												}
 												break;
 
@@ -738,7 +744,7 @@ namespace PlayerIOClient.Internal
 														ClientInfo = ClientInfo ?? new System.Collections.Generic.List<TestClient.Pair>();
 														ClientInfo.Add(reader.ReadMessage(new TestClient.Pair()));
 												} else {
-														throw new WireFormat.Error(6, "ClientInfo");
+														throw new identifier1041.identifier1042(6, "ClientInfo");
 												}
 												break;
 
@@ -870,7 +876,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														Token = reader.ReadString();
 												} else {
-														throw new WireFormat.Error(1, "Token");
+														throw new identifier1041.identifier1042(1, "Token");
 												}
 												break;
 
@@ -878,7 +884,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														UserId = reader.ReadString();
 												} else {
-														throw new WireFormat.Error(2, "UserId");
+														throw new identifier1041.identifier1042(2, "UserId");
 												}
 												break;
 
@@ -886,7 +892,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.Varint) {
 														ShowBranding = reader.ReadBool();
 												} else {
-														throw new WireFormat.Error(3, "ShowBranding");
+														throw new identifier1041.identifier1042(3, "ShowBranding");
 												}
 												break;
 
@@ -894,7 +900,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														GameFSRedirectMap = reader.ReadString();
 												} else {
-														throw new WireFormat.Error(4, "GameFSRedirectMap");
+														throw new identifier1041.identifier1042(4, "GameFSRedirectMap");
 												}
 												break;
 
@@ -902,7 +908,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														PlayerInsightState = reader.ReadMessage(new PlayerInsightState());
 												} else {
-														throw new WireFormat.Error(5, "PlayerInsightState");
+														throw new identifier1041.identifier1042(5, "PlayerInsightState");
 												}
 												break;
 
@@ -1071,7 +1077,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														GameId = reader.ReadString();
 												} else {
-														throw new WireFormat.Error(1, "GameId");
+														throw new identifier1041.identifier1042(1, "GameId");
 												}
 												break;
 
@@ -1079,7 +1085,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.Varint) {
 														Width = reader.ReadInt32();
 												} else {
-														throw new WireFormat.Error(2, "Width");
+														throw new identifier1041.identifier1042(2, "Width");
 												}
 												break;
 
@@ -1087,7 +1093,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.Varint) {
 														Height = reader.ReadInt32();
 												} else {
-														throw new WireFormat.Error(3, "Height");
+														throw new identifier1041.identifier1042(3, "Height");
 												}
 												break;
 

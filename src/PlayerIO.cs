@@ -1,3 +1,9 @@
+using IProtoMessage = PlayerIOClient.Internal.identifier1022;
+using ProtoWriter = PlayerIOClient.Internal.identifier1048;
+using ProtoReader = PlayerIOClient.Internal.identifier1046;
+using ProtoSize = PlayerIOClient.Internal.identifier1047;
+using WireType = PlayerIOClient.Internal.identifier1026;
+using KeyValueConverter = PlayerIOClient.Internal.identifier29;
 namespace PlayerIOClient.Internal
 {
     public abstract partial class PlayerIO
@@ -25,7 +31,7 @@ namespace PlayerIOClient.Internal
                                     }
                                     Items.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIO.IncStoreItem>(new PlayerIOClient.Internal.PlayerIO.IncStoreItem()));
                                 } else {
-                                    throw new ProtoErrors.WrongWireTypeException(1, "Items");
+                                    throw new identifier1041.identifier1042(1, "Items");
                                 }
                                 break;
                             }
@@ -35,7 +41,7 @@ namespace PlayerIOClient.Internal
                                 if (wireType == WireType.Varint) {
                                     StoreItems = reader.ReadBool();
                                 } else {
-                                    throw new ProtoErrors.WrongWireTypeException(2, "StoreItems");
+                                    throw new identifier1041.identifier1042(2, "StoreItems");
                                 }
                                 break;
                             }
@@ -43,7 +49,7 @@ namespace PlayerIOClient.Internal
                                 if (wireType == WireType.LengthDelimited) {
                                     TargetUserId = reader.ReadString();
                                 } else {
-                                    throw new ProtoErrors.WrongWireTypeException(3, "TargetUserId");
+                                    throw new identifier1041.identifier1042(3, "TargetUserId");
                                 }
                                 break;
                             }
@@ -147,7 +153,7 @@ namespace PlayerIOClient.Internal
                                 if (wireType == WireType.LengthDelimited) {
                                     ItemKey = reader.ReadString();
                                 } else {
-                                    throw new ProtoErrors.WrongWireTypeException(1, "ItemKey");
+                                    throw new identifier1041.identifier1042(1, "ItemKey");
                                 }
                                 break;
                             }
@@ -160,7 +166,7 @@ namespace PlayerIOClient.Internal
                                     }
                                     Payload.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIO.BigDBObject>(new PlayerIOClient.Internal.PlayerIO.BigDBObject()));
                                 } else {
-                                    throw new ProtoErrors.WrongWireTypeException(2, "Payload");
+                                    throw new identifier1041.identifier1042(2, "Payload");
                                 }
                                 break;
                             }
@@ -232,7 +238,7 @@ namespace PlayerIOClient.Internal
                                 if (wireType == WireType.LengthDelimited) {
                                     VaultContents = reader.ReadMessage<PlayerIOClient.Internal.PlayerIO.PlayerInventory>(new PlayerIOClient.Internal.PlayerIO.PlayerInventory());
                                 } else {
-                                    throw new ProtoErrors.WrongWireTypeException(1, "VaultContents");
+                                    throw new identifier1041.identifier1042(1, "VaultContents");
                                 }
                                 break;
                             }
@@ -377,7 +383,7 @@ namespace PlayerIOClient.Internal
                                     }
                                     Items.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIO.IncStoreItem>(new PlayerIOClient.Internal.PlayerIO.IncStoreItem()));
                                 } else {
-                                    throw new ProtoErrors.WrongWireTypeException(1, "Items");
+                                    throw new identifier1041.identifier1042(1, "Items");
                                 }
                                 break;
                             }
@@ -385,7 +391,7 @@ namespace PlayerIOClient.Internal
                                 if (wireType == WireType.LengthDelimited) {
                                     TargetUserId = reader.ReadString();
                                 } else {
-                                    throw new ProtoErrors.WrongWireTypeException(2, "TargetUserId");
+                                    throw new identifier1041.identifier1042(2, "TargetUserId");
                                 }
                                 break;
                             }
@@ -453,7 +459,7 @@ namespace PlayerIOClient.Internal
                                 if (wireType == WireType.LengthDelimited) {
                                     VaultContents = reader.ReadMessage<PlayerIOClient.Internal.PlayerIO.PlayerInventory>(new PlayerIOClient.Internal.PlayerIO.PlayerInventory());
                                 } else {
-                                    throw new ProtoErrors.WrongWireTypeException(1, "VaultContents");
+                                    throw new identifier1041.identifier1042(1, "VaultContents");
                                 }
                                 break;
                             }
@@ -596,7 +602,7 @@ namespace PlayerIOClient.Internal
                                 if (wireType == WireType.LengthDelimited) {
                                     Provider = reader.ReadString();
                                 } else {
-                                    throw new ProtoErrors.WrongWireTypeException(1, "Provider");
+                                    throw new identifier1041.identifier1042(1, "Provider");
                                 }
                                 break;
                             }
@@ -607,7 +613,7 @@ namespace PlayerIOClient.Internal
                                     }
                                     PurchaseArguments.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIO.KeyValuePair>(new PlayerIOClient.Internal.PlayerIO.KeyValuePair()));
                                 } else {
-                                    throw new ProtoErrors.WrongWireTypeException(2, "PurchaseArguments");
+                                    throw new identifier1041.identifier1042(2, "PurchaseArguments");
                                 }
                                 break;
                             }
@@ -618,7 +624,7 @@ namespace PlayerIOClient.Internal
                                     }
                                     Items.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIO.IncStoreItem>(new PlayerIOClient.Internal.PlayerIO.IncStoreItem()));
                                 } else {
-                                    throw new ProtoErrors.WrongWireTypeException(3, "Items");
+                                    throw new identifier1041.identifier1042(3, "Items");
                                 }
                                 break;
                             }
@@ -700,7 +706,7 @@ namespace PlayerIOClient.Internal
                                     }
                                     ProviderArguments.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIO.KeyValuePair>(new PlayerIOClient.Internal.PlayerIO.KeyValuePair()));
                                 } else {
-                                    throw new ProtoErrors.WrongWireTypeException(1, "ProviderArguments");
+                                    throw new identifier1041.identifier1042(1, "ProviderArguments");
                                 }
                                 break;
                             }
@@ -830,7 +836,7 @@ namespace PlayerIOClient.Internal
                                 if (wireType == WireType.LengthDelimited) {
                                     Provider = reader.ReadString();
                                 } else {
-                                    throw new ProtoErrors.WrongWireTypeException(1, "Provider");
+                                    throw new identifier1041.identifier1042(1, "Provider");
                                 }
                                 break;
                             }
@@ -841,7 +847,7 @@ namespace PlayerIOClient.Internal
                                     }
                                     ProviderArguments.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIO.KeyValuePair>(new PlayerIOClient.Internal.PlayerIO.KeyValuePair()));
                                 } else {
-                                    throw new ProtoErrors.WrongWireTypeException(2, "ProviderArguments");
+                                    throw new identifier1041.identifier1042(2, "ProviderArguments");
                                 }
                                 break;
                             }
@@ -930,7 +936,7 @@ namespace PlayerIOClient.Internal
                                     }
                                     ProviderResults.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIO.KeyValuePair>(new PlayerIOClient.Internal.PlayerIO.KeyValuePair()));
                                 } else {
-                                    throw new ProtoErrors.WrongWireTypeException(1, "ProviderResults");
+                                    throw new identifier1041.identifier1042(1, "ProviderResults");
                                 }
                                 break;
                             }
@@ -938,7 +944,7 @@ namespace PlayerIOClient.Internal
                                 if (wireType == WireType.LengthDelimited) {
                                     VaultContents = reader.ReadMessage<PlayerIOClient.Internal.PlayerIO.PlayerInventory>(new PlayerIOClient.Internal.PlayerIO.PlayerInventory());
                                 } else {
-                                    throw new ProtoErrors.WrongWireTypeException(2, "VaultContents");
+                                    throw new identifier1041.identifier1042(2, "VaultContents");
                                 }
                                 break;
                             }
@@ -1062,7 +1068,7 @@ namespace PlayerIOClient.Internal
                                 if (wireType == WireType.LengthDelimited) {
                                     Key = reader.ReadString();
                                 } else {
-                                    throw new ProtoErrors.WrongWireTypeException(1, "Key");
+                                    throw new identifier1041.identifier1042(1, "Key");
                                 }
                                 break;
                             }
@@ -1072,7 +1078,7 @@ namespace PlayerIOClient.Internal
                                     // leaves Count at zero.
                                     Count = reader.ReadUInt32();
                                 } else {
-                                    throw new ProtoErrors.WrongWireTypeException(2, "Count");
+                                    throw new identifier1041.identifier1042(2, "Count");
                                 }
                                 break;
                             }

@@ -2,6 +2,11 @@ using System;
 using System.Collections.Generic;
 
 #pragma warning disable 1591, 0612, 0618, 3021
+using IProtoMessage = PlayerIOClient.Internal.identifier1022;
+using ICodedOutputStream = PlayerIOClient.Internal.identifier1048;
+using ICodedInputStream = PlayerIOClient.Internal.identifier1046;
+using ProtoSizes = PlayerIOClient.Internal.identifier1047;
+using WireType = PlayerIOClient.Internal.identifier1026;
 namespace PlayerIOClient.Internal
 {
 	public abstract partial class PlayerIOChannel
@@ -75,14 +80,14 @@ namespace PlayerIOClient.Internal
 							if (wt == WireType.LengthDelimited) {
 								Table = reader.ReadString();
 							} else {
-								throw new ProtoErrors.InvalidProtocolBufferException(1, "Table");
+								throw new identifier1041.identifier1042(1, "Table");
 							}
 							break;
 						case 2:
 							if (wt == WireType.LengthDelimited) {
 								Key = reader.ReadString();
 							} else {
-								throw new ProtoErrors.InvalidProtocolBufferException(2, "Key");
+								throw new identifier1041.identifier1042(2, "Key");
 							}
 							break;
 						case 3:
@@ -96,7 +101,7 @@ namespace PlayerIOClient.Internal
 								}
 								Properties.Add(reader.ReadMessage<ObjectProperty>(new ObjectProperty()));
 							} else {
-								throw new ProtoErrors.InvalidProtocolBufferException(3, "Properties");
+								throw new identifier1041.identifier1042(3, "Properties");
 							}
 							break;
 						default:
@@ -185,14 +190,14 @@ namespace PlayerIOClient.Internal
 							if (wt == WireType.LengthDelimited) {
 								Name = reader.ReadString();
 							} else {
-								throw new ProtoErrors.InvalidProtocolBufferException(1, "Name");
+								throw new identifier1041.identifier1042(1, "Name");
 							}
 							break;
 						case 2:
 							if (wt == WireType.LengthDelimited) {
 								Value = reader.ReadMessage<ValueObject>(new ValueObject());
 							} else {
-								throw new ProtoErrors.InvalidProtocolBufferException(2, "Value");
+								throw new identifier1041.identifier1042(2, "Value");
 							}
 							break;
 						default:
@@ -231,7 +236,7 @@ namespace PlayerIOClient.Internal
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private ValueKind udValueType;
+			private ObjectValueType udValueType;
 			private string udString;
 			private int udInt;
 			private uint udUInt;
@@ -244,7 +249,7 @@ namespace PlayerIOClient.Internal
 			private List<ArrayProperty> udArrayProperties;
 			private List<ObjectProperty> udObjectProperties;
 
-			public ValueKind ValueType
+			public ObjectValueType ValueType
 			{
 				get { return udValueType; }
 				set { udValueType = value; }
@@ -410,72 +415,72 @@ namespace PlayerIOClient.Internal
 					switch (tag) {
 						case 1:
 							if (wt == WireType.Varint) {
-								ValueType = (ValueKind)reader.ReadInt32();
+								ValueType = (ObjectValueType)reader.ReadInt32();
 							} else {
-								throw new ProtoErrors.InvalidProtocolBufferException(1, "ValueType");
+								throw new identifier1041.identifier1042(1, "ValueType");
 							}
 							break;
 						case 2:
 							if (wt == WireType.LengthDelimited) {
 								String = reader.ReadString();
 							} else {
-								throw new ProtoErrors.InvalidProtocolBufferException(2, "String");
+								throw new identifier1041.identifier1042(2, "String");
 							}
 							break;
 						case 3:
 							if (wt == WireType.Varint) {
 								Int = reader.ReadInt32();
 							} else {
-								throw new ProtoErrors.InvalidProtocolBufferException(3, "Int");
+								throw new identifier1041.identifier1042(3, "Int");
 							}
 							break;
 						case 4:
 							if (wt == WireType.Varint) {
 								UInt = reader.ReadUInt32();
 							} else {
-								throw new ProtoErrors.InvalidProtocolBufferException(4, "UInt");
+								throw new identifier1041.identifier1042(4, "UInt");
 							}
 							break;
 						case 5:
 							if (wt == WireType.Varint) {
 								Long = reader.ReadInt64();
 							} else {
-								throw new ProtoErrors.InvalidProtocolBufferException(5, "Long");
+								throw new identifier1041.identifier1042(5, "Long");
 							}
 							break;
 						case 6:
 							if (wt == WireType.Varint) {
 								Bool = reader.ReadBool();
 							} else {
-								throw new ProtoErrors.InvalidProtocolBufferException(6, "Bool");
+								throw new identifier1041.identifier1042(6, "Bool");
 							}
 							break;
 						case 7:
 							if (wt == WireType.Fixed32) {
 								Float = reader.ReadFloat();
 							} else {
-								throw new ProtoErrors.InvalidProtocolBufferException(7, "Float");
+								throw new identifier1041.identifier1042(7, "Float");
 							}
 							break;
 						case 8:
 							if (wt == WireType.Fixed64) {
 								Double = reader.ReadDouble();
 							} else {
-								throw new ProtoErrors.InvalidProtocolBufferException(8, "Double");
+								throw new identifier1041.identifier1042(8, "Double");
 							}
 							break;
 						case 9:
 							if (wt == WireType.LengthDelimited) {
 								ByteArray = reader.ReadBytes();
 							} else {
-								throw new ProtoErrors.InvalidProtocolBufferException(9, "ByteArray");
+								throw new identifier1041.identifier1042(9, "ByteArray");
 							}
 							break;
 						case 10:
 							if (wt == WireType.Varint) {
 								DateTime = reader.ReadInt64();
 							} else {
-								throw new ProtoErrors.InvalidProtocolBufferException(10, "DateTime");
+								throw new identifier1041.identifier1042(10, "DateTime");
 							}
 							break;
 						case 11:
@@ -485,7 +490,7 @@ namespace PlayerIOClient.Internal
 								}
 								ArrayProperties.Add(reader.ReadMessage<ArrayProperty>(new ArrayProperty()));
 							} else {
-								throw new ProtoErrors.InvalidProtocolBufferException(11, "ArrayProperties");
+								throw new identifier1041.identifier1042(11, "ArrayProperties");
 							}
 							break;
 						case 12:
@@ -495,7 +500,7 @@ namespace PlayerIOClient.Internal
 								}
 								ObjectProperties.Add(reader.ReadMessage<ObjectProperty>(new ObjectProperty()));
 							} else {
-								throw new ProtoErrors.InvalidProtocolBufferException(12, "ObjectProperties");
+								throw new identifier1041.identifier1042(12, "ObjectProperties");
 							}
 							break;
 						default:
@@ -624,14 +629,14 @@ namespace PlayerIOClient.Internal
 							if (wt == WireType.Varint) {
 								Index = reader.ReadInt32();
 							} else {
-								throw new ProtoErrors.InvalidProtocolBufferException(1, "Index");
+								throw new identifier1041.identifier1042(1, "Index");
 							}
 							break;
 						case 2:
 							if (wt == WireType.LengthDelimited) {
 								Value = reader.ReadMessage<ValueObject>(new ValueObject());
 							} else {
-								throw new ProtoErrors.InvalidProtocolBufferException(2, "Value");
+								throw new identifier1041.identifier1042(2, "Value");
 							}
 							break;
 						default:
@@ -701,7 +706,7 @@ namespace PlayerIOClient.Internal
 							}
 							Objects.Add(reader.ReadMessage<BigDBObject>(new BigDBObject()));
 						} else {
-							throw new ProtoErrors.InvalidProtocolBufferException(1, "Objects");
+							throw new identifier1041.identifier1042(1, "Objects");
 						}
 					} else {
 						reader.Skip(tag, wt);
@@ -805,14 +810,14 @@ namespace PlayerIOClient.Internal
 							if (wt == WireType.LengthDelimited) {
 								Key = reader.ReadString();
 							} else {
-								throw new ProtoErrors.InvalidProtocolBufferException(1, "Key");
+								throw new identifier1041.identifier1042(1, "Key");
 							}
 							break;
 						case 2:
 							if (wt == WireType.LengthDelimited) {
 								Version = reader.ReadString();
 							} else {
-								throw new ProtoErrors.InvalidProtocolBufferException(2, "Version");
+								throw new identifier1041.identifier1042(2, "Version");
 							}
 							break;
 						case 3:
@@ -822,14 +827,14 @@ namespace PlayerIOClient.Internal
 								}
 								Properties.Add(reader.ReadMessage<ObjectProperty>(new ObjectProperty()));
 							} else {
-								throw new ProtoErrors.InvalidProtocolBufferException(3, "Properties");
+								throw new identifier1041.identifier1042(3, "Properties");
 							}
 							break;
 						case 4:
 							if (wt == WireType.Varint) {
 								Creator = reader.ReadUInt32();
 							} else {
-								throw new ProtoErrors.InvalidProtocolBufferException(4, "Creator");
+								throw new identifier1041.identifier1042(4, "Creator");
 							}
 							break;
 						default:
@@ -964,7 +969,7 @@ namespace PlayerIOClient.Internal
 							}
 							ObjectIds.Add(reader.ReadMessage<BigDBObjectId>(new BigDBObjectId()));
 						} else {
-							throw new ProtoErrors.InvalidProtocolBufferException(1, "ObjectIds");
+							throw new identifier1041.identifier1042(1, "ObjectIds");
 						}
 					} else {
 						reader.Skip(tag, wt);
@@ -1042,7 +1047,7 @@ namespace PlayerIOClient.Internal
 							if (wt == WireType.LengthDelimited) {
 								Table = reader.ReadString();
 							} else {
-								throw new ProtoErrors.InvalidProtocolBufferException(1, "Table");
+								throw new identifier1041.identifier1042(1, "Table");
 							}
 							break;
 						case 2:
@@ -1054,7 +1059,7 @@ namespace PlayerIOClient.Internal
 								// and duplicates are preserved.
 								Keys.Add(reader.ReadString());
 							} else {
-								throw new ProtoErrors.InvalidProtocolBufferException(2, "Keys");
+								throw new identifier1041.identifier1042(2, "Keys");
 							}
 							break;
 						default:

@@ -4,6 +4,12 @@ using System.Text;
 
 #pragma warning disable 1591 // Ignore "Missing XML comment for publicly visible type or member"
 
+using IMessage = PlayerIOClient.Internal.identifier1022;
+using ProtocolWriter = PlayerIOClient.Internal.identifier1048;
+using ProtocolReader = PlayerIOClient.Internal.identifier1046;
+using ProtocolSize = PlayerIOClient.Internal.identifier1047;
+using WireType = PlayerIOClient.Internal.identifier1026;
+using KeyValueConverter = PlayerIOClient.Internal.identifier29;
 namespace PlayerIOClient.Internal {
     public abstract partial class PlayerIOChannel {
         public partial class ErrorOutput : IMessage {
@@ -24,14 +30,14 @@ namespace PlayerIOClient.Internal {
                                 // 0.
                                 ErrorCode = reader.ReadInt32();
                             } else {
-                                throw new ProtocolErrors.InvalidWireTypeException(1, "ErrorCode");
+                                throw new identifier1041.identifier1042(1, "ErrorCode");
                             }
                             break;
                         case 2:
                             if (wire == WireType.LengthDelimited) {
                                 Message = reader.ReadString();
                             } else {
-                                throw new ProtocolErrors.InvalidWireTypeException(2, "Message");
+                                throw new identifier1041.identifier1042(2, "Message");
                             }
                             break;
                         default:
@@ -353,35 +359,35 @@ namespace PlayerIOClient.Internal {
                             if (wire == WireType.LengthDelimited) {
                                 Token = reader.ReadString();
                             } else {
-                                throw new ProtocolErrors.InvalidWireTypeException(1, "Token");
+                                throw new identifier1041.identifier1042(1, "Token");
                             }
                             break;
                         case 2:
                             if (wire == WireType.LengthDelimited) {
                                 UserId = reader.ReadString();
                             } else {
-                                throw new ProtocolErrors.InvalidWireTypeException(2, "UserId");
+                                throw new identifier1041.identifier1042(2, "UserId");
                             }
                             break;
                         case 3:
                             if (wire == WireType.Varint) {
                                 ShowBranding = reader.ReadBool();
                             } else {
-                                throw new ProtocolErrors.InvalidWireTypeException(3, "ShowBranding");
+                                throw new identifier1041.identifier1042(3, "ShowBranding");
                             }
                             break;
                         case 4:
                             if (wire == WireType.LengthDelimited) {
                                 GameFSRedirectMap = reader.ReadString();
                             } else {
-                                throw new ProtocolErrors.InvalidWireTypeException(4, "GameFSRedirectMap");
+                                throw new identifier1041.identifier1042(4, "GameFSRedirectMap");
                             }
                             break;
                         case 5:
                             if (wire == WireType.LengthDelimited) {
                                 PlayerInsightState = reader.ReadMessage<PlayerIOChannel.PlayerInsightState>(new PlayerIOChannel.PlayerInsightState());
                             } else {
-                                throw new ProtocolErrors.InvalidWireTypeException(5, "PlayerInsightState");
+                                throw new identifier1041.identifier1042(5, "PlayerInsightState");
                             }
                             break;
                         case 6:
@@ -393,14 +399,14 @@ namespace PlayerIOClient.Internal {
                                 }
                                 StartDialogs.Add(reader.ReadMessage<PlayerIOChannel.AuthenticateStartDialog>(new PlayerIOChannel.AuthenticateStartDialog()));
                             } else {
-                                throw new ProtocolErrors.InvalidWireTypeException(6, "StartDialogs");
+                                throw new identifier1041.identifier1042(6, "StartDialogs");
                             }
                             break;
                         case 7:
                             if (wire == WireType.Varint) {
                                 IsSocialNetworkUser = reader.ReadBool();
                             } else {
-                                throw new ProtocolErrors.InvalidWireTypeException(7, "IsSocialNetworkUser");
+                                throw new identifier1041.identifier1042(7, "IsSocialNetworkUser");
                             }
                             break;
                         case 8:
@@ -410,21 +416,21 @@ namespace PlayerIOClient.Internal {
                                 }
                                 NewPlayCodes.Add(reader.ReadString());
                             } else {
-                                throw new ProtocolErrors.InvalidWireTypeException(8, "NewPlayCodes");
+                                throw new identifier1041.identifier1042(8, "NewPlayCodes");
                             }
                             break;
                         case 9:
                             if (wire == WireType.LengthDelimited) {
                                 NotificationClickPayload = reader.ReadString();
                             } else {
-                                throw new ProtocolErrors.InvalidWireTypeException(9, "NotificationClickPayload");
+                                throw new identifier1041.identifier1042(9, "NotificationClickPayload");
                             }
                             break;
                         case 10:
                             if (wire == WireType.Varint) {
                                 IsInstalledByYahoo = reader.ReadBool();
                             } else {
-                                throw new ProtocolErrors.InvalidWireTypeException(10, "IsInstalledByYahoo");
+                                throw new identifier1041.identifier1042(10, "IsInstalledByYahoo");
                             }
                             break;
                         case 11:
@@ -434,7 +440,7 @@ namespace PlayerIOClient.Internal {
                                 }
                                 Deprecated1.Add(reader.ReadString());
                             } else {
-                                throw new ProtocolErrors.InvalidWireTypeException(11, "Deprecated1");
+                                throw new identifier1041.identifier1042(11, "Deprecated1");
                             }
                             break;
                         case 12:
@@ -443,7 +449,7 @@ namespace PlayerIOClient.Internal {
                                 // does not name is kept as a raw number rather than rejected.
                                 ApiSecurity = (PlayerIOChannel.ApiSecurity)reader.ReadInt32();
                             } else {
-                                throw new ProtocolErrors.InvalidWireTypeException(12, "ApiSecurity");
+                                throw new identifier1041.identifier1042(12, "ApiSecurity");
                             }
                             break;
                         case 13:
@@ -453,7 +459,7 @@ namespace PlayerIOClient.Internal {
                                 }
                                 ApiServerHosts.Add(reader.ReadString());
                             } else {
-                                throw new ProtocolErrors.InvalidWireTypeException(13, "ApiServerHosts");
+                                throw new identifier1041.identifier1042(13, "ApiServerHosts");
                             }
                             break;
                         default:
@@ -583,7 +589,7 @@ namespace PlayerIOClient.Internal {
                             if (wire == WireType.LengthDelimited) {
                                 Name = reader.ReadString();
                             } else {
-                                throw new ProtocolErrors.InvalidWireTypeException(1, "Name");
+                                throw new identifier1041.identifier1042(1, "Name");
                             }
                             break;
                         case 2:
@@ -595,7 +601,7 @@ namespace PlayerIOClient.Internal {
                                 // share state.
                                 Arguments.Add(reader.ReadMessage<PlayerIOChannel.KeyValue>(new PlayerIOChannel.KeyValue()));
                             } else {
-                                throw new ProtocolErrors.InvalidWireTypeException(2, "Arguments");
+                                throw new identifier1041.identifier1042(2, "Arguments");
                             }
                             break;
                         default:
@@ -720,14 +726,14 @@ namespace PlayerIOClient.Internal {
                             if (wire == WireType.LengthDelimited) {
                                 GameId = reader.ReadString();
                             } else {
-                                throw new ProtocolErrors.InvalidWireTypeException(1, "GameId");
+                                throw new identifier1041.identifier1042(1, "GameId");
                             }
                             break;
                         case 2:
                             if (wire == WireType.LengthDelimited) {
                                 ConnectionId = reader.ReadString();
                             } else {
-                                throw new ProtocolErrors.InvalidWireTypeException(2, "ConnectionId");
+                                throw new identifier1041.identifier1042(2, "ConnectionId");
                             }
                             break;
                         case 3:
@@ -739,7 +745,7 @@ namespace PlayerIOClient.Internal {
                                 }
                                 AuthenticationArguments.Add(reader.ReadMessage<PlayerIOChannel.KeyValue>(new PlayerIOChannel.KeyValue()));
                             } else {
-                                throw new ProtocolErrors.InvalidWireTypeException(3, "AuthenticationArguments");
+                                throw new identifier1041.identifier1042(3, "AuthenticationArguments");
                             }
                             break;
                         case 4:
@@ -749,14 +755,14 @@ namespace PlayerIOClient.Internal {
                                 }
                                 PlayerInsightSegments.Add(reader.ReadString());
                             } else {
-                                throw new ProtocolErrors.InvalidWireTypeException(4, "PlayerInsightSegments");
+                                throw new identifier1041.identifier1042(4, "PlayerInsightSegments");
                             }
                             break;
                         case 5:
                             if (wire == WireType.LengthDelimited) {
                                 ClientAPI = reader.ReadString();
                             } else {
-                                throw new ProtocolErrors.InvalidWireTypeException(5, "ClientAPI");
+                                throw new identifier1041.identifier1042(5, "ClientAPI");
                             }
                             break;
                         case 6:
@@ -766,7 +772,7 @@ namespace PlayerIOClient.Internal {
                                 }
                                 ClientInfo.Add(reader.ReadMessage<PlayerIOChannel.KeyValue>(new PlayerIOChannel.KeyValue()));
                             } else {
-                                throw new ProtocolErrors.InvalidWireTypeException(6, "ClientInfo");
+                                throw new identifier1041.identifier1042(6, "ClientInfo");
                             }
                             break;
                         case 7:
@@ -776,7 +782,7 @@ namespace PlayerIOClient.Internal {
                                 }
                                 PlayCodes.Add(reader.ReadString());
                             } else {
-                                throw new ProtocolErrors.InvalidWireTypeException(7, "PlayCodes");
+                                throw new identifier1041.identifier1042(7, "PlayCodes");
                             }
                             break;
                         default:

@@ -1,7 +1,7 @@
 namespace PlayerIOClient.Internal {
 	using System.Collections.Generic;
 
-	public abstract partial class ApiChannel {
+	public abstract partial class PlayerIOChannel {
 		public enum HttpsSetting {
 			RespectClientSetting = 0,
 			UseHttp = 1,
@@ -30,7 +30,7 @@ namespace PlayerIOClient.Internal {
 	}
 
 	internal class ServerDatabaseObject : DatabaseObject {
-		public ServerDatabaseObject(BigDB owner, string table, string key, string version, List<ApiChannel.ObjectProperty> properties, bool createIfMissingSave)
+		public ServerDatabaseObject(BigDB owner, string table, string key, string version, List<PlayerIOChannel.ObjectProperty> properties, bool createIfMissingSave)
 			: base(owner, table, key, version, new StringDatabaseObjectCore(properties), createIfMissingSave) {
 			// Records the server-sent properties as the core's server state, once the base
 			// constructor has built the core from the same list.

@@ -4,17 +4,17 @@ using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
     public abstract partial class PlayerIOServer {
 
-        public partial class SendEventRequest : ProtoBuf.IExtensible {
+        public partial class SendEventRequest : identifier1022 {
 
             /// <summary>
             /// Each non-null element goes out as its own field-1 record with its own tag. Null
             /// entries are skipped here and in CalculateSize alike, so the sizes stay in step.
             /// </summary>
-            public void Serialize(ProtoBuf.IProtoOutput writer, object sizeCacheId) {
+            public void Serialize(identifier1048 writer, object sizeCacheId) {
                 if (Events != null && Events.Count > 0) {
                     foreach (Event o in Events) {
                         if (o != null) {
-                            writer.WriteTag(1, ProtoBuf.WireTypes.LengthDelimited);
+                            writer.WriteTag(1, identifier1026.LengthDelimited);
                             writer.WriteMessage(o, sizeCacheId);
                         }
                     }
@@ -25,19 +25,19 @@ namespace PlayerIOClient.Internal {
             /// The list is appended to and never cleared. Decoding twice into the same instance
             /// doubles the events.
             /// </summary>
-            public void Deserialize(ProtoBuf.IProtoInput reader) {
-                int field; ProtoBuf.WireTypes wireType;
+            public void Deserialize(identifier1046 reader) {
+                int field; identifier1026 wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         case 1: //Events
-                            if (wireType == ProtoBuf.WireTypes.LengthDelimited) {
+                            if (wireType == identifier1026.LengthDelimited) {
                                 if (this.Events == null) {
                                     // The list is created lazily, so an empty list sent out comes
                                     // back as null rather than as an empty list.
                                     this.Events = new List<Event>();
                                 }
                                 this.Events.Add(reader.ReadMessage<Event>(new Event()));
-                            } else { throw new ProtoBuf.FieldInvalidWireTypeException(1, "Events"); }
+                            } else { throw new identifier1041.identifier1042(1, "Events"); }
                             break;
                         // Unknown field numbers are skipped rather than rejected, so replies that
                         // carry extra fields still decode.
@@ -58,10 +58,10 @@ namespace PlayerIOClient.Internal {
                 if (Events != null && Events.Count > 0) {
                     foreach (Event o in Events) {
                         if (o != null) {
-                            size += ProtoBuf.ProtoOutput.GetTagSize(1);
+                            size += identifier1047.GetTagSize(1);
                             // The same sizeCacheId is passed down so each nested Event is sized
                             // only once per pass.
-                            size += ProtoBuf.ProtoOutput.GetMessageSize(o, sizeCacheId);
+                            size += identifier1047.GetMessageSize(o, sizeCacheId);
                         }
                     }
                 }
@@ -75,7 +75,7 @@ namespace PlayerIOClient.Internal {
         /// A single analytics event. Null Type and zero Value are left off the wire, and a reader
         /// then keeps the defaults, null and 0.
         /// </summary>
-        public class Event : ProtoBuf.IExtensible {
+        public class Event : identifier1022 {
             private object cachedSizeId;
             private int cachedSize;
     
@@ -83,32 +83,32 @@ namespace PlayerIOClient.Internal {
     
             public int Value { set; get; }
 
-            public void Serialize(ProtoBuf.IProtoOutput writer, object sizeCacheId) {
+            public void Serialize(identifier1048 writer, object sizeCacheId) {
                 if (Type != null) {
-                    writer.WriteTag(1, ProtoBuf.WireTypes.LengthDelimited);
+                    writer.WriteTag(1, identifier1026.LengthDelimited);
                     writer.WriteString(Type);
                 }
                 // Zero is the default and is not written. A negative Value still goes out as a
                 // varint, which takes ten bytes.
                 if (Value != 0) {
-                    writer.WriteTag(2, ProtoBuf.WireTypes.Varint);
+                    writer.WriteTag(2, identifier1026.Varint);
                     writer.WriteInt32(Value);
                 }
             }
 
-            public void Deserialize(ProtoBuf.IProtoInput reader) {
-                int field; ProtoBuf.WireTypes wireType;
+            public void Deserialize(identifier1046 reader) {
+                int field; identifier1026 wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         case 1: //Type
-                            if (wireType == ProtoBuf.WireTypes.LengthDelimited) {
+                            if (wireType == identifier1026.LengthDelimited) {
                                 Type = reader.ReadString();
-                            } else { throw new ProtoBuf.FieldInvalidWireTypeException(1, "EventType"); }
+                            } else { throw new identifier1041.identifier1042(1, "EventType"); }
                             break;
                         case 2: //Value
-                            if (wireType == ProtoBuf.WireTypes.Varint) {
+                            if (wireType == identifier1026.Varint) {
                                 Value = reader.ReadInt32();
-                            } else { throw new ProtoBuf.FieldInvalidWireTypeException(2, "Value"); }
+                            } else { throw new identifier1041.identifier1042(2, "Value"); }
                             break;
                         default: reader.Skip(field, wireType); break;
                     }
@@ -123,12 +123,12 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId) { return cachedSize; }
                 int size = 0;
                 if (Type != null) {
-                    size += ProtoBuf.ProtoOutput.GetTagSize(1);
-                    size += ProtoBuf.ProtoOutput.GetStringSize(Type);
+                    size += identifier1047.GetTagSize(1);
+                    size += identifier1047.GetStringSize(Type);
                 }
                 if (Value != 0) {
-                    size += ProtoBuf.ProtoOutput.GetTagSize(2);
-                    size += ProtoBuf.ProtoOutput.GetInt32Size(Value);
+                    size += identifier1047.GetTagSize(2);
+                    size += identifier1047.GetInt32Size(Value);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -139,14 +139,14 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// An empty reply. Any fields the server sends are skipped, and the size is always 0.
         /// </summary>
-        public class SendEventResponse : ProtoBuf.IExtensible {
+        public class SendEventResponse : identifier1022 {
             private object cachedSizeId;
             private int cachedSize;
         
-            public void Serialize(ProtoBuf.IProtoOutput writer, object sizeCacheId) {}
+            public void Serialize(identifier1048 writer, object sizeCacheId) {}
 
-            public void Deserialize(ProtoBuf.IProtoInput reader) {
-                int field; ProtoBuf.WireTypes wireType;
+            public void Deserialize(identifier1046 reader) {
+                int field; identifier1026 wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         default: reader.Skip(field, wireType);break;
@@ -210,7 +210,7 @@ namespace PlayerIOClient.Internal {
         /// Null Currency and zero Amount are both omitted, so an Amount of 0 decodes as 0 either
         /// way. Negative amounts go out as ten-byte varints.
         /// </summary>
-        public class AddPayVaultCurrencyRequest : ProtoBuf.IExtensible {
+        public class AddPayVaultCurrencyRequest : identifier1022 {
             private object cachedSizeId;
             private int cachedSize;
     
@@ -218,31 +218,31 @@ namespace PlayerIOClient.Internal {
     
             public int Amount { set; get; }
 
-            public void Serialize(ProtoBuf.IProtoOutput writer, object sizeCacheId) {
+            public void Serialize(identifier1048 writer, object sizeCacheId) {
                 if (Currency != null) {
-                    writer.WriteTag(1, ProtoBuf.WireTypes.LengthDelimited);
+                    writer.WriteTag(1, identifier1026.LengthDelimited);
                     writer.WriteString(Currency);
                 }
                 // This must stay in step with the Amount test in CalculateSize.
                 if (Amount != 0) {
-                    writer.WriteTag(2, ProtoBuf.WireTypes.Varint);
+                    writer.WriteTag(2, identifier1026.Varint);
                     writer.WriteInt32(Amount);
                 }
             }
 
-            public void Deserialize(ProtoBuf.IProtoInput reader) {
-                int field; ProtoBuf.WireTypes wireType;
+            public void Deserialize(identifier1046 reader) {
+                int field; identifier1026 wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         case 1: //Currency
-                            if (wireType == ProtoBuf.WireTypes.LengthDelimited) {
+                            if (wireType == identifier1026.LengthDelimited) {
                                 Currency = reader.ReadString();
-                            } else { throw new ProtoBuf.FieldInvalidWireTypeException(1, "Currency"); }
+                            } else { throw new identifier1041.identifier1042(1, "Currency"); }
                             break;
                         case 2: //Amount
-                            if (wireType == ProtoBuf.WireTypes.Varint) {
+                            if (wireType == identifier1026.Varint) {
                                 Amount = reader.ReadInt32();
-                            } else { throw new ProtoBuf.FieldInvalidWireTypeException(2, "Amount"); }
+                            } else { throw new identifier1041.identifier1042(2, "Amount"); }
                             break;
                         default: reader.Skip(field, wireType); break;
                     }
@@ -256,12 +256,12 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId) { return cachedSize; }
                 int size = 0;
                 if (Currency != null) {
-                    size += ProtoBuf.ProtoOutput.GetTagSize(1);
-                    size += ProtoBuf.ProtoOutput.GetStringSize(Currency);
+                    size += identifier1047.GetTagSize(1);
+                    size += identifier1047.GetStringSize(Currency);
                 }
                 if (Amount != 0) {
-                    size += ProtoBuf.ProtoOutput.GetTagSize(2);
-                    size += ProtoBuf.ProtoOutput.GetInt32Size(Amount);
+                    size += identifier1047.GetTagSize(2);
+                    size += identifier1047.GetInt32Size(Amount);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -269,14 +269,14 @@ namespace PlayerIOClient.Internal {
             }
         }
         
-        public class AddPayVaultCurrencyResponse : ProtoBuf.IExtensible {
+        public class AddPayVaultCurrencyResponse : identifier1022 {
             private object cachedSizeId;
             private int cachedSize;
         
-            public void Serialize(ProtoBuf.IProtoOutput writer, object sizeCacheId) {}
+            public void Serialize(identifier1048 writer, object sizeCacheId) {}
 
-            public void Deserialize(ProtoBuf.IProtoInput reader) {
-                int field; ProtoBuf.WireTypes wireType;
+            public void Deserialize(identifier1046 reader) {
+                int field; identifier1026 wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         default: reader.Skip(field, wireType);break;
@@ -326,14 +326,14 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Carries no fields. Its encoded form is empty, and any fields it receives are skipped.
         /// </summary>
-        public class ClearPayVaultRequest : ProtoBuf.IExtensible {
+        public class ClearPayVaultRequest : identifier1022 {
             private object cachedSizeId;
             private int cachedSize;
         
-            public void Serialize(ProtoBuf.IProtoOutput writer, object sizeCacheId) {}
+            public void Serialize(identifier1048 writer, object sizeCacheId) {}
 
-            public void Deserialize(ProtoBuf.IProtoInput reader) {
-                int field; ProtoBuf.WireTypes wireType;
+            public void Deserialize(identifier1046 reader) {
+                int field; identifier1026 wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         default: reader.Skip(field, wireType);break;
@@ -350,14 +350,14 @@ namespace PlayerIOClient.Internal {
             }
         }
         
-        public class ClearPayVaultResponse : ProtoBuf.IExtensible {
+        public class ClearPayVaultResponse : identifier1022 {
             private object cachedSizeId;
             private int cachedSize;
         
-            public void Serialize(ProtoBuf.IProtoOutput writer, object sizeCacheId) {}
+            public void Serialize(identifier1048 writer, object sizeCacheId) {}
 
-            public void Deserialize(ProtoBuf.IProtoInput reader) {
-                int field; ProtoBuf.WireTypes wireType;
+            public void Deserialize(identifier1046 reader) {
+                int field; identifier1026 wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         default: reader.Skip(field, wireType);break;
@@ -405,14 +405,14 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// An empty request with a size of 0. Incoming fields are skipped.
         /// </summary>
-        public class EmptyCallRequest : ProtoBuf.IExtensible {
+        public class EmptyCallRequest : identifier1022 {
             private object cachedSizeId;
             private int cachedSize;
         
-            public void Serialize(ProtoBuf.IProtoOutput writer, object sizeCacheId) {}
+            public void Serialize(identifier1048 writer, object sizeCacheId) {}
 
-            public void Deserialize(ProtoBuf.IProtoInput reader) {
-                int field; ProtoBuf.WireTypes wireType;
+            public void Deserialize(identifier1046 reader) {
+                int field; identifier1026 wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         default: reader.Skip(field, wireType);break;
@@ -429,14 +429,14 @@ namespace PlayerIOClient.Internal {
             }
         }
         
-        public class EmptyCallResponse : ProtoBuf.IExtensible {
+        public class EmptyCallResponse : identifier1022 {
             private object cachedSizeId;
             private int cachedSize;
         
-            public void Serialize(ProtoBuf.IProtoOutput writer, object sizeCacheId) {}
+            public void Serialize(identifier1048 writer, object sizeCacheId) {}
 
-            public void Deserialize(ProtoBuf.IProtoInput reader) {
-                int field; ProtoBuf.WireTypes wireType;
+            public void Deserialize(identifier1046 reader) {
+                int field; identifier1026 wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         default: reader.Skip(field, wireType);break;
@@ -484,36 +484,36 @@ namespace PlayerIOClient.Internal {
         /// Each non-null id is written as its own field-1 string. Null ids are dropped, so the
         /// server sees fewer ids than the list holds.
         /// </summary>
-        public class LeaderboardGetByUsersRequest : ProtoBuf.IExtensible {
+        public class LeaderboardGetByUsersRequest : identifier1022 {
             private object cachedSizeId;
             private int cachedSize;
     
             public List<string> UserIds { set; get; }
 
-            public void Serialize(ProtoBuf.IProtoOutput writer, object sizeCacheId) {
+            public void Serialize(identifier1048 writer, object sizeCacheId) {
                 if (UserIds != null && UserIds.Count > 0) {
                     foreach (string o in UserIds) {
                         if (o != null) {
-                            writer.WriteTag(1, ProtoBuf.WireTypes.LengthDelimited);
+                            writer.WriteTag(1, identifier1026.LengthDelimited);
                             writer.WriteString(o);
                         }
                     }
                 }
             }
 
-            public void Deserialize(ProtoBuf.IProtoInput reader) {
-                int field; ProtoBuf.WireTypes wireType;
+            public void Deserialize(identifier1046 reader) {
+                int field; identifier1026 wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         case 1: //UserIds
-                            if (wireType == ProtoBuf.WireTypes.LengthDelimited) {
+                            if (wireType == identifier1026.LengthDelimited) {
                                 if (this.UserIds == null) {
                                     this.UserIds = new List<string>();
                                 }
                                 // Decoding appends to any existing list, so a reused instance
                                 // accumulates ids.
                                 this.UserIds.Add(reader.ReadString());
-                            } else { throw new ProtoBuf.FieldInvalidWireTypeException(1, "UserIds"); }
+                            } else { throw new identifier1041.identifier1042(1, "UserIds"); }
                             break;
                         default: reader.Skip(field, wireType); break;
                     }
@@ -526,8 +526,8 @@ namespace PlayerIOClient.Internal {
                 if (UserIds != null && UserIds.Count > 0) {
                     foreach (string o in UserIds) {
                         if (o != null) {
-                            size += ProtoBuf.ProtoOutput.GetTagSize(1);
-                            size += ProtoBuf.ProtoOutput.GetStringSize(o);
+                            size += identifier1047.GetTagSize(1);
+                            size += identifier1047.GetStringSize(o);
                         }
                     }
                 }
@@ -540,35 +540,35 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Scores arrive one field-1 record each, in wire order, and are appended in that order.
         /// </summary>
-        public class LeaderboardGetByUsersResponse : ProtoBuf.IExtensible {
+        public class LeaderboardGetByUsersResponse : identifier1022 {
             private object cachedSizeId;
             private int cachedSize;
     
             public List<LeaderboardOneScore> OneScores { set; get; }
 
-            public void Serialize(ProtoBuf.IProtoOutput writer, object sizeCacheId) {
+            public void Serialize(identifier1048 writer, object sizeCacheId) {
                 if (OneScores != null && OneScores.Count > 0) {
                     foreach (LeaderboardOneScore o in OneScores) {
                         if (o != null) {
-                            writer.WriteTag(1, ProtoBuf.WireTypes.LengthDelimited);
+                            writer.WriteTag(1, identifier1026.LengthDelimited);
                             writer.WriteMessage(o, sizeCacheId);
                         }
                     }
                 }
             }
 
-            public void Deserialize(ProtoBuf.IProtoInput reader) {
-                int field; ProtoBuf.WireTypes wireType;
+            public void Deserialize(identifier1046 reader) {
+                int field; identifier1026 wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         case 1: //OneScores
-                            if (wireType == ProtoBuf.WireTypes.LengthDelimited) {
+                            if (wireType == identifier1026.LengthDelimited) {
                                 if (this.OneScores == null) {
                                     this.OneScores = new List<LeaderboardOneScore>();
                                 }
                                 // Each record is decoded into a fresh LeaderboardOneScore.
                                 this.OneScores.Add(reader.ReadMessage<LeaderboardOneScore>(new LeaderboardOneScore()));
-                            } else { throw new ProtoBuf.FieldInvalidWireTypeException(1, "OneScores"); }
+                            } else { throw new identifier1041.identifier1042(1, "OneScores"); }
                             break;
                         default: reader.Skip(field, wireType); break;
                     }
@@ -581,8 +581,8 @@ namespace PlayerIOClient.Internal {
                 if (OneScores != null && OneScores.Count > 0) {
                     foreach (LeaderboardOneScore o in OneScores) {
                         if (o != null) {
-                            size += ProtoBuf.ProtoOutput.GetTagSize(1);
-                            size += ProtoBuf.ProtoOutput.GetMessageSize(o, sizeCacheId);
+                            size += identifier1047.GetTagSize(1);
+                            size += identifier1047.GetMessageSize(o, sizeCacheId);
                         }
                     }
                 }
@@ -596,7 +596,7 @@ namespace PlayerIOClient.Internal {
         /// All four fields are optional on the wire. A zero score, zero percentile or zero rank is
         /// indistinguishable from one that was absent.
         /// </summary>
-        public class LeaderboardOneScore : ProtoBuf.IExtensible {
+        public class LeaderboardOneScore : identifier1022 {
             private object cachedSizeId;
             private int cachedSize;
     
@@ -608,13 +608,13 @@ namespace PlayerIOClient.Internal {
     
             public int TopRank { set; get; }
 
-            public void Serialize(ProtoBuf.IProtoOutput writer, object sizeCacheId) {
+            public void Serialize(identifier1048 writer, object sizeCacheId) {
                 if (UserId != null) {
-                    writer.WriteTag(1, ProtoBuf.WireTypes.LengthDelimited);
+                    writer.WriteTag(1, identifier1026.LengthDelimited);
                     writer.WriteString(UserId);
                 }
                 if (Score != 0) {
-                    writer.WriteTag(2, ProtoBuf.WireTypes.Varint);
+                    writer.WriteTag(2, identifier1026.Varint);
                     writer.WriteInt32(Score);
                 }
                 // Negative zero compares equal to 0f and is therefore omitted as well. A NaN
@@ -622,40 +622,40 @@ namespace PlayerIOClient.Internal {
                 if (Percentile != 0f) {
                     // Fixed32 always takes 4 bytes whatever the value, so GetFloatSize does not
                     // depend on Percentile.
-                    writer.WriteTag(3, ProtoBuf.WireTypes.Fixed32);
+                    writer.WriteTag(3, identifier1026.Fixed32);
                     writer.WriteFloat(Percentile);
                 }
                 if (TopRank != 0) {
-                    writer.WriteTag(4, ProtoBuf.WireTypes.Varint);
+                    writer.WriteTag(4, identifier1026.Varint);
                     writer.WriteInt32(TopRank);
                 }
             }
 
-            public void Deserialize(ProtoBuf.IProtoInput reader) {
-                int field; ProtoBuf.WireTypes wireType;
+            public void Deserialize(identifier1046 reader) {
+                int field; identifier1026 wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         case 1: //UserId
-                            if (wireType == ProtoBuf.WireTypes.LengthDelimited) {
+                            if (wireType == identifier1026.LengthDelimited) {
                                 UserId = reader.ReadString();
-                            } else { throw new ProtoBuf.FieldInvalidWireTypeException(1, "UserId"); }
+                            } else { throw new identifier1041.identifier1042(1, "UserId"); }
                             break;
                         case 2: //Score
-                            if (wireType == ProtoBuf.WireTypes.Varint) {
+                            if (wireType == identifier1026.Varint) {
                                 Score = reader.ReadInt32();
-                            } else { throw new ProtoBuf.FieldInvalidWireTypeException(2, "Score"); }
+                            } else { throw new identifier1041.identifier1042(2, "Score"); }
                             break;
                         case 3: //Percentile
                             // The reader checks for Fixed32 to match the writer. A varint-encoded
                             // percentile would throw here.
-                            if (wireType == ProtoBuf.WireTypes.Fixed32) {
+                            if (wireType == identifier1026.Fixed32) {
                                 Percentile = reader.ReadFloat();
-                            } else { throw new ProtoBuf.FieldInvalidWireTypeException(3, "Percentile"); }
+                            } else { throw new identifier1041.identifier1042(3, "Percentile"); }
                             break;
                         case 4: //TopRank
-                            if (wireType == ProtoBuf.WireTypes.Varint) {
+                            if (wireType == identifier1026.Varint) {
                                 TopRank = reader.ReadInt32();
-                            } else { throw new ProtoBuf.FieldInvalidWireTypeException(4, "TopRank"); }
+                            } else { throw new identifier1041.identifier1042(4, "TopRank"); }
                             break;
                         default: reader.Skip(field, wireType); break;
                     }
@@ -670,20 +670,20 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId) { return cachedSize; }
                 int size = 0;
                 if (UserId != null) {
-                    size += ProtoBuf.ProtoOutput.GetTagSize(1);
-                    size += ProtoBuf.ProtoOutput.GetStringSize(UserId);
+                    size += identifier1047.GetTagSize(1);
+                    size += identifier1047.GetStringSize(UserId);
                 }
                 if (Score != 0) {
-                    size += ProtoBuf.ProtoOutput.GetTagSize(2);
-                    size += ProtoBuf.ProtoOutput.GetInt32Size(Score);
+                    size += identifier1047.GetTagSize(2);
+                    size += identifier1047.GetInt32Size(Score);
                 }
                 if (Percentile != 0f) {
-                    size += ProtoBuf.ProtoOutput.GetTagSize(3);
-                    size += ProtoBuf.ProtoOutput.GetFloatSize(Percentile);
+                    size += identifier1047.GetTagSize(3);
+                    size += identifier1047.GetFloatSize(Percentile);
                 }
                 if (TopRank != 0) {
-                    size += ProtoBuf.ProtoOutput.GetTagSize(4);
-                    size += ProtoBuf.ProtoOutput.GetInt32Size(TopRank);
+                    size += identifier1047.GetTagSize(4);
+                    size += identifier1047.GetInt32Size(TopRank);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -733,27 +733,27 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// A zero Score is not written, and the reader then leaves it at its default of 0.
         /// </summary>
-        public class LeaderboardGetScoreRequest : ProtoBuf.IExtensible {
+        public class LeaderboardGetScoreRequest : identifier1022 {
             private object cachedSizeId;
             private int cachedSize;
     
             public int Score { set; get; }
 
-            public void Serialize(ProtoBuf.IProtoOutput writer, object sizeCacheId) {
+            public void Serialize(identifier1048 writer, object sizeCacheId) {
                 if (Score != 0) {
-                    writer.WriteTag(1, ProtoBuf.WireTypes.Varint);
+                    writer.WriteTag(1, identifier1026.Varint);
                     writer.WriteInt32(Score);
                 }
             }
 
-            public void Deserialize(ProtoBuf.IProtoInput reader) {
-                int field; ProtoBuf.WireTypes wireType;
+            public void Deserialize(identifier1046 reader) {
+                int field; identifier1026 wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         case 1: //Score
-                            if (wireType == ProtoBuf.WireTypes.Varint) {
+                            if (wireType == identifier1026.Varint) {
                                 Score = reader.ReadInt32();
-                            } else { throw new ProtoBuf.FieldInvalidWireTypeException(1, "Score"); }
+                            } else { throw new identifier1041.identifier1042(1, "Score"); }
                             break;
                         default: reader.Skip(field, wireType); break;
                     }
@@ -764,8 +764,8 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId) { return cachedSize; }
                 int size = 0;
                 if (Score != 0) {
-                    size += ProtoBuf.ProtoOutput.GetTagSize(1);
-                    size += ProtoBuf.ProtoOutput.GetInt32Size(Score);
+                    size += identifier1047.GetTagSize(1);
+                    size += identifier1047.GetInt32Size(Score);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -773,29 +773,29 @@ namespace PlayerIOClient.Internal {
             }
         }
         
-        public class LeaderboardGetScoreResponse : ProtoBuf.IExtensible {
+        public class LeaderboardGetScoreResponse : identifier1022 {
             private object cachedSizeId;
             private int cachedSize;
     
             public LeaderboardOneScore OneScore { set; get; }
 
-            public void Serialize(ProtoBuf.IProtoOutput writer, object sizeCacheId) {
+            public void Serialize(identifier1048 writer, object sizeCacheId) {
                 if (OneScore != null) {
-                    writer.WriteTag(1, ProtoBuf.WireTypes.LengthDelimited);
+                    writer.WriteTag(1, identifier1026.LengthDelimited);
                     writer.WriteMessage(OneScore, sizeCacheId);
                 }
             }
 
-            public void Deserialize(ProtoBuf.IProtoInput reader) {
-                int field; ProtoBuf.WireTypes wireType;
+            public void Deserialize(identifier1046 reader) {
+                int field; identifier1026 wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         case 1: //OneScore
-                            if (wireType == ProtoBuf.WireTypes.LengthDelimited) {
+                            if (wireType == identifier1026.LengthDelimited) {
                                 // A repeated field 1 replaces the earlier OneScore with a newly
                                 // decoded one rather than merging into it.
                                 OneScore = reader.ReadMessage<LeaderboardOneScore>(new LeaderboardOneScore());
-                            } else { throw new ProtoBuf.FieldInvalidWireTypeException(1, "OneScore"); }
+                            } else { throw new identifier1041.identifier1042(1, "OneScore"); }
                             break;
                         default: reader.Skip(field, wireType); break;
                     }
@@ -808,8 +808,8 @@ namespace PlayerIOClient.Internal {
                 // A null OneScore contributes nothing, and Serialize likewise writes nothing for
                 // it.
                 if (OneScore != null) {
-                    size += ProtoBuf.ProtoOutput.GetTagSize(1);
-                    size += ProtoBuf.ProtoOutput.GetMessageSize(OneScore, sizeCacheId);
+                    size += identifier1047.GetTagSize(1);
+                    size += identifier1047.GetMessageSize(OneScore, sizeCacheId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -854,27 +854,27 @@ namespace PlayerIOClient.Internal {
         /// Same layout as LeaderboardGetScoreRequest, with Score as field 1, a varint, and omitted
         /// when zero.
         /// </summary>
-        public class LeaderboardRankForScoreRequest : ProtoBuf.IExtensible {
+        public class LeaderboardRankForScoreRequest : identifier1022 {
             private object cachedSizeId;
             private int cachedSize;
     
             public int Score { set; get; }
 
-            public void Serialize(ProtoBuf.IProtoOutput writer, object sizeCacheId) {
+            public void Serialize(identifier1048 writer, object sizeCacheId) {
                 if (Score != 0) {
-                    writer.WriteTag(1, ProtoBuf.WireTypes.Varint);
+                    writer.WriteTag(1, identifier1026.Varint);
                     writer.WriteInt32(Score);
                 }
             }
 
-            public void Deserialize(ProtoBuf.IProtoInput reader) {
-                int field; ProtoBuf.WireTypes wireType;
+            public void Deserialize(identifier1046 reader) {
+                int field; identifier1026 wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         case 1: //Score
-                            if (wireType == ProtoBuf.WireTypes.Varint) {
+                            if (wireType == identifier1026.Varint) {
                                 Score = reader.ReadInt32();
-                            } else { throw new ProtoBuf.FieldInvalidWireTypeException(1, "Score"); }
+                            } else { throw new identifier1041.identifier1042(1, "Score"); }
                             break;
                         default: reader.Skip(field, wireType); break;
                     }
@@ -885,8 +885,8 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId) { return cachedSize; }
                 int size = 0;
                 if (Score != 0) {
-                    size += ProtoBuf.ProtoOutput.GetTagSize(1);
-                    size += ProtoBuf.ProtoOutput.GetInt32Size(Score);
+                    size += identifier1047.GetTagSize(1);
+                    size += identifier1047.GetInt32Size(Score);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -894,29 +894,29 @@ namespace PlayerIOClient.Internal {
             }
         }
         
-        public class LeaderboardRankForScoreResponse : ProtoBuf.IExtensible {
+        public class LeaderboardRankForScoreResponse : identifier1022 {
             private object cachedSizeId;
             private int cachedSize;
     
             public LeaderboardOneScore OneScore { set; get; }
 
-            public void Serialize(ProtoBuf.IProtoOutput writer, object sizeCacheId) {
+            public void Serialize(identifier1048 writer, object sizeCacheId) {
                 if (OneScore != null) {
-                    writer.WriteTag(1, ProtoBuf.WireTypes.LengthDelimited);
+                    writer.WriteTag(1, identifier1026.LengthDelimited);
                     writer.WriteMessage(OneScore, sizeCacheId);
                 }
             }
 
-            public void Deserialize(ProtoBuf.IProtoInput reader) {
-                int field; ProtoBuf.WireTypes wireType;
+            public void Deserialize(identifier1046 reader) {
+                int field; identifier1026 wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         case 1: //OneScore
-                            if (wireType == ProtoBuf.WireTypes.LengthDelimited) {
+                            if (wireType == identifier1026.LengthDelimited) {
                                 // The last occurrence wins, because each occurrence replaces
                                 // OneScore.
                                 OneScore = reader.ReadMessage<LeaderboardOneScore>(new LeaderboardOneScore());
-                            } else { throw new ProtoBuf.FieldInvalidWireTypeException(1, "OneScore"); }
+                            } else { throw new identifier1041.identifier1042(1, "OneScore"); }
                             break;
                         default: reader.Skip(field, wireType); break;
                     }
@@ -927,8 +927,8 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId) { return cachedSize; }
                 int size = 0;
                 if (OneScore != null) {
-                    size += ProtoBuf.ProtoOutput.GetTagSize(1);
-                    size += ProtoBuf.ProtoOutput.GetMessageSize(OneScore, sizeCacheId);
+                    size += identifier1047.GetTagSize(1);
+                    size += identifier1047.GetMessageSize(OneScore, sizeCacheId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -971,14 +971,14 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Carries no fields. Serialize writes nothing, and CalculateSize always returns 0.
         /// </summary>
-        public class EmptyMessage : ProtoBuf.IExtensible {
+        public class EmptyMessage : identifier1022 {
             private object cachedSizeId;
             private int cachedSize;
         
-            public void Serialize(ProtoBuf.IProtoOutput writer, object sizeCacheId) {}
+            public void Serialize(identifier1048 writer, object sizeCacheId) {}
 
-            public void Deserialize(ProtoBuf.IProtoInput reader) {
-                int field; ProtoBuf.WireTypes wireType;
+            public void Deserialize(identifier1046 reader) {
+                int field; identifier1026 wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         default: reader.Skip(field, wireType);break;
@@ -995,7 +995,7 @@ namespace PlayerIOClient.Internal {
             }
         }
 
-        public partial class OneScoreMessage : ProtoBuf.IExtensible {
+        public partial class OneScoreMessage : identifier1022 {
             private object cachedSizeId;
             private int cachedSize;
             private LeaderboardOneScore oneScore;

@@ -1,3 +1,9 @@
+using ProtocolTypeSerializer = PlayerIOClient.Internal.identifier1022;
+using ProtocolWriter = PlayerIOClient.Internal.identifier1048;
+using ProtocolReader = PlayerIOClient.Internal.identifier1046;
+using ProtocolSize = PlayerIOClient.Internal.identifier1047;
+using WireType = PlayerIOClient.Internal.identifier1026;
+using TypeConvert = PlayerIOClient.Internal.identifier29;
 namespace PlayerIOClient.Internal {
 	public abstract partial class Protocol {
 		public partial class OneScoreRefreshOutput : ProtocolTypeSerializer {
@@ -26,7 +32,7 @@ namespace PlayerIOClient.Internal {
 						if (wireType == WireType.LengthDelimited) {
 							OneScore = reader.ReadMessage(new OneScoreValue());
 						} else {
-							throw new ProtocolErrors.MissingWireTypeMapping(1, "OneScore");
+							throw new identifier1041.identifier1042(1, "OneScore");
 						}
 					} else {
 						reader.Skip(id, wireType);
@@ -168,21 +174,21 @@ namespace PlayerIOClient.Internal {
 							if (wireType == WireType.LengthDelimited) {
 								GameId = reader.ReadString();
 							} else {
-								throw new ProtocolErrors.MissingWireTypeMapping(1, "GameId");
+								throw new identifier1041.identifier1042(1, "GameId");
 							}
 							break;
 						case 2:
 							if (wireType == WireType.LengthDelimited) {
 								UsernameOrEmail = reader.ReadString();
 							} else {
-								throw new ProtocolErrors.MissingWireTypeMapping(2, "UsernameOrEmail");
+								throw new identifier1041.identifier1042(2, "UsernameOrEmail");
 							}
 							break;
 						case 3:
 							if (wireType == WireType.LengthDelimited) {
 								Password = reader.ReadString();
 							} else {
-								throw new ProtocolErrors.MissingWireTypeMapping(3, "Password");
+								throw new identifier1041.identifier1042(3, "Password");
 							}
 							break;
 						case 4:
@@ -194,14 +200,14 @@ namespace PlayerIOClient.Internal {
 								}
 								PlayerInsightSegments.Add(reader.ReadString());
 							} else {
-								throw new ProtocolErrors.MissingWireTypeMapping(4, "PlayerInsightSegments");
+								throw new identifier1041.identifier1042(4, "PlayerInsightSegments");
 							}
 							break;
 						case 5:
 							if (wireType == WireType.LengthDelimited) {
 								ClientAPI = reader.ReadString();
 							} else {
-								throw new ProtocolErrors.MissingWireTypeMapping(5, "ClientAPI");
+								throw new identifier1041.identifier1042(5, "ClientAPI");
 							}
 							break;
 						case 6:
@@ -213,7 +219,7 @@ namespace PlayerIOClient.Internal {
 								}
 								ClientInfo.Add(reader.ReadMessage(new EntryPair()));
 							} else {
-								throw new ProtocolErrors.MissingWireTypeMapping(6, "ClientInfo");
+								throw new identifier1041.identifier1042(6, "ClientInfo");
 							}
 							break;
 						// Unknown tags are skipped rather than rejected, so newer senders can add
@@ -340,14 +346,14 @@ namespace PlayerIOClient.Internal {
 							if (wireType == WireType.LengthDelimited) {
 								Token = reader.ReadString();
 							} else {
-								throw new ProtocolErrors.MissingWireTypeMapping(1, "Token");
+								throw new identifier1041.identifier1042(1, "Token");
 							}
 							break;
 						case 2:
 							if (wireType == WireType.LengthDelimited) {
 								UserId = reader.ReadString();
 							} else {
-								throw new ProtocolErrors.MissingWireTypeMapping(2, "UserId");
+								throw new identifier1041.identifier1042(2, "UserId");
 							}
 							break;
 						// ShowBranding is the only field here read as a varint; every other field
@@ -356,28 +362,28 @@ namespace PlayerIOClient.Internal {
 							if (wireType == WireType.Varint) {
 								ShowBranding = reader.ReadBool();
 							} else {
-								throw new ProtocolErrors.MissingWireTypeMapping(3, "ShowBranding");
+								throw new identifier1041.identifier1042(3, "ShowBranding");
 							}
 							break;
 						case 4:
 							if (wireType == WireType.LengthDelimited) {
 								GameFSRedirectMap = reader.ReadString();
 							} else {
-								throw new ProtocolErrors.MissingWireTypeMapping(4, "GameFSRedirectMap");
+								throw new identifier1041.identifier1042(4, "GameFSRedirectMap");
 							}
 							break;
 						case 5:
 							if (wireType == WireType.LengthDelimited) {
 								PartnerId = reader.ReadString();
 							} else {
-								throw new ProtocolErrors.MissingWireTypeMapping(5, "PartnerId");
+								throw new identifier1041.identifier1042(5, "PartnerId");
 							}
 							break;
 						case 6:
 							if (wireType == WireType.LengthDelimited) {
 								PlayerInsightState = reader.ReadMessage(new PlayerInsightState());
 							} else {
-								throw new ProtocolErrors.MissingWireTypeMapping(6, "PlayerInsightState");
+								throw new identifier1041.identifier1042(6, "PlayerInsightState");
 							}
 							break;
 						default:
@@ -587,42 +593,42 @@ namespace PlayerIOClient.Internal {
 							if (wireType == WireType.LengthDelimited) {
 								GameId = reader.ReadString();
 							} else {
-								throw new ProtocolErrors.MissingWireTypeMapping(1, "GameId");
+								throw new identifier1041.identifier1042(1, "GameId");
 							}
 							break;
 						case 2:
 							if (wireType == WireType.LengthDelimited) {
 								Username = reader.ReadString();
 							} else {
-								throw new ProtocolErrors.MissingWireTypeMapping(2, "Username");
+								throw new identifier1041.identifier1042(2, "Username");
 							}
 							break;
 						case 3:
 							if (wireType == WireType.LengthDelimited) {
 								Password = reader.ReadString();
 							} else {
-								throw new ProtocolErrors.MissingWireTypeMapping(3, "Password");
+								throw new identifier1041.identifier1042(3, "Password");
 							}
 							break;
 						case 4:
 							if (wireType == WireType.LengthDelimited) {
 								Email = reader.ReadString();
 							} else {
-								throw new ProtocolErrors.MissingWireTypeMapping(4, "Email");
+								throw new identifier1041.identifier1042(4, "Email");
 							}
 							break;
 						case 6:
 							if (wireType == WireType.LengthDelimited) {
 								CaptchaKey = reader.ReadString();
 							} else {
-								throw new ProtocolErrors.MissingWireTypeMapping(6, "CaptchaKey");
+								throw new identifier1041.identifier1042(6, "CaptchaKey");
 							}
 							break;
 						case 7:
 							if (wireType == WireType.LengthDelimited) {
 								CaptchaValue = reader.ReadString();
 							} else {
-								throw new ProtocolErrors.MissingWireTypeMapping(7, "CaptchaValue");
+								throw new identifier1041.identifier1042(7, "CaptchaValue");
 							}
 							break;
 						// Repeated tag-5 records are appended one by one, so the list is created
@@ -634,14 +640,14 @@ namespace PlayerIOClient.Internal {
 								}
 								ExtraData.Add(reader.ReadMessage(new EntryPair()));
 							} else {
-								throw new ProtocolErrors.MissingWireTypeMapping(5, "ExtraData");
+								throw new identifier1041.identifier1042(5, "ExtraData");
 							}
 							break;
 						case 8:
 							if (wireType == WireType.LengthDelimited) {
 								PartnerId = reader.ReadString();
 							} else {
-								throw new ProtocolErrors.MissingWireTypeMapping(8, "PartnerId");
+								throw new identifier1041.identifier1042(8, "PartnerId");
 							}
 							break;
 						case 9:
@@ -651,14 +657,14 @@ namespace PlayerIOClient.Internal {
 								}
 								PlayerInsightSegments.Add(reader.ReadString());
 							} else {
-								throw new ProtocolErrors.MissingWireTypeMapping(9, "PlayerInsightSegments");
+								throw new identifier1041.identifier1042(9, "PlayerInsightSegments");
 							}
 							break;
 						case 10:
 							if (wireType == WireType.LengthDelimited) {
 								ClientAPI = reader.ReadString();
 							} else {
-								throw new ProtocolErrors.MissingWireTypeMapping(10, "ClientAPI");
+								throw new identifier1041.identifier1042(10, "ClientAPI");
 							}
 							break;
 						case 11:
@@ -668,7 +674,7 @@ namespace PlayerIOClient.Internal {
 								}
 								ClientInfo.Add(reader.ReadMessage(new EntryPair()));
 							} else {
-								throw new ProtocolErrors.MissingWireTypeMapping(11, "ClientInfo");
+								throw new identifier1041.identifier1042(11, "ClientInfo");
 							}
 							break;
 						default:

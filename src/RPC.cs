@@ -1,3 +1,9 @@
+using IBufferMessage = PlayerIOClient.Internal.identifier1022;
+using Writer = PlayerIOClient.Internal.identifier1048;
+using Reader = PlayerIOClient.Internal.identifier1046;
+using SizeCalculator = PlayerIOClient.Internal.identifier1047;
+using WireType = PlayerIOClient.Internal.identifier1026;
+using Util = PlayerIOClient.Internal.identifier29;
 namespace PlayerIOClient.Internal
 {
 	public abstract partial class RPC
@@ -69,7 +75,7 @@ namespace PlayerIOClient.Internal
 							{
 								// A known field with the wrong wire type aborts the whole message
 								// rather than being skipped.
-								throw new InvalidProtocolBufferException.InvalidTypeException(1, "RoomId");
+								throw new identifier1041.identifier1042(1, "RoomId");
 							}
 							break;
 						case 2:
@@ -79,7 +85,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new InvalidProtocolBufferException.InvalidTypeException(2, "RoomType");
+								throw new identifier1041.identifier1042(2, "RoomType");
 							}
 							break;
 						case 3:
@@ -89,7 +95,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new InvalidProtocolBufferException.InvalidTypeException(3, "Visible");
+								throw new identifier1041.identifier1042(3, "Visible");
 							}
 							break;
 						case 4:
@@ -105,7 +111,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new InvalidProtocolBufferException.InvalidTypeException(4, "RoomData");
+								throw new identifier1041.identifier1042(4, "RoomData");
 							}
 							break;
 						case 5:
@@ -115,7 +121,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new InvalidProtocolBufferException.InvalidTypeException(5, "IsDevRoom");
+								throw new identifier1041.identifier1042(5, "IsDevRoom");
 							}
 							break;
 						// Unknown field numbers are skipped so newer senders can add fields
@@ -208,7 +214,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new InvalidProtocolBufferException.InvalidTypeException(1, "RoomId");
+								throw new identifier1041.identifier1042(1, "RoomId");
 							}
 							break;
 						default:
@@ -353,7 +359,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new InvalidProtocolBufferException.InvalidTypeException(1, "RoomId");
+								throw new identifier1041.identifier1042(1, "RoomId");
 							}
 							break;
 						case 2:
@@ -367,7 +373,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new InvalidProtocolBufferException.InvalidTypeException(2, "JoinData");
+								throw new identifier1041.identifier1042(2, "JoinData");
 							}
 							break;
 						case 3:
@@ -377,7 +383,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new InvalidProtocolBufferException.InvalidTypeException(3, "IsDevRoom");
+								throw new identifier1041.identifier1042(3, "IsDevRoom");
 							}
 							break;
 						default:
@@ -463,7 +469,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new InvalidProtocolBufferException.InvalidTypeException(1, "JoinKey");
+								throw new identifier1041.identifier1042(1, "JoinKey");
 							}
 							break;
 						case 2:
@@ -477,7 +483,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new InvalidProtocolBufferException.InvalidTypeException(2, "Endpoints");
+								throw new identifier1041.identifier1042(2, "Endpoints");
 							}
 							break;
 						default:
@@ -553,7 +559,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new InvalidProtocolBufferException.InvalidTypeException(1, "Address");
+								throw new identifier1041.identifier1042(1, "Address");
 							}
 							break;
 						case 2:
@@ -565,7 +571,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new InvalidProtocolBufferException.InvalidTypeException(2, "Port");
+								throw new identifier1041.identifier1042(2, "Port");
 							}
 							break;
 						default:
@@ -778,7 +784,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new InvalidProtocolBufferException.InvalidTypeException(1, "RoomId");
+								throw new identifier1041.identifier1042(1, "RoomId");
 							}
 							break;
 						case 2:
@@ -788,7 +794,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new InvalidProtocolBufferException.InvalidTypeException(2, "RoomType");
+								throw new identifier1041.identifier1042(2, "RoomType");
 							}
 							break;
 						case 3:
@@ -798,7 +804,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new InvalidProtocolBufferException.InvalidTypeException(3, "Visible");
+								throw new identifier1041.identifier1042(3, "Visible");
 							}
 							break;
 						case 4:
@@ -812,7 +818,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new InvalidProtocolBufferException.InvalidTypeException(4, "RoomData");
+								throw new identifier1041.identifier1042(4, "RoomData");
 							}
 							break;
 						case 5:
@@ -826,7 +832,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new InvalidProtocolBufferException.InvalidTypeException(5, "JoinData");
+								throw new identifier1041.identifier1042(5, "JoinData");
 							}
 							break;
 						case 6:
@@ -836,7 +842,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new InvalidProtocolBufferException.InvalidTypeException(6, "IsDevRoom");
+								throw new identifier1041.identifier1042(6, "IsDevRoom");
 							}
 							break;
 						default:
@@ -948,7 +954,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new InvalidProtocolBufferException.InvalidTypeException(1, "RoomId");
+								throw new identifier1041.identifier1042(1, "RoomId");
 							}
 							break;
 						case 2:
@@ -958,7 +964,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new InvalidProtocolBufferException.InvalidTypeException(2, "JoinKey");
+								throw new identifier1041.identifier1042(2, "JoinKey");
 							}
 							break;
 						case 3:
@@ -972,7 +978,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new InvalidProtocolBufferException.InvalidTypeException(3, "Endpoints");
+								throw new identifier1041.identifier1042(3, "Endpoints");
 							}
 							break;
 						default:

@@ -1,9 +1,15 @@
 using System;
 using System.Collections.Generic;
 
+using ISmartObject = PlayerIOClient.Internal.identifier1022;
+using PbWriter = PlayerIOClient.Internal.identifier1048;
+using PbDeserializer = PlayerIOClient.Internal.identifier1046;
+using PbSizeCalculator = PlayerIOClient.Internal.identifier1047;
+using PbFieldType = PlayerIOClient.Internal.identifier1026;
+using DictionaryConverter = PlayerIOClient.Internal.identifier29;
 namespace PlayerIOClient.Internal
 {
-public abstract partial class ServerEndpoint
+public abstract partial class identifier142
 {
     /// <summary>
     /// Each remote call is identified by a fixed numeric method id (421 here), which must match the
@@ -225,7 +231,7 @@ if (_ClientInfo != null && _ClientInfo.Count > 0) { foreach (ClientInfoKVPair it
                         {
                             // A known field number with the wrong wire type is treated as a
                             // malformed message and stops decoding, rather than being skipped.
-                            throw new PbDeserializeError.WrongWireTypeForField(1, "GameId");
+                            throw new identifier1041.identifier1042(1, "GameId");
                         }
 						break; 
 					case 2: 
@@ -235,7 +241,7 @@ if (_ClientInfo != null && _ClientInfo.Count > 0) { foreach (ClientInfoKVPair it
                         }
                         else
                         {
-                            throw new PbDeserializeError.WrongWireTypeForField(2, "ConnectionId");
+                            throw new identifier1041.identifier1042(2, "ConnectionId");
                         }
 						break; 
 					case 3: 
@@ -245,7 +251,7 @@ if (_ClientInfo != null && _ClientInfo.Count > 0) { foreach (ClientInfoKVPair it
                         }
                         else
                         {
-                            throw new PbDeserializeError.WrongWireTypeForField(3, "UserId");
+                            throw new identifier1041.identifier1042(3, "UserId");
                         }
 						break; 
 					case 4: 
@@ -255,7 +261,7 @@ if (_ClientInfo != null && _ClientInfo.Count > 0) { foreach (ClientInfoKVPair it
                         }
                         else
                         {
-                            throw new PbDeserializeError.WrongWireTypeForField(4, "Auth");
+                            throw new identifier1041.identifier1042(4, "Auth");
                         }
 						break; 
 					case 5: 
@@ -265,7 +271,7 @@ if (_ClientInfo != null && _ClientInfo.Count > 0) { foreach (ClientInfoKVPair it
                         }
                         else
                         {
-                            throw new PbDeserializeError.WrongWireTypeForField(5, "PartnerId");
+                            throw new identifier1041.identifier1042(5, "PartnerId");
                         }
 						break; 
 					case 6: 
@@ -279,7 +285,7 @@ if (_ClientInfo != null && _ClientInfo.Count > 0) { foreach (ClientInfoKVPair it
                         }
                         else
                         {
-                            throw new PbDeserializeError.WrongWireTypeForField(6, "PlayerInsightSegments");
+                            throw new identifier1041.identifier1042(6, "PlayerInsightSegments");
                         }
 						break; 
 					case 7: 
@@ -289,7 +295,7 @@ if (_ClientInfo != null && _ClientInfo.Count > 0) { foreach (ClientInfoKVPair it
                         }
                         else
                         {
-                            throw new PbDeserializeError.WrongWireTypeForField(7, "ClientAPI");
+                            throw new identifier1041.identifier1042(7, "ClientAPI");
                         }
 						break; 
 					case 8: 
@@ -302,7 +308,7 @@ if (_ClientInfo != null && _ClientInfo.Count > 0) { foreach (ClientInfoKVPair it
                         }
                         else
                         {
-                            throw new PbDeserializeError.WrongWireTypeForField(8, "ClientInfo");
+                            throw new identifier1041.identifier1042(8, "ClientInfo");
                         }
 						break; 
 
@@ -384,7 +390,7 @@ if (_Value != null) { writer.WriteTag(2, PbFieldType.LengthDelimited); writer.Wr
                         }
                         else
                         {
-                            throw new PbDeserializeError.WrongWireTypeForField(1, "Key");
+                            throw new identifier1041.identifier1042(1, "Key");
                         }
 						break; 
 					case 2: 
@@ -394,7 +400,7 @@ if (_Value != null) { writer.WriteTag(2, PbFieldType.LengthDelimited); writer.Wr
                         }
                         else
                         {
-                            throw new PbDeserializeError.WrongWireTypeForField(2, "Value");
+                            throw new identifier1041.identifier1042(2, "Value");
                         }
 						break; 
 
@@ -481,7 +487,7 @@ if (_PlayerInsightState != null) { writer.WriteTag(6, PbFieldType.LengthDelimite
                         }
                         else
                         {
-                            throw new PbDeserializeError.WrongWireTypeForField(1, "Token");
+                            throw new identifier1041.identifier1042(1, "Token");
                         }
 						break; 
 					case 2: 
@@ -491,7 +497,7 @@ if (_PlayerInsightState != null) { writer.WriteTag(6, PbFieldType.LengthDelimite
                         }
                         else
                         {
-                            throw new PbDeserializeError.WrongWireTypeForField(2, "UserId");
+                            throw new identifier1041.identifier1042(2, "UserId");
                         }
 						break; 
 					case 3: 
@@ -501,7 +507,7 @@ if (_PlayerInsightState != null) { writer.WriteTag(6, PbFieldType.LengthDelimite
                         }
                         else
                         {
-                            throw new PbDeserializeError.WrongWireTypeForField(3, "ShowBranding");
+                            throw new identifier1041.identifier1042(3, "ShowBranding");
                         }
 						break; 
 					case 4: 
@@ -511,7 +517,7 @@ if (_PlayerInsightState != null) { writer.WriteTag(6, PbFieldType.LengthDelimite
                         }
                         else
                         {
-                            throw new PbDeserializeError.WrongWireTypeForField(4, "GameFSRedirectMap");
+                            throw new identifier1041.identifier1042(4, "GameFSRedirectMap");
                         }
 						break; 
 					case 5: 
@@ -521,7 +527,7 @@ if (_PlayerInsightState != null) { writer.WriteTag(6, PbFieldType.LengthDelimite
                         }
                         else
                         {
-                            throw new PbDeserializeError.WrongWireTypeForField(5, "PartnerId");
+                            throw new identifier1041.identifier1042(5, "PartnerId");
                         }
 						break; 
 					case 6: 
@@ -533,7 +539,7 @@ if (_PlayerInsightState != null) { writer.WriteTag(6, PbFieldType.LengthDelimite
                         }
                         else
                         {
-                            throw new PbDeserializeError.WrongWireTypeForField(6, "PlayerInsightState");
+                            throw new identifier1041.identifier1042(6, "PlayerInsightState");
                         }
 						break; 
 
@@ -605,7 +611,7 @@ if (_Segments != null && _Segments.Count > 0) { foreach (ClientInfoKVPair item i
                         }
                         else
                         {
-                            throw new PbDeserializeError.WrongWireTypeForField(1, "PlayersOnline");
+                            throw new identifier1041.identifier1042(1, "PlayersOnline");
                         }
 						break; 
 					case 2: 
@@ -618,7 +624,7 @@ if (_Segments != null && _Segments.Count > 0) { foreach (ClientInfoKVPair item i
                         }
                         else
                         {
-                            throw new PbDeserializeError.WrongWireTypeForField(2, "Segments");
+                            throw new identifier1041.identifier1042(2, "Segments");
                         }
 						break; 
 

@@ -2,9 +2,10 @@ using System;
 using System.Text;
 using System.Collections.Generic;
 using PlayerIOClient;
+using Extensions = PlayerIOClient.Internal.identifier29;
 namespace PlayerIOClient.Internal
 {
-	public abstract partial class ServerEndpoint {
+	public abstract partial class identifier142 {
 		#region PartnerPaySetTag — Sets the partner pay user tag that will be used when making partner pay purchases
 
 		/// <param name="partnerId">Partner Id</param>
