@@ -29,8 +29,8 @@ namespace PlayerIOClient.Internal {
 							// Property to the list. The list is created only when the first entry
 							// arrives, so it stays null when the message has no criteria.
 							if (_FieldType == identifier1026.LengthDelimited) {
-								if (SearchCriteria == null) SearchCriteria = new System.Collections.Generic.List<global::PlayerIOClient.Internal.Channel.Property>();
-								SearchCriteria.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.Channel.Property()));
+								if (SearchCriteria == null) SearchCriteria = new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
+								SearchCriteria.Add(reader.ReadMessage(new identifier142.ClientInfoKVPair()));
 							} else throw new identifier1041.identifier1042(2, "SearchCriteria");
 							break;
 						case 3:
@@ -196,7 +196,7 @@ namespace PlayerIOClient.Internal {
 			private string _Id;
 			private string _RoomType;
 			private int _OnlineUsers = (int)0;
-			private List<global::PlayerIOClient.Internal.Channel.Property> _RoomData = null;
+			private List<identifier142.ClientInfoKVPair> _RoomData = null;
 
 			/// <summary>
 			/// Id of the room
@@ -225,7 +225,7 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// Visable room data (optional)
 			/// </summary>
-			public List<global::PlayerIOClient.Internal.Channel.Property> RoomData {
+			public List<identifier142.ClientInfoKVPair> RoomData {
 				get { return this._RoomData; }
 				set { this._RoomData = value; }
 			}
@@ -289,8 +289,8 @@ namespace PlayerIOClient.Internal {
 							if (_FieldType == identifier1026.LengthDelimited) {
 								// RoomData is created on the first field-4 entry, so it remains
 								// null for rooms that carry no data.
-								if (this.RoomData == null) this.RoomData = new System.Collections.Generic.List<global::PlayerIOClient.Internal.Channel.Property>();
-								this.RoomData.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.Channel.Property()));
+								if (this.RoomData == null) this.RoomData = new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
+								this.RoomData.Add(reader.ReadMessage(new identifier142.ClientInfoKVPair()));
 							} else throw new identifier1041.identifier1042(4, "RoomData");
 							break;
 						default:
@@ -340,7 +340,7 @@ namespace PlayerIOClient.Internal {
 		/// GetRoomsOutput into the caller's result type T.
 		/// </summary>
 		public abstract class GetRoomsCall<T> {
-			public Channel Channel;
+			public identifier142 Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public string RoomType;
@@ -556,7 +556,7 @@ namespace PlayerIOClient.Internal {
 		/// output carries no data.
 		/// </summary>
 		public class joinRoomCall {
-			public Channel Channel;
+			public identifier142 Channel;
 			private bool inUse;
 			private Callback onSuccess;
 			public string ExtendedRoomId;
@@ -606,7 +606,7 @@ namespace PlayerIOClient.Internal {
 			private string _Error;
 			private string _Details;
 			private string _Stacktrace;
-			private List<global::PlayerIOClient.Internal.Channel.Property> _ExtraData;
+			private List<identifier142.ClientInfoKVPair> _ExtraData;
 
 			/// <summary>
 			/// Source of the error
@@ -643,7 +643,7 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// Extra data (optional)
 			/// </summary>
-			public List<global::PlayerIOClient.Internal.Channel.Property> ExtraData {
+			public List<identifier142.ClientInfoKVPair> ExtraData {
 				get { return this._ExtraData; }
 				set { this._ExtraData = value; }
 			}
@@ -713,8 +713,8 @@ namespace PlayerIOClient.Internal {
 							if (_FieldType == identifier1026.LengthDelimited) {
 								// ExtraData is created on the first field-5 entry, so it stays
 								// null when no extra data was sent.
-								if (ExtraData == null) this.ExtraData = new List<Internal.Channel.Property>();
-								this.ExtraData.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.Channel.Property()));
+								if (ExtraData == null) this.ExtraData = new List<identifier142.ClientInfoKVPair>();
+								this.ExtraData.Add(reader.ReadMessage(new identifier142.ClientInfoKVPair()));
 							} else throw new identifier1041.identifier1042(5, "ExtraData");
 							break;
 						default:
@@ -751,7 +751,7 @@ namespace PlayerIOClient.Internal {
 				}
 
 				if (this.ExtraData != null && this.ExtraData.Count > 0) {
-					foreach (global::PlayerIOClient.Internal.Channel.Property resource in this.ExtraData) {
+					foreach (identifier142.ClientInfoKVPair resource in this.ExtraData) {
 						if (resource != null) {
 							size += identifier1047.GetTagSize(5) + identifier1047.GetMessageSize(resource, sizeCacheId);
 						}
@@ -805,7 +805,7 @@ namespace PlayerIOClient.Internal {
 		/// Property entries when the request is built.
 		/// </summary>
 		public class PlayerInsightEventCall {
-			public Channel Channel;
+			public identifier142 Channel;
 			private bool inUse;
 			private Callback onSuccess;
 			public string Source;
@@ -859,7 +859,7 @@ namespace PlayerIOClient.Internal {
 			private int _CachedSize;
 			private string _ExtendedRoomId;
 			private int _Visible;
-			private List<global::PlayerIOClient.Internal.Channel.Property> _RoomData;
+			private List<identifier142.ClientInfoKVPair> _RoomData;
 
 			/// <summary>
 			/// The ExtendedRoomId of the room
@@ -880,7 +880,7 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// Room data
 			/// </summary>
-			public List<global::PlayerIOClient.Internal.Channel.Property> RoomData {
+			public List<identifier142.ClientInfoKVPair> RoomData {
 				get { return this._RoomData; }
 				set { this._RoomData = value; }
 			}
@@ -928,8 +928,8 @@ namespace PlayerIOClient.Internal {
 							break;
 						case 3:
 							if (_FieldType == identifier1026.LengthDelimited) {
-								if (this.RoomData == null) this.RoomData = new System.Collections.Generic.List<global::PlayerIOClient.Internal.Channel.Property>();
-								this.RoomData.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.Channel.Property()));
+								if (this.RoomData == null) this.RoomData = new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
+								this.RoomData.Add(reader.ReadMessage(new identifier142.ClientInfoKVPair()));
 							} else throw new identifier1041.identifier1042(3, "RoomData");
 							break;
 						default:
@@ -1011,7 +1011,7 @@ namespace PlayerIOClient.Internal {
 		/// entries for the wire.
 		/// </summary>
 		public class updateRoomCall {
-			public Channel Channel;
+			public identifier142 Channel;
 			private bool inUse;
 			private Callback onSuccess;
 			public string ExtendedRoomId;
@@ -1057,13 +1057,13 @@ namespace PlayerIOClient.Internal {
 		public class liveQueryArgs : IRespBase {
 			private object _CachedSizeId;
 			private int _CachedSize;
-			private List<global::PlayerIOClient.Internal.Channel.LiveQueryObject> _Objects = null;
+			private List<PlayerIOChannel.NewBigDBObject> _Objects = null;
 			private bool _LoadExisting = false;
 
 			/// <summary>
 			/// The LiveQueryObjects to add, replace or remove.
 			/// </summary>
-			public List<global::PlayerIOClient.Internal.Channel.LiveQueryObject> Objects {
+			public List<PlayerIOChannel.NewBigDBObject> Objects {
 				get { return this._Objects; }
 				set { this._Objects = value; }
 			}
@@ -1106,8 +1106,8 @@ namespace PlayerIOClient.Internal {
 							if (_FieldType == identifier1026.LengthDelimited) {
 								// Objects is created on the first field-1 entry, so it stays null
 								// if none arrive.
-								if (this.Objects == null) this.Objects = new System.Collections.Generic.List<global::PlayerIOClient.Internal.Channel.LiveQueryObject>();
-								this.Objects.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.Channel.LiveQueryObject()));
+								if (this.Objects == null) this.Objects = new System.Collections.Generic.List<PlayerIOChannel.NewBigDBObject>();
+								this.Objects.Add(reader.ReadMessage(new PlayerIOChannel.NewBigDBObject()));
 							} else throw new identifier1041.identifier1042(1, "Objects");
 							break;
 						case 2:

@@ -5,6 +5,9 @@ using ISerializable = PlayerIOClient.Internal.identifier1022;
 using ICodedOutputStream = PlayerIOClient.Internal.identifier1048;
 using ICodedInputStream = PlayerIOClient.Internal.identifier1046;
 using Sizer = PlayerIOClient.Internal.identifier1047;
+using RoomDataEntry = PlayerIOClient.Internal.identifier142.ClientInfoKVPair;
+using ControlChannelVirtual_RegisterServerCall = PlayerIOClient.Internal.identifier142.identifier722;
+using ControlChannelVirtual_RegisterServerReturn = PlayerIOClient.Internal.identifier142.identifier737;
 namespace PlayerIOClient.Internal {
 	public abstract partial class ControlChannel {
 		#region VirtualMethods, VirtualMethodCallers
@@ -15,7 +18,7 @@ namespace PlayerIOClient.Internal {
 		/// fields before calling.
 		/// </summary>
 		public abstract class VirtualMethodCallers<T> {
-			public ControlChannel Channel;
+			public identifier142 Channel;
 			private volatile bool inUse = false;
 			private PlayerIOClient.Callback<T> onSuccess;
 			
@@ -40,7 +43,7 @@ namespace PlayerIOClient.Internal {
 			/// </summary>
 			public T Call() {
 				return Convert(Channel.Call<ControlChannelVirtual_RegisterServerCall, ControlChannelVirtual_RegisterServerReturn, PlayerIOError>(504, new ControlChannelVirtual_RegisterServerCall {
-					identifier = this.ClusterAccessKey, development = this.IsDevelopmentServer, ports = this.Ports, machineName = this.MachineName, version = this.Version, machineId = this.MachineId, os = os, cpu = cpu, cpuCores = cpuCores, cpuLogicalCores = cpuLogicalCores, cpuAddressWidth = cpuAddressWidth, cpuMaxClockSpeed = cpuMaxClockSpeed, ramMegabytes = ramMegabytes, ramSpeed = ramSpeed
+					identifier723 = this.ClusterAccessKey, identifier724 = this.IsDevelopmentServer, identifier725 = this.Ports, identifier726 = this.MachineName, identifier727 = this.Version, identifier728 = this.MachineId, identifier729 = os, identifier730 = cpu, identifier731 = cpuCores, identifier732 = cpuLogicalCores, identifier733 = cpuAddressWidth, identifier734 = cpuMaxClockSpeed, identifier735 = ramMegabytes, identifier736 = ramSpeed
 				}));				
 			}
 			/// <summary>
@@ -57,7 +60,7 @@ namespace PlayerIOClient.Internal {
 					// with only the return message.
 					this.onSuccess = onSuccess;
 					this.Channel.Call<ControlChannelVirtual_RegisterServerCall, ControlChannelVirtual_RegisterServerReturn, PlayerIOError>(504, new ControlChannelVirtual_RegisterServerCall {
-						identifier = this.ClusterAccessKey, development = this.IsDevelopmentServer, ports = this.Ports, machineName = this.MachineName, version = this.Version, machineId = this.MachineId, os = os, cpu = cpu, cpuCores = cpuCores, cpuLogicalCores = cpuLogicalCores, cpuAddressWidth = cpuAddressWidth, cpuMaxClockSpeed = cpuMaxClockSpeed, ramMegabytes = ramMegabytes, ramSpeed = ramSpeed
+						identifier723 = this.ClusterAccessKey, identifier724 = this.IsDevelopmentServer, identifier725 = this.Ports, identifier726 = this.MachineName, identifier727 = this.Version, identifier728 = this.MachineId, identifier729 = os, identifier730 = cpu, identifier731 = cpuCores, identifier732 = cpuLogicalCores, identifier733 = cpuAddressWidth, identifier734 = cpuMaxClockSpeed, identifier735 = ramMegabytes, identifier736 = ramSpeed
 					}, success, onError);					
 					return;
 				}
@@ -98,7 +101,7 @@ namespace PlayerIOClient.Internal {
 			private int avaliableMemory = default(int);
 			private int freeMemory = default(int);
 			private List<RunningRooms> runningRooms = null;
-			private List<UsedResource> usedResources = null;
+			private List<identifier142.identifier780> usedResources = null;
 			private uint apiRequests = default(uint);
 			private uint apiRequestsError = default(uint);
 			private uint apiRequestsFailed = default(uint);
@@ -179,7 +182,7 @@ namespace PlayerIOClient.Internal {
 					this.runningRooms = value;
 				}
 			}
-			public List<UsedResource> UsedResources {
+			public List<identifier142.identifier780> UsedResources {
 				get {
 					return this.usedResources;
 				}
@@ -414,9 +417,9 @@ namespace PlayerIOClient.Internal {
 						case 12: 
 							if (wireType == identifier1026.LengthDelimited) {
 								if (this.usedResources == null) {
-									this.usedResources = new List<UsedResource>();
+									this.usedResources = new List<identifier142.identifier780>();
 								}
-								this.usedResources.Add(reader.ReadMessage<UsedResource>(new UsedResource()));
+								this.usedResources.Add(reader.ReadMessage<identifier142.identifier780>(new identifier142.identifier780()));
 							} else {
 								throw new identifier1041.identifier1042(12, "UsedResources");
 							}
@@ -748,7 +751,10 @@ namespace PlayerIOClient.Internal {
 		}
 		#endregion
 		#region Object: UsedResource
-		public partial class UsedResource : ISerializable {
+	}
+
+	public abstract partial class identifier142 {
+		public partial class identifier780 : ISerializable {
 			private object cachedSizeId;
 			private int cachedSize;
 			private uint type = default(uint);
@@ -768,7 +774,7 @@ namespace PlayerIOClient.Internal {
 			private uint largestDatabaseSize = default(uint);
 			private uint databaseCount = default(uint);
 			
-			public uint Type {
+			public uint identifier781 {
 				get {
 					return this.type;
 				}
@@ -776,7 +782,7 @@ namespace PlayerIOClient.Internal {
 					this.type = value;
 				}
 			}
-			public long AvailableBytes {
+			public long identifier782 {
 				get {
 					return this.availableBytes;
 				}
@@ -784,7 +790,7 @@ namespace PlayerIOClient.Internal {
 					this.availableBytes = value;
 				}
 			}
-			public uint Available {
+			public uint identifier783 {
 				get {
 					return this.available;
 				}
@@ -792,7 +798,7 @@ namespace PlayerIOClient.Internal {
 					this.available = value;
 				}
 			}
-			public uint Used {
+			public uint identifier784 {
 				get {
 					return this.used;
 				}
@@ -800,7 +806,7 @@ namespace PlayerIOClient.Internal {
 					this.used = value;
 				}
 			}
-			public uint AvailableBytesMax {
+			public uint identifier785 {
 				get {
 					return this.availableBytesMax;
 				}
@@ -808,7 +814,7 @@ namespace PlayerIOClient.Internal {
 					this.availableBytesMax = value;
 				}
 			}
-			public uint AvailableMax {
+			public uint identifier786 {
 				get {
 					return this.availableMax;
 				}
@@ -816,7 +822,7 @@ namespace PlayerIOClient.Internal {
 					this.availableMax = value;
 				}
 			}
-			public uint UsedMax {
+			public uint identifier787 {
 				get {
 					return this.usedMax;
 				}
@@ -824,7 +830,7 @@ namespace PlayerIOClient.Internal {
 					this.usedMax = value;
 				}
 			}
-			public uint AvailableBytesRecorded {
+			public uint identifier788 {
 				get {
 					return this.availableBytesRecorded;
 				}
@@ -832,7 +838,7 @@ namespace PlayerIOClient.Internal {
 					this.availableBytesRecorded = value;
 				}
 			}
-			public uint AvailableRecorded {
+			public uint identifier789 {
 				get {
 					return this.availableRecorded;
 				}
@@ -840,7 +846,7 @@ namespace PlayerIOClient.Internal {
 					this.availableRecorded = value;
 				}
 			}
-			public uint UsedRecorded {
+			public uint identifier790 {
 				get {
 					return this.usedRecorded;
 				}
@@ -848,7 +854,7 @@ namespace PlayerIOClient.Internal {
 					this.usedRecorded = value;
 				}
 			}
-			public uint AvailableBytesMaxRecorded {
+			public uint identifier791 {
 				get {
 					return this.availableBytesMaxRecorded;
 				}
@@ -856,7 +862,7 @@ namespace PlayerIOClient.Internal {
 					this.availableBytesMaxRecorded = value;
 				}
 			}
-			public uint AvailableMaxRecorded {
+			public uint identifier792 {
 				get {
 					return this.availableMaxRecorded;
 				}
@@ -864,7 +870,7 @@ namespace PlayerIOClient.Internal {
 					this.availableMaxRecorded = value;
 				}
 			}
-			public uint UsedMaxRecorded {
+			public uint identifier793 {
 				get {
 					return this.usedMaxRecorded;
 				}
@@ -872,7 +878,7 @@ namespace PlayerIOClient.Internal {
 					this.usedMaxRecorded = value;
 				}
 			}
-			public uint TotalDatabaseSize {
+			public uint identifier794 {
 				get {
 					return this.totalDatabaseSize;
 				}
@@ -880,7 +886,7 @@ namespace PlayerIOClient.Internal {
 					this.totalDatabaseSize = value;
 				}
 			}
-			public uint LargestDatabaseSize {
+			public uint identifier795 {
 				get {
 					return this.largestDatabaseSize;
 				}
@@ -888,7 +894,7 @@ namespace PlayerIOClient.Internal {
 					this.largestDatabaseSize = value;
 				}
 			}
-			public uint DatabaseCount {
+			public uint identifier796 {
 				get {
 					return this.databaseCount;
 				}
@@ -903,71 +909,71 @@ namespace PlayerIOClient.Internal {
 			/// matter to them, but each number must stay tied to its property.
 			/// </summary>
 			public void Serialize(ICodedOutputStream writer, object sizeCacheId) {
-				if (Type != default(uint)) {
+				if (identifier781 != default(uint)) {
 					writer.WriteTag(1, identifier1026.Varint);
-					writer.WriteUInt32(Type);
+					writer.WriteUInt32(identifier781);
 				}
-				// AvailableBytes is the only 64-bit field in this message. It uses WriteInt64, and
+				// identifier782 is the only 64-bit field in this message. It uses WriteInt64, and
 				// the rest use WriteUInt32.
-				if (AvailableBytes != default(long)) {
+				if (identifier782 != default(long)) {
 					writer.WriteTag(2, identifier1026.Varint);
-					writer.WriteInt64(AvailableBytes);
+					writer.WriteInt64(identifier782);
 				}
-				if (Available != default(uint)) {
+				if (identifier783 != default(uint)) {
 					writer.WriteTag(3, identifier1026.Varint);
-					writer.WriteUInt32(Available);
+					writer.WriteUInt32(identifier783);
 				}
-				if (Used != default(uint)) {
+				if (identifier784 != default(uint)) {
 					writer.WriteTag(4, identifier1026.Varint);
-					writer.WriteUInt32(Used);
+					writer.WriteUInt32(identifier784);
 				}
-				if (AvailableBytesMax != default(uint)) {
+				if (identifier785 != default(uint)) {
 					writer.WriteTag(10, identifier1026.Varint);
-					writer.WriteUInt32(AvailableBytesMax);
+					writer.WriteUInt32(identifier785);
 				}
-				if (AvailableMax != default(uint)) {
+				if (identifier786 != default(uint)) {
 					writer.WriteTag(11, identifier1026.Varint);
-					writer.WriteUInt32(AvailableMax);
+					writer.WriteUInt32(identifier786);
 				}
-				if (UsedMax != default(uint)) {
+				if (identifier787 != default(uint)) {
 					writer.WriteTag(5, identifier1026.Varint);
-					writer.WriteUInt32(UsedMax);
+					writer.WriteUInt32(identifier787);
 				}
-				if (AvailableBytesRecorded != default(uint)) {
+				if (identifier788 != default(uint)) {
 					writer.WriteTag(6, identifier1026.Varint);
-					writer.WriteUInt32(AvailableBytesRecorded);
+					writer.WriteUInt32(identifier788);
 				}
-				if (AvailableRecorded != default(uint)) {
+				if (identifier789 != default(uint)) {
 					writer.WriteTag(14, identifier1026.Varint);
-					writer.WriteUInt32(AvailableRecorded);
+					writer.WriteUInt32(identifier789);
 				}
-				if (UsedRecorded != default(uint)) {
+				if (identifier790 != default(uint)) {
 					writer.WriteTag(15, identifier1026.Varint);
-					writer.WriteUInt32(UsedRecorded);
+					writer.WriteUInt32(identifier790);
 				}
-				if (AvailableBytesMaxRecorded != default(uint)) {
+				if (identifier791 != default(uint)) {
 					writer.WriteTag(16, identifier1026.Varint);
-					writer.WriteUInt32(AvailableBytesMaxRecorded);
+					writer.WriteUInt32(identifier791);
 				}
-				if (AvailableMaxRecorded != default(uint)) {
+				if (identifier792 != default(uint)) {
 					writer.WriteTag(17, identifier1026.Varint);
-					writer.WriteUInt32(AvailableMaxRecorded);
+					writer.WriteUInt32(identifier792);
 				}
-				if (UsedMaxRecorded != default(uint)) {
+				if (identifier793 != default(uint)) {
 					writer.WriteTag(7, identifier1026.Varint);
-					writer.WriteUInt32(UsedMaxRecorded);
+					writer.WriteUInt32(identifier793);
 				}
-				if (TotalDatabaseSize != default(uint)) {
+				if (identifier794 != default(uint)) {
 					writer.WriteTag(8, identifier1026.Varint);
-					writer.WriteUInt32(TotalDatabaseSize);
+					writer.WriteUInt32(identifier794);
 				}
-				if (LargestDatabaseSize != default(uint)) {
+				if (identifier795 != default(uint)) {
 					writer.WriteTag(12, identifier1026.Varint);
-					writer.WriteUInt32(LargestDatabaseSize);
+					writer.WriteUInt32(identifier795);
 				}
-				if (DatabaseCount != default(uint)) {
+				if (identifier796 != default(uint)) {
 					writer.WriteTag(9, identifier1026.Varint);
-					writer.WriteUInt32(DatabaseCount);
+					writer.WriteUInt32(identifier796);
 				}
 			}
 		}

@@ -211,8 +211,8 @@ namespace PlayerIOClient.Internal {
 		    }
 		  }
 		
-		  private global::System.Collections.Generic.List<identifier142.identifier447> _Endpoints;
-		  public global::System.Collections.Generic.List<identifier142.identifier447> Endpoints {
+		  private global::System.Collections.Generic.List<PlayerIOChannel.Endpoint> _Endpoints;
+		  public global::System.Collections.Generic.List<PlayerIOChannel.Endpoint> Endpoints {
 			get {
 			  return _Endpoints;
 			}
@@ -229,7 +229,7 @@ namespace PlayerIOClient.Internal {
 		    // Entries are written in list order, and null entries are dropped. Readers rebuild the
 		    // list in the order the entries appear.
 		    if (Endpoints != null) {
-		      foreach (identifier142.identifier447 item in Endpoints) {
+		      foreach (PlayerIOChannel.Endpoint item in Endpoints) {
 		        if (item != null) {
 		          writer.WriteTag(2, identifier1026.LengthDelimited);
 		          writer.WriteMessage(item, sizeCacheId);
@@ -256,11 +256,11 @@ namespace PlayerIOClient.Internal {
 			    case 2: {
 			      if (wireType == identifier1026.LengthDelimited) {
 					if(Endpoints == null) {
-					  Endpoints = new global::System.Collections.Generic.List<identifier142.identifier447>();
+					  Endpoints = new global::System.Collections.Generic.List<PlayerIOChannel.Endpoint>();
 					}
 					// Each entry is read as a nested message into a fresh instance, so entries
 					// never share state.
-					Endpoints.Add(reader.ReadMessage<identifier142.identifier447>(new identifier142.identifier447()));
+					Endpoints.Add(reader.ReadMessage<PlayerIOChannel.Endpoint>(new PlayerIOChannel.Endpoint()));
 				  }
 			      else {
 			        throw new identifier1041.identifier1042(2, "Endpoints");
@@ -288,7 +288,7 @@ namespace PlayerIOClient.Internal {
 		      size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(Version);
 		    }
 		    if (Endpoints != null && Endpoints.Count > 0) {
-		      foreach (identifier142.identifier447 item in Endpoints) {
+		      foreach (PlayerIOChannel.Endpoint item in Endpoints) {
 		        if (item != null) {
 		          size += identifier1047.GetTagSize(2) + identifier1047.GetMessageSize(item, sizeCacheId);
 		        }
@@ -474,8 +474,8 @@ namespace PlayerIOClient.Internal {
 		    }
 		  }
 		
-		  private global::System.Collections.Generic.List<identifier142.identifier447> _Endpoints;
-		  public global::System.Collections.Generic.List<identifier142.identifier447> Endpoints {
+		  private global::System.Collections.Generic.List<PlayerIOChannel.Endpoint> _Endpoints;
+		  public global::System.Collections.Generic.List<PlayerIOChannel.Endpoint> Endpoints {
 			get {
 			  return _Endpoints;
 			}
@@ -490,7 +490,7 @@ namespace PlayerIOClient.Internal {
 		      writer.WriteString(Version);
 		    }
 		    if (Endpoints != null) {
-		      foreach (identifier142.identifier447 item in Endpoints) {
+		      foreach (PlayerIOChannel.Endpoint item in Endpoints) {
 		        if (item != null) {
 		          writer.WriteTag(2, identifier1026.LengthDelimited);
 		          writer.WriteMessage(item, sizeCacheId);
@@ -517,9 +517,9 @@ namespace PlayerIOClient.Internal {
 			    case 2: {
 			      if (wireType == identifier1026.LengthDelimited) {
 					if(Endpoints == null) {
-					  Endpoints = new global::System.Collections.Generic.List<identifier142.identifier447>();
+					  Endpoints = new global::System.Collections.Generic.List<PlayerIOChannel.Endpoint>();
 					}
-					Endpoints.Add(reader.ReadMessage<identifier142.identifier447>(new identifier142.identifier447()));
+					Endpoints.Add(reader.ReadMessage<PlayerIOChannel.Endpoint>(new PlayerIOChannel.Endpoint()));
 				  }
 			      else {
 			        throw new identifier1041.identifier1042(2, "Endpoints");
@@ -547,7 +547,7 @@ namespace PlayerIOClient.Internal {
 		      size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(Version);
 		    }
 		    if (Endpoints != null && Endpoints.Count > 0) {
-		      foreach (identifier142.identifier447 item in Endpoints) {
+		      foreach (PlayerIOChannel.Endpoint item in Endpoints) {
 		        if (item != null) {
 		          size += identifier1047.GetTagSize(2) + identifier1047.GetMessageSize(item, sizeCacheId);
 		        }
@@ -615,8 +615,8 @@ namespace PlayerIOClient.Internal {
 		    }
 		  }
 		
-		  private global::System.Collections.Generic.List<identifier142.identifier154> _RequestData;
-		  public global::System.Collections.Generic.List<identifier142.identifier154> RequestData {
+		  private global::System.Collections.Generic.List<identifier142.ClientInfoKVPair> _RequestData;
+		  public global::System.Collections.Generic.List<identifier142.ClientInfoKVPair> RequestData {
 			get {
 			  return _RequestData;
 			}
@@ -641,7 +641,7 @@ namespace PlayerIOClient.Internal {
 		      writer.WriteString(RequestType);
 		    }
 		    if (RequestData != null) {
-		      foreach (identifier142.identifier154 item in RequestData) {
+		      foreach (identifier142.ClientInfoKVPair item in RequestData) {
 		        if (item != null) {
 		          writer.WriteTag(2, identifier1026.LengthDelimited);
 		          writer.WriteMessage(item, sizeCacheId);
@@ -678,9 +678,9 @@ namespace PlayerIOClient.Internal {
 			    case 2: {
 			      if (wireType == identifier1026.LengthDelimited) {
 					if(RequestData == null) {
-					  RequestData = new global::System.Collections.Generic.List<identifier142.identifier154>();
+					  RequestData = new global::System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
 					}
-					RequestData.Add(reader.ReadMessage<identifier142.identifier154>(new identifier142.identifier154()));
+					RequestData.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
 				  }
 			      else {
 			        throw new identifier1041.identifier1042(2, "RequestData");
@@ -718,7 +718,7 @@ namespace PlayerIOClient.Internal {
 		      size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(RequestType);
 		    }
 		    if (RequestData != null && RequestData.Count > 0) {
-		      foreach (identifier142.identifier154 item in RequestData) {
+		      foreach (identifier142.ClientInfoKVPair item in RequestData) {
 		        if (item != null) {
 		          size += identifier1047.GetTagSize(2) + identifier1047.GetMessageSize(item, sizeCacheId);
 		        }
@@ -1081,8 +1081,8 @@ namespace PlayerIOClient.Internal {
 		    }
 		  }
 		
-		  private global::System.Collections.Generic.List<identifier142.identifier154> _Data;
-		  public global::System.Collections.Generic.List<identifier142.identifier154> Data {
+		  private global::System.Collections.Generic.List<identifier142.ClientInfoKVPair> _Data;
+		  public global::System.Collections.Generic.List<identifier142.ClientInfoKVPair> Data {
 			get {
 			  return _Data;
 			}
@@ -1111,7 +1111,7 @@ namespace PlayerIOClient.Internal {
 		      writer.WriteInt64(Created);
 		    }
 		    if (Data != null) {
-		      foreach (identifier142.identifier154 item in Data) {
+		      foreach (identifier142.ClientInfoKVPair item in Data) {
 		        if (item != null) {
 		          writer.WriteTag(5, identifier1026.LengthDelimited);
 		          writer.WriteMessage(item, sizeCacheId);
@@ -1169,9 +1169,9 @@ namespace PlayerIOClient.Internal {
 					// Data stays null when the request carries no entries. Code that reads it must
 					// check for null.
 					if(Data == null) {
-					  Data = new global::System.Collections.Generic.List<identifier142.identifier154>();
+					  Data = new global::System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
 					}
-					Data.Add(reader.ReadMessage<identifier142.identifier154>(new identifier142.identifier154()));
+					Data.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
 				  }
 			      else {
 			        throw new identifier1041.identifier1042(5, "Data");

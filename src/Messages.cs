@@ -8,9 +8,9 @@ using ProtoSize = PlayerIOClient.Internal.identifier1047;
 using WireType = PlayerIOClient.Internal.identifier1026;
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class Messages
+    public abstract partial class PlayerIOChannel
     {
-        public partial class ObjectId : IProtoMessage
+        public partial class BigDBObjectId : IProtoMessage
         {
             public int CalculateSize(object sizeCacheId)
             {
@@ -43,7 +43,10 @@ namespace PlayerIOClient.Internal
                 return size;
             }
         }
+    }
 
+    public abstract partial class Messages
+    {
         /// <summary>
         /// Response holding the objects loaded by id; an empty or absent list produces zero bytes
         /// and deserializes back to a null Objects, not an empty list.
@@ -52,8 +55,8 @@ namespace PlayerIOClient.Internal
         {
             private object cachedSizeId;
             int cachedSize;
-            List<DBObject> objectsField;
-            public List<DBObject> Objects {
+            List<PlayerIOChannel.BigDBObject> objectsField;
+            public List<PlayerIOChannel.BigDBObject> Objects {
                 get { return objectsField; }
                 set { objectsField = value; }
             }
@@ -87,8 +90,8 @@ namespace PlayerIOClient.Internal
                     {
                         case 1:
                             if (wire == WireType.LengthDelimited) {
-                                if (Objects == null) Objects = new List<DBObject>();
-                                Objects.Add(reader.ReadMessage(new DBObject()));
+                                if (Objects == null) Objects = new List<PlayerIOChannel.BigDBObject>();
+                                Objects.Add(reader.ReadMessage(new PlayerIOChannel.BigDBObject()));
                             } else {
                                 // A known tag with an unexpected wire type is treated as corrupt
                                 // input instead of being skipped.
@@ -133,16 +136,16 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class LoadObjectSetWriter<T>
         {
-            public Messages Channel;
+            public identifier142 Channel;
             bool inUse;
             private Callback<T> onSuccess;
-            public List<ObjectId> ObjectIds;
+            public List<PlayerIOChannel.BigDBObjectId> ObjectIds;
 
             public T Call()
             {
                 // Blocking call; 85 is the method id the channel routes on and must match the id
                 // used in CallAsync.
-                return Convert(Channel.Call<LoadObjectSetPartsInputs,LoadObjectSetPartsOutputs,PlayerIOError>(85, new LoadObjectSetPartsInputs() { ObjectIds = ObjectIds }));
+                return Convert(Channel.Call<PlayerIOChannel.LoadObjectsArgs,LoadObjectSetPartsOutputs,PlayerIOError>(85, new PlayerIOChannel.LoadObjectsArgs() { ObjectIds = ObjectIds }));
             }
             
             public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -155,7 +158,7 @@ namespace PlayerIOClient.Internal
                 this.onSuccess = onSuccess;
                 // The inputs are built from ObjectIds at call time; the list is passed by
                 // reference, so changing it before the request is serialized changes what is sent.
-                Channel.Call<LoadObjectSetPartsInputs,LoadObjectSetPartsOutputs,PlayerIOError>(85, new LoadObjectSetPartsInputs() { ObjectIds = ObjectIds }, success, onError);
+                Channel.Call<PlayerIOChannel.LoadObjectsArgs,LoadObjectSetPartsOutputs,PlayerIOError>(85, new PlayerIOChannel.LoadObjectsArgs() { ObjectIds = ObjectIds }, success, onError);
             }
             
             /// <summary>
@@ -181,7 +184,7 @@ namespace PlayerIOClient.Internal
             private string tableField;
             private string keyField;
             private string onlyIfVersionField;
-            List<ChangedProperty> changesField;
+            List<PlayerIOChannel.ObjectProperty> changesField;
             private bool fullOverwriteField;
             public string Table {
                 get { return tableField; }
@@ -199,7 +202,7 @@ namespace PlayerIOClient.Internal
                 get { return onlyIfVersionField; }
                 set { onlyIfVersionField = value; }
             }
-            public List<ChangedProperty> Changes {
+            public List<PlayerIOChannel.ObjectProperty> Changes {
                 get { return changesField; }
                 set { changesField = value; }
             }
@@ -275,8 +278,8 @@ namespace PlayerIOClient.Internal
                             break;
                         case 4:
                             if (wire == WireType.LengthDelimited) {
-                                if (Changes == null) Changes = new List<ChangedProperty>();
-                                Changes.Add(reader.ReadMessage(new ChangedProperty()));
+                                if (Changes == null) Changes = new List<PlayerIOChannel.ObjectProperty>();
+                                Changes.Add(reader.ReadMessage(new PlayerIOChannel.ObjectProperty()));
                             } else {
                                 throw new identifier1041.identifier1042(4, "Changes");
                             }
@@ -343,10 +346,10 @@ namespace PlayerIOClient.Internal
         {
             private object cachedSizeId;
             int cachedSize;
-            SetLockType lockTypeField;
+            PlayerIOChannel.LockType lockTypeField;
             List<Changeset> changesetsField;
             private bool createIfMissingField;
-            public SetLockType LockType {
+            public PlayerIOChannel.LockType LockType {
                 get { return lockTypeField; }
                 set { lockTypeField = value; }
             }
@@ -398,7 +401,7 @@ namespace PlayerIOClient.Internal
                             if (wire == WireType.Varint) {
                                 // Any int read is cast to SetLockType without range checking, so
                                 // unknown values from the wire are kept as undefined enum values.
-                                LockType = (SetLockType)reader.ReadInt32();
+                                LockType = (PlayerIOChannel.LockType)reader.ReadInt32();
                             } else {
                                 throw new identifier1041.identifier1042(1, "LockType");
                             }
@@ -530,10 +533,10 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class LockObjectSetWriter<T>
         {
-            public Messages Channel;
+            public identifier142 Channel;
             bool inUse;
             private Callback<T> onSuccess;
-            public SetLockType LockType;
+            public PlayerIOChannel.LockType LockType;
             public List<Changeset> Changesets;
             public bool CreateIfMissing;
             public T Call()
@@ -566,8 +569,8 @@ namespace PlayerIOClient.Internal
         {
             private object cachedSizeId;
             int cachedSize;
-            List<ObjectId> objectIdsField;
-            public List<ObjectId> ObjectIds {
+            List<PlayerIOChannel.BigDBObjectId> objectIdsField;
+            public List<PlayerIOChannel.BigDBObjectId> ObjectIds {
                 get { return objectIdsField; }
                 set { objectIdsField = value; }
             }
@@ -595,8 +598,8 @@ namespace PlayerIOClient.Internal
                     {
                         case 1:
                             if (wire == WireType.LengthDelimited) {
-                                if (ObjectIds == null) ObjectIds = new List<ObjectId>();
-                                ObjectIds.Add(reader.ReadMessage(new ObjectId()));
+                                if (ObjectIds == null) ObjectIds = new List<PlayerIOChannel.BigDBObjectId>();
+                                ObjectIds.Add(reader.ReadMessage(new PlayerIOChannel.BigDBObjectId()));
                             } else {
                                 throw new identifier1041.identifier1042(1, "ObjectIds");
                             }
@@ -665,10 +668,10 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public class UnlockObjectSetWriter
         {
-            public Messages Channel;
+            public identifier142 Channel;
             bool inUse;
             private Callback onSuccess;
-            public List<ObjectId> ObjectIds;
+            public List<PlayerIOChannel.BigDBObjectId> ObjectIds;
             public void Call()
             {
                 // The empty response is discarded, so a blocking unlock only signals failure
@@ -700,7 +703,7 @@ namespace PlayerIOClient.Internal
             int cachedSize;
             private string tableField;
             private string indexField;
-            List<ObjectProperty> indexValueField;
+            List<PlayerIOChannel.ValueObject> indexValueField;
             private int limitField;
             public string Table {
                 get { return tableField; }
@@ -710,7 +713,7 @@ namespace PlayerIOClient.Internal
                 get { return indexField; }
                 set { indexField = value; }
             }
-            public List<ObjectProperty> IndexValue {
+            public List<PlayerIOChannel.ValueObject> IndexValue {
                 get { return indexValueField; }
                 set { indexValueField = value; }
             }
@@ -774,8 +777,8 @@ namespace PlayerIOClient.Internal
                             break;
                         case 3:
                             if (wire == WireType.LengthDelimited) {
-                                if (IndexValue == null) IndexValue = new List<ObjectProperty>();
-                                IndexValue.Add(reader.ReadMessage(new ObjectProperty()));
+                                if (IndexValue == null) IndexValue = new List<PlayerIOChannel.ValueObject>();
+                                IndexValue.Add(reader.ReadMessage(new PlayerIOChannel.ValueObject()));
                             } else {
                                 throw new identifier1041.identifier1042(3, "IndexValue");
                             }
@@ -830,8 +833,8 @@ namespace PlayerIOClient.Internal
         {
             private object cachedSizeId;
             int cachedSize;
-            List<DBObject> objectsField;
-            public List<DBObject> Objects {
+            List<PlayerIOChannel.BigDBObject> objectsField;
+            public List<PlayerIOChannel.BigDBObject> Objects {
                 get { return objectsField; }
                 set { objectsField = value; }
             }
@@ -859,8 +862,8 @@ namespace PlayerIOClient.Internal
                     {
                         case 1:
                             if (wire == WireType.LengthDelimited) {
-                                if (Objects == null) Objects = new List<DBObject>();
-                                Objects.Add(reader.ReadMessage(new DBObject()));
+                                if (Objects == null) Objects = new List<PlayerIOChannel.BigDBObject>();
+                                Objects.Add(reader.ReadMessage(new PlayerIOChannel.BigDBObject()));
                             } else {
                                 throw new identifier1041.identifier1042(1, "Objects");
                             }
@@ -898,12 +901,12 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class LoadObjectsWriter<T>
         {
-            public Messages Channel;
+            public identifier142 Channel;
             bool inUse;
             private Callback<T> onSuccess;
             public string Table;
             public string Index;
-            public List<ObjectProperty> IndexValue;
+            public List<PlayerIOChannel.ValueObject> IndexValue;
             public int Limit;
             public T Call()
             {
@@ -927,52 +930,56 @@ namespace PlayerIOClient.Internal
             public abstract T Convert(LoadObjectsPartsOutputs output);
         }
 
-        public partial class LoadIndexRangePartsInputs : IProtoMessage
+    }
+
+    public abstract partial class identifier142
+    {
+        public partial class identifier333 : IProtoMessage
         {
             private object cachedSizeId;
             int cachedSize;
             private string tableField;
             private string indexField;
-            List<ObjectProperty> startIndexValueField;
-            List<ObjectProperty> stopIndexValueField;
+            List<PlayerIOChannel.ValueObject> startIndexValueField;
+            List<PlayerIOChannel.ValueObject> stopIndexValueField;
             private int limitField;
-            public string Table {
+            public string identifier334 {
                 get { return tableField; }
                 set { tableField = value; }
             }
-            public string Index {
+            public string identifier335 {
                 get { return indexField; }
                 set { indexField = value; }
             }
-            public List<ObjectProperty> StartIndexValue {
+            public List<PlayerIOChannel.ValueObject> identifier336 {
                 get { return startIndexValueField; }
                 set { startIndexValueField = value; }
             }
-            public List<ObjectProperty> StopIndexValue {
+            public List<PlayerIOChannel.ValueObject> identifier337 {
                 get { return stopIndexValueField; }
                 set { stopIndexValueField = value; }
             }
-            public int Limit {
+            public int identifier338 {
                 get { return limitField; }
                 set { limitField = value; }
             }
             public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
-                if (Table != null)
+                if (identifier334 != null)
                 {
                     writer.WriteTag(1, WireType.LengthDelimited);
-                    writer.WriteString(Table);
+                    writer.WriteString(identifier334);
                 }
-                if (Index != null)
+                if (identifier335 != null)
                 {
                     writer.WriteTag(2, WireType.LengthDelimited);
-                    writer.WriteString(Index);
+                    writer.WriteString(identifier335);
                 }
                 // Start and stop are written as two separate tag groups, so the receiver
                 // distinguishes them by tag only; reordering the tags would swap the bounds.
-                if ((StartIndexValue != null) && (StartIndexValue.Count > 0))
+                if ((identifier336 != null) && (identifier336.Count > 0))
                 {
-                    foreach (var element in StartIndexValue)
+                    foreach (var element in identifier336)
                     {
                         if (element != null)
                         {
@@ -981,9 +988,9 @@ namespace PlayerIOClient.Internal
                         }
                     }
                 }
-                if ((StopIndexValue != null) && (StopIndexValue.Count > 0))
+                if ((identifier337 != null) && (identifier337.Count > 0))
                 {
-                    foreach (var element in StopIndexValue)
+                    foreach (var element in identifier337)
                     {
                         if (element != null)
                         {
@@ -993,10 +1000,10 @@ namespace PlayerIOClient.Internal
                     }
                 }
                 // As in the equality lookup, a zero limit is omitted from the message.
-                if (Limit != 0)
+                if (identifier338 != 0)
                 {
                     writer.WriteTag(5, WireType.Varint);
-                    writer.WriteInt32(Limit);
+                    writer.WriteInt32(identifier338);
                 }
             }
         }

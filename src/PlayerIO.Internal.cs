@@ -4,6 +4,8 @@ using IReader = PlayerIOClient.Internal.identifier1046;
 using WireSize = PlayerIOClient.Internal.identifier1047;
 using WireType = PlayerIOClient.Internal.identifier1026;
 using Converter = PlayerIOClient.Internal.identifier29;
+using PlayerInsightState = PlayerIOClient.Internal.identifier142.PlayerInsightState;
+using RegisterRequest = PlayerIOClient.Internal.Protocol.UserRegisterInput;
 namespace PlayerIOClient.Internal
 {
 		public abstract partial class TestClient
@@ -318,7 +320,7 @@ namespace PlayerIOClient.Internal
 				public abstract class StandardRegisterCaller<T>
 
 				{
-						public TestClient Channel;
+						public identifier142 Channel;
 						private bool inUse;
 						private Callback<T> onSuccess;
 
@@ -545,7 +547,7 @@ namespace PlayerIOClient.Internal
 				public class PingCaller
 
 				{
-						public TestClient Channel;
+						public identifier142 Channel;
 						private bool inUse;
 						private Callback onSuccess;
 
@@ -606,7 +608,7 @@ namespace PlayerIOClient.Internal
 						private string gameAuthToken;
 						private System.Collections.Generic.List<string> playerInsightSegments;
 						private string clientAPI;
-						private System.Collections.Generic.List<TestClient.Pair> clientInfo;
+						private System.Collections.Generic.List<identifier142.ClientInfoKVPair> clientInfo;
 
 						public string GameId  {
 								get { return gameId; }
@@ -633,7 +635,7 @@ namespace PlayerIOClient.Internal
 								set { clientAPI = value; }
 						}
 
-						public System.Collections.Generic.List<TestClient.Pair> ClientInfo  {
+						public System.Collections.Generic.List<identifier142.ClientInfoKVPair> ClientInfo  {
 								get { return clientInfo; }
 								set { clientInfo = value; }
 						}
@@ -741,8 +743,8 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														// Same rule as above: decoded pairs are appended to
 														// any list already present.
-														ClientInfo = ClientInfo ?? new System.Collections.Generic.List<TestClient.Pair>();
-														ClientInfo.Add(reader.ReadMessage(new TestClient.Pair()));
+														ClientInfo = ClientInfo ?? new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
+														ClientInfo.Add(reader.ReadMessage(new identifier142.ClientInfoKVPair()));
 												} else {
 														throw new identifier1041.identifier1042(6, "ClientInfo");
 												}
@@ -956,7 +958,7 @@ namespace PlayerIOClient.Internal
 				public abstract class StandardLoginCaller<T>
 
 				{
-						public TestClient Channel;
+						public identifier142 Channel;
 						private bool inUse;
 						private Callback<T> onSuccess;
 
@@ -1126,19 +1128,23 @@ namespace PlayerIOClient.Internal
 								return size;
 						}
 				}
-				public partial class LoadMatchmakingStatsResponse : ISerializable
+		}
+
+		public abstract partial class Serializer
+		{
+				public partial class CaptchaOutput : ISerializable
 				{
 						private object cachedSizeId;
 						private int cachedSize;
 						private string localLoad;
 						private string awayLoad;
 
-						public string LocalLoad  {
+						public string CaptchaKey  {
 								get { return localLoad; }
 								set { localLoad = value; }
 						}
 
-						public string AwayLoad  {
+						public string CaptchaImageUrl  {
 								get { return awayLoad; }
 								set { awayLoad = value; }
 						}

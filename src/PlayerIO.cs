@@ -6,13 +6,13 @@ using WireType = PlayerIOClient.Internal.identifier1026;
 using KeyValueConverter = PlayerIOClient.Internal.identifier29;
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class PlayerIO
+    public abstract partial class identifier142
     {
-        public partial class AddToStoreMessage : IProtoMessage
+        public partial class identifier403 : IProtoMessage
         {
             /// <summary>
             /// Reads fields until the reader reports no more headers. Repeated tag 1 entries are
-            /// appended, so calling this on an instance that already holds Items adds to the
+            /// appended, so calling this on an instance that already holds identifier404 adds to the
             /// existing list rather than replacing it. Unknown tags are skipped, while a known tag
             /// arriving with the wrong wire type throws.
             /// </summary>
@@ -25,11 +25,11 @@ namespace PlayerIOClient.Internal
                         case 1: {
                                 if (wireType == WireType.LengthDelimited) {
                                     // The list is created lazily on the first item, so a message
-                                    // with no tag 1 leaves Items null rather than empty.
-                                    if (Items == null) {
-                                        Items = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIO.IncStoreItem>();
+                                    // with no tag 1 leaves identifier404 null rather than empty.
+                                    if (identifier404 == null) {
+                                        identifier404 = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIO.IncStoreItem>();
                                     }
-                                    Items.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIO.IncStoreItem>(new PlayerIOClient.Internal.PlayerIO.IncStoreItem()));
+                                    identifier404.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIO.IncStoreItem>(new PlayerIOClient.Internal.PlayerIO.IncStoreItem()));
                                 } else {
                                     throw new identifier1041.identifier1042(1, "Items");
                                 }
@@ -39,7 +39,7 @@ namespace PlayerIOClient.Internal
                         // for every scalar field here.
                         case 2: {
                                 if (wireType == WireType.Varint) {
-                                    StoreItems = reader.ReadBool();
+                                    identifier405 = reader.ReadBool();
                                 } else {
                                     throw new identifier1041.identifier1042(2, "StoreItems");
                                 }
@@ -47,7 +47,7 @@ namespace PlayerIOClient.Internal
                             }
                         case 3: {
                                 if (wireType == WireType.LengthDelimited) {
-                                    TargetUserId = reader.ReadString();
+                                    identifier406 = reader.ReadString();
                                 } else {
                                     throw new identifier1041.identifier1042(3, "TargetUserId");
                                 }
@@ -65,18 +65,18 @@ namespace PlayerIOClient.Internal
             public int CalculateSize(object sizeCacheId)
             {
                 // The size cache is keyed by reference identity of sizeCacheId, not by content. If
-                // any field or any item in Items changes after a size was computed with the same
+                // any field or any item in identifier404 changes after a size was computed with the same
                 // token, the stale size is returned and a length prefix written with it would not
                 // match the bytes serialized; pass a new token after every mutation.
                 if (cachedSizeId == sizeCacheId) {
                     return cachedSize;
                 }
                 int size = 0;
-                // Null entries in Items are left out of the size, matching the serializer, which
+                // Null entries in identifier404 are left out of the size, matching the serializer, which
                 // also skips them; counting them would make the length prefix larger than the
                 // bytes written.
-                if (Items != null && Items.Count > 0) {
-                    foreach (PlayerIOClient.Internal.PlayerIO.IncStoreItem i in Items) {
+                if (identifier404 != null && identifier404.Count > 0) {
+                    foreach (PlayerIOClient.Internal.PlayerIO.IncStoreItem i in identifier404) {
                         if (i != null) {
                             size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize<PlayerIOClient.Internal.PlayerIO.IncStoreItem>(i, sizeCacheId);
                         }
@@ -84,19 +84,23 @@ namespace PlayerIOClient.Internal
                 }
                 // False is the default and is not written, so it adds nothing to the size. A false
                 // that was sent explicitly and one that was omitted read back the same.
-                if (StoreItems) {
-                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetBoolSize(StoreItems);
+                if (identifier405) {
+                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetBoolSize(identifier405);
                 }
                 // Null omits the field entirely, while an empty string is still written with its
                 // tag and a zero length, so the two are distinguishable on the wire.
-                if (TargetUserId != null) {
-                    size += ProtoSize.GetTagSize(3) + ProtoSize.GetStringSize(TargetUserId);
+                if (identifier406 != null) {
+                    size += ProtoSize.GetTagSize(3) + ProtoSize.GetStringSize(identifier406);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
                 return size;
             }
         }
+    }
+
+    public abstract partial class PlayerIO
+    {
         /// <summary>
         /// One item to be added, identified by ItemKey with an optional list of BigDBObject payload
         /// entries. Used as the repeated item type in the store, vault and purchase requests.
@@ -106,7 +110,7 @@ namespace PlayerIOClient.Internal
             private object cachedSizeId;
             private int cachedSize;
             private string _ItemKey;
-            private System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIO.BigDBObject> _Payload;
+            private System.Collections.Generic.List<PlayerIOChannel.BigDBObject> _Payload;
             public string ItemKey {
                 get {
                     return _ItemKey;
@@ -115,7 +119,7 @@ namespace PlayerIOClient.Internal
                     _ItemKey = value;
                 }
             }
-            public System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIO.BigDBObject> Payload {
+            public System.Collections.Generic.List<PlayerIOChannel.BigDBObject> Payload {
                 get {
                     return _Payload;
                 }
@@ -135,7 +139,7 @@ namespace PlayerIOClient.Internal
                     writer.WriteString(ItemKey);
                 }
                 if (Payload != null && Payload.Count > 0) {
-                    foreach (PlayerIOClient.Internal.PlayerIO.BigDBObject i in Payload) {
+                    foreach (PlayerIOChannel.BigDBObject i in Payload) {
                         if (i != null) {
                             writer.WriteTag(2, WireType.LengthDelimited);
                             writer.WriteMessage(i, sizeCacheId);
@@ -162,9 +166,9 @@ namespace PlayerIOClient.Internal
                                     // Payload stays null when no tag 2 is present, so readers must
                                     // check for null, not just for an empty list.
                                     if (Payload == null) {
-                                        Payload = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIO.BigDBObject>();
+                                        Payload = new System.Collections.Generic.List<PlayerIOChannel.BigDBObject>();
                                     }
-                                    Payload.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIO.BigDBObject>(new PlayerIOClient.Internal.PlayerIO.BigDBObject()));
+                                    Payload.Add(reader.ReadMessage<PlayerIOChannel.BigDBObject>(new PlayerIOChannel.BigDBObject()));
                                 } else {
                                     throw new identifier1041.identifier1042(2, "Payload");
                                 }
@@ -190,9 +194,9 @@ namespace PlayerIOClient.Internal
                     size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(ItemKey);
                 }
                 if (Payload != null && Payload.Count > 0) {
-                    foreach (PlayerIOClient.Internal.PlayerIO.BigDBObject i in Payload) {
+                    foreach (PlayerIOChannel.BigDBObject i in Payload) {
                         if (i != null) {
-                            size += ProtoSize.GetTagSize(2) + ProtoSize.GetMessageSize<PlayerIOClient.Internal.PlayerIO.BigDBObject>(i, sizeCacheId);
+                            size += ProtoSize.GetTagSize(2) + ProtoSize.GetMessageSize<PlayerIOChannel.BigDBObject>(i, sizeCacheId);
                         }
                     }
                 }
@@ -208,8 +212,8 @@ namespace PlayerIOClient.Internal
         {
             private object cachedSizeId;
             private int cachedSize;
-            private PlayerIOClient.Internal.PlayerIO.PlayerInventory _VaultContents;
-            public PlayerIOClient.Internal.PlayerIO.PlayerInventory VaultContents {
+            private identifier142.identifier373 _VaultContents;
+            public identifier142.identifier373 VaultContents {
                 get {
                     return _VaultContents;
                 }
@@ -236,7 +240,7 @@ namespace PlayerIOClient.Internal
                     switch (num) {
                         case 1: {
                                 if (wireType == WireType.LengthDelimited) {
-                                    VaultContents = reader.ReadMessage<PlayerIOClient.Internal.PlayerIO.PlayerInventory>(new PlayerIOClient.Internal.PlayerIO.PlayerInventory());
+                                    VaultContents = reader.ReadMessage<identifier142.identifier373>(new identifier142.identifier373());
                                 } else {
                                     throw new identifier1041.identifier1042(1, "VaultContents");
                                 }
@@ -256,7 +260,7 @@ namespace PlayerIOClient.Internal
                 }
                 int size = 0;
                 if (VaultContents != null) {
-                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize<PlayerIOClient.Internal.PlayerIO.PlayerInventory>(VaultContents, sizeCacheId);
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize<identifier142.identifier373>(VaultContents, sizeCacheId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -270,7 +274,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class AddToStoreCaller<T>
         {
-            public PlayerIOClient.Internal.PlayerIO Channel;
+            public identifier142 Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIO.IncStoreItem> Items;
@@ -286,10 +290,10 @@ namespace PlayerIOClient.Internal
             {
                 // The Items list is passed by reference into the message, not copied, so mutating
                 // it before serialization finishes changes what is sent.
-                return Convert(Channel.Call<PlayerIOClient.Internal.PlayerIO.AddToStoreMessage, PlayerIOClient.Internal.PlayerIO.AddToStoreOutput, PlayerIOError>(175, new PlayerIOClient.Internal.PlayerIO.AddToStoreMessage {
-                    Items = Items,
-                    StoreItems = StoreItems,
-                    TargetUserId = TargetUserId,
+                return Convert(Channel.Call<identifier142.identifier403, PlayerIOClient.Internal.PlayerIO.AddToStoreOutput, PlayerIOError>(175, new identifier142.identifier403 {
+                    identifier404 = Items,
+                    identifier405 = StoreItems,
+                    identifier406 = TargetUserId,
                 }));
             }
             public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -303,10 +307,10 @@ namespace PlayerIOClient.Internal
                     this.onSuccess = onSuccess;
                     // Fields are captured into the message now; later changes to the caller's
                     // fields do not alter this request.
-                    Channel.Call<PlayerIOClient.Internal.PlayerIO.AddToStoreMessage, PlayerIOClient.Internal.PlayerIO.AddToStoreOutput, PlayerIOError>(175, new PlayerIOClient.Internal.PlayerIO.AddToStoreMessage {
-                        Items = Items,
-                        StoreItems = StoreItems,
-                        TargetUserId = TargetUserId,
+                    Channel.Call<identifier142.identifier403, PlayerIOClient.Internal.PlayerIO.AddToStoreOutput, PlayerIOError>(175, new identifier142.identifier403 {
+                        identifier404 = Items,
+                        identifier405 = StoreItems,
+                        identifier406 = TargetUserId,
                     }, new Callback<PlayerIOClient.Internal.PlayerIO.AddToStoreOutput>(success), onError);
                 } else {
                     throw new System.Exception("Caller already in use");
@@ -433,8 +437,8 @@ namespace PlayerIOClient.Internal
         {
             private object cachedSizeId;
             private int cachedSize;
-            private PlayerIOClient.Internal.PlayerIO.PlayerInventory _VaultContents;
-            public PlayerIOClient.Internal.PlayerIO.PlayerInventory VaultContents {
+            private identifier142.identifier373 _VaultContents;
+            public identifier142.identifier373 VaultContents {
                 get {
                     return _VaultContents;
                 }
@@ -457,7 +461,7 @@ namespace PlayerIOClient.Internal
                     switch (num) {
                         case 1: {
                                 if (wireType == WireType.LengthDelimited) {
-                                    VaultContents = reader.ReadMessage<PlayerIOClient.Internal.PlayerIO.PlayerInventory>(new PlayerIOClient.Internal.PlayerIO.PlayerInventory());
+                                    VaultContents = reader.ReadMessage<identifier142.identifier373>(new identifier142.identifier373());
                                 } else {
                                     throw new identifier1041.identifier1042(1, "VaultContents");
                                 }
@@ -477,7 +481,7 @@ namespace PlayerIOClient.Internal
                 }
                 int size = 0;
                 if (VaultContents != null) {
-                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize<PlayerIOClient.Internal.PlayerIO.PlayerInventory>(VaultContents, sizeCacheId);
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize<identifier142.identifier373>(VaultContents, sizeCacheId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -490,7 +494,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class AddToVaultCaller<T>
         {
-            public PlayerIOClient.Internal.PlayerIO Channel;
+            public identifier142 Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIO.IncStoreItem> Items;
@@ -539,7 +543,7 @@ namespace PlayerIOClient.Internal
             private object cachedSizeId;
             private int cachedSize;
             private string _Provider;
-            private System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIO.KeyValuePair> _PurchaseArguments;
+            private System.Collections.Generic.List<identifier142.ClientInfoKVPair> _PurchaseArguments;
             private System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIO.IncStoreItem> _Items;
             public string Provider {
                 get {
@@ -549,7 +553,7 @@ namespace PlayerIOClient.Internal
                     _Provider = value;
                 }
             }
-            public System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIO.KeyValuePair> PurchaseArguments {
+            public System.Collections.Generic.List<identifier142.ClientInfoKVPair> PurchaseArguments {
                 get {
                     return _PurchaseArguments;
                 }
@@ -576,7 +580,7 @@ namespace PlayerIOClient.Internal
                     writer.WriteString(Provider);
                 }
                 if (PurchaseArguments != null && PurchaseArguments.Count > 0) {
-                    foreach (PlayerIOClient.Internal.PlayerIO.KeyValuePair i in PurchaseArguments) {
+                    foreach (identifier142.ClientInfoKVPair i in PurchaseArguments) {
                         if (i != null) {
                             writer.WriteTag(2, WireType.LengthDelimited);
                             writer.WriteMessage(i, sizeCacheId);
@@ -609,9 +613,9 @@ namespace PlayerIOClient.Internal
                         case 2: {
                                 if (wireType == WireType.LengthDelimited) {
                                     if (PurchaseArguments == null) {
-                                        PurchaseArguments = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIO.KeyValuePair>();
+                                        PurchaseArguments = new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
                                     }
-                                    PurchaseArguments.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIO.KeyValuePair>(new PlayerIOClient.Internal.PlayerIO.KeyValuePair()));
+                                    PurchaseArguments.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
                                 } else {
                                     throw new identifier1041.identifier1042(2, "PurchaseArguments");
                                 }
@@ -647,9 +651,9 @@ namespace PlayerIOClient.Internal
                     size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(Provider);
                 }
                 if (PurchaseArguments != null && PurchaseArguments.Count > 0) {
-                    foreach (PlayerIOClient.Internal.PlayerIO.KeyValuePair i in PurchaseArguments) {
+                    foreach (identifier142.ClientInfoKVPair i in PurchaseArguments) {
                         if (i != null) {
-                            size += ProtoSize.GetTagSize(2) + ProtoSize.GetMessageSize<PlayerIOClient.Internal.PlayerIO.KeyValuePair>(i, sizeCacheId);
+                            size += ProtoSize.GetTagSize(2) + ProtoSize.GetMessageSize<identifier142.ClientInfoKVPair>(i, sizeCacheId);
                         }
                     }
                 }
@@ -673,8 +677,8 @@ namespace PlayerIOClient.Internal
         {
             private object cachedSizeId;
             private int cachedSize;
-            private System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIO.KeyValuePair> _ProviderArguments;
-            public System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIO.KeyValuePair> ProviderArguments {
+            private System.Collections.Generic.List<identifier142.ClientInfoKVPair> _ProviderArguments;
+            public System.Collections.Generic.List<identifier142.ClientInfoKVPair> ProviderArguments {
                 get {
                     return _ProviderArguments;
                 }
@@ -685,7 +689,7 @@ namespace PlayerIOClient.Internal
             public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 if (ProviderArguments != null && ProviderArguments.Count > 0) {
-                    foreach (PlayerIOClient.Internal.PlayerIO.KeyValuePair i in ProviderArguments) {
+                    foreach (identifier142.ClientInfoKVPair i in ProviderArguments) {
                         if (i != null) {
                             writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(i, sizeCacheId);
@@ -702,9 +706,9 @@ namespace PlayerIOClient.Internal
                         case 1: {
                                 if (wireType == WireType.LengthDelimited) {
                                     if (ProviderArguments == null) {
-                                        ProviderArguments = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIO.KeyValuePair>();
+                                        ProviderArguments = new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
                                     }
-                                    ProviderArguments.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIO.KeyValuePair>(new PlayerIOClient.Internal.PlayerIO.KeyValuePair()));
+                                    ProviderArguments.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
                                 } else {
                                     throw new identifier1041.identifier1042(1, "ProviderArguments");
                                 }
@@ -724,9 +728,9 @@ namespace PlayerIOClient.Internal
                 }
                 int size = 0;
                 if (ProviderArguments != null && ProviderArguments.Count > 0) {
-                    foreach (PlayerIOClient.Internal.PlayerIO.KeyValuePair i in ProviderArguments) {
+                    foreach (identifier142.ClientInfoKVPair i in ProviderArguments) {
                         if (i != null) {
-                            size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize<PlayerIOClient.Internal.PlayerIO.KeyValuePair>(i, sizeCacheId);
+                            size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize<identifier142.ClientInfoKVPair>(i, sizeCacheId);
                         }
                     }
                 }
@@ -742,7 +746,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class BeginPurchaseCaller<T>
         {
-            public PlayerIOClient.Internal.PlayerIO Channel;
+            public identifier142 Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public string Provider;
@@ -794,7 +798,7 @@ namespace PlayerIOClient.Internal
             private object cachedSizeId;
             private int cachedSize;
             private string _Provider;
-            private System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIO.KeyValuePair> _ProviderArguments;
+            private System.Collections.Generic.List<identifier142.ClientInfoKVPair> _ProviderArguments;
             public string Provider {
                 get {
                     return _Provider;
@@ -803,7 +807,7 @@ namespace PlayerIOClient.Internal
                     _Provider = value;
                 }
             }
-            public System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIO.KeyValuePair> ProviderArguments {
+            public System.Collections.Generic.List<identifier142.ClientInfoKVPair> ProviderArguments {
                 get {
                     return _ProviderArguments;
                 }
@@ -818,7 +822,7 @@ namespace PlayerIOClient.Internal
                     writer.WriteString(Provider);
                 }
                 if (ProviderArguments != null && ProviderArguments.Count > 0) {
-                    foreach (PlayerIOClient.Internal.PlayerIO.KeyValuePair i in ProviderArguments) {
+                    foreach (identifier142.ClientInfoKVPair i in ProviderArguments) {
                         if (i != null) {
                             writer.WriteTag(2, WireType.LengthDelimited);
                             writer.WriteMessage(i, sizeCacheId);
@@ -843,9 +847,9 @@ namespace PlayerIOClient.Internal
                         case 2: {
                                 if (wireType == WireType.LengthDelimited) {
                                     if (ProviderArguments == null) {
-                                        ProviderArguments = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIO.KeyValuePair>();
+                                        ProviderArguments = new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
                                     }
-                                    ProviderArguments.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIO.KeyValuePair>(new PlayerIOClient.Internal.PlayerIO.KeyValuePair()));
+                                    ProviderArguments.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
                                 } else {
                                     throw new identifier1041.identifier1042(2, "ProviderArguments");
                                 }
@@ -868,9 +872,9 @@ namespace PlayerIOClient.Internal
                     size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(Provider);
                 }
                 if (ProviderArguments != null && ProviderArguments.Count > 0) {
-                    foreach (PlayerIOClient.Internal.PlayerIO.KeyValuePair i in ProviderArguments) {
+                    foreach (identifier142.ClientInfoKVPair i in ProviderArguments) {
                         if (i != null) {
-                            size += ProtoSize.GetTagSize(2) + ProtoSize.GetMessageSize<PlayerIOClient.Internal.PlayerIO.KeyValuePair>(i, sizeCacheId);
+                            size += ProtoSize.GetTagSize(2) + ProtoSize.GetMessageSize<identifier142.ClientInfoKVPair>(i, sizeCacheId);
                         }
                     }
                 }
@@ -887,9 +891,9 @@ namespace PlayerIOClient.Internal
         {
             private object cachedSizeId;
             private int cachedSize;
-            private System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIO.KeyValuePair> _ProviderResults;
-            private PlayerIOClient.Internal.PlayerIO.PlayerInventory _VaultContents;
-            public System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIO.KeyValuePair> ProviderResults {
+            private System.Collections.Generic.List<identifier142.ClientInfoKVPair> _ProviderResults;
+            private identifier142.identifier373 _VaultContents;
+            public System.Collections.Generic.List<identifier142.ClientInfoKVPair> ProviderResults {
                 get {
                     return _ProviderResults;
                 }
@@ -897,7 +901,7 @@ namespace PlayerIOClient.Internal
                     _ProviderResults = value;
                 }
             }
-            public PlayerIOClient.Internal.PlayerIO.PlayerInventory VaultContents {
+            public identifier142.identifier373 VaultContents {
                 get {
                     return _VaultContents;
                 }
@@ -911,7 +915,7 @@ namespace PlayerIOClient.Internal
             public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 if (ProviderResults != null && ProviderResults.Count > 0) {
-                    foreach (PlayerIOClient.Internal.PlayerIO.KeyValuePair i in ProviderResults) {
+                    foreach (identifier142.ClientInfoKVPair i in ProviderResults) {
                         if (i != null) {
                             writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(i, sizeCacheId);
@@ -932,9 +936,9 @@ namespace PlayerIOClient.Internal
                         case 1: {
                                 if (wireType == WireType.LengthDelimited) {
                                     if (ProviderResults == null) {
-                                        ProviderResults = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIO.KeyValuePair>();
+                                        ProviderResults = new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
                                     }
-                                    ProviderResults.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIO.KeyValuePair>(new PlayerIOClient.Internal.PlayerIO.KeyValuePair()));
+                                    ProviderResults.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
                                 } else {
                                     throw new identifier1041.identifier1042(1, "ProviderResults");
                                 }
@@ -942,7 +946,7 @@ namespace PlayerIOClient.Internal
                             }
                         case 2: {
                                 if (wireType == WireType.LengthDelimited) {
-                                    VaultContents = reader.ReadMessage<PlayerIOClient.Internal.PlayerIO.PlayerInventory>(new PlayerIOClient.Internal.PlayerIO.PlayerInventory());
+                                    VaultContents = reader.ReadMessage<identifier142.identifier373>(new identifier142.identifier373());
                                 } else {
                                     throw new identifier1041.identifier1042(2, "VaultContents");
                                 }
@@ -962,14 +966,14 @@ namespace PlayerIOClient.Internal
                 }
                 int size = 0;
                 if (ProviderResults != null && ProviderResults.Count > 0) {
-                    foreach (PlayerIOClient.Internal.PlayerIO.KeyValuePair i in ProviderResults) {
+                    foreach (identifier142.ClientInfoKVPair i in ProviderResults) {
                         if (i != null) {
-                            size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize<PlayerIOClient.Internal.PlayerIO.KeyValuePair>(i, sizeCacheId);
+                            size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize<identifier142.ClientInfoKVPair>(i, sizeCacheId);
                         }
                     }
                 }
                 if (VaultContents != null) {
-                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetMessageSize<PlayerIOClient.Internal.PlayerIO.PlayerInventory>(VaultContents, sizeCacheId);
+                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetMessageSize<identifier142.identifier373>(VaultContents, sizeCacheId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -982,7 +986,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class FinishPurchaseCaller<T>
         {
-            public PlayerIOClient.Internal.PlayerIO Channel;
+            public identifier142 Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public string Provider;
@@ -1142,7 +1146,7 @@ namespace PlayerIOClient.Internal
         }
         public partial class UseCoinCaller
         {
-            public PlayerIOClient.Internal.PlayerIO Channel;
+            public identifier142 Channel;
             private bool inUse;
             private Callback onSuccess;
             public string Key;

@@ -7,6 +7,7 @@ using ICodedOutputStream = PlayerIOClient.Internal.identifier1048;
 using ICodedInputStream = PlayerIOClient.Internal.identifier1046;
 using ProtoSizes = PlayerIOClient.Internal.identifier1047;
 using WireType = PlayerIOClient.Internal.identifier1026;
+using CreateObjectsArgs = PlayerIOClient.Internal.Channel.liveQueryArgs;
 namespace PlayerIOClient.Internal
 {
 	public abstract partial class PlayerIOChannel
@@ -884,7 +885,7 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public abstract class CreateObjectsCaller<T>
 		{
-			public PlayerIOChannel Channel;
+			public identifier142 Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public List<NewBigDBObject> Objects;

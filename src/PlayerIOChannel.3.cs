@@ -5,10 +5,10 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class PlayerIOChannel
+    public abstract partial class PlayerIO
     {
         #region KeyCount
-        public partial class KeyCountCaller
+        public partial class UseCoinCaller
         {
             public void CallAsync(Callback onSuccess, Callback<PlayerIOError> onError)
             {
@@ -16,17 +16,20 @@ namespace PlayerIOClient.Internal
                 {
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<identifier433, identifier436, PlayerIOError>(200, new identifier433{identifier434=Key, identifier435=Count}, success, onError);
+                    Channel.Call<PlayerIO.ConsumeMessage, PlayerIO.EmptyMessage, PlayerIOError>(200, new PlayerIO.ConsumeMessage{Key=Key, Count=Count}, success, onError);
                 }
                 else throw new System.Exception("Caller already in use");
             }
-            private void success(identifier436 output)
+            private void success(PlayerIO.EmptyMessage output)
             {
                 onSuccess?.Invoke();
             }
         }
         #endregion
+    }
 
+    public abstract partial class PlayerIOChannel
+    {
         #region CreatePlayServicesAccount
         /// <summary>
         /// Wire message with a single optional string field, tag 1. A null PartnerId writes
@@ -150,7 +153,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public class CreatePlayServicesAccountCaller
         {
-            public PlayerIOChannel Channel;
+            public identifier142 Channel;
             private bool inUse;
             private Callback onSuccess;
             public string PartnerId;
@@ -372,7 +375,7 @@ namespace PlayerIOClient.Internal
             private int cachedSize;
             private string type;
             private string identifier;
-            private List<identifier154> configuration;
+            private List<identifier142.ClientInfoKVPair> configuration;
             private bool enabled;
             public string Type
             {
@@ -390,7 +393,7 @@ namespace PlayerIOClient.Internal
                     identifier = value;
                 }
             }
-            public List<identifier154> Configuration
+            public List<identifier142.ClientInfoKVPair> Configuration
             {
                 get { return configuration; }
                 set
@@ -423,7 +426,7 @@ namespace PlayerIOClient.Internal
                 // Configuration entries are written in list order, and null entries are left out.
                 if(Configuration!=null && Configuration.Count>0)
                 {
-                    foreach(identifier154 i in Configuration)
+                    foreach(identifier142.ClientInfoKVPair i in Configuration)
                     {
                         if(i!=null)
                         {
@@ -468,8 +471,8 @@ namespace PlayerIOClient.Internal
                         {
                             // Repeated configuration entries accumulate in arrival order into a
                             // list created on first use.
-                            if(Configuration==null) Configuration = new List<identifier154>();
-                            Configuration.Add(reader.ReadMessage<identifier154>(new identifier154()));
+                            if(Configuration==null) Configuration = new List<identifier142.ClientInfoKVPair>();
+                            Configuration.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
                             break;
                         }
                         throw new identifier1041.identifier1042(3, "Configuration");
@@ -501,7 +504,7 @@ namespace PlayerIOClient.Internal
                 }
                 if(Configuration!=null && Configuration.Count>0)
                 {
-                    foreach(identifier154 i in Configuration)
+                    foreach(identifier142.ClientInfoKVPair i in Configuration)
                     {
                         if(i!=null)
                         {
@@ -529,7 +532,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class CheckForUpdateAndGetEndpointsCaller<T>
         {
-            public PlayerIOChannel Channel;
+            public identifier142 Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public string LastVersion;
@@ -782,7 +785,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class CreateJoinTokenCaller<T>
         {
-            public PlayerIOChannel Channel;
+            public identifier142 Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public string LastVersion;
@@ -902,8 +905,8 @@ namespace PlayerIOClient.Internal
             private int cachedSize;
             private string recipient;
             private string endpointType;
-            private List<identifier154> oldKeyValueData;
-            private List<identifier271> data;
+            private List<identifier142.ClientInfoKVPair> oldKeyValueData;
+            private List<PlayerIOChannel.ObjectProperty> data;
             public string Recipient
             {
                 get { return recipient; }
@@ -920,7 +923,7 @@ namespace PlayerIOClient.Internal
                     endpointType = value;
                 }
             }
-            public List<identifier154> OldKeyValueData
+            public List<identifier142.ClientInfoKVPair> OldKeyValueData
             {
                 get { return oldKeyValueData; }
                 set
@@ -928,7 +931,7 @@ namespace PlayerIOClient.Internal
                     oldKeyValueData = value;
                 }
             }
-            public List<identifier271> Data
+            public List<PlayerIOChannel.ObjectProperty> Data
             {
                 get { return data; }
                 set
@@ -954,7 +957,7 @@ namespace PlayerIOClient.Internal
                 // reader accepts them interleaved as well.
                 if(OldKeyValueData!=null && OldKeyValueData.Count>0)
                 {
-                    foreach(identifier154 i in OldKeyValueData)
+                    foreach(identifier142.ClientInfoKVPair i in OldKeyValueData)
                     {
                         if(i!=null)
                         {
@@ -965,7 +968,7 @@ namespace PlayerIOClient.Internal
                 }
                 if(Data!=null && Data.Count>0)
                 {
-                    foreach(identifier271 i in Data)
+                    foreach(PlayerIOChannel.ObjectProperty i in Data)
                     {
                         if(i!=null)
                         {
@@ -999,8 +1002,8 @@ namespace PlayerIOClient.Internal
                     case 3:
                         if(wireType==identifier1026.LengthDelimited)
                         {
-                            if(OldKeyValueData==null) OldKeyValueData = new List<identifier154>();
-                            OldKeyValueData.Add(reader.ReadMessage<identifier154>(new identifier154()));
+                            if(OldKeyValueData==null) OldKeyValueData = new List<identifier142.ClientInfoKVPair>();
+                            OldKeyValueData.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
                             break;
                         }
                         throw new identifier1041.identifier1042(3, "OldKeyValueData");
@@ -1008,8 +1011,8 @@ namespace PlayerIOClient.Internal
                     case 4:
                         if(wireType==identifier1026.LengthDelimited)
                         {
-                            if(Data==null) Data = new List<identifier271>();
-                            Data.Add(reader.ReadMessage<identifier271>(new identifier271()));
+                            if(Data==null) Data = new List<PlayerIOChannel.ObjectProperty>();
+                            Data.Add(reader.ReadMessage<PlayerIOChannel.ObjectProperty>(new PlayerIOChannel.ObjectProperty()));
                             break;
                         }
                         throw new identifier1041.identifier1042(4, "Data");
@@ -1036,7 +1039,7 @@ namespace PlayerIOClient.Internal
                 }
                 if(OldKeyValueData!=null && OldKeyValueData.Count>0)
                 {
-                    foreach(identifier154 i in OldKeyValueData)
+                    foreach(identifier142.ClientInfoKVPair i in OldKeyValueData)
                     {
                         if(i!=null)
                         {
@@ -1046,7 +1049,7 @@ namespace PlayerIOClient.Internal
                 }
                 if(Data!=null && Data.Count>0)
                 {
-                    foreach(identifier271 i in Data)
+                    foreach(PlayerIOChannel.ObjectProperty i in Data)
                     {
                         if(i!=null)
                         {
@@ -1102,7 +1105,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public class SendServiceNotificationsCaller
         {
-            public PlayerIOChannel Channel;
+            public identifier142 Channel;
             private bool inUse;
             private Callback onSuccess;
             public List<NotificationInstruction> Notifications;
@@ -1133,7 +1136,11 @@ namespace PlayerIOClient.Internal
         #endregion
 
         #region CreatePayVault
-        public partial class CreatePayVaultInput : identifier1022
+    }
+
+    public abstract partial class identifier142
+    {
+        public partial class identifier469 : identifier1022
         {
             /// <summary>
             /// Per-instance size cache. It is used by the CalculateSize defined in the other half
@@ -1142,12 +1149,12 @@ namespace PlayerIOClient.Internal
             private object cachedSizeId;
             private int cachedSize;
             private string key;
-            private List<identifier473> items;
+            private List<identifier142.identifier473> items;
             /// <summary>
-            /// Flag is sent as field 3 only when true, so false and absent read the same.
+            /// Enabled is sent as field 3 only when true, so false and absent read the same.
             /// </summary>
             private bool flag;
-            public string Key
+            public string LastVersion
             {
                 get { return key; }
                 set
@@ -1155,7 +1162,7 @@ namespace PlayerIOClient.Internal
                     key = value;
                 }
             }
-            public List<identifier473> Items
+            public List<identifier142.identifier473> Endpoints
             {
                 get { return items; }
                 set
@@ -1163,7 +1170,7 @@ namespace PlayerIOClient.Internal
                     items = value;
                 }
             }
-            public bool Flag
+            public bool Enabled
             {
                 get { return flag; }
                 set
@@ -1179,16 +1186,16 @@ namespace PlayerIOClient.Internal
             /// </summary>
             public void Serialize(identifier1048 writer, object sizeCacheId)
             {
-                if(Key!=null)
+                if(LastVersion!=null)
                 {
                     writer.WriteTag(1, identifier1026.LengthDelimited);
-                    writer.WriteString(Key);
+                    writer.WriteString(LastVersion);
                 }
-                // An empty or null Items list produces no field 2, and null items are skipped one
+                // An empty or null Endpoints list produces no field 2, and null items are skipped one
                 // by one.
-                if(Items!=null && Items.Count>0)
+                if(Endpoints!=null && Endpoints.Count>0)
                 {
-                    foreach(identifier473 i in Items)
+                    foreach(identifier142.identifier473 i in Endpoints)
                     {
                         if(i!=null)
                         {
@@ -1199,10 +1206,10 @@ namespace PlayerIOClient.Internal
                 }
                 // The bool is written as a varint after the items. A reader dispatches by field
                 // number, so this order is not required for decoding.
-                if(Flag!=false)
+                if(Enabled!=false)
                 {
                     writer.WriteTag(3, identifier1026.Varint);
-                    writer.WriteBool(Flag);
+                    writer.WriteBool(Enabled);
                 }
             }
             #endregion

@@ -11,8 +11,8 @@ using ProtocolSize = PlayerIOClient.Internal.identifier1047;
 using WireType = PlayerIOClient.Internal.identifier1026;
 using KeyValueConverter = PlayerIOClient.Internal.identifier29;
 namespace PlayerIOClient.Internal {
-    public abstract partial class PlayerIOChannel {
-        public partial class ErrorOutput : IMessage {
+    public abstract partial class identifier142 {
+        public partial class CodeMessage : IMessage {
             /// <summary>
             /// Reads fields until the reader reports no more headers. Unknown tags are skipped so
             /// that newer server fields don't break older clients, but a known tag arriving with
@@ -77,13 +77,16 @@ namespace PlayerIOClient.Internal {
                 return size;
             }
         }
+    }
+
+    public abstract partial class PlayerIOChannel {
 
         /// <summary>
         /// Wraps the connect request (method id 10). A subclass supplies Convert to turn the raw
         /// ConnectOutput into the caller's result type T.
         /// </summary>
         public abstract class ConnectMethod<T> {
-            public PlayerIOChannel Channel;
+            public identifier142 Channel;
             /// <summary>
             /// Set on the first CallAsync and never cleared here, so each instance supports exactly
             /// one asynchronous call. Call does not check or set it.
@@ -103,7 +106,7 @@ namespace PlayerIOClient.Internal {
             /// Runs on both the synchronous and asynchronous paths, so any exception it throws
             /// reaches the caller of Call, or escapes from the success callback.
             /// </summary>
-            public abstract T Convert(PlayerIOChannel.ConnectOutput output);
+            public abstract T Convert(identifier142.UserInfoMessage output);
 
             /// <summary>
             /// Blocks until the channel returns. Errors from the channel propagate as exceptions
@@ -113,7 +116,7 @@ namespace PlayerIOClient.Internal {
                 // The 10 selects the connect method on the server and must stay paired with
                 // ConnectArgs and ConnectOutput. ClientInfo is converted from the dictionary into
                 // KeyValue records on every call.
-                return Convert(this.Channel.Call<PlayerIOChannel.ConnectArgs, PlayerIOChannel.ConnectOutput, PlayerIOError>(10, new PlayerIOChannel.ConnectArgs {
+                return Convert(this.Channel.Call<identifier142.PublicKeyMessage, identifier142.UserInfoMessage, PlayerIOError>(10, new identifier142.PublicKeyMessage {
                     GameId = this.GameId,
                     ConnectionId = this.ConnectionId,
                     UserId = this.UserId,
@@ -135,7 +138,7 @@ namespace PlayerIOClient.Internal {
                 if (!this.inUse) {
                     this.inUse = true;
                     this.onSuccess = onSuccess;
-                    this.Channel.Call<PlayerIOChannel.ConnectArgs, PlayerIOChannel.ConnectOutput, PlayerIOError>(10, new PlayerIOChannel.ConnectArgs {
+                    this.Channel.Call<identifier142.PublicKeyMessage, identifier142.UserInfoMessage, PlayerIOError>(10, new identifier142.PublicKeyMessage {
                     GameId = this.GameId,
                     ConnectionId = this.ConnectionId,
                     UserId = this.UserId,
@@ -144,7 +147,7 @@ namespace PlayerIOClient.Internal {
                     PlayerInsightSegments = this.PlayerInsightSegments,
                     ClientAPI = this.ClientAPI,
                     ClientInfo = KeyValueConverter.Convert(this.ClientInfo)
-                }, new Callback<PlayerIOChannel.ConnectOutput>(this.success), onError);
+                }, new Callback<identifier142.UserInfoMessage>(this.success), onError);
                 // The early return is what keeps a first call from falling through to the "already
                 // in use" exception below.
                 return;
@@ -157,7 +160,7 @@ namespace PlayerIOClient.Internal {
             /// Convert always runs, even when no success callback was given. onSuccess may be null,
             /// and then the result is dropped.
             /// </summary>
-            private void success(PlayerIOChannel.ConnectOutput output) {
+            private void success(identifier142.UserInfoMessage output) {
                 var result = this.Convert(output);
                 if (onSuccess != null)
                     onSuccess(result);
@@ -169,7 +172,7 @@ namespace PlayerIOClient.Internal {
         /// rule and the same Convert hook as ConnectMethod.
         /// </summary>
         public abstract class AuthenticateMethod<T> {
-            public PlayerIOChannel Channel;
+            public identifier142 Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public string GameId;
@@ -240,27 +243,27 @@ namespace PlayerIOClient.Internal {
             private string userId;
             private bool showBranding;
             private string gameFSRedirectMap;
-            private PlayerIOChannel.PlayerInsightState playerInsightState;
+            private identifier142.PlayerInsightState playerInsightState;
             private List<PlayerIOChannel.AuthenticateStartDialog> startDialogs;
             private bool isSocialNetworkUser;
             private List<string> newPlayCodes;
             private string notificationClickPayload;
             private bool isInstalledByYahoo;
             private List<string> deprecated1;
-            private PlayerIOChannel.ApiSecurity apiSecurity;
+            private PlayerIOChannel.HttpsSetting apiSecurity;
             private List<string> apiServerHosts;
             public string Token { get { return this.token; } set { this.token = value; } }
             public string UserId { get { return this.userId; } set { this.userId = value; } }
             public bool ShowBranding { get { return this.showBranding; } set { this.showBranding = value; } }
             public string GameFSRedirectMap { get { return this.gameFSRedirectMap; } set { this.gameFSRedirectMap = value; } }
-            public PlayerIOChannel.PlayerInsightState PlayerInsightState { get { return this.playerInsightState; } set { this.playerInsightState = value; } }
+            public identifier142.PlayerInsightState PlayerInsightState { get { return this.playerInsightState; } set { this.playerInsightState = value; } }
             public List<PlayerIOChannel.AuthenticateStartDialog> StartDialogs { get { return this.startDialogs; } set { this.startDialogs = value; } }
             public bool IsSocialNetworkUser { get { return this.isSocialNetworkUser; } set { this.isSocialNetworkUser = value; } }
             public List<string> NewPlayCodes { get { return this.newPlayCodes; } set { this.newPlayCodes = value; } }
             public string NotificationClickPayload { get { return this.notificationClickPayload; } set { this.notificationClickPayload = value; } }
             public bool IsInstalledByYahoo { get { return this.isInstalledByYahoo; } set { this.isInstalledByYahoo = value; } }
             public List<string> Deprecated1 { get { return this.deprecated1; } set { this.deprecated1 = value; } }
-            public PlayerIOChannel.ApiSecurity ApiSecurity { get { return this.apiSecurity; } set { this.apiSecurity = value; } }
+            public PlayerIOChannel.HttpsSetting ApiSecurity { get { return this.apiSecurity; } set { this.apiSecurity = value; } }
             public List<string> ApiServerHosts { get { return this.apiServerHosts; } set { this.apiServerHosts = value; } }
 
             /// <summary>
@@ -385,7 +388,7 @@ namespace PlayerIOClient.Internal {
                             break;
                         case 5:
                             if (wire == WireType.LengthDelimited) {
-                                PlayerInsightState = reader.ReadMessage<PlayerIOChannel.PlayerInsightState>(new PlayerIOChannel.PlayerInsightState());
+                                PlayerInsightState = reader.ReadMessage<identifier142.PlayerInsightState>(new identifier142.PlayerInsightState());
                             } else {
                                 throw new identifier1041.identifier1042(5, "PlayerInsightState");
                             }
@@ -447,7 +450,7 @@ namespace PlayerIOClient.Internal {
                             if (wire == WireType.Varint) {
                                 // The integer is cast without range checking. A value the enum
                                 // does not name is kept as a raw number rather than rejected.
-                                ApiSecurity = (PlayerIOChannel.ApiSecurity)reader.ReadInt32();
+                                ApiSecurity = (PlayerIOChannel.HttpsSetting)reader.ReadInt32();
                             } else {
                                 throw new identifier1041.identifier1042(12, "ApiSecurity");
                             }
@@ -559,9 +562,9 @@ namespace PlayerIOClient.Internal {
             private object cachedSizeId;
             private int cachedSize;
             private string name;
-            private List<PlayerIOChannel.KeyValue> arguments;
+            private List<identifier142.ClientInfoKVPair> arguments;
             public string Name { get { return this.name; } set { this.name = value; } }
-            public List<PlayerIOChannel.KeyValue> Arguments { get { return this.arguments; } set { this.arguments = value; } }
+            public List<identifier142.ClientInfoKVPair> Arguments { get { return this.arguments; } set { this.arguments = value; } }
 
             public void Serialize(ProtocolWriter writer, object sizeCacheId) {
                 if (Name != null) {
@@ -595,11 +598,11 @@ namespace PlayerIOClient.Internal {
                         case 2:
                             if (wire == WireType.LengthDelimited) {
                                 if (Arguments == null) {
-                                    Arguments = new List<PlayerIOChannel.KeyValue>();
+                                    Arguments = new List<identifier142.ClientInfoKVPair>();
                                 }
                                 // Each KeyValue is read into a fresh instance, so elements never
                                 // share state.
-                                Arguments.Add(reader.ReadMessage<PlayerIOChannel.KeyValue>(new PlayerIOChannel.KeyValue()));
+                                Arguments.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
                             } else {
                                 throw new identifier1041.identifier1042(2, "Arguments");
                             }
@@ -645,17 +648,17 @@ namespace PlayerIOClient.Internal {
             private int cachedSize;
             private string _gameId;
             private string connectionId;
-            private List<PlayerIOChannel.KeyValue> authenticationArguments;
+            private List<identifier142.ClientInfoKVPair> authenticationArguments;
             private List<string> playerInsightSegments;
             private string clientAPI;
-            private List<PlayerIOChannel.KeyValue> clientInfo;
+            private List<identifier142.ClientInfoKVPair> clientInfo;
             private List<string> playCodes;
             public string GameId { get { return this._gameId; } set { this._gameId = value; } }
             public string ConnectionId { get { return this.connectionId; } set { this.connectionId = value; } }
-            public List<PlayerIOChannel.KeyValue> AuthenticationArguments { get { return this.authenticationArguments; } set { this.authenticationArguments = value; } }
+            public List<identifier142.ClientInfoKVPair> AuthenticationArguments { get { return this.authenticationArguments; } set { this.authenticationArguments = value; } }
             public List<string> PlayerInsightSegments { get { return this.playerInsightSegments; } set { this.playerInsightSegments = value; } }
             public string ClientAPI { get { return this.clientAPI; } set { this.clientAPI = value; } }
-            public List<PlayerIOChannel.KeyValue> ClientInfo { get { return this.clientInfo; } set { this.clientInfo = value; } }
+            public List<identifier142.ClientInfoKVPair> ClientInfo { get { return this.clientInfo; } set { this.clientInfo = value; } }
             public List<string> PlayCodes { get { return this.playCodes; } set { this.playCodes = value; } }
 
             /// <summary>
@@ -741,9 +744,9 @@ namespace PlayerIOClient.Internal {
                                 // The list is allocated only when the first element arrives, so an
                                 // absent field stays null.
                                 if (AuthenticationArguments == null) {
-                                    AuthenticationArguments = new List<PlayerIOChannel.KeyValue>();
+                                    AuthenticationArguments = new List<identifier142.ClientInfoKVPair>();
                                 }
-                                AuthenticationArguments.Add(reader.ReadMessage<PlayerIOChannel.KeyValue>(new PlayerIOChannel.KeyValue()));
+                                AuthenticationArguments.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
                             } else {
                                 throw new identifier1041.identifier1042(3, "AuthenticationArguments");
                             }
@@ -768,9 +771,9 @@ namespace PlayerIOClient.Internal {
                         case 6:
                             if (wire == WireType.LengthDelimited) {
                                 if (ClientInfo == null) {
-                                    ClientInfo = new List<PlayerIOChannel.KeyValue>();
+                                    ClientInfo = new List<identifier142.ClientInfoKVPair>();
                                 }
-                                ClientInfo.Add(reader.ReadMessage<PlayerIOChannel.KeyValue>(new PlayerIOChannel.KeyValue()));
+                                ClientInfo.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
                             } else {
                                 throw new identifier1041.identifier1042(6, "ClientInfo");
                             }
@@ -848,7 +851,10 @@ namespace PlayerIOClient.Internal {
             }
         }
 
-        public partial class CreateRoomArgs : IMessage {
+    }
+
+    public abstract partial class RPC {
+        public partial class CallRoomFunctionMessage : IMessage {
             /// <summary>
             /// Size-cache state for this message, keyed by the identity of the sizeCacheId object.
             /// </summary>
@@ -861,12 +867,12 @@ namespace PlayerIOClient.Internal {
             /// false would not appear on the wire.
             /// </summary>
             private bool visible;
-            private List<PlayerIOChannel.KeyValue> roomData;
+            private List<identifier142.ClientInfoKVPair> roomData;
             private bool isDevRoom;
             public string RoomId { get { return this.roomId; } set { this.roomId = value; } }
             public string RoomType { get { return this.roomType; } set { this.roomType = value; } }
             public bool Visible { get { return this.visible; } set { this.visible = value; } }
-            public List<PlayerIOChannel.KeyValue> RoomData { get { return this.roomData; } set { this.roomData = value; } }
+            public List<identifier142.ClientInfoKVPair> RoomData { get { return this.roomData; } set { this.roomData = value; } }
             public bool IsDevRoom { get { return this.isDevRoom; } set { this.isDevRoom = value; } }
         }
     }

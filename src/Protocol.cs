@@ -4,6 +4,10 @@ using ProtocolReader = PlayerIOClient.Internal.identifier1046;
 using ProtocolSize = PlayerIOClient.Internal.identifier1047;
 using WireType = PlayerIOClient.Internal.identifier1026;
 using TypeConvert = PlayerIOClient.Internal.identifier29;
+using PlayerInsightState = PlayerIOClient.Internal.identifier142.PlayerInsightState;
+using EntryPair = PlayerIOClient.Internal.identifier142.ClientInfoKVPair;
+using OneScoreValue = PlayerIOClient.Internal.PlayerIOServer.LeaderboardOneScore;
+using OneScoreRefreshInput = PlayerIOClient.Internal.PlayerIOServer.EmptyMessage;
 namespace PlayerIOClient.Internal {
 	public abstract partial class Protocol {
 		public partial class OneScoreRefreshOutput : ProtocolTypeSerializer {
@@ -58,7 +62,7 @@ namespace PlayerIOClient.Internal {
 			}
 		}
 		public abstract class OneScoreRefresh<T> {
-			public Protocol Channel;
+			public identifier142 Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public abstract T Convert(OneScoreRefreshOutput output);
@@ -423,7 +427,7 @@ namespace PlayerIOClient.Internal {
 			}
 		}
 		public abstract class AccountRegister<T> {
-			public Protocol Channel;
+			public identifier142 Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public string GameId;
@@ -745,7 +749,10 @@ namespace PlayerIOClient.Internal {
 				return size;
 			}
 		}
-		public partial class UserRegisterOutput : ProtocolTypeSerializer {
+	}
+
+	public abstract partial class TestClient {
+		public partial class RegisterResponse : ProtocolTypeSerializer {
 			private object cachedSizeId;
 			private int cachedSize;
 			private string _Token;

@@ -40,7 +40,7 @@ namespace PlayerIOClient.Internal
 				// without trace, so the received list can be shorter than the sent one.
 				if (RoomData != null && RoomData.Count > 0)
 				{
-					foreach (DatabaseObject value in RoomData)
+					foreach (identifier142.ClientInfoKVPair value in RoomData)
 					{
 						if (value != null)
 						{
@@ -105,9 +105,9 @@ namespace PlayerIOClient.Internal
 								// leaves RoomData null rather than empty.
 								if (RoomData == null)
 								{
-									RoomData = new System.Collections.Generic.List<global::PlayerIOClient.Internal.RPC.DatabaseObject>();
+									RoomData = new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
 								}
-								RoomData.Add(reader.ReadMessage<DatabaseObject>(new DatabaseObject()));
+								RoomData.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
 							}
 							else
 							{
@@ -161,7 +161,7 @@ namespace PlayerIOClient.Internal
 				}
 				if (RoomData != null && RoomData.Count > 0)
 				{
-					foreach (DatabaseObject value in RoomData)
+					foreach (identifier142.ClientInfoKVPair value in RoomData)
 					{
 						if (value != null)
 						{
@@ -247,7 +247,7 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public abstract class CallRoomFunctionCaller<T>
 		{
-			public RPC Channel;
+			public identifier142 Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public string RoomId;
@@ -314,7 +314,7 @@ namespace PlayerIOClient.Internal
 			private int cachedSize;
 
 			public string RoomId { get; set; }
-			public System.Collections.Generic.List<global::PlayerIOClient.Internal.RPC.DatabaseObject> JoinData { get; set; }
+			public System.Collections.Generic.List<identifier142.ClientInfoKVPair> JoinData { get; set; }
 			public bool IsDevRoom { get; set; }
 
 			public void Serialize(Writer writer, object sizeCacheId)
@@ -328,7 +328,7 @@ namespace PlayerIOClient.Internal
 				// numbers are per message and must not be copied between types.
 				if (JoinData != null && JoinData.Count > 0)
 				{
-					foreach (DatabaseObject value in JoinData)
+					foreach (identifier142.ClientInfoKVPair value in JoinData)
 					{
 						if (value != null)
 						{
@@ -367,9 +367,9 @@ namespace PlayerIOClient.Internal
 							{
 								if (JoinData == null)
 								{
-									JoinData = new System.Collections.Generic.List<global::PlayerIOClient.Internal.RPC.DatabaseObject>();
+									JoinData = new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
 								}
-								JoinData.Add(reader.ReadMessage<DatabaseObject>(new DatabaseObject()));
+								JoinData.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
 							}
 							else
 							{
@@ -406,7 +406,7 @@ namespace PlayerIOClient.Internal
 				}
 				if (JoinData != null && JoinData.Count > 0)
 				{
-					foreach (DatabaseObject value in JoinData)
+					foreach (identifier142.ClientInfoKVPair value in JoinData)
 					{
 						if (value != null)
 						{
@@ -609,7 +609,7 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public abstract class GetRoomJoinDataCaller<T>
 		{
-			public RPC Channel;
+			public identifier142 Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public string RoomId;
@@ -660,7 +660,7 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public abstract class CreateJoinRoomCaller<T>
 		{
-			public RPC Channel;
+			public identifier142 Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public string RoomId;
@@ -709,7 +709,7 @@ namespace PlayerIOClient.Internal
 		}
 		/// <summary>
 		/// Field numbers 1 to 6 are fixed by this layout; RoomData and JoinData are both repeated
-		/// DatabaseObject fields told apart only by tag 4 versus tag 5.
+		/// identifier142.ClientInfoKVPair fields told apart only by tag 4 versus tag 5.
 		/// </summary>
 		public class CreateJoinRoomMessage : IBufferMessage 
 		{
@@ -719,8 +719,8 @@ namespace PlayerIOClient.Internal
 			public string RoomId { get; set; }
 			public string RoomType { get; set; }
 			public bool Visible { get; set; }
-			public System.Collections.Generic.List<global::PlayerIOClient.Internal.RPC.DatabaseObject> RoomData { get; set; }
-			public System.Collections.Generic.List<global::PlayerIOClient.Internal.RPC.DatabaseObject> JoinData { get; set; }
+			public System.Collections.Generic.List<identifier142.ClientInfoKVPair> RoomData { get; set; }
+			public System.Collections.Generic.List<identifier142.ClientInfoKVPair> JoinData { get; set; }
 			public bool IsDevRoom { get; set; }
 
 			public void Serialize(Writer writer, object sizeCacheId)
@@ -742,7 +742,7 @@ namespace PlayerIOClient.Internal
 				}
 				if (RoomData != null && RoomData.Count > 0)
 				{
-					foreach (DatabaseObject value in RoomData)
+					foreach (identifier142.ClientInfoKVPair value in RoomData)
 					{
 						if (value != null)
 						{
@@ -753,7 +753,7 @@ namespace PlayerIOClient.Internal
 				}
 				if (JoinData != null && JoinData.Count > 0)
 				{
-					foreach (DatabaseObject value in JoinData)
+					foreach (identifier142.ClientInfoKVPair value in JoinData)
 					{
 						if (value != null)
 						{
@@ -812,9 +812,9 @@ namespace PlayerIOClient.Internal
 							{
 								if (RoomData == null)
 								{
-									RoomData = new System.Collections.Generic.List<global::PlayerIOClient.Internal.RPC.DatabaseObject>();
+									RoomData = new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
 								}
-								RoomData.Add(reader.ReadMessage<DatabaseObject>(new DatabaseObject()));
+								RoomData.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
 							}
 							else
 							{
@@ -826,9 +826,9 @@ namespace PlayerIOClient.Internal
 							{
 								if (JoinData == null)
 								{
-									JoinData = new System.Collections.Generic.List<global::PlayerIOClient.Internal.RPC.DatabaseObject>();
+									JoinData = new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
 								}
-								JoinData.Add(reader.ReadMessage<DatabaseObject>(new DatabaseObject()));
+								JoinData.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
 							}
 							else
 							{
@@ -873,7 +873,7 @@ namespace PlayerIOClient.Internal
 				}
 				if (RoomData != null && RoomData.Count > 0)
 				{
-					foreach (DatabaseObject value in RoomData)
+					foreach (identifier142.ClientInfoKVPair value in RoomData)
 					{
 						if (value != null)
 						{
@@ -883,7 +883,7 @@ namespace PlayerIOClient.Internal
 				}
 				if (JoinData != null && JoinData.Count > 0)
 				{
-					foreach (DatabaseObject value in JoinData)
+					foreach (identifier142.ClientInfoKVPair value in JoinData)
 					{
 						if (value != null)
 						{
@@ -1019,13 +1019,17 @@ namespace PlayerIOClient.Internal
 				return size;
 			}
 		}
-		public partial class ListRoomsMessage : IBufferMessage
+	}
+
+	public abstract partial class Channel
+	{
+		public partial class GetRoomsArgs : IBufferMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 
 			public string RoomType { get; set; }
-			public System.Collections.Generic.List<global::PlayerIOClient.Internal.RPC.DatabaseObject> SearchCriteria { get; set; }
+			public System.Collections.Generic.List<identifier142.ClientInfoKVPair> SearchCriteria { get; set; }
 			public int ResultLimit { get; set; }
 			public int ResultOffset { get; set; }
 			public bool OnlyDevRooms { get; set; }
@@ -1042,7 +1046,7 @@ namespace PlayerIOClient.Internal
 				}
 				if (SearchCriteria != null && SearchCriteria.Count > 0)
 				{
-					foreach (DatabaseObject value in SearchCriteria)
+					foreach (identifier142.ClientInfoKVPair value in SearchCriteria)
 					{
 						if (value != null)
 						{

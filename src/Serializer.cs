@@ -1,4 +1,7 @@
 using Converter = PlayerIOClient.Internal.identifier29;
+using PlayerInsightState = PlayerIOClient.Internal.identifier142.PlayerInsightState;
+using KeyValuePair = PlayerIOClient.Internal.identifier142.ClientInfoKVPair;
+using CaptchaInput = PlayerIOClient.Internal.TestClient.LoadMatchmakingStatsRequest;
 namespace PlayerIOClient.Internal {
     public abstract partial class Serializer {
 #region -- Messages ------------------------------------------------------------------------------------------------------
@@ -68,7 +71,7 @@ namespace PlayerIOClient.Internal {
         /// Call or CallAsync runs.
         /// </summary>
         public abstract class CaptchaBuilder<T> {
-            public Serializer Channel;
+            public identifier142 Channel;
             
             private bool inUse;
             private Callback<T> onSuccess;
@@ -366,7 +369,7 @@ namespace PlayerIOClient.Internal {
         /// the same single-use async rule.
         /// </summary>
         public abstract class FacebookOAuthConnectBuilder<T> {
-            public Serializer Channel;
+            public identifier142 Channel;
             
             private bool inUse;
             private Callback<T> onSuccess;
@@ -654,7 +657,7 @@ namespace PlayerIOClient.Internal {
         /// as the other callers.
         /// </summary>
         public abstract class SteamConnectBuilder<T> {
-            public Serializer Channel;
+            public identifier142 Channel;
             
             private bool inUse;
             private Callback<T> onSuccess;
@@ -718,7 +721,10 @@ namespace PlayerIOClient.Internal {
 #region -- Messages ------------------------------------------------------------------------------------------------------
 #region EmptyArgs
 
-        public partial class EmptyArgs : identifier1022 {
+    }
+
+    public abstract partial class identifier142 {
+        public partial class identifier717 : identifier1022 {
             private object cachedSizeId;
             private int cachedSize;
             

@@ -3,6 +3,77 @@ using System.Text;
 using System.Collections.Generic;
 using PlayerIOClient;
 using Extensions = PlayerIOClient.Internal.identifier29;
+using PartnerPaySetTagInput = PlayerIOClient.Internal.PlayerIOChannel.CreatePlayServicesAccountInput;
+using PartnerPaySetTagOutput = PlayerIOClient.Internal.PlayerIOChannel.CreatePlayServicesAccountOutput;
+using NotificationsRefreshInput = PlayerIOClient.Internal.PlayerIOChannel.CheckForUpdateAndGetEndpointsInput;
+using NotificationsRefreshOutput = PlayerIOClient.Internal.PlayerIOChannel.CheckForUpdateAndGetEndpointsOutput;
+using NotificationsRegisterEndpointsInput = PlayerIOClient.Internal.PlayerIOChannel.CreateJoinTokenInput;
+using NotificationsRegisterEndpointsOutput = PlayerIOClient.Internal.PlayerIOChannel.CreateJoinTokenOutput;
+using PushNotificationEndpoint = PlayerIOClient.Internal.PlayerIOChannel.Endpoint;
+using NotificationsSendInput = PlayerIOClient.Internal.PlayerIOChannel.SendServiceNotificationsInput;
+using NotificationsSendOutput = PlayerIOClient.Internal.PlayerIOChannel.SendServiceNotificationsOutput;
+using PushNotificationMessage = PlayerIOClient.Internal.PlayerIOChannel.NotificationInstruction;
+using NotificationsToggleEndpointsInput = PlayerIOClient.Internal.identifier142.identifier469;
+using NotificationsToggleEndpointsOutput = PlayerIOClient.Internal.identifier142.identifier476;
+using PushNotificationEndpointRef = PlayerIOClient.Internal.identifier142.identifier473;
+using NotificationsDeleteEndpointsInput = PlayerIOClient.Internal.identifier142.identifier480;
+using NotificationsDeleteEndpointsOutput = PlayerIOClient.Internal.identifier142.identifier483;
+using GameRequestsSendInput = PlayerIOClient.Internal.identifier142.identifier487;
+using GameRequestsSendOutput = PlayerIOClient.Internal.identifier142.identifier491;
+using GameRequestsRefreshInput = PlayerIOClient.Internal.identifier142.identifier493;
+using GameRequestsRefreshOutput = PlayerIOClient.Internal.identifier142.identifier495;
+using GameRequestsDeleteInput = PlayerIOClient.Internal.identifier142.identifier506;
+using GameRequestsDeleteOutput = PlayerIOClient.Internal.identifier142.identifier508;
+using AchievementsRefreshInput = PlayerIOClient.Internal.identifier142.identifier512;
+using AchievementsRefreshOutput = PlayerIOClient.Internal.identifier142.identifier514;
+using AchievementsLoadInput = PlayerIOClient.Internal.identifier142.identifier526;
+using AchievementsLoadOutput = PlayerIOClient.Internal.identifier142.identifier528;
+using PlayerAchievement = PlayerIOClient.Internal.identifier142.identifier530;
+using AchievementsProgressSetInput = PlayerIOClient.Internal.identifier142.identifier534;
+using AchievementsProgressSetOutput = PlayerIOClient.Internal.identifier142.identifier537;
+using AchievementsProgressAddInput = PlayerIOClient.Internal.identifier142.identifier541;
+using AchievementsProgressAddOutput = PlayerIOClient.Internal.identifier142.identifier544;
+using AchievementsProgressMaxInput = PlayerIOClient.Internal.identifier142.identifier548;
+using AchievementsProgressMaxOutput = PlayerIOClient.Internal.identifier142.identifier551;
+using AchievementsProgressCompleteInput = PlayerIOClient.Internal.identifier142.identifier555;
+using AchievementsProgressCompleteOutput = PlayerIOClient.Internal.identifier142.identifier557;
+using PlayerInsightRefreshInput = PlayerIOClient.Internal.identifier142.identifier561;
+using PlayerInsightRefreshOutput = PlayerIOClient.Internal.identifier142.identifier562;
+using PlayerInsightSetSegmentsInput = PlayerIOClient.Internal.identifier142.identifier565;
+using PlayerInsightSetSegmentsOutput = PlayerIOClient.Internal.identifier142.identifier567;
+using PlayerInsightTrackInvitedByInput = PlayerIOClient.Internal.identifier142.identifier570;
+using PlayerInsightTrackInvitedByOutput = PlayerIOClient.Internal.identifier142.identifier573;
+using PlayerInsightTrackEventsInput = PlayerIOClient.Internal.identifier142.identifier575;
+using PlayerInsightTrackEventsOutput = PlayerIOClient.Internal.PlayerIOServer.SendEventResponse;
+using PlayerInsightEvent = PlayerIOClient.Internal.PlayerIOServer.Event;
+using PlayerInsightTrackExternalPaymentInput = PlayerIOClient.Internal.PlayerIOServer.AddPayVaultCurrencyRequest;
+using PlayerInsightTrackExternalPaymentOutput = PlayerIOClient.Internal.PlayerIOServer.AddPayVaultCurrencyResponse;
+using PlayerInsightSessionKeepAliveInput = PlayerIOClient.Internal.PlayerIOServer.ClearPayVaultRequest;
+using PlayerInsightSessionKeepAliveOutput = PlayerIOClient.Internal.PlayerIOServer.ClearPayVaultResponse;
+using PlayerInsightSessionStopInput = PlayerIOClient.Internal.PlayerIOServer.EmptyCallRequest;
+using PlayerInsightSessionStopOutput = PlayerIOClient.Internal.PlayerIOServer.EmptyCallResponse;
+using OneScoreLoadInput = PlayerIOClient.Internal.PlayerIOServer.LeaderboardGetByUsersRequest;
+using OneScoreLoadOutput = PlayerIOClient.Internal.PlayerIOServer.LeaderboardGetByUsersResponse;
+using PlayerOneScore = PlayerIOClient.Internal.PlayerIOServer.LeaderboardOneScore;
+using OneScoreSetInput = PlayerIOClient.Internal.PlayerIOServer.LeaderboardGetScoreRequest;
+using OneScoreSetOutput = PlayerIOClient.Internal.PlayerIOServer.LeaderboardGetScoreResponse;
+using OneScoreAddInput = PlayerIOClient.Internal.PlayerIOServer.LeaderboardRankForScoreRequest;
+using OneScoreAddOutput = PlayerIOClient.Internal.PlayerIOServer.LeaderboardRankForScoreResponse;
+using OneScoreRefreshInput = PlayerIOClient.Internal.PlayerIOServer.EmptyMessage;
+using OneScoreRefreshOutput = PlayerIOClient.Internal.Protocol.OneScoreRefreshOutput;
+using SimpleConnectInput = PlayerIOClient.Internal.Protocol.AccountRegisterInput;
+using SimpleConnectOutput = PlayerIOClient.Internal.Protocol.AccountRegisterOutput;
+using SimpleRegisterInput = PlayerIOClient.Internal.Protocol.UserRegisterInput;
+using SimpleRegisterOutput = PlayerIOClient.Internal.TestClient.RegisterResponse;
+using SimpleRecoverPasswordInput = PlayerIOClient.Internal.TestClient.PingRequest;
+using SimpleRecoverPasswordOutput = PlayerIOClient.Internal.TestClient.EmptyResponse;
+using KongregateConnectInput = PlayerIOClient.Internal.TestClient.LoginRequest;
+using KongregateConnectOutput = PlayerIOClient.Internal.TestClient.LoginResponse;
+using SimpleGetCaptchaInput = PlayerIOClient.Internal.TestClient.LoadMatchmakingStatsRequest;
+using FacebookOAuthConnectInput = PlayerIOClient.Internal.Serializer.FacebookOAuthConnectArgs;
+using FacebookOAuthConnectOutput = PlayerIOClient.Internal.Serializer.FacebookOAuthConnectOutput;
+using SteamConnectInput = PlayerIOClient.Internal.Serializer.SteamConnectArgs;
+using SteamConnectOutput = PlayerIOClient.Internal.Serializer.SteamConnectOutput;
 namespace PlayerIOClient.Internal
 {
 	public abstract partial class identifier142 {
@@ -267,7 +338,7 @@ namespace PlayerIOClient.Internal
 			GameRequestsDeleteOutput output = Call<GameRequestsDeleteInput, GameRequestsDeleteOutput, PlayerIOError>(
 				247,
 				new GameRequestsDeleteInput() {
-					RequestIds = requestIds
+					identifier507 = requestIds
 				}
 			);
 			return output;
@@ -277,7 +348,7 @@ namespace PlayerIOClient.Internal
 			Call<GameRequestsDeleteInput, GameRequestsDeleteOutput, PlayerIOError>(
 				247,
 				new GameRequestsDeleteInput() {
-					RequestIds = requestIds
+					identifier507 = requestIds
 				},
 				onSuccess == null ? null : delegate(GameRequestsDeleteOutput o) { onSuccess(o); },
 				onError
@@ -292,7 +363,7 @@ namespace PlayerIOClient.Internal
 			AchievementsRefreshOutput output = Call<AchievementsRefreshInput, AchievementsRefreshOutput, PlayerIOError>(
 				271,
 				new AchievementsRefreshInput() {
-					LastVersion = lastVersion
+					identifier513 = lastVersion
 				}
 			);
 			return output;
@@ -303,7 +374,7 @@ namespace PlayerIOClient.Internal
 			Call<AchievementsRefreshInput, AchievementsRefreshOutput, PlayerIOError>(
 				271,
 				new AchievementsRefreshInput() {
-					LastVersion = lastVersion
+					identifier513 = lastVersion
 				},
 				onSuccess == null ? null : delegate(AchievementsRefreshOutput o) { onSuccess(o); },
 				onError
@@ -321,10 +392,10 @@ namespace PlayerIOClient.Internal
 			AchievementsLoadOutput output = Call<AchievementsLoadInput, AchievementsLoadOutput, PlayerIOError>(
 				274,
 				new AchievementsLoadInput() {
-					UserIds = userIds
+					identifier527 = userIds
 				}
 			);
-			return output.Achievements;
+			return output.identifier529;
 		}
 		/// <returns>The player achievements.</returns>
 		/// <param name="userIds">The user ids to load the achievements for. Only allowed by secure connections</param>
@@ -334,9 +405,9 @@ namespace PlayerIOClient.Internal
 			Call<AchievementsLoadInput, AchievementsLoadOutput, PlayerIOError>(
 				274,
 				new AchievementsLoadInput() {
-					UserIds = userIds
+					identifier527 = userIds
 				},
-				onSuccess == null ? null : delegate(AchievementsLoadOutput o) { onSuccess(o.Achievements); },
+				onSuccess == null ? null : delegate(AchievementsLoadOutput o) { onSuccess(o.identifier529); },
 				onError
 			);
 		}
@@ -352,8 +423,8 @@ namespace PlayerIOClient.Internal
 			AchievementsProgressSetOutput output = Call<AchievementsProgressSetInput, AchievementsProgressSetOutput, PlayerIOError>(
 				277,
 				new AchievementsProgressSetInput() {
-					AchievementId = achievementId,
-					Progress = progress
+					identifier535 = achievementId,
+					identifier536 = progress
 				}
 			);
 			return output;
@@ -365,8 +436,8 @@ namespace PlayerIOClient.Internal
 			Call<AchievementsProgressSetInput, AchievementsProgressSetOutput, PlayerIOError>(
 				277,
 				new AchievementsProgressSetInput() {
-					AchievementId = achievementId,
-					Progress = progress
+					identifier535 = achievementId,
+					identifier536 = progress
 				},
 				onSuccess == null ? null : delegate(AchievementsProgressSetOutput o) { onSuccess(o); },
 				onError
@@ -385,8 +456,8 @@ namespace PlayerIOClient.Internal
 			AchievementsProgressAddOutput output = Call<AchievementsProgressAddInput, AchievementsProgressAddOutput, PlayerIOError>(
 				280,
 				new AchievementsProgressAddInput() {
-					AchievementId = achievementId,
-					ProgressDelta = progressDelta
+					identifier542 = achievementId,
+					identifier543 = progressDelta
 				}
 			);
 			return output;
@@ -398,8 +469,8 @@ namespace PlayerIOClient.Internal
 			Call<AchievementsProgressAddInput, AchievementsProgressAddOutput, PlayerIOError>(
 				280,
 				new AchievementsProgressAddInput() {
-					AchievementId = achievementId,
-					ProgressDelta = progressDelta
+					identifier542 = achievementId,
+					identifier543 = progressDelta
 				},
 				onSuccess == null ? null : delegate(AchievementsProgressAddOutput o) { onSuccess(o); },
 				onError
@@ -418,8 +489,8 @@ namespace PlayerIOClient.Internal
 			AchievementsProgressMaxOutput output = Call<AchievementsProgressMaxInput, AchievementsProgressMaxOutput, PlayerIOError>(
 				283,
 				new AchievementsProgressMaxInput() {
-					AchievementId = achievementId,
-					Progress = progress
+					identifier549 = achievementId,
+					identifier550 = progress
 				}
 			);
 			return output;
@@ -431,8 +502,8 @@ namespace PlayerIOClient.Internal
 			Call<AchievementsProgressMaxInput, AchievementsProgressMaxOutput, PlayerIOError>(
 				283,
 				new AchievementsProgressMaxInput() {
-					AchievementId = achievementId,
-					Progress = progress
+					identifier549 = achievementId,
+					identifier550 = progress
 				},
 				onSuccess == null ? null : delegate(AchievementsProgressMaxOutput o) { onSuccess(o); },
 				onError
@@ -449,7 +520,7 @@ namespace PlayerIOClient.Internal
 			AchievementsProgressCompleteOutput output = Call<AchievementsProgressCompleteInput, AchievementsProgressCompleteOutput, PlayerIOError>(
 				286,
 				new AchievementsProgressCompleteInput() {
-					AchievementId = achievementId
+					identifier556 = achievementId
 				}
 			);
 			return output;
@@ -460,7 +531,7 @@ namespace PlayerIOClient.Internal
 			Call<AchievementsProgressCompleteInput, AchievementsProgressCompleteOutput, PlayerIOError>(
 				286,
 				new AchievementsProgressCompleteInput() {
-					AchievementId = achievementId
+					identifier556 = achievementId
 				},
 				onSuccess == null ? null : delegate(AchievementsProgressCompleteOutput o) { onSuccess(o); },
 				onError
@@ -478,7 +549,7 @@ namespace PlayerIOClient.Internal
 				301,
 				new PlayerInsightRefreshInput()
 			);
-			return o.State;
+			return o.identifier563;
 		}
 		/// <summary>
 		/// The callback gets o.State, the same value the blocking overload returns.
@@ -487,7 +558,7 @@ namespace PlayerIOClient.Internal
 			Call<PlayerInsightRefreshInput, PlayerInsightRefreshOutput, PlayerIOError>(
 				301,
 				new PlayerInsightRefreshInput(),
-				onSuccess == null ? null : delegate(PlayerInsightRefreshOutput o) { onSuccess(o.State); },
+				onSuccess == null ? null : delegate(PlayerInsightRefreshOutput o) { onSuccess(o.identifier563); },
 				onError
 			);
 		}
@@ -501,10 +572,10 @@ namespace PlayerIOClient.Internal
 			PlayerInsightSetSegmentsOutput output = Call<PlayerInsightSetSegmentsInput, PlayerInsightSetSegmentsOutput, PlayerIOError>(
 				304,
 				new PlayerInsightSetSegmentsInput() {
-					Segments = segments
+					identifier566 = segments
 				}
 			);
-			return output.State;
+			return output.identifier568;
 		}
 		/// <returns>The current state after the set segments operation.</returns>
 		public void PlayerInsightSetSegments(List<String> segments, Callback<PlayerInsightState> onSuccess, Callback<PlayerIOError> onError) {
@@ -512,9 +583,9 @@ namespace PlayerIOClient.Internal
 			Call<PlayerInsightSetSegmentsInput, PlayerInsightSetSegmentsOutput, PlayerIOError>(
 				304,
 				new PlayerInsightSetSegmentsInput() {
-					Segments = segments
+					identifier566 = segments
 				},
-				onSuccess == null ? null : delegate(PlayerInsightSetSegmentsOutput o) { onSuccess(o.State); },
+				onSuccess == null ? null : delegate(PlayerInsightSetSegmentsOutput o) { onSuccess(o.identifier568); },
 				onError
 			);
 		}
@@ -529,8 +600,8 @@ namespace PlayerIOClient.Internal
 			Call<PlayerInsightTrackInvitedByInput, PlayerInsightTrackInvitedByOutput, PlayerIOError>(
 				307,
 				new PlayerInsightTrackInvitedByInput() {
-					InvitingUserId = invitingUserId,
-					InvitationChannel = invitationChannel
+					identifier571 = invitingUserId,
+					identifier572 = invitationChannel
 				}
 			);
 		}
@@ -540,8 +611,8 @@ namespace PlayerIOClient.Internal
 			Call<PlayerInsightTrackInvitedByInput, PlayerInsightTrackInvitedByOutput, PlayerIOError>(
 				307,
 				new PlayerInsightTrackInvitedByInput() {
-					InvitingUserId = invitingUserId,
-					InvitationChannel = invitationChannel
+					identifier571 = invitingUserId,
+					identifier572 = invitationChannel
 				},
 				onSuccess == null ? null : delegate(PlayerInsightTrackInvitedByOutput o) { onSuccess(); },
 				onError
@@ -557,7 +628,7 @@ namespace PlayerIOClient.Internal
 			Call<PlayerInsightTrackEventsInput, PlayerInsightTrackEventsOutput, PlayerIOError>(
 				311,
 				new PlayerInsightTrackEventsInput() {
-					Events = events
+					identifier576 = events
 				}
 			);
 		}
@@ -566,7 +637,7 @@ namespace PlayerIOClient.Internal
 			Call<PlayerInsightTrackEventsInput, PlayerInsightTrackEventsOutput, PlayerIOError>(
 				311,
 				new PlayerInsightTrackEventsInput() {
-					Events = events
+					identifier576 = events
 				},
 				onSuccess == null ? null : delegate(PlayerInsightTrackEventsOutput o) { onSuccess(); },
 				onError
@@ -662,7 +733,7 @@ namespace PlayerIOClient.Internal
 					UserIds = userIds
 				}
 			);
-			return output.Scores;
+			return output.OneScores;
 		}
 		/// <summary>
 		/// The callback receives o.Scores, matching the blocking form.
@@ -673,7 +744,7 @@ namespace PlayerIOClient.Internal
 				new OneScoreLoadInput() {
 					UserIds = userIds
 				},
-				onSuccess == null ? null : delegate(OneScoreLoadOutput o) { onSuccess(o.Scores); },
+				onSuccess == null ? null : delegate(OneScoreLoadOutput o) { onSuccess(o.OneScores); },
 				onError
 			);
 		}
@@ -691,7 +762,7 @@ namespace PlayerIOClient.Internal
 					Score = score
 				}
 			);
-			return output.NewScore;
+			return output.OneScore;
 		}
 		/// <summary>
 		/// The callback receives NewScore alone, the same value the blocking form returns.
@@ -702,7 +773,7 @@ namespace PlayerIOClient.Internal
 				new OneScoreSetInput() {
 					Score = score
 				},
-				onSuccess == null ? null : delegate(OneScoreSetOutput o) { onSuccess(o.NewScore); },
+				onSuccess == null ? null : delegate(OneScoreSetOutput o) { onSuccess(o.OneScore); },
 				onError
 			);
 		}
@@ -721,7 +792,7 @@ namespace PlayerIOClient.Internal
 					Score = score
 				}
 			);
-			return output.NewScore;
+			return output.OneScore;
 		}
 		/// <summary>
 		/// Same increment meaning as the blocking form. The callback gets only NewScore, not the
@@ -733,7 +804,7 @@ namespace PlayerIOClient.Internal
 				new OneScoreAddInput() {
 					Score = score
 				},
-				onSuccess == null ? null : delegate(OneScoreAddOutput o) { onSuccess(o.NewScore); },
+				onSuccess == null ? null : delegate(OneScoreAddOutput o) { onSuccess(o.OneScore); },
 				onError
 			);
 		}
@@ -748,7 +819,7 @@ namespace PlayerIOClient.Internal
 				360,
 				new OneScoreRefreshInput()
 			);
-			return output.CurrentScore;
+			return output.OneScore;
 		}
 		/// <summary>
 		/// The callback receives CurrentScore, matching the blocking form.
@@ -757,7 +828,7 @@ namespace PlayerIOClient.Internal
 			Call<OneScoreRefreshInput, OneScoreRefreshOutput, PlayerIOError>(
 				360,
 				new OneScoreRefreshInput(),
-				onSuccess == null ? null : delegate(OneScoreRefreshOutput o) { onSuccess(o.CurrentScore); },
+				onSuccess == null ? null : delegate(OneScoreRefreshOutput o) { onSuccess(o.OneScore); },
 				onError
 			);
 		}
@@ -964,10 +1035,10 @@ namespace PlayerIOClient.Internal
 		/// <param name="gameId">The game id to get the captcha for.</param>
 		/// <param name="width">Max width of the captcha image.</param>
 		/// <param name="height">Max height of the captcha image.</param>
-		public SimpleGetCaptchaOutput SimpleGetCaptcha(String gameId, Int32 width, Int32 height) {
+		public Serializer.CaptchaOutput SimpleGetCaptcha(String gameId, Int32 width, Int32 height) {
 			// The docs describe width and height as maximum sizes. Neither is range checked here,
 			// so zero or negative values are sent unchanged.
-			SimpleGetCaptchaOutput output = Call<SimpleGetCaptchaInput, SimpleGetCaptchaOutput, PlayerIOError>(
+			Serializer.CaptchaOutput output = Call<SimpleGetCaptchaInput, Serializer.CaptchaOutput, PlayerIOError>(
 				415,
 				new SimpleGetCaptchaInput() {
 					GameId = gameId,
@@ -980,17 +1051,17 @@ namespace PlayerIOClient.Internal
 		/// <param name="gameId">The game id to get the captcha for.</param>
 		/// <param name="width">Max width of the captcha image.</param>
 		/// <param name="height">Max height of the captcha image.</param>
-		public void SimpleGetCaptcha(String gameId, Int32 width, Int32 height, Callback<SimpleGetCaptchaOutput> onSuccess, Callback<PlayerIOError> onError) {
+		public void SimpleGetCaptcha(String gameId, Int32 width, Int32 height, Callback<Serializer.CaptchaOutput> onSuccess, Callback<PlayerIOError> onError) {
 			// Same unchecked width and height as the blocking form. The callback receives the
-			// whole SimpleGetCaptchaOutput.
-			Call<SimpleGetCaptchaInput, SimpleGetCaptchaOutput, PlayerIOError>(
+			// whole Serializer.CaptchaOutput.
+			Call<SimpleGetCaptchaInput, Serializer.CaptchaOutput, PlayerIOError>(
 				415,
 				new SimpleGetCaptchaInput() {
 					GameId = gameId,
 					Width = width,
 					Height = height
 				},
-				onSuccess == null ? null : delegate(SimpleGetCaptchaOutput o) { onSuccess(o); },
+				onSuccess == null ? null : delegate(Serializer.CaptchaOutput o) { onSuccess(o); },
 				onError
 			);
 		}

@@ -39,11 +39,11 @@ namespace PlayerIOClient.Internal {
               // The list is created on the first element only. When no start values arrive the
               // property stays null, not an empty list.
               if (this.identifier336 == null) {
-                this.identifier336 = new List<identifier142.identifier274>();
+                this.identifier336 = new List<PlayerIOChannel.ValueObject>();
               }
               // Repeated tags append, so calling Deserialize twice on the same instance
               // accumulates elements from both inputs.
-              this.identifier336.Add(reader.ReadMessage(new identifier142.identifier274()));
+              this.identifier336.Add(reader.ReadMessage(new PlayerIOChannel.ValueObject()));
             } else {
               throw new identifier1041.identifier1042(3, "StartIndexValue");
             }
@@ -51,9 +51,9 @@ namespace PlayerIOClient.Internal {
             case 4:
             if (type == identifier1026.LengthDelimited) {
               if (this.identifier337 == null) {
-                this.identifier337 = new List<identifier142.identifier274>();
+                this.identifier337 = new List<PlayerIOChannel.ValueObject>();
               }
-              this.identifier337.Add(reader.ReadMessage(new identifier142.identifier274()));
+              this.identifier337.Add(reader.ReadMessage(new PlayerIOChannel.ValueObject()));
             } else {
               throw new identifier1041.identifier1042(4, "StopIndexValue");
             }
@@ -95,7 +95,7 @@ namespace PlayerIOClient.Internal {
         // Null entries inside the list are skipped here. The size therefore only matches the
         // written bytes if serialization skips the same entries.
         if(this.identifier336 != null && this.identifier336.Count > 0) {
-          foreach(identifier142.identifier274 message in this.identifier336) {
+          foreach(PlayerIOChannel.ValueObject message in this.identifier336) {
             if(message != null) {
               // Each list element carries its own tag, so three elements add three tags plus three
               // message sizes.
@@ -104,7 +104,7 @@ namespace PlayerIOClient.Internal {
           }
         }
         if(this.identifier337 != null && this.identifier337.Count > 0) {
-          foreach(identifier142.identifier274 message in this.identifier337) {
+          foreach(PlayerIOChannel.ValueObject message in this.identifier337) {
             if(message != null) {
               result += identifier1047.GetTagSize(4) + identifier1047.GetMessageSize(message, sizeCacheId);
             }
@@ -124,7 +124,7 @@ namespace PlayerIOClient.Internal {
     } public class identifier339 : identifier1022 {
       private object cachedSizeId;
       private int cachedSize;
-      public List<identifier142.identifier292> identifier340 { get; set; }
+      public List<PlayerIOChannel.BigDBObject> identifier340 { get; set; }
       /// <summary>
       /// Method for serializing the message.
       /// </summary>
@@ -132,7 +132,7 @@ namespace PlayerIOClient.Internal {
       public void Serialize(identifier1048 writer, object sizeCacheId) {
         // An empty or null list writes nothing. A reader then sees a null list, not an empty one.
         if(this.identifier340 != null && this.identifier340.Count > 0) {
-          foreach(identifier142.identifier292 message in this.identifier340) {
+          foreach(PlayerIOChannel.BigDBObject message in this.identifier340) {
             // Null elements are dropped silently, so the reader may receive fewer elements than
             // the list held.
             if(message != null) {
@@ -154,11 +154,11 @@ namespace PlayerIOClient.Internal {
             case 1:
             if (type == identifier1026.LengthDelimited) {
               if(this.identifier340 == null) {
-                this.identifier340 = new List<identifier142.identifier292>();
+                this.identifier340 = new List<PlayerIOChannel.BigDBObject>();
               }
               // Elements are appended in wire order, which preserves the order the sender wrote
               // them.
-              this.identifier340.Add(reader.ReadMessage(new identifier142.identifier292()));
+              this.identifier340.Add(reader.ReadMessage(new PlayerIOChannel.BigDBObject()));
             } else {
               throw new identifier1041.identifier1042(1, "Objects");
             }
@@ -182,7 +182,7 @@ namespace PlayerIOClient.Internal {
         }
         int result = 0;
         if(this.identifier340 != null && this.identifier340.Count > 0) {
-          foreach(identifier142.identifier292 message in this.identifier340) {
+          foreach(PlayerIOChannel.BigDBObject message in this.identifier340) {
             if(message != null) {
               result += identifier1047.GetTagSize(1) + identifier1047.GetMessageSize(message, sizeCacheId);
             }
@@ -209,8 +209,8 @@ namespace PlayerIOClient.Internal {
       /// These lists are handed to the request by reference, not copied. Changing them before the
       /// request is written changes what is sent.
       /// </summary>
-      public List<identifier142.identifier274> StartIndexValue;
-      public List<identifier142.identifier274> StopIndexValue;
+      public List<PlayerIOChannel.ValueObject> StartIndexValue;
+      public List<PlayerIOChannel.ValueObject> StopIndexValue;
       /// <summary>
       /// Zero is not written by the request serializer, so the server cannot tell Limit 0 from no
       /// limit.
@@ -263,8 +263,8 @@ namespace PlayerIOClient.Internal {
       private int cachedSize;
       public string identifier343 { get; set; }
       public string identifier344 { get; set; }
-      public List<identifier142.identifier274> identifier345 { get; set; }
-      public List<identifier142.identifier274> identifier346 { get; set; }
+      public List<PlayerIOChannel.ValueObject> identifier345 { get; set; }
+      public List<PlayerIOChannel.ValueObject> identifier346 { get; set; }
       /// <summary>
       /// Method for serializing the message.
       /// </summary>
@@ -281,7 +281,7 @@ namespace PlayerIOClient.Internal {
         // Both start and stop values are repeated messages. Each non-null element is written with
         // its own tag, in list order.
         if(this.identifier345 != null && this.identifier345.Count > 0) {
-          foreach(identifier142.identifier274 message in this.identifier345) {
+          foreach(PlayerIOChannel.ValueObject message in this.identifier345) {
             if(message != null) {
               writer.WriteTag(3, identifier1026.LengthDelimited);
               writer.WriteMessage(message, sizeCacheId);
@@ -289,7 +289,7 @@ namespace PlayerIOClient.Internal {
           }
         }
         if(this.identifier346 != null && this.identifier346.Count > 0) {
-          foreach(identifier142.identifier274 message in this.identifier346) {
+          foreach(PlayerIOChannel.ValueObject message in this.identifier346) {
             if(message != null) {
               writer.WriteTag(4, identifier1026.LengthDelimited);
               writer.WriteMessage(message, sizeCacheId);
@@ -324,9 +324,9 @@ namespace PlayerIOClient.Internal {
             if (type == identifier1026.LengthDelimited) {
               // Created lazily, so a message read with no start values leaves this property null.
               if (this.identifier345 == null) {
-                this.identifier345 = new List<identifier142.identifier274>();
+                this.identifier345 = new List<PlayerIOChannel.ValueObject>();
               }
-              this.identifier345.Add(reader.ReadMessage(new identifier142.identifier274()));
+              this.identifier345.Add(reader.ReadMessage(new PlayerIOChannel.ValueObject()));
             } else {
               throw new identifier1041.identifier1042(3, "StartIndexValue");
             }
@@ -334,9 +334,9 @@ namespace PlayerIOClient.Internal {
             case 4:
             if (type == identifier1026.LengthDelimited) {
               if (this.identifier346 == null) {
-                this.identifier346 = new List<identifier142.identifier274>();
+                this.identifier346 = new List<PlayerIOChannel.ValueObject>();
               }
-              this.identifier346.Add(reader.ReadMessage(new identifier142.identifier274()));
+              this.identifier346.Add(reader.ReadMessage(new PlayerIOChannel.ValueObject()));
             } else {
               throw new identifier1041.identifier1042(4, "StopIndexValue");
             }
@@ -366,14 +366,14 @@ namespace PlayerIOClient.Internal {
           result += identifier1047.GetTagSize(2) + identifier1047.GetStringSize(this.identifier344);
         }
         if(this.identifier345 != null && this.identifier345.Count > 0) {
-          foreach(identifier142.identifier274 message in this.identifier345) {
+          foreach(PlayerIOChannel.ValueObject message in this.identifier345) {
             if(message != null) {
               result += identifier1047.GetTagSize(3) + identifier1047.GetMessageSize(message, sizeCacheId);
             }
           }
         }
         if(this.identifier346 != null && this.identifier346.Count > 0) {
-          foreach(identifier142.identifier274 message in this.identifier346) {
+          foreach(PlayerIOChannel.ValueObject message in this.identifier346) {
             if(message != null) {
               result += identifier1047.GetTagSize(4) + identifier1047.GetMessageSize(message, sizeCacheId);
             }
@@ -438,8 +438,8 @@ namespace PlayerIOClient.Internal {
       private Callback onSuccess;
       public string Table;
       public string Index;
-      public List<identifier142.identifier274> StartIndexValue;
-      public List<identifier142.identifier274> StopIndexValue;
+      public List<PlayerIOChannel.ValueObject> StartIndexValue;
+      public List<PlayerIOChannel.ValueObject> StopIndexValue;
       /// <summary>
       /// Call the server function on the current channel.
       /// </summary>
@@ -515,7 +515,7 @@ namespace PlayerIOClient.Internal {
     } public class identifier350 : identifier1022 {
       private object cachedSizeId;
       private int cachedSize;
-      public identifier142.identifier292 identifier351 { get; set; }
+      public PlayerIOChannel.BigDBObject identifier351 { get; set; }
       /// <summary>
       /// Method for serializing the message.
       /// </summary>
@@ -539,7 +539,7 @@ namespace PlayerIOClient.Internal {
             case 1:
             if (type == identifier1026.LengthDelimited) {
               // A second occurrence of field 1 replaces the first and does not merge with it.
-              this.identifier351 = reader.ReadMessage(new identifier142.identifier292());
+              this.identifier351 = reader.ReadMessage(new PlayerIOChannel.BigDBObject());
             } else {
               throw new identifier1041.identifier1042(1, "PlayerObject");
             }

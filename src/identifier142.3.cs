@@ -270,7 +270,7 @@ namespace PlayerIOClient.Internal
 		}
 
 		/// <summary>
-		/// A single item holds an id, an item key, a purchase date and a list of identifier271
+		/// A single item holds an id, an item key, a purchase date and a list of PlayerIOChannel.ObjectProperty
 		/// properties. Null or zero fields are omitted.
 		/// </summary>
 		public class identifier377 : identifier1022
@@ -285,7 +285,7 @@ namespace PlayerIOClient.Internal
 
 			private long purchaseDate;
 
-			private System.Collections.Generic.List<identifier271> properties;
+			private System.Collections.Generic.List<PlayerIOChannel.ObjectProperty> properties;
 
 			public string identifier378
 			{
@@ -323,7 +323,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public System.Collections.Generic.List<identifier271> identifier381
+			public System.Collections.Generic.List<PlayerIOChannel.ObjectProperty> identifier381
 			{
 				get
 				{
@@ -357,7 +357,7 @@ namespace PlayerIOClient.Internal
 				}
 				if (identifier381 != null && identifier381.Count > 0)
 				{
-					foreach (identifier271 current in identifier381)
+					foreach (PlayerIOChannel.ObjectProperty current in identifier381)
 					{
 						if (current != null)
 						{
@@ -406,9 +406,9 @@ namespace PlayerIOClient.Internal
 						// identifier373.
 						if (identifier381 == null)
 						{
-							identifier381 = new System.Collections.Generic.List<identifier271>();
+							identifier381 = new System.Collections.Generic.List<PlayerIOChannel.ObjectProperty>();
 						}
-						identifier381.Add(reader.ReadMessage(new identifier271()));
+						identifier381.Add(reader.ReadMessage(new PlayerIOChannel.ObjectProperty()));
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -438,7 +438,7 @@ namespace PlayerIOClient.Internal
 				}
 				if (identifier381 != null && identifier381.Count > 0)
 				{
-					foreach (identifier271 current in identifier381)
+					foreach (PlayerIOChannel.ObjectProperty current in identifier381)
 					{
 						if (current != null)
 						{
@@ -1295,13 +1295,13 @@ namespace PlayerIOClient.Internal
 
 			private int cachedSize;
 
-			private System.Collections.Generic.List<identifier407> entries;
+			private System.Collections.Generic.List<PlayerIO.IncStoreItem> entries;
 
 			private bool flag;
 
 			private string text;
 
-			public System.Collections.Generic.List<identifier407> identifier404
+			public System.Collections.Generic.List<PlayerIO.IncStoreItem> identifier404
 			{
 				get
 				{
@@ -1343,7 +1343,7 @@ namespace PlayerIOClient.Internal
 				// identifier404.Count.
 				if (identifier404 != null && identifier404.Count > 0)
 				{
-					foreach (identifier407 current in identifier404)
+					foreach (PlayerIO.IncStoreItem current in identifier404)
 					{
 						if (current != null)
 						{

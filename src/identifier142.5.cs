@@ -19,22 +19,22 @@ namespace PlayerIOClient.Internal {
 
 				// Message Fields:
 				var size = 0;
-				if (null != identifier500)
-					size += 1 + identifier1047.GetStringSize (identifier500);
+				if (null != Id)
+					size += 1 + identifier1047.GetStringSize (Id);
 
-				if (null != identifier501)
-					size += 1 + identifier1047.GetStringSize (identifier501);
+				if (null != Type)
+					size += 1 + identifier1047.GetStringSize (Type);
 
-				if (null != identifier502)
-					size += 1 + identifier1047.GetStringSize (identifier502);
+				if (null != SenderUserId)
+					size += 1 + identifier1047.GetStringSize (SenderUserId);
 
-				if (0L != identifier503)
-					size += 1 + identifier1047.GetInt64Size (identifier503);
+				if (0L != Created)
+					size += 1 + identifier1047.GetInt64Size (Created);
 
 				// Null entries in the list are skipped here and also when writing, so the computed
 				// size still matches the bytes that are written.
-				if (null != identifier504 && 0 < identifier504.Count) {
-					foreach (var value in identifier504) {
+				if (null != Data && 0 < Data.Count) {
+					foreach (var value in Data) {
 						if (null != value)
 							size += 1 + identifier1047.GetMessageSize (value, sizeCacheId);
 					}
@@ -82,7 +82,7 @@ namespace PlayerIOClient.Internal {
 				// The synchronous path runs the channel call and converts the reply in one step,
 				// and it does not check or set inUse.
 				return (Convert (this.Channel.Call <identifier142.identifier493, identifier142.identifier495, PlayerIOError> (244, new identifier142.identifier493 {
-					  identifier494 = PlayCodes
+					  PlayCodes = PlayCodes
 					})));
 			}
 			#endregion
@@ -109,7 +109,7 @@ namespace PlayerIOClient.Internal {
 					// The private success method is passed instead of onSuccess so that the reply
 					// goes through Convert first. onError goes straight to the channel.
 					this.Channel.Call <identifier142.identifier493, identifier142.identifier495, PlayerIOError> (244, new identifier142.identifier493 {
-					  identifier494 = PlayCodes
+					  PlayCodes = PlayCodes
 					}, success, onError);
 				} else {
 					// Callers must create a new instance for each asynchronous call.

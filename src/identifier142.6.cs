@@ -820,15 +820,15 @@ namespace PlayerIOClient.Internal
         }
 
         /// <summary>
-        /// Reply to 301, holding one nested identifier164 in field 1.
+        /// Reply to 301, holding one nested identifier142.PlayerInsightState in field 1.
         /// </summary>
         public class identifier562 : identifier1022
         {
             private object cachedSizeId;
             private int cachedSize;
-            private identifier142.identifier164 state;
+            private identifier142.PlayerInsightState state;
 
-            public identifier142.identifier164 identifier563
+            public identifier142.PlayerInsightState identifier563
             {
                 get
                 {
@@ -859,7 +859,7 @@ namespace PlayerIOClient.Internal
                     if (fieldNumber == 1)
                     {
                         if (wireType == identifier1026.LengthDelimited)
-                            this.identifier563 = reader.ReadMessage<identifier142.identifier164>(new identifier142.identifier164());
+                            this.identifier563 = reader.ReadMessage<identifier142.PlayerInsightState>(new identifier142.PlayerInsightState());
                         else
                             throw new identifier1041.identifier1042(1, "State");
                     }
@@ -999,16 +999,16 @@ namespace PlayerIOClient.Internal
         }
 
         /// <summary>
-        /// Reply to 304, holding one nested identifier164 in field 1. It is laid out like
+        /// Reply to 304, holding one nested identifier142.PlayerInsightState in field 1. It is laid out like
         /// identifier562.
         /// </summary>
         public class identifier567 : identifier1022
         {
             private object cachedSizeId;
             private int cachedSize;
-            private identifier142.identifier164 state;
+            private identifier142.PlayerInsightState state;
 
-            public identifier142.identifier164 identifier568
+            public identifier142.PlayerInsightState identifier568
             {
                 get
                 {
@@ -1037,7 +1037,7 @@ namespace PlayerIOClient.Internal
                     if (fieldNumber == 1)
                     {
                         if (wireType == identifier1026.LengthDelimited)
-                            this.identifier568 = reader.ReadMessage<identifier142.identifier164>(new identifier142.identifier164());
+                            this.identifier568 = reader.ReadMessage<identifier142.PlayerInsightState>(new identifier142.PlayerInsightState());
                         else
                             throw new identifier1041.identifier1042(1, "State");
                     }
@@ -1280,9 +1280,9 @@ namespace PlayerIOClient.Internal
             /// A null list and an empty list are not told apart here. How they are written depends
             /// on this class's serializer.
             /// </summary>
-            private List<identifier142.identifier577> items;
+            private List<PlayerIOServer.Event> items;
 
-            public List<identifier142.identifier577> identifier576
+            public List<PlayerIOServer.Event> identifier576
             {
                 get
                 {

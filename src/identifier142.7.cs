@@ -749,7 +749,7 @@ namespace PlayerIOClient.Internal
             private uint maxRoomMB;
             private bool codescanGameCode;
             private byte[] encryptionKey;
-            private List<identifier214> validEndpoints;
+            private List<RPC.Endpoint> validEndpoints;
             private string developmentServerRequiredVersion;
             private string developmentServerLatestVersion;
             private string developmentServerDownloadUrl;
@@ -802,7 +802,7 @@ namespace PlayerIOClient.Internal
                 get { return encryptionKey; }
             }
 
-            public List<identifier214> identifier745
+            public List<RPC.Endpoint> identifier745
             {
                 set { validEndpoints = value; }
                 get { return validEndpoints; }
@@ -1084,11 +1084,11 @@ namespace PlayerIOClient.Internal
                                 // null.
                                 if (identifier745 == null)
                                 {
-                                    identifier745 = new List<identifier214>();
+                                    identifier745 = new List<RPC.Endpoint>();
                                 }
                                 // A fresh endpoint is made per occurrence, so entries never share
                                 // state.
-                                identifier745.Add(reader.ReadMessage<identifier214>(new identifier214()));
+                                identifier745.Add(reader.ReadMessage<RPC.Endpoint>(new RPC.Endpoint()));
 
                                 break;
                             }

@@ -472,7 +472,7 @@ namespace PlayerIOClient.Internal
             public int MemoryUsage;
             public int AvaliableMemory;
             public int FreeMemory;
-            public System.Collections.Generic.List<identifier142.identifier774> RunningRooms;
+            public System.Collections.Generic.List<ControlChannel.RunningRooms> RunningRooms;
             public System.Collections.Generic.List<identifier142.identifier780> UsedResources;
             public uint APIRequests;
             public uint APIRequestsError;
@@ -494,25 +494,25 @@ namespace PlayerIOClient.Internal
             {
                 // The number passed first selects the remote method. Call and CallAsync must pass
                 // the same number, or the two paths reach different methods.
-                return Convert(Channel.Call<identifier142.identifier756, identifier142.identifier797, PlayerIOError>(510, new identifier142.identifier756
+                return Convert(Channel.Call<ControlChannel.ServerStatus, identifier142.identifier797, PlayerIOError>(510, new ControlChannel.ServerStatus
                 {
-                    identifier757 = this.ServerId,
-                    identifier758 = this.AppDomains,
-                    identifier759 = this.ServerTypes,
-                    identifier760 = this.MachineCPU,
-                    identifier761 = this.ProcessCPU,
-                    identifier762 = this.MemoryUsage,
-                    identifier763 = this.AvaliableMemory,
-                    identifier764 = this.FreeMemory,
-                    identifier765 = this.RunningRooms,
-                    identifier766 = this.UsedResources,
-                    identifier767 = this.APIRequests,
-                    identifier768 = this.APIRequestsError,
-                    identifier769 = this.APIRequestsFailed,
-                    identifier770 = this.APIRequestsExecuting,
-                    identifier771 = this.APIRequestsQueued,
-                    identifier772 = this.APIRequestsTime,
-                    identifier773 = this.ServerUnixTimeUtc,
+                    ServerId = this.ServerId,
+                    AppDomains = this.AppDomains,
+                    ServerTypes = this.ServerTypes,
+                    MachineCPU = this.MachineCPU,
+                    ProcessCPU = this.ProcessCPU,
+                    MemoryUsage = this.MemoryUsage,
+                    AvaliableMemory = this.AvaliableMemory,
+                    FreeMemory = this.FreeMemory,
+                    RunningRooms = this.RunningRooms,
+                    UsedResources = this.UsedResources,
+                    APIRequests = this.APIRequests,
+                    APIRequestsError = this.APIRequestsError,
+                    APIRequestsFailed = this.APIRequestsFailed,
+                    APIRequestsExecuting = this.APIRequestsExecuting,
+                    APIRequestsQueued = this.APIRequestsQueued,
+                    APIRequestsTime = this.APIRequestsTime,
+                    ServerUnixTimeUtc = this.ServerUnixTimeUtc,
                 }));
             }
 
@@ -533,25 +533,25 @@ namespace PlayerIOClient.Internal
                     this.onSuccess = onSuccess;
                     // Errors go directly to onError. Only successful replies pass through success
                     // and Convert.
-                    Channel.Call<identifier142.identifier756, identifier142.identifier797, PlayerIOError>(510, new identifier142.identifier756
+                    Channel.Call<ControlChannel.ServerStatus, identifier142.identifier797, PlayerIOError>(510, new ControlChannel.ServerStatus
                     {
-                    identifier757 = this.ServerId,
-                    identifier758 = this.AppDomains,
-                    identifier759 = this.ServerTypes,
-                    identifier760 = this.MachineCPU,
-                    identifier761 = this.ProcessCPU,
-                    identifier762 = this.MemoryUsage,
-                    identifier763 = this.AvaliableMemory,
-                    identifier764 = this.FreeMemory,
-                    identifier765 = this.RunningRooms,
-                    identifier766 = this.UsedResources,
-                    identifier767 = this.APIRequests,
-                    identifier768 = this.APIRequestsError,
-                    identifier769 = this.APIRequestsFailed,
-                    identifier770 = this.APIRequestsExecuting,
-                    identifier771 = this.APIRequestsQueued,
-                    identifier772 = this.APIRequestsTime,
-                    identifier773 = this.ServerUnixTimeUtc,
+                    ServerId = this.ServerId,
+                    AppDomains = this.AppDomains,
+                    ServerTypes = this.ServerTypes,
+                    MachineCPU = this.MachineCPU,
+                    ProcessCPU = this.ProcessCPU,
+                    MemoryUsage = this.MemoryUsage,
+                    AvaliableMemory = this.AvaliableMemory,
+                    FreeMemory = this.FreeMemory,
+                    RunningRooms = this.RunningRooms,
+                    UsedResources = this.UsedResources,
+                    APIRequests = this.APIRequests,
+                    APIRequestsError = this.APIRequestsError,
+                    APIRequestsFailed = this.APIRequestsFailed,
+                    APIRequestsExecuting = this.APIRequestsExecuting,
+                    APIRequestsQueued = this.APIRequestsQueued,
+                    APIRequestsTime = this.APIRequestsTime,
+                    ServerUnixTimeUtc = this.ServerUnixTimeUtc,
                     }, new Callback<identifier142.identifier797>(success), onError);
                 }
                 else

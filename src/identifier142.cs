@@ -3,6 +3,52 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 
+using identifier145 = PlayerIOClient.Internal.identifier142.PublicKeyMessage;
+using identifier157 = PlayerIOClient.Internal.identifier142.UserInfoMessage;
+using identifier167 = PlayerIOClient.Internal.identifier142.CodeMessage;
+using identifier171 = PlayerIOClient.Internal.PlayerIOChannel.AuthenticateArgs;
+using identifier179 = PlayerIOClient.Internal.PlayerIOChannel.AuthenticateOutput;
+using identifier198 = PlayerIOClient.Internal.RPC.CallRoomFunctionMessage;
+using identifier204 = PlayerIOClient.Internal.RPC.CallRoomFunctionOutputMessage;
+using identifier207 = PlayerIOClient.Internal.RPC.GetRoomJoinDataMessage;
+using identifier211 = PlayerIOClient.Internal.RPC.GetRoomJoinDataOutputMessage;
+using identifier218 = PlayerIOClient.Internal.RPC.CreateJoinRoomMessage;
+using identifier225 = PlayerIOClient.Internal.RPC.CreateJoinRoomOutputMessage;
+using identifier230 = PlayerIOClient.Internal.Channel.GetRoomsArgs;
+using identifier236 = PlayerIOClient.Internal.Channel.GetRoomsOutput;
+using identifier244 = PlayerIOClient.Internal.Channel.joinRoomArgs;
+using identifier248 = PlayerIOClient.Internal.Channel.joinRoomOutput;
+using identifier250 = PlayerIOClient.Internal.Channel.PlayerInsightEventArgs;
+using identifier256 = PlayerIOClient.Internal.Channel.PlayerInsightEventOutput;
+using identifier258 = PlayerIOClient.Internal.Channel.updateRoomArgs;
+using identifier262 = PlayerIOClient.Internal.Channel.updateRoomOutput;
+using identifier264 = PlayerIOClient.Internal.Channel.liveQueryArgs;
+using identifier267 = PlayerIOClient.Internal.PlayerIOChannel.NewBigDBObject;
+using identifier274 = PlayerIOClient.Internal.PlayerIOChannel.ValueObject;
+using identifier290 = PlayerIOClient.Internal.PlayerIOChannel.CreateObjectsOutput;
+using identifier292 = PlayerIOClient.Internal.PlayerIOChannel.BigDBObject;
+using identifier299 = PlayerIOClient.Internal.PlayerIOChannel.LoadObjectsArgs;
+using identifier301 = PlayerIOClient.Internal.PlayerIOChannel.BigDBObjectId;
+using identifier304 = PlayerIOClient.Internal.Messages.LoadObjectSetPartsOutputs;
+using identifier307 = PlayerIOClient.Internal.Messages.LockObjectSetPartsInputs;
+using identifier311 = PlayerIOClient.Internal.Messages.Changeset;
+using identifier317 = PlayerIOClient.Internal.Messages.LockObjectSetPartsOutputs;
+using identifier319 = PlayerIOClient.Internal.PlayerIOChannel.LockType;
+using identifier321 = PlayerIOClient.Internal.Messages.UnlockObjectSetPartsInputs;
+using identifier323 = PlayerIOClient.Internal.Messages.UnlockObjectSetPartsOutputs;
+using identifier325 = PlayerIOClient.Internal.Messages.LoadObjectsPartsInputs;
+using identifier330 = PlayerIOClient.Internal.Messages.LoadObjectsPartsOutputs;
+using identifier407 = PlayerIOClient.Internal.PlayerIO.IncStoreItem;
+using identifier410 = PlayerIOClient.Internal.PlayerIO.AddToStoreOutput;
+using identifier413 = PlayerIOClient.Internal.PlayerIO.AddToVaultInput;
+using identifier416 = PlayerIOClient.Internal.PlayerIO.AddToVaultOutput;
+using identifier419 = PlayerIOClient.Internal.PlayerIO.BeginPurchaseMessage;
+using identifier423 = PlayerIOClient.Internal.PlayerIO.BeginPurchaseOutput;
+using identifier426 = PlayerIOClient.Internal.PlayerIO.FinishPurchaseMessage;
+using identifier429 = PlayerIOClient.Internal.PlayerIO.FinishPurchaseOutput;
+using identifier433 = PlayerIOClient.Internal.PlayerIO.ConsumeMessage;
+using identifier436 = PlayerIOClient.Internal.PlayerIO.EmptyMessage;
+using identifier651 = PlayerIOClient.Internal.TestClient.RegisterError;
 namespace PlayerIOClient.Internal
 {
     public abstract partial class identifier142
@@ -49,14 +95,14 @@ namespace PlayerIOClient.Internal
                 identifier167 error = identifier1049.Deserialize<identifier167>(errorStream);
                 // The integer code is cast to ErrorCode without a range check. A code the enum
                 // does not define still casts and keeps its numeric value.
-                return new PlayerIOError((ErrorCode)error.identifier168, error.identifier169) as E;
+                return new PlayerIOError((ErrorCode)error.ErrorCode, error.Message) as E;
             }
             else if (typeof(E) == typeof(PlayerIORegistrationError))
             {
                 identifier651 registrationError = identifier1049.Deserialize<identifier651>(errorStream);
                 // The six fields are passed by position, so their order must match the
                 // PlayerIORegistrationError constructor parameter for parameter.
-                return new PlayerIORegistrationError((ErrorCode)registrationError.identifier652, registrationError.identifier653, registrationError.identifier654, registrationError.identifier655, registrationError.identifier656, registrationError.identifier657) as E;
+                return new PlayerIORegistrationError((ErrorCode)registrationError.ErrorCode, registrationError.Message, registrationError.UsernameError, registrationError.PasswordError, registrationError.EmailError, registrationError.CaptchaError) as E;
             }
             // Any other E gets a generic Exception whose message names the requested type. The
             // error stream is not read on this path.
@@ -86,14 +132,14 @@ namespace PlayerIOClient.Internal
         {
             identifier157 output = this.Call<identifier145, identifier157, PlayerIOError>(10, new identifier145
             {
-                identifier146 = gameId,
-                identifier147 = connectionId,
-                identifier148 = userId,
-                identifier149 = auth,
-                identifier150 = partnerId,
-                identifier151 = playerInsightSegments,
-                identifier152 = clientAPI,
-                identifier153 = identifier29.Convert(clientInfo),
+                GameId = gameId,
+                ConnectionId = connectionId,
+                UserId = userId,
+                Auth = auth,
+                PartnerId = partnerId,
+                PlayerInsightSegments = playerInsightSegments,
+                ClientAPI = clientAPI,
+                ClientInfo = identifier29.Convert(clientInfo),
             });
             return output;
         }
@@ -105,14 +151,14 @@ namespace PlayerIOClient.Internal
             // type already matches the error type.
             this.Call<identifier145, identifier157, PlayerIOError>(10, new identifier145
             {
-                identifier146 = gameId,
-                identifier147 = connectionId,
-                identifier148 = userId,
-                identifier149 = auth,
-                identifier150 = partnerId,
-                identifier151 = playerInsightSegments,
-                identifier152 = clientAPI,
-                identifier153 = identifier29.Convert(clientInfo),
+                GameId = gameId,
+                ConnectionId = connectionId,
+                UserId = userId,
+                Auth = auth,
+                PartnerId = partnerId,
+                PlayerInsightSegments = playerInsightSegments,
+                ClientAPI = clientAPI,
+                ClientInfo = identifier29.Convert(clientInfo),
             }, onSuccess == null ? null : new Callback<identifier157>((identifier157 result) => { onSuccess(result); }), onError);
         }
 
@@ -124,13 +170,13 @@ namespace PlayerIOClient.Internal
         {
             identifier179 output = this.Call<identifier171, identifier179, PlayerIOError>(13, new identifier171
             {
-                identifier172 = gameId,
-                identifier173 = connectionId,
-                identifier174 = identifier29.Convert(authenticationArguments),
-                identifier175 = playerInsightSegments,
-                identifier176 = clientAPI,
-                identifier177 = identifier29.Convert(clientInfo),
-                identifier178 = playCodes,
+                GameId = gameId,
+                ConnectionId = connectionId,
+                AuthenticationArguments = identifier29.Convert(authenticationArguments),
+                PlayerInsightSegments = playerInsightSegments,
+                ClientAPI = clientAPI,
+                ClientInfo = identifier29.Convert(clientInfo),
+                PlayCodes = playCodes,
             });
             return output;
         }
@@ -139,13 +185,13 @@ namespace PlayerIOClient.Internal
         {
             this.Call<identifier171, identifier179, PlayerIOError>(13, new identifier171
             {
-                identifier172 = gameId,
-                identifier173 = connectionId,
-                identifier174 = identifier29.Convert(authenticationArguments),
-                identifier175 = playerInsightSegments,
-                identifier176 = clientAPI,
-                identifier177 = identifier29.Convert(clientInfo),
-                identifier178 = playCodes,
+                GameId = gameId,
+                ConnectionId = connectionId,
+                AuthenticationArguments = identifier29.Convert(authenticationArguments),
+                PlayerInsightSegments = playerInsightSegments,
+                ClientAPI = clientAPI,
+                ClientInfo = identifier29.Convert(clientInfo),
+                PlayCodes = playCodes,
             }, onSuccess == null ? null : new Callback<identifier179>((identifier179 result) => { onSuccess(result); }), onError);
         }
 
@@ -157,34 +203,34 @@ namespace PlayerIOClient.Internal
         {
             identifier204 output = this.Call<identifier198, identifier204, PlayerIOError>(21, new identifier198
             {
-                identifier199 = roomId,
-                identifier200 = roomType,
-                identifier201 = visible,
-                identifier202 = identifier29.Convert(roomData),
-                identifier203 = isDevRoom,
+                RoomId = roomId,
+                RoomType = roomType,
+                Visible = visible,
+                RoomData = identifier29.Convert(roomData),
+                IsDevRoom = isDevRoom,
             });
-            return output.identifier205;
+            return output.RoomId;
         }
 
         public void CreateRoom(String roomId, String roomType, Boolean visible, Dictionary<String, String> roomData, Boolean isDevRoom, Callback<String> onSuccess, Callback<PlayerIOError> onError)
         {
             this.Call<identifier198, identifier204, PlayerIOError>(21, new identifier198
             {
-                identifier199 = roomId,
-                identifier200 = roomType,
-                identifier201 = visible,
-                identifier202 = identifier29.Convert(roomData),
-                identifier203 = isDevRoom,
-            }, onSuccess == null ? null : new Callback<identifier204>((identifier204 result) => { onSuccess(result.identifier205); }), onError);
+                RoomId = roomId,
+                RoomType = roomType,
+                Visible = visible,
+                RoomData = identifier29.Convert(roomData),
+                IsDevRoom = isDevRoom,
+            }, onSuccess == null ? null : new Callback<identifier204>((identifier204 result) => { onSuccess(result.RoomId); }), onError);
         }
 
         public identifier211 JoinRoom(String roomId, Dictionary<String, String> joinData, Boolean isDevRoom)
         {
             identifier211 output = this.Call<identifier207, identifier211, PlayerIOError>(24, new identifier207
             {
-                identifier208 = roomId,
-                identifier209 = identifier29.Convert(joinData),
-                identifier210 = isDevRoom,
+                RoomId = roomId,
+                JoinData = identifier29.Convert(joinData),
+                IsDevRoom = isDevRoom,
             });
             return output;
         }
@@ -193,9 +239,9 @@ namespace PlayerIOClient.Internal
         {
             this.Call<identifier207, identifier211, PlayerIOError>(24, new identifier207
             {
-                identifier208 = roomId,
-                identifier209 = identifier29.Convert(joinData),
-                identifier210 = isDevRoom,
+                RoomId = roomId,
+                JoinData = identifier29.Convert(joinData),
+                IsDevRoom = isDevRoom,
             }, onSuccess == null ? null : new Callback<identifier211>((identifier211 result) => { onSuccess(result); }), onError);
         }
 
@@ -207,12 +253,12 @@ namespace PlayerIOClient.Internal
         {
             identifier225 output = this.Call<identifier218, identifier225, PlayerIOError>(27, new identifier218
             {
-                identifier219 = roomId,
-                identifier220 = roomType,
-                identifier221 = visible,
-                identifier222 = identifier29.Convert(roomData),
-                identifier223 = identifier29.Convert(joinData),
-                identifier224 = isDevRoom,
+                RoomId = roomId,
+                RoomType = roomType,
+                Visible = visible,
+                RoomData = identifier29.Convert(roomData),
+                JoinData = identifier29.Convert(joinData),
+                IsDevRoom = isDevRoom,
             });
             return output;
         }
@@ -221,12 +267,12 @@ namespace PlayerIOClient.Internal
         {
             this.Call<identifier218, identifier225, PlayerIOError>(27, new identifier218
             {
-                identifier219 = roomId,
-                identifier220 = roomType,
-                identifier221 = visible,
-                identifier222 = identifier29.Convert(roomData),
-                identifier223 = identifier29.Convert(joinData),
-                identifier224 = isDevRoom,
+                RoomId = roomId,
+                RoomType = roomType,
+                Visible = visible,
+                RoomData = identifier29.Convert(roomData),
+                JoinData = identifier29.Convert(joinData),
+                IsDevRoom = isDevRoom,
             }, onSuccess == null ? null : new Callback<identifier225>((identifier225 result) => { onSuccess(result); }), onError);
         }
 
@@ -240,25 +286,25 @@ namespace PlayerIOClient.Internal
         {
             identifier236 output = this.Call<identifier230, identifier236, PlayerIOError>(30, new identifier230
             {
-                identifier231 = roomType,
-                identifier232 = identifier29.Convert(searchCriteria),
-                identifier233 = resultLimit,
-                identifier234 = resultOffset,
-                identifier235 = onlyDevRooms,
+                RoomType = roomType,
+                SearchCriteria = identifier29.Convert(searchCriteria),
+                ResultLimit = resultLimit,
+                ResultOffset = resultOffset,
+                OnlyDevRooms = onlyDevRooms,
             });
-            return identifier29.Convert(output.identifier237);
+            return identifier29.Convert(output.rooms_);
         }
 
         public void ListRooms(String roomType, Dictionary<String, String> searchCriteria, Int32 resultLimit, Int32 resultOffset, Boolean onlyDevRooms, Callback<RoomInfo[]> onSuccess, Callback<PlayerIOError> onError)
         {
             this.Call<identifier230, identifier236, PlayerIOError>(30, new identifier230
             {
-                identifier231 = roomType,
-                identifier232 = identifier29.Convert(searchCriteria),
-                identifier233 = resultLimit,
-                identifier234 = resultOffset,
-                identifier235 = onlyDevRooms,
-            }, onSuccess == null ? null : new Callback<identifier236>((identifier236 result) => { onSuccess(identifier29.Convert(result.identifier237)); }), onError);
+                RoomType = roomType,
+                SearchCriteria = identifier29.Convert(searchCriteria),
+                ResultLimit = resultLimit,
+                ResultOffset = resultOffset,
+                OnlyDevRooms = onlyDevRooms,
+            }, onSuccess == null ? null : new Callback<identifier236>((identifier236 result) => { onSuccess(identifier29.Convert(result.rooms_)); }), onError);
         }
 
         /// <summary>
@@ -270,9 +316,9 @@ namespace PlayerIOClient.Internal
         {
             this.Call<identifier244, identifier248, PlayerIOError>(40, new identifier244
             {
-                identifier245 = extendedRoomId,
-                identifier246 = newPlayerCount,
-                identifier247 = closed,
+                extendedRoomId = extendedRoomId,
+                newPlayerCount = newPlayerCount,
+                closed = closed,
             });
         }
 
@@ -284,9 +330,9 @@ namespace PlayerIOClient.Internal
         {
             this.Call<identifier244, identifier248, PlayerIOError>(40, new identifier244
             {
-                identifier245 = extendedRoomId,
-                identifier246 = newPlayerCount,
-                identifier247 = closed,
+                extendedRoomId = extendedRoomId,
+                newPlayerCount = newPlayerCount,
+                closed = closed,
             }, onSuccess == null ? null : new Callback<identifier248>((identifier248 result) => { onSuccess(); }), onError);
         }
 
@@ -298,11 +344,11 @@ namespace PlayerIOClient.Internal
         {
             this.Call<identifier250, identifier256, PlayerIOError>(50, new identifier250
             {
-                identifier251 = source,
-                identifier252 = error,
-                identifier253 = details,
-                identifier254 = stacktrace,
-                identifier255 = identifier29.Convert(extraData),
+                Source = source,
+                Error = error,
+                Details = details,
+                Stacktrace = stacktrace,
+                ExtraData = identifier29.Convert(extraData),
             });
         }
 
@@ -310,11 +356,11 @@ namespace PlayerIOClient.Internal
         {
             this.Call<identifier250, identifier256, PlayerIOError>(50, new identifier250
             {
-                identifier251 = source,
-                identifier252 = error,
-                identifier253 = details,
-                identifier254 = stacktrace,
-                identifier255 = identifier29.Convert(extraData),
+                Source = source,
+                Error = error,
+                Details = details,
+                Stacktrace = stacktrace,
+                ExtraData = identifier29.Convert(extraData),
             }, onSuccess == null ? null : new Callback<identifier256>((identifier256 result) => { onSuccess(); }), onError);
         }
 
@@ -326,9 +372,9 @@ namespace PlayerIOClient.Internal
         {
             this.Call<identifier258, identifier262, PlayerIOError>(53, new identifier258
             {
-                identifier259 = extendedRoomId,
-                identifier260 = visible,
-                identifier261 = identifier29.Convert(roomData),
+                ExtendedRoomId = extendedRoomId,
+                Visible = visible,
+                RoomData = identifier29.Convert(roomData),
             });
         }
 
@@ -336,9 +382,9 @@ namespace PlayerIOClient.Internal
         {
             this.Call<identifier258, identifier262, PlayerIOError>(53, new identifier258
             {
-                identifier259 = extendedRoomId,
-                identifier260 = visible,
-                identifier261 = identifier29.Convert(roomData),
+                ExtendedRoomId = extendedRoomId,
+                Visible = visible,
+                RoomData = identifier29.Convert(roomData),
             }, onSuccess == null ? null : new Callback<identifier262>((identifier262 result) => { onSuccess(); }), onError);
         }
 
@@ -350,19 +396,19 @@ namespace PlayerIOClient.Internal
         {
             identifier290 output = this.Call<identifier264, identifier290, PlayerIOError>(82, new identifier264
             {
-                identifier265 = objects,
-                identifier266 = loadExisting,
+                Objects = objects,
+                LoadExisting = loadExisting,
             });
-            return output.identifier291;
+            return output.Objects;
         }
 
         public void CreateObjects(List<identifier267> objects, Boolean loadExisting, Callback<List<identifier292>> onSuccess, Callback<PlayerIOError> onError)
         {
             this.Call<identifier264, identifier290, PlayerIOError>(82, new identifier264
             {
-                identifier265 = objects,
-                identifier266 = loadExisting,
-            }, onSuccess == null ? null : new Callback<identifier290>((identifier290 result) => { onSuccess(result.identifier291); }), onError);
+                Objects = objects,
+                LoadExisting = loadExisting,
+            }, onSuccess == null ? null : new Callback<identifier290>((identifier290 result) => { onSuccess(result.Objects); }), onError);
         }
 
         /// <summary>
@@ -374,17 +420,17 @@ namespace PlayerIOClient.Internal
         {
             identifier304 output = this.Call<identifier299, identifier304, PlayerIOError>(85, new identifier299
             {
-                identifier300 = objectIds,
+                ObjectIds = objectIds,
             });
-            return output.identifier305;
+            return output.Objects;
         }
 
         public void LoadObjects(List<identifier301> objectIds, Callback<List<identifier292>> onSuccess, Callback<PlayerIOError> onError)
         {
             this.Call<identifier299, identifier304, PlayerIOError>(85, new identifier299
             {
-                identifier300 = objectIds,
-            }, onSuccess == null ? null : new Callback<identifier304>((identifier304 result) => { onSuccess(result.identifier305); }), onError);
+                ObjectIds = objectIds,
+            }, onSuccess == null ? null : new Callback<identifier304>((identifier304 result) => { onSuccess(result.Objects); }), onError);
         }
 
         /// <summary>
@@ -395,28 +441,28 @@ namespace PlayerIOClient.Internal
         {
             identifier317 output = this.Call<identifier307, identifier317, PlayerIOError>(88, new identifier307
             {
-                identifier308 = lockType,
-                identifier309 = changesets,
-                identifier310 = createIfMissing,
+                LockType = lockType,
+                Changesets = changesets,
+                CreateIfMissing = createIfMissing,
             });
-            return output.identifier318;
+            return output.Versions;
         }
 
         public void SaveObjectChanges(identifier319 lockType, List<identifier311> changesets, Boolean createIfMissing, Callback<List<String>> onSuccess, Callback<PlayerIOError> onError)
         {
             this.Call<identifier307, identifier317, PlayerIOError>(88, new identifier307
             {
-                identifier308 = lockType,
-                identifier309 = changesets,
-                identifier310 = createIfMissing,
-            }, onSuccess == null ? null : new Callback<identifier317>((identifier317 result) => { onSuccess(result.identifier318); }), onError);
+                LockType = lockType,
+                Changesets = changesets,
+                CreateIfMissing = createIfMissing,
+            }, onSuccess == null ? null : new Callback<identifier317>((identifier317 result) => { onSuccess(result.Versions); }), onError);
         }
 
         public void DeleteObjects(List<identifier301> objectIds)
         {
             this.Call<identifier321, identifier323, PlayerIOError>(91, new identifier321
             {
-                identifier322 = objectIds,
+                ObjectIds = objectIds,
             });
         }
 
@@ -424,7 +470,7 @@ namespace PlayerIOClient.Internal
         {
             this.Call<identifier321, identifier323, PlayerIOError>(91, new identifier321
             {
-                identifier322 = objectIds,
+                ObjectIds = objectIds,
             }, onSuccess == null ? null : new Callback<identifier323>((identifier323 result) => { onSuccess(); }), onError);
         }
 
@@ -436,23 +482,23 @@ namespace PlayerIOClient.Internal
         {
             identifier330 output = this.Call<identifier325, identifier330, PlayerIOError>(94, new identifier325
             {
-                identifier326 = table,
-                identifier327 = index,
-                identifier328 = indexValue,
-                identifier329 = limit,
+                Table = table,
+                Index = index,
+                IndexValue = indexValue,
+                Limit = limit,
             });
-            return output.identifier331;
+            return output.Objects;
         }
 
         public void LoadMatchingObjects(String table, String index, List<identifier274> indexValue, Int32 limit, Callback<List<identifier292>> onSuccess, Callback<PlayerIOError> onError)
         {
             this.Call<identifier325, identifier330, PlayerIOError>(94, new identifier325
             {
-                identifier326 = table,
-                identifier327 = index,
-                identifier328 = indexValue,
-                identifier329 = limit,
-            }, onSuccess == null ? null : new Callback<identifier330>((identifier330 result) => { onSuccess(result.identifier331); }), onError);
+                Table = table,
+                Index = index,
+                IndexValue = indexValue,
+                Limit = limit,
+            }, onSuccess == null ? null : new Callback<identifier330>((identifier330 result) => { onSuccess(result.Objects); }), onError);
         }
 
         /// <summary>
@@ -658,7 +704,7 @@ namespace PlayerIOClient.Internal
                 identifier405 = storeItems,
                 identifier406 = targetUserId,
             });
-            return output.identifier411;
+            return output.VaultContents;
         }
 
         public void PayVaultBuy(List<identifier407> items, Boolean storeItems, String targetUserId, Callback<identifier373> onSuccess, Callback<PlayerIOError> onError)
@@ -668,26 +714,26 @@ namespace PlayerIOClient.Internal
                 identifier404 = items,
                 identifier405 = storeItems,
                 identifier406 = targetUserId,
-            }, onSuccess == null ? null : new Callback<identifier410>((identifier410 result) => { onSuccess(result.identifier411); }), onError);
+            }, onSuccess == null ? null : new Callback<identifier410>((identifier410 result) => { onSuccess(result.VaultContents); }), onError);
         }
 
         public identifier373 PayVaultGive(List<identifier407> items, String targetUserId)
         {
             identifier416 output = this.Call<identifier413, identifier416, PlayerIOError>(178, new identifier413
             {
-                identifier414 = items,
-                identifier415 = targetUserId,
+                Items = items,
+                TargetUserId = targetUserId,
             });
-            return output.identifier417;
+            return output.VaultContents;
         }
 
         public void PayVaultGive(List<identifier407> items, String targetUserId, Callback<identifier373> onSuccess, Callback<PlayerIOError> onError)
         {
             this.Call<identifier413, identifier416, PlayerIOError>(178, new identifier413
             {
-                identifier414 = items,
-                identifier415 = targetUserId,
-            }, onSuccess == null ? null : new Callback<identifier416>((identifier416 result) => { onSuccess(result.identifier417); }), onError);
+                Items = items,
+                TargetUserId = targetUserId,
+            }, onSuccess == null ? null : new Callback<identifier416>((identifier416 result) => { onSuccess(result.VaultContents); }), onError);
         }
 
         /// <summary>
@@ -698,21 +744,21 @@ namespace PlayerIOClient.Internal
         {
             identifier423 output = this.Call<identifier419, identifier423, PlayerIOError>(181, new identifier419
             {
-                identifier420 = provider,
-                identifier421 = identifier29.Convert(purchaseArguments),
-                identifier422 = items,
+                Provider = provider,
+                PurchaseArguments = identifier29.Convert(purchaseArguments),
+                Items = items,
             });
-            return identifier29.Convert(output.identifier424);
+            return identifier29.Convert(output.ProviderArguments);
         }
 
         public void PayVaultPaymentInfo(String provider, Dictionary<String, String> purchaseArguments, List<identifier407> items, Callback<Dictionary<String, String>> onSuccess, Callback<PlayerIOError> onError)
         {
             this.Call<identifier419, identifier423, PlayerIOError>(181, new identifier419
             {
-                identifier420 = provider,
-                identifier421 = identifier29.Convert(purchaseArguments),
-                identifier422 = items,
-            }, onSuccess == null ? null : new Callback<identifier423>((identifier423 result) => { onSuccess(identifier29.Convert(result.identifier424)); }), onError);
+                Provider = provider,
+                PurchaseArguments = identifier29.Convert(purchaseArguments),
+                Items = items,
+            }, onSuccess == null ? null : new Callback<identifier423>((identifier423 result) => { onSuccess(identifier29.Convert(result.ProviderArguments)); }), onError);
         }
 
         /// <summary>
@@ -722,8 +768,8 @@ namespace PlayerIOClient.Internal
         {
             identifier429 output = this.Call<identifier426, identifier429, PlayerIOError>(184, new identifier426
             {
-                identifier427 = provider,
-                identifier428 = identifier29.Convert(providerArguments),
+                Provider = provider,
+                ProviderArguments = identifier29.Convert(providerArguments),
             });
             return output;
         }
@@ -732,8 +778,8 @@ namespace PlayerIOClient.Internal
         {
             this.Call<identifier426, identifier429, PlayerIOError>(184, new identifier426
             {
-                identifier427 = provider,
-                identifier428 = identifier29.Convert(providerArguments),
+                Provider = provider,
+                ProviderArguments = identifier29.Convert(providerArguments),
             }, onSuccess == null ? null : new Callback<identifier429>((identifier429 result) => { onSuccess(result); }), onError);
         }
 
@@ -744,8 +790,8 @@ namespace PlayerIOClient.Internal
         {
             this.Call<identifier433, identifier436, PlayerIOError>(200, new identifier433
             {
-                identifier434 = key,
-                identifier435 = count,
+                Key = key,
+                Count = count,
             });
         }
 
@@ -753,8 +799,8 @@ namespace PlayerIOClient.Internal
         {
             this.Call<identifier433, identifier436, PlayerIOError>(200, new identifier433
             {
-                identifier434 = key,
-                identifier435 = count,
+                Key = key,
+                Count = count,
             }, onSuccess == null ? null : new Callback<identifier436>((identifier436 result) => { onSuccess(); }), onError);
         }
     }

@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+
+namespace PlayerIOClient.Internal {
+    /// <summary>
+    /// Turns the public types into the message types and back.
+    /// </summary>
+    internal static class identifier29 {
+        public static List<identifier142.ClientInfoKVPair> Convert(Dictionary<string, string> values) {
+            if (values == null) return null;
+            List<identifier142.ClientInfoKVPair> pairs = new List<identifier142.ClientInfoKVPair>();
+            foreach (KeyValuePair<string, string> value in values) {
+                pairs.Add(new identifier142.ClientInfoKVPair { Key = value.Key, Value = value.Value });
+            }
+            return pairs;
+        }
+
+        public static Dictionary<string, string> Convert(List<identifier142.ClientInfoKVPair> pairs) {
+            Dictionary<string, string> values = new Dictionary<string, string>();
+            if (pairs != null) {
+                foreach (identifier142.ClientInfoKVPair pair in pairs) {
+                    values[pair.Key] = pair.Value;
+                }
+            }
+            return values;
+        }
+
+        public static RoomInfo[] Convert(List<Channel.RoomInfo> rooms) {
+            if (rooms == null) return null;
+            RoomInfo[] result = new RoomInfo[rooms.Count];
+            for (int i = 0; i < rooms.Count; i++) {
+                result[i] = new RoomInfo { Id = rooms[i].Id, RoomType = rooms[i].RoomType, OnlineUsers = rooms[i].OnlineUsers, RoomData = Convert(rooms[i].RoomData) };
+            }
+            return result;
+        }
+
+        public static ServerEndpoint Convert(RPC.Endpoint endpoint) {
+            return new ServerEndpoint(endpoint.Address, endpoint.Port);
+        }
+    }
+}
