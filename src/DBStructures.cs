@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Collections.Generic;
+using DBValueType = PlayerIOClient.Internal.PlayerIOChannel.ObjectValueType;
 
 namespace PlayerIOClient.Internal
 {
@@ -9,7 +10,7 @@ namespace PlayerIOClient.Internal
     /// for arrays), and each entry holds a DBValue.
     /// </summary>
     public abstract class DBStructure<K> {
-        private ReadOnlyDictionary<K, DBValue> values;
+        private SynchronizedDictionary<K, DBValue> values;
 
         public abstract void AddInitialValues(IDictionary<K, DBValue> dict);        
         public abstract K MakeKey(string value);
@@ -23,7 +24,7 @@ namespace PlayerIOClient.Internal
                 if(values == null) {
                     var dict = new Dictionary<K, DBValue>();
                     AddInitialValues(dict);
-                    values = new ReadOnlyDictionary<K, DBValue>(dict);
+                    values = new SynchronizedDictionary<K, DBValue>(dict);
                 }
                 return values;
             }
@@ -138,7 +139,7 @@ namespace PlayerIOClient.Internal
                 case DBValueType.Array:
                     var arr = value.GetArray();
                     if (arr == null)
-                        throw new PlayerIOError(ErrorCode.GeneralError, "You cannot set null values on database objects. Use the Remove() method to remove entries.");
+                        throw new PlayerIOError(ErrorCode.GeneralError, "You cannot set null values on database arrays. Use the Remove() method to remove entries.");
 
                     if (ReferenceEquals(arr.Core, this) || arr.Core.InObjectGraph || arr.Core.deepExists(this)) {
                         throw new PlayerIOError(ErrorCode.CircularReference, "Cannot create circular references inside database objects");
@@ -315,8 +316,8 @@ namespace PlayerIOClient.Internal
                 foreach (var p in properties) {
                     // A property with a null key gets a unique generated key, so it stays in the
                     // dictionary and does not overwrite any other entry.
-                    string k = p.key ?? "property_key_not_found_" + Guid.NewGuid().ToString();
-                    dict[k] = new DBValueMessage(p.value);
+                    string k = p.Name ?? "property_key_not_found_" + Guid.NewGuid().ToString();
+                    dict[k] = new DBValueMessage(p.Value);
                 }
             }
         }
@@ -338,7 +339,7 @@ namespace PlayerIOClient.Internal
             if (properties != null) {
                 foreach (var p in properties) {
                     // If two entries share an index, the later one wins.
-                    dict[p.index] = new DBValueMessage(p.value);
+                    dict[p.Index] = new DBValueMessage(p.Value);
                 }
             } 
         }

@@ -1,4 +1,5 @@
 using System;
+using DBValueType = PlayerIOClient.Internal.PlayerIOChannel.ObjectValueType;
 
 namespace PlayerIOClient.Internal {
     /// <summary>

@@ -1,5 +1,6 @@
 namespace PlayerIOClient.Internal {
 	using System.Collections.Generic;
+	using StringDatabaseObjectCore = PlayerIOClient.Internal.DBObject;
 
 	public abstract partial class PlayerIOChannel {
 		public enum HttpsSetting {
@@ -34,13 +35,13 @@ namespace PlayerIOClient.Internal {
 			: base(owner, table, key, version, new StringDatabaseObjectCore(properties), createIfMissingSave) {
 			// Records the server-sent properties as the core's server state, once the base
 			// constructor has built the core from the same list.
-			DatabaseObjectCore<string>.GetCore(this).ServerState = properties;
+			DBStructure<string>.GetCore(this).ServerState = properties;
 		}
 
 		/// <summary>
 		/// Wraps an existing core with no owner, table, key or version.
 		/// </summary>
-		public ServerDatabaseObject(DatabaseObjectCore<string> core)
+		public ServerDatabaseObject(DBStructure<string> core)
 			: base(null, null, null, null, core, false) {
 		}
 	}

@@ -1,8 +1,9 @@
 using System.Collections.Generic;
+using identifier922 = PlayerIOClient.Internal.DBValue;
 
 namespace PlayerIOClient.Internal
 {
-    class identifier960 : identifier918<string>
+    class identifier960 : DBStructure<string>
     {
         public override void AddInitialValues(IDictionary<string, identifier922> dict)
         {

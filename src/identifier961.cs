@@ -1,8 +1,9 @@
 using System.Collections.Generic;
+using identifier922 = PlayerIOClient.Internal.DBValue;
 
 namespace PlayerIOClient.Internal
 {
-    class identifier961 : identifier918<int>
+    class identifier961 : DBStructure<int>
     {
         public override void AddInitialValues(IDictionary<int, identifier922> dict)
         {

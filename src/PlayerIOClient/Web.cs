@@ -11,7 +11,7 @@ namespace PlayerIOClient {
     public class BuyItemInfo : IEnumerable<KeyValuePair<string, object>> {
         public string ItemKey { get; private set; }
         
-        internal Internal.PropertyContainer<string> Core = new Internal.StringPropertyContainer();
+        internal Internal.DBStructure<string> Core = new Internal.identifier960();
 
         public BuyItemInfo(string itemKey) {
             this.ItemKey = itemKey;
@@ -26,7 +26,7 @@ namespace PlayerIOClient {
         {
             get
             {
-                return Core.Properties.Count;
+                return Core.Values.Count;
             }
         }
 
@@ -40,13 +40,13 @@ namespace PlayerIOClient {
 
         public ICollection<string> Properties
         {
-            get { return Core.Properties.Keys; }
+            get { return Core.Values.Keys; }
         }
 
         public IEnumerator<KeyValuePair<string, object>> GetEnumerator()
         {
             // Converts each stored value with GetAsObject, so callers get plain objects.
-            foreach (KeyValuePair<string, Internal.PropertyValue> kv in Core.Properties)
+            foreach (KeyValuePair<string, Internal.DBValue> kv in Core.Values)
             {
                 yield return new KeyValuePair<string, object>(kv.Key, kv.Value.GetAsObject());
             }
@@ -56,15 +56,15 @@ namespace PlayerIOClient {
         {
             // Non-generic enumeration yields the container's own entries. These hold the internal
             // value wrappers, not the converted objects of the generic enumerator.
-            return Core.Properties.GetEnumerator();
+            return Core.Values.GetEnumerator();
         }
 
         public void Clear()
         {
             // Keys are copied out first so that each Remove runs after the key collection has been
             // walked, not during the walk.
-            string[] keys = new string[Core.Properties.Keys.Count];
-            Core.Properties.Keys.CopyTo(keys, 0);
+            string[] keys = new string[Core.Values.Keys.Count];
+            Core.Values.Keys.CopyTo(keys, 0);
             Array.ForEach(keys, delegate(string k) { this.Remove(k); });
         }
 
@@ -86,7 +86,7 @@ namespace PlayerIOClient {
 
         public bool TryGetValue(string propertyExpression, out object value)
         {
-            Internal.PropertyValue val = Core.PerformDeepAction(propertyExpression, Internal.DeepAction.Get, null);
+            Internal.DBValue val = Core.PerformDeepAction(propertyExpression, Internal.DeepAction.Get, null);
             if (val == null)
             {
                 value = null;
@@ -103,7 +103,7 @@ namespace PlayerIOClient {
         /// </summary>
         public object GetValue(string propertyExpression)
         {
-            Internal.PropertyValue val = Core.DeepGet(propertyExpression, false);
+            Internal.DBValue val = Core.DeepGet(propertyExpression, false);
             return val == null ? null : val.GetAsObject();
         }
 
@@ -119,7 +119,7 @@ namespace PlayerIOClient {
 
         public string GetString(string propertyExpression, string defaultValue)
         {
-            Internal.PropertyValue val = Core.DeepGet(propertyExpression, false);
+            Internal.DBValue val = Core.DeepGet(propertyExpression, false);
             return val == null ? defaultValue : val.GetString();
         }
 
@@ -130,7 +130,7 @@ namespace PlayerIOClient {
 
         public int GetInt(string propertyExpression, int defaultValue)
         {
-            Internal.PropertyValue val = Core.DeepGet(propertyExpression, false);
+            Internal.DBValue val = Core.DeepGet(propertyExpression, false);
             return val == null ? defaultValue : val.GetInt();
         }
 
@@ -141,7 +141,7 @@ namespace PlayerIOClient {
 
         public uint GetUInt(string propertyExpression, uint defaultValue)
         {
-            Internal.PropertyValue val = Core.DeepGet(propertyExpression, false);
+            Internal.DBValue val = Core.DeepGet(propertyExpression, false);
             return val == null ? defaultValue : val.GetUInt();
         }
 
@@ -152,7 +152,7 @@ namespace PlayerIOClient {
 
         public long GetLong(string propertyExpression, long defaultValue)
         {
-            Internal.PropertyValue val = Core.DeepGet(propertyExpression, false);
+            Internal.DBValue val = Core.DeepGet(propertyExpression, false);
             return val == null ? defaultValue : val.GetLong();
         }
 
@@ -163,7 +163,7 @@ namespace PlayerIOClient {
 
         public bool GetBool(string propertyExpression, bool defaultValue)
         {
-            Internal.PropertyValue val = Core.DeepGet(propertyExpression, false);
+            Internal.DBValue val = Core.DeepGet(propertyExpression, false);
             return val == null ? defaultValue : val.GetBool();
         }
 
@@ -174,7 +174,7 @@ namespace PlayerIOClient {
 
         public float GetFloat(string propertyExpression, float defaultValue)
         {
-            Internal.PropertyValue val = Core.DeepGet(propertyExpression, false);
+            Internal.DBValue val = Core.DeepGet(propertyExpression, false);
             return val == null ? defaultValue : val.GetFloat();
         }
 
@@ -185,7 +185,7 @@ namespace PlayerIOClient {
 
         public double GetDouble(string propertyExpression, double defaultValue)
         {
-            Internal.PropertyValue val = Core.DeepGet(propertyExpression, false);
+            Internal.DBValue val = Core.DeepGet(propertyExpression, false);
             return val == null ? defaultValue : val.GetDouble();
         }
 
@@ -195,13 +195,13 @@ namespace PlayerIOClient {
         /// </summary>
         public byte[] GetBytes(string propertyExpression)
         {
-            Internal.PropertyValue val = Core.DeepGet(propertyExpression, false);
+            Internal.DBValue val = Core.DeepGet(propertyExpression, false);
             return val == null ? null : val.GetBytes();
         }
 
         public byte[] GetBytes(string propertyExpression, byte[] defaultValue)
         {
-            Internal.PropertyValue val = Core.DeepGet(propertyExpression, false);
+            Internal.DBValue val = Core.DeepGet(propertyExpression, false);
             return val == null ? defaultValue : val.GetBytes();
         }
 
@@ -212,19 +212,19 @@ namespace PlayerIOClient {
 
         public DateTime GetDateTime(string propertyExpression, DateTime defaultValue)
         {
-            Internal.PropertyValue val = Core.DeepGet(propertyExpression, false);
+            Internal.DBValue val = Core.DeepGet(propertyExpression, false);
             return val == null ? defaultValue : val.GetDateTime();
         }
 
         public DatabaseObject GetObject(string propertyExpression)
         {
-            Internal.PropertyValue val = Core.DeepGet(propertyExpression, false);
+            Internal.DBValue val = Core.DeepGet(propertyExpression, false);
             return val == null ? null : val.GetObject();
         }
 
         public DatabaseArray GetArray(string propertyExpression)
         {
-            Internal.PropertyValue val = Core.DeepGet(propertyExpression, false);
+            Internal.DBValue val = Core.DeepGet(propertyExpression, false);
             return val == null ? null : val.GetArray();
         }
 
@@ -234,67 +234,67 @@ namespace PlayerIOClient {
         /// </summary>
         public BuyItemInfo Set(string propertyExpression, string value)
         {
-            Core.DeepSet(propertyExpression, new Internal.PropertyValue.StringValue(value));
+            Core.DeepSet(propertyExpression, new Internal.DBValue.DBValString(value));
             return this;
         }
 
         public BuyItemInfo Set(string propertyExpression, int value)
         {
-            Core.DeepSet(propertyExpression, new Internal.PropertyValue.IntValue(value));
+            Core.DeepSet(propertyExpression, new Internal.DBValue.DBValInt(value));
             return this;
         }
 
         public BuyItemInfo Set(string propertyExpression, uint value)
         {
-            Core.DeepSet(propertyExpression, new Internal.PropertyValue.UIntValue(value));
+            Core.DeepSet(propertyExpression, new Internal.DBValue.DBValUInt(value));
             return this;
         }
 
         public BuyItemInfo Set(string propertyExpression, long value)
         {
-            Core.DeepSet(propertyExpression, new Internal.PropertyValue.LongValue(value));
+            Core.DeepSet(propertyExpression, new Internal.DBValue.DBValLong(value));
             return this;
         }
 
         public BuyItemInfo Set(string propertyExpression, bool value)
         {
-            Core.DeepSet(propertyExpression, new Internal.PropertyValue.BoolValue(value));
+            Core.DeepSet(propertyExpression, new Internal.DBValue.DBValBool(value));
             return this;
         }
 
         public BuyItemInfo Set(string propertyExpression, float value)
         {
-            Core.DeepSet(propertyExpression, new Internal.PropertyValue.FloatValue(value));
+            Core.DeepSet(propertyExpression, new Internal.DBValue.DBValFloat(value));
             return this;
         }
 
         public BuyItemInfo Set(string propertyExpression, double value)
         {
-            Core.DeepSet(propertyExpression, new Internal.PropertyValue.DoubleValue(value));
+            Core.DeepSet(propertyExpression, new Internal.DBValue.DBValDouble(value));
             return this;
         }
 
         public BuyItemInfo Set(string propertyExpression, byte[] value)
         {
-            Core.DeepSet(propertyExpression, new Internal.PropertyValue.BytesValue(value));
+            Core.DeepSet(propertyExpression, new Internal.DBValue.DBValBytes(value));
             return this;
         }
 
         public BuyItemInfo Set(string propertyExpression, DateTime value)
         {
-            Core.DeepSet(propertyExpression, new Internal.PropertyValue.DateTimeValue(value));
+            Core.DeepSet(propertyExpression, new Internal.DBValue.DBValDateTime(value));
             return this;
         }
 
         public BuyItemInfo Set(string propertyExpression, DatabaseObject value)
         {
-            Core.DeepSet(propertyExpression, new Internal.PropertyValue.ObjectValue(value));
+            Core.DeepSet(propertyExpression, new Internal.DBValue.DBValObj(value));
             return this;
         }
 
         public BuyItemInfo Set(string propertyExpression, DatabaseArray value)
         {
-            Core.DeepSet(propertyExpression, new Internal.PropertyValue.ArrayValue(value));
+            Core.DeepSet(propertyExpression, new Internal.DBValue.DBValArray(value));
             return this;
         }
     }

@@ -1,0 +1,9 @@
+namespace PlayerIOClient.Internal
+{
+    enum DeepAction
+    {
+        Get,
+        Set,
+        Remove
+    }
+}
