@@ -1,0 +1,61 @@
+using System.Collections.Generic;
+using System.IO;
+using PlayerIOClient.Internal;
+using Xunit;
+
+public class RuntimeTests {
+    static identifier142.identifier829 Profile(string userId, long lastOnline) {
+        return new identifier142.identifier829 { identifier830 = userId, identifier831 = "Name ø", identifier833 = lastOnline };
+    }
+
+    static byte[] Bytes(identifier1022 message) {
+        var stream = new MemoryStream();
+        identifier1049.Serialize(stream, message);
+        return stream.ToArray();
+    }
+
+    static identifier142.identifier825 Read(byte[] bytes) {
+        return identifier1049.Deserialize<identifier142.identifier825>(new MemoryStream(bytes));
+    }
+
+    [Fact]
+    public void NestedRepeatedStringAndIntegerFieldsRoundTrip() {
+        var social = new identifier142.identifier825 {
+            identifier826 = Profile("me", 1700000000000),
+            identifier827 = new List<identifier142.identifier829> { Profile("f1", -5), Profile("f2", 300) },
+            identifier828 = new List<string> { "blocked1", "" },
+        };
+
+        var read = Read(Bytes(social));
+
+        Assert.Equal("me", read.identifier826.identifier830);
+        Assert.Equal("Name ø", read.identifier826.identifier831);
+        Assert.Equal(1700000000000, read.identifier826.identifier833);
+        Assert.Equal(new[] { "f1", "f2" }, read.identifier827.ConvertAll(p => p.identifier830));
+        Assert.Equal(new long[] { -5, 300 }, read.identifier827.ConvertAll(p => p.identifier833));
+        Assert.Equal(new[] { "blocked1", "" }, read.identifier828);
+    }
+
+    [Fact]
+    public void UnknownFieldsOfEveryWireTypeAreSkipped() {
+        var known = Bytes(new identifier142.identifier825 { identifier828 = new List<string> { "x" } });
+        var unknown = new byte[] {
+            (10 << 3) | 0, 0xAC, 0x02,              // varint
+            (11 << 3) | 1, 1, 2, 3, 4, 5, 6, 7, 8,  // fixed64
+            (12 << 3) | 2, 2, 0x41, 0x42,           // length-delimited
+            (13 << 3) | 5, 1, 2, 3, 4,              // fixed32
+            0xA0, 0x01, 5,                          // field 20: a two-byte tag
+        };
+        var bytes = new byte[unknown.Length + known.Length];
+        unknown.CopyTo(bytes, 0);
+        known.CopyTo(bytes, unknown.Length);
+
+        Assert.Equal(new[] { "x" }, Read(bytes).identifier828);
+    }
+
+    [Fact]
+    public void KnownFieldWithWrongWireTypeThrows() {
+        // Field 1 (a nested message) sent as a varint.
+        Assert.Throws<identifier1041.identifier1042>(() => Read(new byte[] { (1 << 3) | 0, 1 }));
+    }
+}
