@@ -41,15 +41,15 @@ public override void CreateRoom(string roomId, string roomType, bool visible, Di
 }
 
 public override Connection JoinRoom(string roomId, Dictionary<string, string> joinData) {
-  identifier142.identifier211 withEndpoints = channel.JoinRoom(
+  RPC.GetRoomJoinDataOutputMessage withEndpoints = channel.JoinRoom(
     roomId,
     joinData,
     this.DevelopmentServer != null
   );
 
   return syncConnect(
-    filterEndpoints(withEndpoints.identifier213),
-    withEndpoints.identifier212,
+    filterEndpoints(withEndpoints.Endpoints),
+    withEndpoints.JoinKey,
     joinData
   );
 }
@@ -66,8 +66,8 @@ public override void JoinRoom(string roomId, Dictionary<string, string> joinData
     result => {
       if (successCallback != null) {
         connect(
-          this.filterEndpoints(result.identifier213),
-          result.identifier212,
+          this.filterEndpoints(result.Endpoints),
+          result.JoinKey,
           joinData,
           successCallback,
           errorCallback
@@ -109,7 +109,7 @@ public override void ListRooms(string roomType, Dictionary<string, string> searc
 }
 
 public override Connection CreateJoinRoom(string roomId, string roomType, bool visible, Dictionary<string, string> roomData, Dictionary<string, string> joinData) {
-  identifier142.identifier225 withEndpoints = channel.CreateJoinRoom(
+  RPC.CreateJoinRoomOutputMessage withEndpoints = channel.CreateJoinRoom(
     roomId,
     roomType,
     visible,
@@ -123,8 +123,8 @@ public override Connection CreateJoinRoom(string roomId, string roomType, bool v
   }
 
   return syncConnect(
-    filterEndpoints(withEndpoints.identifier228),
-    withEndpoints.identifier227,
+    filterEndpoints(withEndpoints.Endpoints),
+    withEndpoints.JoinKey,
     joinData
   );
 }
@@ -144,8 +144,8 @@ public override void CreateJoinRoom(string roomId, string roomType, bool visible
 
       if (successCallback != null) {
         connect(
-          this.filterEndpoints(result.identifier228),
-          result.identifier227,
+          this.filterEndpoints(result.Endpoints),
+          result.JoinKey,
           joinData,
           successCallback,
           errorCallback
@@ -161,7 +161,7 @@ public override void CreateJoinRoom(string roomId, string roomType, bool visible
 /// throws the error from the last endpoint tried.
 /// </summary>
 private Connection syncConnect(
-  List<identifier142.identifier214> endpoints,
+  List<RPC.Endpoint> endpoints,
   string joinKey,
   Dictionary<string, string> joinData
 ) {
@@ -203,14 +203,14 @@ connect(
 /// errorCallback gets only the third error.
 /// </summary>
 private void connect(
-  List<identifier142.identifier214> endpoints,
+  List<RPC.Endpoint> endpoints,
   string joinKey,
   Dictionary<string, string> joinData,
   Callback<Connection> successCallback,
   Callback<PlayerIOError> errorCallback
 ) {
   if (this.debugChannel != null) {
-    this.debugChannel("Connecting to: " + endpoints[0].identifier215 + ":" + endpoints[0].identifier216);
+    this.debugChannel("Connecting to: " + endpoints[0].Address + ":" + endpoints[0].Port);
   }
 
   new Connection(
@@ -225,8 +225,8 @@ private void connect(
       if (this.debugChannel != null) {
         this.debugChannel(string.Format(
           "Error connecting to: {0}:{1} {2}",
-          endpoints[0].identifier215,
-          endpoints[0].identifier216,
+          endpoints[0].Address,
+          endpoints[0].Port,
           error.Message
         ));
       }
@@ -264,13 +264,13 @@ private void fireCallback<T>(Callback<T> callback, T value) {
 /// Rewrites the given list in place and returns that same list. A development server takes
 /// priority: all offered endpoints are replaced by it alone and the custom filter is not run.
 /// </summary>
-private List<identifier142.identifier214> filterEndpoints(List<identifier142.identifier214> endpoints) {
+private List<RPC.Endpoint> filterEndpoints(List<RPC.Endpoint> endpoints) {
   if (this.DevelopmentServer != null) {
     endpoints.Clear();
 
-    endpoints.Add(new identifier142.identifier214 {
-      identifier215 = DevelopmentServer.Address,
-      identifier216 = DevelopmentServer.Port,
+    endpoints.Add(new RPC.Endpoint {
+      Address = DevelopmentServer.Address,
+      Port = DevelopmentServer.Port,
     });
 
     return endpoints;
@@ -281,10 +281,10 @@ private List<identifier142.identifier214> filterEndpoints(List<identifier142.ide
   if (this.GameServerEndpointFilter != null) {
     List<ServerEndpoint> prepared = new List<ServerEndpoint>(endpoints.Count);
 
-    foreach (identifier142.identifier214 e in endpoints) {
+    foreach (RPC.Endpoint e in endpoints) {
       prepared.Add(new ServerEndpoint(
-        e.identifier215,
-        e.identifier216
+        e.Address,
+        e.Port
       ));
     }
 
@@ -295,9 +295,9 @@ private List<identifier142.identifier214> filterEndpoints(List<identifier142.ide
     endpoints.Clear();
 
     foreach (ServerEndpoint endpoint in filtered) {
-      endpoints.Add(new identifier142.identifier214 {
-        identifier215 = endpoint.Address,
-        identifier216 = endpoint.Port,
+      endpoints.Add(new RPC.Endpoint {
+        Address = endpoint.Address,
+        Port = endpoint.Port,
       });
     }
 

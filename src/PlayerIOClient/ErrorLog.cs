@@ -37,9 +37,9 @@ namespace PlayerIOClient.Internal {
 
     class ErrorLogFromChannel : ErrorLog {
         private string source;
-        private PlayerIOChannel channel;
+        private identifier142 channel;
 
-        public ErrorLogFromChannel(PlayerIOChannel channel, string source) {
+        public ErrorLogFromChannel(identifier142 channel, string source) {
             this.channel = channel;
             this.source = source;
         }

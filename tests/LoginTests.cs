@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using PlayerIOClient;
+using PlayerIOClient.Internal;
+using Xunit;
+
+[Collection("stand-in")]
+public class LoginTests {
+    const string Game = "game-1";
+
+    static string NewName() {
+        return "user" + Guid.NewGuid().ToString("N").Substring(0, 8);
+    }
+
+    static T Wait<T>(Action<Callback<T>, Callback<PlayerIOError>> call) {
+        var done = new TaskCompletionSource<T>();
+        call(value => done.SetResult(value), error => done.SetException(error));
+        Assert.True(done.Task.Wait(10000));
+        return done.Task.Result;
+    }
+
+    [Fact]
+    public void RegisterThenConnectGivesTheUsersClient() {
+        string name = NewName();
+        Client registered = PlayerIO.QuickConnect.SimpleRegister(Game, name, "secret", name + "@example.com", null, null, null, null, null);
+        Client connected = Wait<Client>((ok, fail) => PlayerIO.QuickConnect.SimpleConnect(Game, name, "secret", null, ok, fail));
+
+        Assert.Equal(registered.ConnectUserId, connected.ConnectUserId);
+        Assert.Contains(name, connected.ConnectUserId);
+        Assert.Equal(connected.ConnectUserId, PlayerIO.QuickConnect.SimpleConnect(Game, name + "@example.com", "secret", null).ConnectUserId);
+    }
+
+    [Fact]
+    public void WrongPasswordAndUnknownUserAreRefused() {
+        string name = NewName();
+        PlayerIO.QuickConnect.SimpleRegister(Game, name, "secret", null, null, null, null, null, null);
+
+        var wrong = Assert.Throws<PlayerIOError>(() => PlayerIO.QuickConnect.SimpleConnect(Game, name, "guess", null));
+        Assert.Equal(ErrorCode.GeneralError, wrong.ErrorCode);
+        Assert.Equal("Wrong password", wrong.Message);
+
+        var unknown = Assert.Throws<AggregateException>(() => Wait<Client>((ok, fail) => PlayerIO.QuickConnect.SimpleConnect(Game, "nobody" + name, "secret", null, ok, fail)));
+        Assert.Equal("Unknown user: nobody" + name, unknown.InnerException.Message);
+    }
+
+    [Fact]
+    public void TakenUserNameGivesRegistrationError() {
+        string name = NewName();
+        PlayerIO.QuickConnect.SimpleRegister(Game, name, "secret", null, null, null, null, null, null);
+
+        var blocking = Assert.Throws<PlayerIORegistrationError>(() => PlayerIO.QuickConnect.SimpleRegister(Game, name, "", null, null, null, null, null, null));
+        Assert.Equal("The username is taken", blocking.UsernameError);
+        Assert.Equal("A password is required", blocking.PasswordError);
+        Assert.Null(blocking.EmailError);
+
+        var done = new TaskCompletionSource<PlayerIORegistrationError>();
+        PlayerIO.QuickConnect.SimpleRegister(Game, name, "secret", null, null, null, null, null, null, client => done.SetResult(null), error => done.SetResult(error));
+        Assert.True(done.Task.Wait(10000));
+        Assert.Equal("The username is taken", done.Task.Result.UsernameError);
+    }
+
+    [Fact]
+    public void CaptchaRecoveryAndSignInProvidersGiveTheirResults() {
+        SimpleGetCaptchaOutput captcha = PlayerIO.QuickConnect.SimpleGetCaptcha(Game, 100, 50);
+        Assert.False(string.IsNullOrEmpty(captcha.CaptchaKey));
+        Assert.Contains("width=100", captcha.CaptchaImageUrl);
+        string name = NewName();
+        PlayerIO.QuickConnect.SimpleRegister(Game, name, "secret", name + "@example.com", captcha.CaptchaKey, "answer", null, null, null);
+        PlayerIO.QuickConnect.SimpleRecoverPassword(Game, name);
+        Assert.Throws<PlayerIOError>(() => PlayerIO.QuickConnect.SimpleRecoverPassword(Game, "nobody" + name));
+
+        Assert.Equal("fbtoken1", PlayerIO.QuickConnect.FacebookOAuthConnect(Game, "token1", null, null).ConnectUserId);
+        Assert.Equal("kongk1", Wait<Client>((ok, fail) => PlayerIO.QuickConnect.KongregateConnect(Game, "k1", "auth", null, ok, fail)).ConnectUserId);
+        Assert.Throws<PlayerIOError>(() => PlayerIO.QuickConnect.KongregateConnect(Game, "k1", "", null));
+        var arguments = new Dictionary<string, string> { { "userId", "u1" }, { "auth", "signed" } };
+        Assert.Equal("authu1", PlayerIO.Authenticate(Game, "public", arguments, null).ConnectUserId);
+        Assert.Equal("connectu2", PlayerIO.GetChannel().Connect(Game, "public", "u2", "signed", null, null, "csharp", null).ConnectionId);
+    }
+}
