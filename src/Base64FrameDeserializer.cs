@@ -35,7 +35,7 @@ namespace PlayerIOClient.Internal
         /// past the start marker, so writing never overtakes reading. A message carried over from
         /// an earlier read is decoded from index 0 of this buffer.
         /// </summary>
-        public override void Deserialize(byte[] bytes, int start, int count, MessageHandler messageHandler) {
+        public override void Deserialize(byte[] bytes, int start, int count, MessageConnection messageHandler) {
             int end = start + count;
             int messageStart = 0;
             int unframedTop = 0;
@@ -105,9 +105,9 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        internal static Message.ByteRange Frame(ByteWriter writer, Message message, MessageSerializer serializer, out Message.ByteRange serializedMessage) {
+        internal static Message.ByteSegment Frame(SerializationMemoryStream writer, Message message, BinarySerializer serializer, out Message.ByteSegment serializedMessage) {
             serializer.Serialize(message, writer);
-            serializedMessage = new Message.ByteRange(writer.GetBytes());
+            serializedMessage = new Message.ByteSegment(writer.GetBytes());
             // Rewinds the writer so the framed output begins at position 0, where the returned
             // range starts.
             writer.SetPosition(0);
@@ -119,7 +119,7 @@ namespace PlayerIOClient.Internal
         /// the single byte 0x4D frames as 0, 'T', 'Q', '=', '=', 255. Output length is
         /// 4*ceil(n/3)+2.
         /// </summary>
-        internal static Message.ByteRange Frame(ByteWriter writer, Message.ByteRange serializedMessage) {
+        internal static Message.ByteSegment Frame(SerializationMemoryStream writer, Message.ByteSegment serializedMessage) {
             writer.Write((byte) 0);
 
             int top = serializedMessage.Start + serializedMessage.Count;
@@ -167,7 +167,7 @@ namespace PlayerIOClient.Internal
             }
             writer.Write((byte) 255);
             byte[] framedMessage = writer.GetBytes();
-            return new Message.ByteRange(framedMessage, 0,(int)writer.Position);
+            return new Message.ByteSegment(framedMessage, 0,(int)writer.Position);
         }
     }
 }

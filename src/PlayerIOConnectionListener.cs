@@ -71,7 +71,7 @@ namespace PlayerIOClient.Internal
                 // Permission failures pass through unchanged, and all others are wrapped with the
                 // endpoint.
                 if (e.Message == "An attempt was made to access a socket in a way forbidden by its access permissions") throw;
-                throw new CouldNotConnectExceptionn(endpoint, e.Message);
+                throw new AsyncException(endpoint, e.Message);
             }
         }
 

@@ -12,7 +12,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Get the current protocol used by this connection
         /// </summary>
-        public Protocol CurrentProtocol
+        public PIOProtocol CurrentProtocol
         {
             get
             {
@@ -20,7 +20,7 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        private Protocol _protocol = Protocol.Auto;
+        private PIOProtocol _protocol = PIOProtocol.Auto;
 
         static ProtocolConnection()
         {
@@ -32,7 +32,7 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        public void SendProtocolSelection(Protocol newProtocol)
+        public void SendProtocolSelection(PIOProtocol newProtocol)
         {
             // The selection byte is queued before the switch, so the peer reads it as the first
             // byte, ahead of any framed data.
@@ -44,20 +44,20 @@ namespace PlayerIOClient.Internal
 
         Deserializer deserializer;
 
-        private void setProtocol(Protocol newProtocol, bool isAutoSelection)
+        private void setProtocol(PIOProtocol newProtocol, bool isAutoSelection)
         {
             _protocol = newProtocol;
             switch (_protocol)
             {
-                case Protocol.Binary:
+                case PIOProtocol.Binary:
                     // The binary serializer also acts as the deserializer for raw binary.
                     deserializer = serializer;
                     break;
-                case Protocol.WebsocketRfc6544Binary:
-                    deserializer = new Websocket6455Deserializer(serializer);
+                case PIOProtocol.WebsocketRfc6544Binary:
+                    deserializer = new WebsocketDeserializer(serializer);
                     break;
-                case Protocol.WebsocketV76Base64:
-                    deserializer = new WebsocketV76Deserializer(serializer);
+                case PIOProtocol.WebsocketV76Base64:
+                    deserializer = new Base64FrameDeserializer(serializer);
                     break;
             }
             if (isAutoSelection)
@@ -79,44 +79,44 @@ namespace PlayerIOClient.Internal
             // payload.
             switch (CurrentProtocol)
             {
-                case Protocol.WebsocketRfc6544Binary:
+                case PIOProtocol.WebsocketRfc6544Binary:
                     if (message.SerializedCache_Websocket6455Binary == null)
                     {
-                        using (SerializationStream ms = new SerializationStream())
+                        using (SerializationMemoryStream ms = new SerializationMemoryStream())
                         {
                             if (message.SerializedCache_Binary == null)
                             {
-                                message.SerializedCache_Websocket6455Binary = Websocket6455Deserializer.Frame(ms, message, serializer, out message.SerializedCache_Binary);
+                                message.SerializedCache_Websocket6455Binary = WebsocketDeserializer.Frame(ms, message, serializer, out message.SerializedCache_Binary);
                             }
                             else
                             {
-                                message.SerializedCache_Websocket6455Binary = Websocket6455Deserializer.Frame(ms, message.SerializedCache_Binary);
+                                message.SerializedCache_Websocket6455Binary = WebsocketDeserializer.Frame(ms, message.SerializedCache_Binary);
                             }
                         }
                     }
                     bytes = message.SerializedCache_Websocket6455Binary;
                     break;
-                case Protocol.WebsocketV76Base64:
+                case PIOProtocol.WebsocketV76Base64:
                     if (message.SerializedCache_WebsocketV76Base64 == null)
                     {
-                        using (SerializationStream ms = new SerializationStream())
+                        using (SerializationMemoryStream ms = new SerializationMemoryStream())
                         {
                             if (message.SerializedCache_Binary == null)
                             {
-                                message.SerializedCache_WebsocketV76Base64 = WebsocketV76Deserializer.Frame(ms, message, serializer, out message.SerializedCache_Binary);
+                                message.SerializedCache_WebsocketV76Base64 = Base64FrameDeserializer.Frame(ms, message, serializer, out message.SerializedCache_Binary);
                             }
                             else
                             {
-                                message.SerializedCache_WebsocketV76Base64 = WebsocketV76Deserializer.Frame(ms, message.SerializedCache_Binary);
+                                message.SerializedCache_WebsocketV76Base64 = Base64FrameDeserializer.Frame(ms, message.SerializedCache_Binary);
                             }
                         }
                     }
                     bytes = message.SerializedCache_WebsocketV76Base64;
                     break;
-                case Protocol.Binary:
+                case PIOProtocol.Binary:
                     if (message.SerializedCache_Binary == null)
                     {
-                        using (SerializationStream ms = new SerializationStream())
+                        using (SerializationMemoryStream ms = new SerializationMemoryStream())
                         {
                             serializer.Serialize(message, ms);
                             message.SerializedCache_Binary = new Message.ByteSegment(ms.GetBytes());
@@ -124,7 +124,7 @@ namespace PlayerIOClient.Internal
                     }
                     bytes = message.SerializedCache_Binary;
                     break;
-                case Protocol.Auto:
+                case PIOProtocol.Auto:
                     throw new Exception("You can't send from a connection with Auto Protocol. First set the protcol to the desired type.");
             }
             // In Auto the exception is thrown before this point, so bytes is never null here for a
@@ -147,9 +147,9 @@ namespace PlayerIOClient.Internal
         {
             switch (CurrentProtocol)
             {
-                case Protocol.Binary:
-                case Protocol.WebsocketRfc6544Binary:
-                case Protocol.WebsocketV76Base64:
+                case PIOProtocol.Binary:
+                case PIOProtocol.WebsocketRfc6544Binary:
+                case PIOProtocol.WebsocketV76Base64:
                     try
                     {
                         deserializer.Deserialize(buffer, start, count, this);
@@ -160,16 +160,16 @@ namespace PlayerIOClient.Internal
                         Disconnect();
                     }
                     break;
-                case Protocol.Auto:
+                case PIOProtocol.Auto:
                     // In Auto mode the first byte received picks the protocol. The rest of the
                     // buffer is dispatched again under the new protocol. An unknown byte throws
                     // out to the caller of ReceivedBytes.
-                    Protocol proto = (Protocol)buffer[start];
+                    PIOProtocol proto = (PIOProtocol)buffer[start];
                     switch (proto)
                     {
-                        case Protocol.Binary:
-                        case Protocol.WebsocketRfc6544Binary:
-                        case Protocol.WebsocketV76Base64:
+                        case PIOProtocol.Binary:
+                        case PIOProtocol.WebsocketRfc6544Binary:
+                        case PIOProtocol.WebsocketV76Base64:
                             setProtocol(proto, true);
                             // With a count of 1 only the selection byte arrived, so there is
                             // nothing more to pass on.
@@ -178,7 +178,7 @@ namespace PlayerIOClient.Internal
                                 receivedBytes(buffer, start + 1, count - 1);
                             }
                             break;
-                        case Protocol.Http:
+                        case PIOProtocol.Http:
                             handleHttp(buffer, start, count);
                             break;
                         default:
@@ -236,7 +236,7 @@ namespace PlayerIOClient.Internal
                                 writer.WriteLine("");
                                 writer.Flush();
 
-                                setProtocol(Protocol.WebsocketRfc6544Binary, true);
+                                setProtocol(PIOProtocol.WebsocketRfc6544Binary, true);
                             }
                             else
                             {
@@ -260,7 +260,7 @@ namespace PlayerIOClient.Internal
                                 // response.
                                 ms.Write(finalBytes, 0, finalBytes.Length);
 
-                                setProtocol(Protocol.WebsocketV76Base64, true);
+                                setProtocol(PIOProtocol.WebsocketV76Base64, true);
                             }
 
                             SendBytes(ms.ToArray());
@@ -269,7 +269,7 @@ namespace PlayerIOClient.Internal
                 }
                 else
                 {
-                    HTTPReply reply = GetHttpReply(httpRequest);
+                    HttpResponse reply = GetHttpReply(httpRequest);
                     if (reply != null)
                     {
                         using (MemoryStream ms = new MemoryStream(2048))
@@ -348,7 +348,7 @@ namespace PlayerIOClient.Internal
         /// This is called only when the protocol is picked from received data, not by
         /// SendProtocolSelection.
         /// </summary>
-        public virtual void OnAutoProtocolSelection(Protocol selectedProtocol)
+        public virtual void OnAutoProtocolSelection(PIOProtocol selectedProtocol)
         {
 
         }
@@ -356,7 +356,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// A null reply sends nothing before the disconnect.
         /// </summary>
-        public virtual HTTPReply GetHttpReply(HTTPRequest request)
+        public virtual HttpResponse GetHttpReply(HTTPRequest request)
         {
             return null;
         }

@@ -485,13 +485,13 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		private Bandwidth _bandwidth;
-		public Bandwidth Connection
+		private TrafficMonitor _bandwidth;
+		public TrafficMonitor Connection
 		{
 			get
 			{
 				// By default this lazily creates a PersonalBandwidth with a one-second window.
-				return _bandwidth ?? (_bandwidth = new PersonalBandwidth(TimeSpan.FromSeconds(1)));
+				return _bandwidth ?? (_bandwidth = new BandwidthMonitor(TimeSpan.FromSeconds(1)));
 			}
 			set
 			{
@@ -499,10 +499,10 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public PersonalBandwidth.PersistentSnapshot GetBandwidthSnapshot()
+		public BandwidthMonitor.Snapshot GetBandwidthSnapshot()
 		{
 			// Returns null when a Bandwidth of another type has been assigned.
-			var personalBandwidth = Connection as PersonalBandwidth;
+			var personalBandwidth = Connection as BandwidthMonitor;
 			if (personalBandwidth == null)
 				return null;
 			return personalBandwidth.GetSnapshot();

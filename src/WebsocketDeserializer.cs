@@ -7,25 +7,25 @@ namespace PlayerIOClient.Internal {
 	/// Strips websocket framing from received bytes, unmasks payloads and passes them to the
 	/// wrapped deserializer; a ping payload is echoed back as a pong instead.
 	/// </summary>
-	internal class WebsocketDeserializer : identifier991 {
+	internal class WebsocketDeserializer : Deserializer {
 
 		/// <summary>
 		/// Ten spare bytes at the front of each outgoing buffer, enough for the largest header (2 +
 		/// 8 length bytes), so framing never moves the payload.
 		/// </summary>
 		static byte[] websocketPadding = new byte[10];
-		identifier991 underlyingDeserializer;
+		Deserializer underlyingDeserializer;
 		int maskIndex = 0;
 		byte[] mask = new byte[4];
 		int expectedBytes = 0;
 		MemoryStream pingReply;
 		MemoryStream leftover;
 
-		public WebsocketDeserializer(identifier991 underlyingDeserializer) {
+		public WebsocketDeserializer(Deserializer underlyingDeserializer) {
 			this.underlyingDeserializer = underlyingDeserializer;
 		}
 
-		public override void Deserialize(byte[] buffer, int start, int count, identifier1002 messageHandler) {
+		public override void Deserialize(byte[] buffer, int start, int count, MessageConnection messageHandler) {
 			//Add/use leftover data from the last receive
 			if (this.leftover != null) {
 				this.leftover.Write(buffer, start, count);
@@ -173,20 +173,20 @@ namespace PlayerIOClient.Internal {
 		}
 
 		//Frames the given message with a websocket frame
-		internal static identifier980.identifier986 Frame(identifier989 writer, identifier980 message, identifier992 serializer, out identifier980.identifier986 serializedMessage) {
+		internal static Message.ByteSegment Frame(SerializationMemoryStream writer, Message message, BinarySerializer serializer, out Message.ByteSegment serializedMessage) {
 			//Write padding
 			writer.Write(websocketPadding);
 
 			// The message follows the 10 padding bytes; len excludes them.
 			serializer.Serialize(message, writer);
 			var buffer = writer.GetBytes();
-			int len = (int)writer.identifier988 - websocketPadding.Length;
-			serializedMessage = new identifier980.identifier986(buffer, 10, len);
+			int len = (int)writer.Position - websocketPadding.Length;
+			serializedMessage = new Message.ByteSegment(buffer, 10, len);
 
 			return frame(buffer, len);
 		}
 
-		internal static identifier980.identifier986 Frame(identifier989 writer, identifier980.identifier986 serializedMessage) {
+		internal static Message.ByteSegment Frame(SerializationMemoryStream writer, Message.ByteSegment serializedMessage) {
 			//Write padding
 			writer.Write(websocketPadding);
 
@@ -203,11 +203,11 @@ namespace PlayerIOClient.Internal {
 		/// from the header on. 130 is FIN with the binary opcode, unmasked. E.g. 300 bytes: header
 		/// at 6, 126 then two length bytes, 304 bytes in all.
 		/// </summary>
-		private static identifier980.identifier986 frame(byte[] bytes, int bytesWritten) {
+		private static Message.ByteSegment frame(byte[] bytes, int bytesWritten) {
 			if (bytesWritten < 126) {
 				bytes[8] = 130;
 				bytes[9] = (byte)bytesWritten;
-				return new identifier980.identifier986(bytes, 8, bytesWritten + 2);
+				return new Message.ByteSegment(bytes, 8, bytesWritten + 2);
 			}
 
 			if (bytesWritten < 65535) {
@@ -216,14 +216,14 @@ namespace PlayerIOClient.Internal {
 				bytes[7] = 126;
 				bytes[8] = lengthBytes[0];
 				bytes[9] = lengthBytes[1];
-				return new identifier980.identifier986(bytes, 6, bytesWritten + 4);
+				return new Message.ByteSegment(bytes, 6, bytesWritten + 4);
 			}
 
 			var larger = identifier979.GetBytes((ulong)bytesWritten);
 			bytes[0] = 130;
 			bytes[1] = 127;
 			Array.Copy(larger, 0, bytes, 2, 8);
-			return new identifier980.identifier986(bytes, 0, bytesWritten + 10);
+			return new Message.ByteSegment(bytes, 0, bytesWritten + 10);
 		}
 	}
 }

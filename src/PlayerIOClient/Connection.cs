@@ -9,6 +9,10 @@ using System.Threading;
 
 namespace PlayerIOClient
 {
+    public delegate void MessageReceivedEventHandler(object sender, Message m);
+
+    public delegate void DisconnectEventHandler(object sender, string message);
+
     /// <summary>
     /// This class represents a connection to a PlayerIO Game Code room or PlayerIO Server.
     /// This class is not supposed to be created by the user himself.
@@ -123,7 +127,7 @@ namespace PlayerIOClient
                 }
             };
 
-            if (ClientSettings.UseAsynchronousSockets) {
+            if (SocketConnection.UseAsynchronousSockets) {
                 SocketAsyncEventArgs args = new SocketAsyncEventArgs();
                 args.RemoteEndPoint = ipEndpoint;
                 args.Completed += delegate {
@@ -222,7 +226,7 @@ namespace PlayerIOClient
             con.Send(Message.Create(type, parameters));
         }
 
-        private class MsgConnection : PlayerIOConnection
+        private class MsgConnection : ProtocolConnection
         {
             private List<Message> queue;
 
