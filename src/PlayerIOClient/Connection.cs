@@ -130,7 +130,7 @@ namespace PlayerIOClient
             if (SocketConnection.UseAsynchronousSockets) {
                 SocketAsyncEventArgs args = new SocketAsyncEventArgs();
                 args.RemoteEndPoint = ipEndpoint;
-                args.Completed += delegate {
+                EventHandler<SocketAsyncEventArgs> connected = delegate {
                     if (args.SocketError == SocketError.Success) {
                         // Handlers are attached only after the connect succeeds and before the
                         // join is sent, so the join result cannot be missed.
@@ -141,7 +141,9 @@ namespace PlayerIOClient
                         socketConnectError(errorCallback, args.SocketError);
                     }
                 };
-                s.ConnectAsync(args);
+                args.Completed += connected;
+                // ConnectAsync returns false when it completed at once, and then raises no Completed.
+                if (!s.ConnectAsync(args)) connected(s, args);
             } else {
                 // Runs the blocking connect on a pool thread so the constructor returns at once.
                 // Connect errors are then reported on that thread.
