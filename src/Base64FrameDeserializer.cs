@@ -13,6 +13,7 @@ namespace PlayerIOClient.Internal
 
         Deserializer underlyingDeserializer;
         bool inMessage;
+        byte[] partialGroup;
 
         static Base64FrameDeserializer() {
             codex = Array.ConvertAll<char, byte>(
@@ -36,6 +37,16 @@ namespace PlayerIOClient.Internal
         /// an earlier read is decoded from index 0 of this buffer.
         /// </summary>
         public override void Deserialize(byte[] bytes, int start, int count, MessageConnection messageHandler) {
+            if (partialGroup != null) {
+                // The characters of a group cut by the end of the last read go first.
+                byte[] joined = new byte[partialGroup.Length + count];
+                Array.Copy(partialGroup, joined, partialGroup.Length);
+                Array.Copy(bytes, start, joined, partialGroup.Length, count);
+                bytes = joined;
+                start = 0;
+                count = joined.Length;
+                partialGroup = null;
+            }
             int end = start + count;
             int messageStart = 0;
             int unframedTop = 0;
@@ -54,9 +65,17 @@ namespace PlayerIOClient.Internal
                     byte b2 = ++next < end ? bytes[next] : (byte) 64;
                     byte b3 = ++next < end ? bytes[next] : (byte) 64;
                     byte b4 = ++next < end ? bytes[next] : (byte) 64;
-                    if (b1 == (byte) 255)
+                    if (next >= end && b1 != (byte) 255 && b2 != (byte) 255 && b3 != (byte) 255) {
+                        // The read ends inside this group: keep its characters for the next call.
+                        partialGroup = new byte[end - (next - 3)];
+                        Array.Copy(bytes, next - 3, partialGroup, 0, partialGroup.Length);
+                        break;
+                    }
+                    if (b1 == (byte) 255) {
                         // End of message
                         inMessage = false;
+                        next = next - 3; // Continue after b1
+                    }
                     else {
                         if (b2 == (byte) 255) {
                             // End of message arrived after the first byte of the group.

@@ -8,6 +8,8 @@ public class MessageSerializerTests {
     [Theory]
     [InlineData(false, 1)]
     [InlineData(false, 100000)]
+    [InlineData(true, 1)]
+    [InlineData(true, 100000)]
     public void MessagesOfEveryValueTypeComeBackEqualInPiecesOfAnySize(bool base64Frames, int pieceSize) {
         Message[] sent = {
             Message.Create("all", "text", -5, 7u, -8L, 9UL, true, 1.5f, 2.25, new byte[] { 1, 2, 3 }),
