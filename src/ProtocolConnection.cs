@@ -164,7 +164,8 @@ namespace PlayerIOClient.Internal
                     // In Auto mode the first byte received picks the protocol. The rest of the
                     // buffer is dispatched again under the new protocol. An unknown byte throws
                     // out to the caller of ReceivedBytes.
-                    PIOProtocol proto = (PIOProtocol)buffer[start];
+                    // Once an HTTP request has begun, later bytes continue it.
+                    PIOProtocol proto = httpRequest != null ? PIOProtocol.Http : (PIOProtocol)buffer[start];
                     switch (proto)
                     {
                         case PIOProtocol.Binary:
@@ -206,7 +207,7 @@ namespace PlayerIOClient.Internal
                 {
                     using (MemoryStream ms = new MemoryStream(2048))
                     {
-                        using (StreamWriter writer = new StreamWriter(ms, Encoding.UTF8))
+                        using (StreamWriter writer = new StreamWriter(ms, new UTF8Encoding(false)))
                         {
                             var headers = httpRequest.Headers;
 

@@ -110,7 +110,8 @@ namespace PlayerIOClient.Internal {
 								count = end - start;
 								expectedBytes = bytes;
 								maskIndex = 0;
-								continue;
+								// On to the payload part below, which also ends a frame with no payload.
+								break;
 							case 8:
 								//Connection close
 								messageHandler.Disconnect();
@@ -119,7 +120,7 @@ namespace PlayerIOClient.Internal {
 								//Ping, build pong answer
 								pingReply = new MemoryStream();
 								//write pong frame
-								pingReply.WriteByte(10);
+								pingReply.WriteByte(138);
 								// A ping shares the data frame path; pingReply being set sends its
 								// payload to the pong.
 								goto case 0;
@@ -148,17 +149,13 @@ namespace PlayerIOClient.Internal {
 				//Send data to underlying deserializer through messageHandler for batching and correct message size
 				if (this.pingReply != null)
 				{
-					// The pong is sent only when the frame ends; a chunk that completes the frame
-					// is not appended.
+					// The pong is sent once the frame ends.
+					this.pingReply.Write(buffer, start, handled);
 					if(expectedBytes == 0)
 					{
 						//Send the pong and clear it, as the message is complete, and the next message should be handled normally
 						messageHandler.SendBytes(this.pingReply.ToArray());
 						this.pingReply = null;
-					}
-					else
-					{
-						this.pingReply.Write(buffer, start, handled);
 					}
 				}
 				else { 

@@ -4,6 +4,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Net.WebSockets;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using PlayerIOClient;
 using PlayerIOClient.Internal;
 using Xunit;
@@ -77,6 +81,52 @@ public class SocketTests {
         var error = Assert.IsType<PlayerIOError>(Take(events));
         Assert.Equal(ErrorCode.InternalError, error.ErrorCode);
         Assert.Equal("bad join key", error.Message);
+        listener.StopListeners();
+    }
+
+    [Fact]
+    public async Task WebsocketClientJoins() {
+        Listener listener = Listen(out int port);
+        var ws = new ClientWebSocket();
+        var timeout = new CancellationTokenSource(5000).Token;
+        await ws.ConnectAsync(new Uri("ws://127.0.0.1:" + port + "/"), timeout);
+
+        var ms = new SerializationMemoryStream();
+        new BinarySerializer().Serialize(Message.Create("join", "good"), ms);
+        await ws.SendAsync(new ArraySegment<byte>(ms.GetBytes()), WebSocketMessageType.Binary, true, timeout);
+        var buffer = new byte[100];
+        WebSocketReceiveResult received = await ws.ReceiveAsync(new ArraySegment<byte>(buffer), timeout);
+
+        var peer = new Peer();
+        new BinarySerializer().Deserialize(buffer, 0, received.Count, peer);
+        Message result = Take(peer.Got);
+        Assert.Equal("playerio.joinresult", result.Type);
+        Assert.True(result.GetBoolean(0));
+        listener.StopListeners();
+    }
+
+    [Fact]
+    public void WebsocketServerTakesASplitHandshakeAndAnswersPings() {
+        byte[] request = Encoding.ASCII.GetBytes("GET / HTTP/1.1\r\nHost: h\r\nUpgrade: websocket\r\nConnection: Upgrade\r\nSec-WebSocket-Key: dGhlIHNhbXBsZSBub25jZQ==\r\n\r\n");
+        var split = new Peer();
+        split.ReceivedBytes(request, 0, 20);
+        split.ReceivedBytes(request, 20, request.Length - 20);
+        Assert.Equal(PIOProtocol.WebsocketRfc6544Binary, split.CurrentProtocol);
+
+        Listener listener = Listen(out int port);
+        using var tcp = new TcpClient("127.0.0.1", port);
+        NetworkStream stream = tcp.GetStream();
+        stream.ReadTimeout = 5000;
+        stream.Write(request);
+        var buffer = new byte[1000];
+        string reply = Encoding.ASCII.GetString(buffer, 0, stream.Read(buffer, 0, buffer.Length));
+        Assert.StartsWith("HTTP/1.1 101", reply);
+        Assert.Contains("Sec-WebSocket-Accept: s3pPLMBiTxaQ9kYGzzhZRbK+xOo=", reply);
+
+        // Masked pings: one empty, one with "abc" (mask 0).
+        stream.Write(new byte[] { 0x89, 0x80, 1, 2, 3, 4, 0x89, 0x83, 0, 0, 0, 0, 97, 98, 99 });
+        stream.ReadExactly(buffer, 0, 7);
+        Assert.Equal(new byte[] { 0x8A, 0, 0x8A, 3, 97, 98, 99 }, buffer.Take(7).ToArray());
         listener.StopListeners();
     }
 }
