@@ -207,7 +207,7 @@ namespace PlayerIOClient.Internal {
 				return new Message.ByteSegment(bytes, 8, bytesWritten + 2);
 			}
 
-			if (bytesWritten < 65535) {
+			if (bytesWritten <= 65535) {
 				var lengthBytes = identifier979.GetBytes((ushort)bytesWritten);
 				bytes[6] = 130;
 				bytes[7] = 126;

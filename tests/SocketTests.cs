@@ -129,4 +129,10 @@ public class SocketTests {
         Assert.Equal(new byte[] { 0x8A, 0, 0x8A, 3, 97, 98, 99 }, buffer.Take(7).ToArray());
         listener.StopListeners();
     }
+
+    [Fact]
+    public void WebsocketFrameOf65535BytesUsesTheTwoByteLength() {
+        Message.ByteSegment frame = WebsocketDeserializer.Frame(new SerializationMemoryStream(), new Message.ByteSegment(new byte[65535]));
+        Assert.Equal(new byte[] { 130, 126, 255, 255 }, frame.Array.Skip(frame.Start).Take(4).ToArray());
+    }
 }
