@@ -106,6 +106,25 @@ public class SocketTests {
     }
 
     [Fact]
+    public void WebsocketV76ClientJoins() {
+        Listener listener = Listen(out int port);
+        using var tcp = new TcpClient("127.0.0.1", port);
+        NetworkStream stream = tcp.GetStream();
+        stream.ReadTimeout = 5000;
+        // The sample handshake of the v76 draft.
+        stream.Write(Encoding.ASCII.GetBytes("GET /demo HTTP/1.1\r\nHost: example.com\r\nUpgrade: WebSocket\r\nConnection: Upgrade\r\nSec-WebSocket-Key2: 12998 5 Y3 1  .P00\r\nSec-WebSocket-Key1: 4 @1  46546xW%0l 1 5\r\n\r\n^n:ds[4U"));
+        var buffer = new byte[1000];
+        Assert.EndsWith("\n8jKS'y:G*Co,Wxa-", Encoding.ASCII.GetString(buffer, 0, stream.Read(buffer, 0, buffer.Length)));
+
+        Message.ByteSegment join = Base64FrameDeserializer.Frame(new SerializationMemoryStream(), Message.Create("join", "good"), new BinarySerializer(), out _);
+        stream.Write(join.Array, join.Start, join.Count);
+        var peer = new Peer();
+        new Base64FrameDeserializer(new BinarySerializer()).Deserialize(buffer, 0, stream.Read(buffer, 0, buffer.Length), peer);
+        Assert.True(Take(peer.Got).GetBoolean(0));
+        listener.StopListeners();
+    }
+
+    [Fact]
     public void WebsocketServerTakesASplitHandshakeAndAnswersPings() {
         byte[] request = Encoding.ASCII.GetBytes("GET / HTTP/1.1\r\nHost: h\r\nUpgrade: websocket\r\nConnection: Upgrade\r\nSec-WebSocket-Key: dGhlIHNhbXBsZSBub25jZQ==\r\n\r\n");
         var split = new Peer();
