@@ -13,6 +13,7 @@ namespace PlayerIOClient.Internal
 
         Deserializer underlyingDeserializer;
         bool inMessage;
+        byte[] partialGroup;
 
         static Base64FrameDeserializer() {
             codex = Array.ConvertAll<char, byte>(
@@ -35,7 +36,17 @@ namespace PlayerIOClient.Internal
         /// past the start marker, so writing never overtakes reading. A message carried over from
         /// an earlier read is decoded from index 0 of this buffer.
         /// </summary>
-        public override void Deserialize(byte[] bytes, int start, int count, MessageHandler messageHandler) {
+        public override void Deserialize(byte[] bytes, int start, int count, MessageConnection messageHandler) {
+            if (partialGroup != null) {
+                // The characters of a group cut by the end of the last read go first.
+                byte[] joined = new byte[partialGroup.Length + count];
+                Array.Copy(partialGroup, joined, partialGroup.Length);
+                Array.Copy(bytes, start, joined, partialGroup.Length, count);
+                bytes = joined;
+                start = 0;
+                count = joined.Length;
+                partialGroup = null;
+            }
             int end = start + count;
             int messageStart = 0;
             int unframedTop = 0;
@@ -54,9 +65,17 @@ namespace PlayerIOClient.Internal
                     byte b2 = ++next < end ? bytes[next] : (byte) 64;
                     byte b3 = ++next < end ? bytes[next] : (byte) 64;
                     byte b4 = ++next < end ? bytes[next] : (byte) 64;
-                    if (b1 == (byte) 255)
+                    if (next >= end && b1 != (byte) 255 && b2 != (byte) 255 && b3 != (byte) 255) {
+                        // The read ends inside this group: keep its characters for the next call.
+                        partialGroup = new byte[end - (next - 3)];
+                        Array.Copy(bytes, next - 3, partialGroup, 0, partialGroup.Length);
+                        break;
+                    }
+                    if (b1 == (byte) 255) {
                         // End of message
                         inMessage = false;
+                        next = next - 3; // Continue after b1
+                    }
                     else {
                         if (b2 == (byte) 255) {
                             // End of message arrived after the first byte of the group.
@@ -105,9 +124,9 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        internal static Message.ByteRange Frame(ByteWriter writer, Message message, MessageSerializer serializer, out Message.ByteRange serializedMessage) {
+        internal static Message.ByteSegment Frame(SerializationMemoryStream writer, Message message, BinarySerializer serializer, out Message.ByteSegment serializedMessage) {
             serializer.Serialize(message, writer);
-            serializedMessage = new Message.ByteRange(writer.GetBytes());
+            serializedMessage = new Message.ByteSegment(writer.GetBytes());
             // Rewinds the writer so the framed output begins at position 0, where the returned
             // range starts.
             writer.SetPosition(0);
@@ -119,7 +138,7 @@ namespace PlayerIOClient.Internal
         /// the single byte 0x4D frames as 0, 'T', 'Q', '=', '=', 255. Output length is
         /// 4*ceil(n/3)+2.
         /// </summary>
-        internal static Message.ByteRange Frame(ByteWriter writer, Message.ByteRange serializedMessage) {
+        internal static Message.ByteSegment Frame(SerializationMemoryStream writer, Message.ByteSegment serializedMessage) {
             writer.Write((byte) 0);
 
             int top = serializedMessage.Start + serializedMessage.Count;
@@ -167,7 +186,7 @@ namespace PlayerIOClient.Internal
             }
             writer.Write((byte) 255);
             byte[] framedMessage = writer.GetBytes();
-            return new Message.ByteRange(framedMessage, 0,(int)writer.Position);
+            return new Message.ByteSegment(framedMessage, 0,(int)writer.Position);
         }
     }
 }

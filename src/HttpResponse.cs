@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-    class HttpResponse
+    class HTTPReply
     {
         //HTTP-Content
         public byte[] Content = null;

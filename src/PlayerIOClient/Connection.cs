@@ -9,6 +9,10 @@ using System.Threading;
 
 namespace PlayerIOClient
 {
+    public delegate void MessageReceivedEventHandler(object sender, Message m);
+
+    public delegate void DisconnectEventHandler(object sender, string message);
+
     /// <summary>
     /// This class represents a connection to a PlayerIO Game Code room or PlayerIO Server.
     /// This class is not supposed to be created by the user himself.
@@ -123,10 +127,10 @@ namespace PlayerIOClient
                 }
             };
 
-            if (ClientSettings.UseAsynchronousSockets) {
+            if (SocketConnection.UseAsynchronousSockets) {
                 SocketAsyncEventArgs args = new SocketAsyncEventArgs();
                 args.RemoteEndPoint = ipEndpoint;
-                args.Completed += delegate {
+                EventHandler<SocketAsyncEventArgs> connected = delegate {
                     if (args.SocketError == SocketError.Success) {
                         // Handlers are attached only after the connect succeeds and before the
                         // join is sent, so the join result cannot be missed.
@@ -137,7 +141,9 @@ namespace PlayerIOClient
                         socketConnectError(errorCallback, args.SocketError);
                     }
                 };
-                s.ConnectAsync(args);
+                args.Completed += connected;
+                // ConnectAsync returns false when it completed at once, and then raises no Completed.
+                if (!s.ConnectAsync(args)) connected(s, args);
             } else {
                 // Runs the blocking connect on a pool thread so the constructor returns at once.
                 // Connect errors are then reported on that thread.
@@ -222,7 +228,7 @@ namespace PlayerIOClient
             con.Send(Message.Create(type, parameters));
         }
 
-        private class MsgConnection : PlayerIOConnection
+        private class MsgConnection : ProtocolConnection
         {
             private List<Message> queue;
 
