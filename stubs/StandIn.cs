@@ -52,8 +52,20 @@ namespace PlayerIOStandIn
             listener.Prefixes.Add(ApiEndpoint + "/");
             listener.Start();
             AddAccounts();
+            addRooms();
+            addErrorLog();
+            addDatabase();
+            addVault();
+            addServices();
             new Thread(serve) { IsBackground = true }.Start();
         }
+
+        // Each part of the backend registers its operations in its own file.
+        partial void addRooms();
+        partial void addErrorLog();
+        partial void addDatabase();
+        partial void addVault();
+        partial void addServices();
 
         public static int FreePort()
         {
