@@ -1,0 +1,123 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using PlayerIOClient;
+using PlayerIOClient.Internal;
+using Xunit;
+using static PlayerIOClient.Internal.identifier142;
+
+[Collection("stand-in")]
+public class ServiceTests {
+    const string Game = "game-1";
+    static identifier142 Channel { get { return PlayerIO.GetChannel(); } }
+
+    // Registers a new user, which logs it in; its name is also its password.
+    static string NewUser() {
+        string name = "user" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        PlayerIO.QuickConnect.SimpleRegister(Game, name, name, null, null, null, null, null, null);
+        return name;
+    }
+
+    static string LogIn(string name) {
+        return PlayerIO.QuickConnect.SimpleConnect(Game, name, name, null).ConnectUserId;
+    }
+
+    [Fact]
+    public void NotificationEndpointsAreRegisteredToggledAndDeleted() {
+        string me = LogIn(NewUser());
+        var email = new List<identifier473> { new identifier473 { Type = "email", Identifier = "me@example.com" } };
+        var send = new List<PlayerIOChannel.NotificationInstruction> { new PlayerIOChannel.NotificationInstruction { Recipient = me, EndpointType = "email" } };
+
+        var registered = Channel.NotificationsRegisterEndpoints(null, new List<PlayerIOChannel.Endpoint> { new PlayerIOChannel.Endpoint { Type = "email", Identifier = "me@example.com", Enabled = true } });
+        Assert.True(Assert.Single(registered.Endpoints).Enabled);
+        Assert.Null(Channel.NotificationsRefresh(registered.Version).Endpoints);
+        Channel.NotificationsSend(send);
+
+        var toggled = Channel.NotificationsToggleEndpoints(registered.Version, email, false);
+        Assert.False(Assert.Single(Channel.NotificationsRefresh(registered.Version).Endpoints).Enabled);
+        Assert.Equal("No enabled email endpoint for " + me, Assert.Throws<PlayerIOError>(() => Channel.NotificationsSend(send)).Message);
+
+        Channel.NotificationsDeleteEndpoints(toggled.Version, email);
+        Assert.Null(Channel.NotificationsRefresh(null).Endpoints);
+        Assert.Throws<PlayerIOError>(() => Channel.NotificationsToggleEndpoints(null, email, true));
+    }
+
+    [Fact]
+    public void GameRequestSentToAnotherUserIsRefreshedAndDeletedByThatUser() {
+        string recipientName = NewUser();
+        string recipient = LogIn(recipientName);
+        string sender = LogIn(NewUser());
+        Channel.GameRequestsSend("invite", new Dictionary<string, string> { { "level", "3" } }, new List<string> { recipient, "playcode1" });
+
+        LogIn(recipientName);
+        var refreshed = Channel.GameRequestsRefresh(new List<string> { "playcode1", "playcode2" });
+        Assert.Equal(new[] { "playcode1" }, refreshed.NewPlayCodes);
+        Assert.Equal(2, refreshed.Requests.Count);
+        Assert.All(refreshed.Requests, r => Assert.Equal(sender, r.SenderUserId));
+        Assert.Equal("3", Assert.Single(refreshed.Requests[0].Data).Value);
+
+        var left = Channel.GameRequestsDelete(new List<string> { refreshed.Requests[0].Id });
+        Assert.Equal(refreshed.Requests[1].Id, Assert.Single(left.identifier509).Id);
+
+        LogIn(NewUser());
+        Assert.Throws<PlayerIOError>(() => Channel.GameRequestsDelete(new List<string> { refreshed.Requests[1].Id }));
+    }
+
+    [Fact]
+    public void AchievementProgressIsSetAddedMaxedAndCompleted() {
+        string me = LogIn(NewUser());
+
+        Assert.Equal(4u, Channel.AchievementsProgressSet("collector", 4).identifier538.identifier523);
+        Assert.Equal(7u, Channel.AchievementsProgressAdd("collector", 3).identifier545.identifier523);
+        Assert.Equal(7u, Channel.AchievementsProgressMax("collector", 5).identifier552.identifier523);
+        var completed = Channel.AchievementsProgressComplete("collector");
+        Assert.True(completed.identifier559);
+        Assert.Equal(10u, completed.identifier558.identifier523);
+
+        var refreshed = Channel.AchievementsRefresh(null);
+        Assert.Equal(10u, refreshed.identifier516.Single(a => a.identifier518 == "collector").identifier523);
+        Assert.Null(Channel.AchievementsRefresh(refreshed.identifier515).identifier516);
+        var loaded = Assert.Single(Channel.AchievementsLoad(new List<string> { me }));
+        Assert.Equal(10u, loaded.identifier532.Single(a => a.identifier518 == "collector").identifier523);
+
+        Assert.Equal("Unknown achievement: nosuch", Assert.Throws<PlayerIOError>(() => Channel.AchievementsProgressAdd("nosuch", 1)).Message);
+    }
+
+    [Fact]
+    public void PlayerInsightSegmentsAreSetThenRefreshed() {
+        string firstName = NewUser();
+        LogIn(firstName);
+        int online = Channel.PlayerInsightRefresh().PlayersOnline;
+
+        LogIn(NewUser());
+        Assert.Equal(online + 1, Channel.PlayerInsightSetSegments(new List<string> { "level:3" }).PlayersOnline);
+        var segment = Assert.Single(Channel.PlayerInsightRefresh().Segments);
+        Assert.Equal("level", segment.Key);
+        Assert.Equal("3", segment.Value);
+        Channel.PlayerInsightTrackEvents(new List<PlayerIOServer.Event> { new PlayerIOServer.Event { Type = "win", Value = 1 } });
+        Channel.PlayerInsightTrackExternalPayment("gold", 5);
+        Channel.PlayerInsightSessionKeepAlive();
+        Assert.Equal("Unknown user: nobody", Assert.Throws<PlayerIOError>(() => Channel.PlayerInsightTrackInvitedBy("nobody", null)).Message);
+        Channel.PlayerInsightSessionStop();
+
+        LogIn(firstName);
+        Assert.Equal(online, Channel.PlayerInsightRefresh().PlayersOnline);
+    }
+
+    [Fact]
+    public void ScoresAreSetAddedLoadedAndRefreshed() {
+        string first = LogIn(NewUser());
+        Assert.Equal(50, Channel.OneScoreSet(50).Score);
+        Assert.Equal(75, Channel.OneScoreAdd(25).Score);
+        string second = LogIn(NewUser());
+        Channel.OneScoreSet(100);
+
+        var loaded = Channel.OneScoreLoad(new List<string> { first, second });
+        Assert.Equal(new[] { first, second }, loaded.Select(s => s.UserId));
+        Assert.Equal(75, loaded[0].Score);
+        Assert.Equal(loaded[0].TopRank - 1, loaded[1].TopRank);
+        Assert.Equal(100, Channel.OneScoreRefresh().Score);
+
+        Assert.Throws<PlayerIOError>(() => Channel.OneScoreAdd(-101));
+    }
+}
