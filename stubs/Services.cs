@@ -1,7 +1,8 @@
 // Stand-in for the game backend: the service operations of a logged-in game (push notifications,
-// game requests, achievements, player insight, leaderboard scores). All state is kept in memory,
-// per user. Set up plainly in this stand-in:
+// game requests, achievements, player insight, leaderboard scores, secure-login info, social
+// profiles). All state is kept in memory, per user. Set up plainly in this stand-in:
 // - the achievements that exist are those in achievementGoals (id and progress goal);
+// - the secure-login public key is random bytes made when the stand-in starts;
 // - a game request recipient is a user id or a play code: a user who refreshes with a play code
 //   takes the requests sent to it, and the reply names the play codes that brought requests;
 // - a player insight segment "key:value" sets key to value; a user's insight session runs from its
@@ -41,6 +42,7 @@ namespace PlayerIOStandIn
         private readonly Dictionary<string, Player> players = new Dictionary<string, Player>();
         private readonly List<GameRequest> gameRequests = new List<GameRequest>();
         private readonly HashSet<string> insightSessions = new HashSet<string>();
+        private readonly byte[] secureLoginKey = Guid.NewGuid().ToByteArray();
 
         partial void addServices()
         {
@@ -49,6 +51,15 @@ namespace PlayerIOStandIn
             addAchievements();
             addPlayerInsight();
             addScores();
+            addCluster();
+            // 424 SimpleUserGetSecureLoginInfo
+            on<identifier717, identifier718>(424, (me, r) => new identifier718 { identifier719 = secureLoginKey, identifier720 = Guid.NewGuid().ToString("N") });
+            // 601 SocialRefresh, 604 SocialLoadProfiles
+            on<identifier824, identifier825>(601, (me, r) => new identifier825 { identifier826 = profile(me), identifier827 = player(me).Friends.Select(profile).ToList() });
+            on<identifier837, identifier839>(604, (me, r) => {
+                require(me);
+                return new identifier839 { identifier840 = (r.identifier838 ?? new List<string>()).ConvertAll(profile) };
+            });
         }
 
         private Player player(string userId)
@@ -56,6 +67,13 @@ namespace PlayerIOStandIn
             Player p;
             if (!players.TryGetValue(require(userId), out p)) players[userId] = p = new Player();
             return p;
+        }
+
+        private identifier829 profile(string userId)
+        {
+            if (userId == null || !tokens.ContainsValue(userId)) throw new StandInError(GeneralError, "Unknown user: " + userId);
+            User user = usersByName.Values.FirstOrDefault(u => u.UserId == userId);
+            return new identifier829 { identifier830 = userId, identifier831 = user == null ? userId : user.Username };
         }
 
         private static long now()

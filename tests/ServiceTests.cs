@@ -9,6 +9,12 @@ using static PlayerIOClient.Internal.identifier142;
 [Collection("stand-in")]
 public class ServiceTests {
     const string Game = "game-1";
+    readonly string apiEndpoint;
+
+    public ServiceTests(StandInFixture fixture) {
+        apiEndpoint = fixture.StandIn.ApiEndpoint;
+    }
+
     static identifier142 Channel { get { return PlayerIO.GetChannel(); } }
 
     // Registers a new user, which logs it in; its name is also its password.
@@ -119,5 +125,46 @@ public class ServiceTests {
         Assert.Equal(100, Channel.OneScoreRefresh().Score);
 
         Assert.Throws<PlayerIOError>(() => Channel.OneScoreAdd(-101));
+    }
+
+    [Fact]
+    public void SteamSignInAndSecureLoginInfo() {
+        Assert.Equal("steamticket1", Channel.SteamConnect(Game, "app", "ticket1", null, "csharp", null).UserId);
+        var first = Channel.SimpleUserGetSecureLoginInfo();
+        var second = Channel.SimpleUserGetSecureLoginInfo();
+        Assert.Equal(first.identifier719, second.identifier719);
+        Assert.NotEqual(first.identifier720, second.identifier720);
+        Assert.Throws<PlayerIOError>(() => Channel.SteamConnect(Game, "app", "", null, "csharp", null));
+    }
+
+    [Fact]
+    public void DevelopmentServerJoinsTheClusterWithTheKeyOfItsLogin() {
+        string name = NewUser();
+        var login = Channel.DevServerLogin(name, name);
+        Assert.Equal(name, login.identifier813);
+
+        var joined = Channel.JoinCluster(login.identifier812, true, new List<int> { 8184 }, "machine", "1.0", "machine1", "os", "cpu", 4, 8, 64, 3000, 8192, 2400);
+        Assert.Equal(new[] { apiEndpoint }, joined.identifier750);
+        Assert.Equal(new[] { apiEndpoint }, Channel.ServerHeartbeat(joined.identifier738, 1, 1, 10, 5, 100, 1000, 900, null, null, 0, 0, 0, 0, 0, 0, 0).identifier799);
+        Assert.Equal(new[] { 8184 }, Channel.GetServerInfo("machine1"));
+        Assert.Equal(new[] { apiEndpoint + "/gamecode/code1" }, Channel.GetGameAssemblyUrl(login.identifier812, "code1", "machine1"));
+        Assert.StartsWith("Online", Channel.WebserviceOnlineTest());
+
+        Assert.Equal("Wrong development-server login", Assert.Throws<PlayerIOError>(() => Channel.DevServerLogin(name, "guess")).Message);
+        Assert.Throws<PlayerIOError>(() => Channel.GetGameAssemblyUrl("guess", "code1", "machine1"));
+    }
+
+    [Fact]
+    public void SocialProfilesShowFriendsMadeByInvitations() {
+        string friendName = NewUser();
+        string friend = LogIn(friendName);
+        string me = LogIn(NewUser());
+        Channel.PlayerInsightTrackInvitedBy(friend, null);
+
+        var social = Channel.SocialRefresh();
+        Assert.Equal(me, social.identifier826.identifier830);
+        Assert.Equal(friend, Assert.Single(social.identifier827).identifier830);
+        Assert.Equal(new[] { friendName }, Channel.SocialLoadProfiles(new List<string> { friend }).Select(p => p.identifier831));
+        Assert.Throws<PlayerIOError>(() => Channel.SocialLoadProfiles(new List<string> { "nobody" }));
     }
 }
