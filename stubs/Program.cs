@@ -9,9 +9,11 @@ namespace PlayerIOStandIn
         static void Main(string[] args)
         {
             int apiPort = args.Length > 0 ? int.Parse(args[0]) : 8080;
-            using (StandIn standIn = new StandIn(apiPort))
+            int roomPort = args.Length > 1 ? int.Parse(args[1]) : 8184;
+            using (StandIn standIn = new StandIn(apiPort, roomPort))
             {
                 Console.WriteLine("Stand-in API at " + standIn.ApiEndpoint);
+                Console.WriteLine("Stand-in room server at " + standIn.RoomServerEndpoint.Address + ":" + standIn.RoomServerEndpoint.Port);
                 Thread.Sleep(Timeout.Infinite);
             }
         }

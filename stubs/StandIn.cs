@@ -45,14 +45,14 @@ namespace PlayerIOStandIn
 
         public readonly string ApiEndpoint;
 
-        public StandIn(int apiPort = 0)
+        public StandIn(int apiPort = 0, int roomPort = 0)
         {
             if (apiPort == 0) apiPort = FreePort();
             ApiEndpoint = "http://127.0.0.1:" + apiPort + "/api";
             listener.Prefixes.Add(ApiEndpoint + "/");
             listener.Start();
             AddAccounts();
-            addRooms();
+            addRooms(roomPort);
             addErrorLog();
             addDatabase();
             addVault();
@@ -61,7 +61,7 @@ namespace PlayerIOStandIn
         }
 
         // Each part of the backend registers its operations in its own file.
-        partial void addRooms();
+        partial void addRooms(int roomPort);
         partial void addErrorLog();
         partial void addDatabase();
         partial void addVault();
@@ -155,6 +155,7 @@ namespace PlayerIOStandIn
         public void Dispose()
         {
             listener.Close();
+            roomServer.StopListeners();
         }
     }
 }
