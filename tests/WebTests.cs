@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Web;
@@ -82,6 +83,16 @@ public class WebTests {
         Assert.Equal("at Game.Update()", logged.Stacktrace);
         Assert.Equal("level", logged.ExtraData[0].Key);
         Assert.Equal("3", logged.ExtraData[0].Value);
+    }
+
+    [Fact]
+    public void SocketLayerReportsItsOwnErrorsToTheErrorLog() {
+        // A client that opens with a byte that names no protocol.
+        using (var client = new TcpClient("127.0.0.1", standIn.RoomServerEndpoint.Port)) {
+            client.GetStream().WriteByte(0x7F);
+            Channel.PlayerInsightEventArgs logged = WaitForError(e => e.Source == "PlayerIOClient.SocketLibrary");
+            Assert.Equal("Invalid protocol received", logged.Error);
+        }
     }
 
     Channel.PlayerInsightEventArgs WaitForError(Predicate<Channel.PlayerInsightEventArgs> match) {
