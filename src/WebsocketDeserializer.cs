@@ -19,6 +19,7 @@ namespace PlayerIOClient.Internal {
 		byte[] mask = new byte[4];
 		int expectedBytes = 0;
 		MemoryStream pingReply;
+		bool pong;
 		MemoryStream leftover;
 
 		public WebsocketDeserializer(Deserializer underlyingDeserializer) {
@@ -46,8 +47,8 @@ namespace PlayerIOClient.Internal {
 						int opcode = buffer[start] & 0x0f;
 						switch (opcode) {
 							default:
-								// Opcodes other than 0, 1, 2, 8 and 9 end decoding with an
-								// exception, including pong (10).
+								// Opcodes other than 0, 1, 2, 8, 9 and 10 end decoding with an
+								// exception.
 								throw new ApplicationException("Unkown websocket opcode: " + opcode);
 							case 0: //Cont. frame
 							case 1: //Text message
@@ -124,6 +125,10 @@ namespace PlayerIOClient.Internal {
 								// A ping shares the data frame path; pingReply being set sends its
 								// payload to the pong.
 								goto case 0;
+							case 10:
+								//Pong, a client's keep-alive: its payload is dropped
+								pong = true;
+								goto case 0;
 						}
 					}
 					else {
@@ -157,6 +162,9 @@ namespace PlayerIOClient.Internal {
 						messageHandler.SendBytes(this.pingReply.ToArray());
 						this.pingReply = null;
 					}
+				}
+				else if (pong) {
+					pong = expectedBytes > 0;
 				}
 				else { 
 					// A frame split across receives reaches the wrapped deserializer in several

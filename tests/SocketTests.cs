@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Concurrent;
-using System.Collections.Generic;
 using System.Linq;
-using System.Net;
+using System.Net.Http;
 using System.Net.Sockets;
 using System.Net.WebSockets;
 using System.Text;
@@ -12,103 +11,85 @@ using PlayerIOClient;
 using PlayerIOClient.Internal;
 using Xunit;
 
-// A room server built from the library's own pieces: it accepts join key "good", answers
-// playerio.joinresult and sends every other message back. It also records what it gets.
+// Collects the messages a deserializer hands it.
 class Peer : ProtocolConnection {
     public BlockingCollection<Message> Got = new BlockingCollection<Message>();
 
     public override void GotMessage(Message m) {
         Got.Add(m);
-        if (m.Type == "join") {
-            bool ok = m.GetString(0) == "good";
-            Send(ok ? Message.Create("playerio.joinresult", true) : Message.Create("playerio.joinresult", false, (int)ErrorCode.InternalError, "bad join key"));
-            if (!ok) Disconnect();
-        } else if (IsConnected) {
-            Send(m);
-        }
     }
 
     public override void Disconnected(SocketError error, string message) { }
 }
 
-class Listener : PlayerIOConnectionListener {
-    public BlockingCollection<Peer> Peers = new BlockingCollection<Peer>();
-
-    public override void GotSocket(Socket socket, IPEndPoint remoteEndPoint) {
-        var peer = new Peer();
-        Peers.Add(peer);
-        peer.Setup(socket, remoteEndPoint, null, 0, 0, false);
-    }
-}
-
+/// <summary>
+/// Clients of each protocol on the stand-in's room server, which picks the protocol from the
+/// first bytes it gets.
+/// </summary>
+[Collection("stand-in")]
 public class SocketTests {
-    static Listener Listen(out int port) {
-        var listener = new Listener();
-        listener.AddListener(new IPEndPoint(IPAddress.Loopback, 0));
-        port = listener.LocalEndPoints.First().Port;
-        return listener;
+    readonly ServerEndpoint roomServer;
+
+    public SocketTests(StandInFixture fixture) {
+        roomServer = fixture.StandIn.RoomServerEndpoint;
     }
 
-    static T Take<T>(BlockingCollection<T> items) {
-        Assert.True(items.TryTake(out T item, 5000));
-        return item;
+    // A room with a binary Connection in it (what it gets goes to got), and a join key for one more player.
+    static Connection OpenRoom(BlockingCollection<Message> got, out string joinKey) {
+        string id = Guid.NewGuid().ToString("N");
+        Multiplayer multiplayer = PlayerIO.QuickConnect.SimpleRegister("game-1", "user" + id, "secret", null, null, null, null, null, null).Multiplayer;
+        Connection binary = multiplayer.CreateJoinRoom(id, "race", true, null, null);
+        binary.OnMessage += (sender, m) => got.Add(m);
+        joinKey = PlayerIO.GetChannel().JoinRoom(id, null, false).JoinKey;
+        return binary;
     }
 
-    [Fact]
-    public void ConnectionJoinsSendsReceivesAndDisconnects() {
-        Listener listener = Listen(out int port);
-        var events = new BlockingCollection<object>();
-
-        new Connection(new ServerEndpoint("127.0.0.1", port), "good", new Dictionary<string, string> { { "room", "a" } }, c => events.Add(c), e => events.Add(e), false);
-        var con = Assert.IsType<Connection>(Take(events));
-        Assert.True(con.Connected);
-        Message join = Take(Take(listener.Peers).Got);
-        Assert.Equal(new object[] { "good", "room", "a" }, new[] { join[0], join[1], join[2] });
-
-        con.OnMessage += (sender, m) => events.Add(m);
-        con.OnDisconnect += (sender, message) => events.Add(message);
-        con.Send("echo", "hi", 42);
-        var echo = Assert.IsType<Message>(Take(events));
-        Assert.Equal("echo", echo.Type);
-        Assert.Equal("hi", echo.GetString(0));
-        Assert.Equal(42, echo.GetInt(1));
-
-        con.Disconnect();
-        Assert.Equal("Disconnect", Take(events));
-        Assert.False(con.Connected);
-
-        new Connection(new ServerEndpoint("127.0.0.1", port), "bad", null, c => events.Add(c), e => events.Add(e), false);
-        var error = Assert.IsType<PlayerIOError>(Take(events));
-        Assert.Equal(ErrorCode.InternalError, error.ErrorCode);
-        Assert.Equal("bad join key", error.Message);
-        listener.StopListeners();
-    }
-
-    [Fact]
-    public async Task WebsocketClientJoins() {
-        Listener listener = Listen(out int port);
-        var ws = new ClientWebSocket();
-        var timeout = new CancellationTokenSource(5000).Token;
-        await ws.ConnectAsync(new Uri("ws://127.0.0.1:" + port + "/"), timeout);
-
+    static byte[] Serialize(Message message) {
         var ms = new SerializationMemoryStream();
-        new BinarySerializer().Serialize(Message.Create("join", "good"), ms);
-        await ws.SendAsync(new ArraySegment<byte>(ms.GetBytes()), WebSocketMessageType.Binary, true, timeout);
-        var buffer = new byte[100];
-        WebSocketReceiveResult received = await ws.ReceiveAsync(new ArraySegment<byte>(buffer), timeout);
+        new BinarySerializer().Serialize(message, ms);
+        return ms.GetBytes();
+    }
 
-        var peer = new Peer();
-        new BinarySerializer().Deserialize(buffer, 0, received.Count, peer);
-        Message result = Take(peer.Got);
-        Assert.Equal("playerio.joinresult", result.Type);
-        Assert.True(result.GetBoolean(0));
-        listener.StopListeners();
+    static Message Take(BlockingCollection<Message> got) {
+        Assert.True(got.TryTake(out Message m, 5000));
+        return m;
+    }
+
+    static Message Read(NetworkStream stream, Deserializer deserializer, Peer peer) {
+        var buffer = new byte[1000];
+        while (peer.Got.Count == 0) deserializer.Deserialize(buffer, 0, stream.Read(buffer, 0, buffer.Length), peer);
+        return peer.Got.Take();
     }
 
     [Fact]
-    public void WebsocketV76ClientJoins() {
-        Listener listener = Listen(out int port);
-        using var tcp = new TcpClient("127.0.0.1", port);
+    public async Task WebsocketClientStaysInARoomWithABinaryConnection() {
+        var got = new BlockingCollection<Message>();
+        Connection binary = OpenRoom(got, out string joinKey);
+        var ws = new ClientWebSocket();
+        // The client sends a pong frame at each keep-alive.
+        ws.Options.KeepAliveInterval = TimeSpan.FromMilliseconds(20);
+        var timeout = new CancellationTokenSource(5000).Token;
+        var buffer = new byte[1000];
+        var peer = new Peer();
+        await ws.ConnectAsync(new Uri("ws://" + roomServer.Address + ":" + roomServer.Port + "/"), timeout);
+
+        await ws.SendAsync(Serialize(Message.Create("join", joinKey)), WebSocketMessageType.Binary, true, timeout);
+        new BinarySerializer().Deserialize(buffer, 0, (await ws.ReceiveAsync(buffer, timeout)).Count, peer);
+        Assert.True(Take(peer.Got).GetBoolean(0));
+        await Task.Delay(200);
+        binary.Send("chat", "from binary");
+        new BinarySerializer().Deserialize(buffer, 0, (await ws.ReceiveAsync(buffer, timeout)).Count, peer);
+        Assert.Equal("from binary", Take(peer.Got).GetString(0));
+        await ws.SendAsync(Serialize(Message.Create("chat", "from websocket")), WebSocketMessageType.Binary, true, timeout);
+        Assert.Equal("from binary", Take(got).GetString(0));
+        Assert.Equal("from websocket", Take(got).GetString(0));
+    }
+
+    [Fact]
+    public void WebsocketV76ClientTalksWithABinaryConnection() {
+        var got = new BlockingCollection<Message>();
+        Connection binary = OpenRoom(got, out string joinKey);
+        using var tcp = new TcpClient(roomServer.Address, roomServer.Port);
         NetworkStream stream = tcp.GetStream();
         stream.ReadTimeout = 5000;
         // The sample handshake of the v76 draft.
@@ -116,27 +97,31 @@ public class SocketTests {
         var buffer = new byte[1000];
         Assert.EndsWith("\n8jKS'y:G*Co,Wxa-", Encoding.ASCII.GetString(buffer, 0, stream.Read(buffer, 0, buffer.Length)));
 
-        Message.ByteSegment join = Base64FrameDeserializer.Frame(new SerializationMemoryStream(), Message.Create("join", "good"), new BinarySerializer(), out _);
-        stream.Write(join.Array, join.Start, join.Count);
+        // The join and a room message in one write.
+        var frames = new System.IO.MemoryStream();
+        foreach (Message m in new[] { Message.Create("join", joinKey), Message.Create("chat", "from v76") }) {
+            Message.ByteSegment frame = Base64FrameDeserializer.Frame(new SerializationMemoryStream(), m, new BinarySerializer(), out _);
+            frames.Write(frame.Array, frame.Start, frame.Count);
+        }
+        stream.Write(frames.ToArray());
+        var deserializer = new Base64FrameDeserializer(new BinarySerializer());
         var peer = new Peer();
-        new Base64FrameDeserializer(new BinarySerializer()).Deserialize(buffer, 0, stream.Read(buffer, 0, buffer.Length), peer);
-        Assert.True(Take(peer.Got).GetBoolean(0));
-        listener.StopListeners();
+        Assert.True(Read(stream, deserializer, peer).GetBoolean(0));
+        Assert.Equal("from v76", Take(got).GetString(0));
+        Assert.Equal("from v76", Read(stream, deserializer, peer).GetString(0));
+        binary.Send("chat", "from binary");
+        Assert.Equal("from binary", Read(stream, deserializer, peer).GetString(0));
     }
 
     [Fact]
     public void WebsocketServerTakesASplitHandshakeAndAnswersPings() {
         byte[] request = Encoding.ASCII.GetBytes("GET / HTTP/1.1\r\nHost: h\r\nUpgrade: websocket\r\nConnection: Upgrade\r\nSec-WebSocket-Key: dGhlIHNhbXBsZSBub25jZQ==\r\n\r\n");
-        var split = new Peer();
-        split.ReceivedBytes(request, 0, 20);
-        split.ReceivedBytes(request, 20, request.Length - 20);
-        Assert.Equal(PIOProtocol.WebsocketRfc6544Binary, split.CurrentProtocol);
-
-        Listener listener = Listen(out int port);
-        using var tcp = new TcpClient("127.0.0.1", port);
+        using var tcp = new TcpClient(roomServer.Address, roomServer.Port);
         NetworkStream stream = tcp.GetStream();
         stream.ReadTimeout = 5000;
-        stream.Write(request);
+        stream.Write(request, 0, 20);
+        Thread.Sleep(100);
+        stream.Write(request, 20, request.Length - 20);
         var buffer = new byte[1000];
         string reply = Encoding.ASCII.GetString(buffer, 0, stream.Read(buffer, 0, buffer.Length));
         Assert.StartsWith("HTTP/1.1 101", reply);
@@ -146,7 +131,12 @@ public class SocketTests {
         stream.Write(new byte[] { 0x89, 0x80, 1, 2, 3, 4, 0x89, 0x83, 0, 0, 0, 0, 97, 98, 99 });
         stream.ReadExactly(buffer, 0, 7);
         Assert.Equal(new byte[] { 0x8A, 0, 0x8A, 3, 97, 98, 99 }, buffer.Take(7).ToArray());
-        listener.StopListeners();
+    }
+
+    [Fact]
+    public async Task HttpRequestGetsTheRoomServersReply() {
+        string reply = await new HttpClient().GetStringAsync("http://" + roomServer.Address + ":" + roomServer.Port + "/");
+        Assert.Equal("Stand-in room server", reply);
     }
 
     [Fact]
