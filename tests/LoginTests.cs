@@ -29,6 +29,9 @@ public class LoginTests {
         Assert.Equal(registered.ConnectUserId, connected.ConnectUserId);
         Assert.Contains(name, connected.ConnectUserId);
         Assert.Equal(connected.ConnectUserId, PlayerIO.QuickConnect.SimpleConnect(Game, name + "@example.com", "secret", null).ConnectUserId);
+
+        connected.Logout();
+        Assert.Equal("Not logged in", Assert.Throws<PlayerIOError>(() => PlayerIO.GetChannel().LoadMyPlayerObject()).Message);
     }
 
     [Fact]
