@@ -913,7 +913,7 @@ namespace PlayerIOClient.Internal {
 					writer.WriteTag(1, identifier1026.Varint);
 					writer.WriteUInt32(identifier781);
 				}
-				// identifier782 is the only 64-bit field in this message. It uses WriteInt64, and
+				// AvailableBytes is the only 64-bit field in this message. It uses WriteInt64, and
 				// the rest use WriteUInt32.
 				if (identifier782 != default(long)) {
 					writer.WriteTag(2, identifier1026.Varint);

@@ -12,7 +12,7 @@ namespace PlayerIOClient.Internal
         {
             /// <summary>
             /// Reads fields until the reader reports no more headers. Repeated tag 1 entries are
-            /// appended, so calling this on an instance that already holds identifier404 adds to the
+            /// appended, so calling this on an instance that already holds Items adds to the
             /// existing list rather than replacing it. Unknown tags are skipped, while a known tag
             /// arriving with the wrong wire type throws.
             /// </summary>
@@ -25,7 +25,7 @@ namespace PlayerIOClient.Internal
                         case 1: {
                                 if (wireType == WireType.LengthDelimited) {
                                     // The list is created lazily on the first item, so a message
-                                    // with no tag 1 leaves identifier404 null rather than empty.
+                                    // with no tag 1 leaves Items null rather than empty.
                                     if (identifier404 == null) {
                                         identifier404 = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIO.IncStoreItem>();
                                     }
@@ -65,14 +65,14 @@ namespace PlayerIOClient.Internal
             public int CalculateSize(object sizeCacheId)
             {
                 // The size cache is keyed by reference identity of sizeCacheId, not by content. If
-                // any field or any item in identifier404 changes after a size was computed with the same
+                // any field or any item in Items changes after a size was computed with the same
                 // token, the stale size is returned and a length prefix written with it would not
                 // match the bytes serialized; pass a new token after every mutation.
                 if (cachedSizeId == sizeCacheId) {
                     return cachedSize;
                 }
                 int size = 0;
-                // Null entries in identifier404 are left out of the size, matching the serializer, which
+                // Null entries in Items are left out of the size, matching the serializer, which
                 // also skips them; counting them would make the length prefix larger than the
                 // bytes written.
                 if (identifier404 != null && identifier404.Count > 0) {

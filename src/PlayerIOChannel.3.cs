@@ -1151,7 +1151,7 @@ namespace PlayerIOClient.Internal
             private string key;
             private List<identifier142.identifier473> items;
             /// <summary>
-            /// Enabled is sent as field 3 only when true, so false and absent read the same.
+            /// Flag is sent as field 3 only when true, so false and absent read the same.
             /// </summary>
             private bool flag;
             public string LastVersion
@@ -1191,7 +1191,7 @@ namespace PlayerIOClient.Internal
                     writer.WriteTag(1, identifier1026.LengthDelimited);
                     writer.WriteString(LastVersion);
                 }
-                // An empty or null Endpoints list produces no field 2, and null items are skipped one
+                // An empty or null Items list produces no field 2, and null items are skipped one
                 // by one.
                 if(Endpoints!=null && Endpoints.Count>0)
                 {
