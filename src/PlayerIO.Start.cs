@@ -62,13 +62,13 @@ namespace PlayerIOClient.Internal
 
         private static Client createClient(string gameId, string gameFSRedirectMap, string token, string userId, bool showBranding, string partnerId, identifier142.PlayerInsightState playerInsightState)
         {
-            identifier142 channel = GetChannel();
+            identifier142 channel = new identifier142.identifier842(apiEndpoint);
             channel.identifier143 = token;
             return new ChannelClient(channel, userId, showBranding);
         }
 
         /// <summary>
-        /// A logged-in client: its services all go through the channel that carries its token.
+        /// A logged-in client: its services all go through a channel of its own that carries its token.
         /// </summary>
         private class ChannelClient : Client
         {

@@ -587,7 +587,7 @@ namespace PlayerIOClient.Internal
 			
 			bool isDebugEnabled;
 			
-			public identifier842(string endpointUrl) : this(endpointUrl, null) { }
+			public identifier842(string endpointUrl) : this(endpointUrl, new Dictionary<string, string>()) { }
 			
 			public identifier842(string endpointUrl, Dictionary<string, string> headers)
 			{
@@ -597,8 +597,8 @@ namespace PlayerIOClient.Internal
 			
 			public override string identifier143 {
 				get {
-					// This throws if no token has been set yet, or if the channel was built
-					// without headers.
+					// This throws if no token has been set yet, or if null was passed as the
+					// headers.
 					return headers["playertoken"];
 				}
 				set {

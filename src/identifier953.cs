@@ -121,9 +121,7 @@ namespace PlayerIOClient.Internal
                                 // Rewinds the buffer so the consumer reads from the first byte
                                 // rather than from the end.
                                 output.Position = 0;
-                                // Any response that arrives without a WebException is reported
-                                // with status 200.
-                                HttpResponse r = new HttpResponse(200, output);
+                                HttpResponse r = new HttpResponse((int)((HttpWebResponse)response).StatusCode, output);
 
                                 //Finished, return the output
                                 successCallback(r);

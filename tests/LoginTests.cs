@@ -30,8 +30,15 @@ public class LoginTests {
         Assert.Contains(name, connected.ConnectUserId);
         Assert.Equal(connected.ConnectUserId, PlayerIO.QuickConnect.SimpleConnect(Game, name + "@example.com", "secret", null).ConnectUserId);
 
+        // Each Client holds its own token: one's Logout leaves the other logged in.
+        Client other = PlayerIO.QuickConnect.KongregateConnect(Game, "k" + name, "auth", null);
         connected.Logout();
-        Assert.Equal("Not logged in", Assert.Throws<PlayerIOError>(() => PlayerIO.GetChannel().LoadMyPlayerObject()).Message);
+        Assert.Empty(other.Multiplayer.ListRooms("none", null, 0, 0));
+        Assert.Equal("Not logged in", Assert.Throws<PlayerIOError>(() => connected.Multiplayer.ListRooms("none", null, 0, 0)).Message);
+
+        // A game's own channel, made with the one-argument constructor, logs in and keeps the token.
+        var channel = new identifier142.identifier842(PlayerIO.ApiEndpoint);
+        Assert.Equal(channel.SimpleConnect(Game, name, "secret", null, "csharp", null).Token, channel.identifier143);
     }
 
     [Fact]

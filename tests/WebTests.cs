@@ -25,7 +25,7 @@ public class WebTests {
     }
 
     /// <summary>
-    /// Answers one request with the method, then the form fields it received, one "key=value" a line.
+    /// Answers one request with status 201 Created, the method, then the form fields it received, one "key=value" a line.
     /// </summary>
     static string Serve(HttpListener listener) {
         HttpListenerContext context = listener.GetContext();
@@ -33,6 +33,7 @@ public class WebTests {
         var form = HttpUtility.ParseQueryString(body);
         string answer = context.Request.HttpMethod + "\n";
         foreach (string key in form.AllKeys) answer += key + "=" + form[key] + "\n";
+        context.Response.StatusCode = 201;
         using (var writer = new StreamWriter(context.Response.OutputStream)) writer.Write(answer);
         return body;
     }
@@ -47,7 +48,7 @@ public class WebTests {
         try {
             var served = Task.Run(() => Serve(listener));
             HttpResponse get = web.Get("http://127.0.0.1:" + port + "/page");
-            Assert.Equal(200, get.StatusCode);
+            Assert.Equal(201, get.StatusCode);
             Assert.Equal("GET\n", get.Text);
             served.Wait();
 
@@ -56,6 +57,7 @@ public class WebTests {
             web.Post("http://127.0.0.1:" + port + "/form", new Dictionary<string, string> { { "a b&c", "ø=1+2" }, { "empty", "" } }, r => done.SetResult(r), e => done.SetException(e));
             Assert.True(done.Task.Wait(10000));
             Assert.Equal("POST\na b&c=ø=1+2\nempty=\n", done.Task.Result.Text);
+            Assert.Equal(201, done.Task.Result.StatusCode);
             Assert.Equal("a+b%26c=%c3%b8%3d1%2b2&empty=", served.Result.ToLowerInvariant());
         } finally {
             listener.Close();
