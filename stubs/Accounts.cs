@@ -1,8 +1,10 @@
 // Stand-in for the game backend: users, their tokens and the logins. The sign-in providers
 // (Facebook, Kongregate, Steam, a game's own authentication) are plain stand-ins: their token is
-// accepted when it is not empty, and names the user.
+// accepted when it is not empty, and names the user. A captcha's picture is its value as plain text.
 using System;
 using System.Collections.Generic;
+using System.Net;
+using System.Text;
 using PlayerIOClient.Internal;
 
 namespace PlayerIOStandIn
@@ -16,7 +18,8 @@ namespace PlayerIOStandIn
 
         private readonly Dictionary<string, User> usersByName = new Dictionary<string, User>();
         private readonly Dictionary<string, string> tokens = new Dictionary<string, string>();
-        private readonly HashSet<string> captchas = new HashSet<string>();
+        // Each captcha key's value, until a registration uses it.
+        private readonly Dictionary<string, string> captchas = new Dictionary<string, string>();
 
         private void AddAccounts()
         {
@@ -45,8 +48,10 @@ namespace PlayerIOStandIn
                 if (string.IsNullOrEmpty(r.Username)) error.UsernameError = "A username is required";
                 else if (usersByName.ContainsKey(r.Username)) error.UsernameError = "The username is taken";
                 if (string.IsNullOrEmpty(r.Password)) error.PasswordError = "A password is required";
-                if (r.CaptchaKey != null && !captchas.Remove(r.CaptchaKey)) error.CaptchaError = "Unknown captcha";
+                string captcha;
+                if (r.CaptchaKey != null && (!captchas.TryGetValue(r.CaptchaKey, out captcha) || captcha != r.CaptchaValue)) error.CaptchaError = "Wrong captcha";
                 if (error.UsernameError != null || error.PasswordError != null || error.CaptchaError != null) throw error;
+                if (r.CaptchaKey != null) captchas.Remove(r.CaptchaKey);
                 User user = new User { UserId = "simple" + r.Username, Username = r.Username, Password = r.Password, Email = r.Email };
                 usersByName[user.Username] = user;
                 return new TestClient.RegisterResponse { Token = issueToken(user.UserId), UserId = user.UserId, PartnerId = r.PartnerId };
@@ -62,7 +67,7 @@ namespace PlayerIOStandIn
             });
             on<TestClient.LoadMatchmakingStatsRequest, Serializer.CaptchaOutput>(415, (me, r) => {
                 string key = Guid.NewGuid().ToString("N");
-                captchas.Add(key);
+                captchas[key] = Guid.NewGuid().ToString("N").Substring(0, 6);
                 return new Serializer.CaptchaOutput { CaptchaKey = key, CaptchaImageUrl = ApiEndpoint + "/captcha/" + key + "?width=" + r.Width + "&height=" + r.Height };
             });
             on<Serializer.FacebookOAuthConnectArgs, Serializer.FacebookOAuthConnectOutput>(418, (me, r) => {
@@ -73,6 +78,22 @@ namespace PlayerIOStandIn
                 string userId = signIn("steam", r.SteamSessionTicket, r.SteamSessionTicket);
                 return new Serializer.SteamConnectOutput { Token = replyToken, UserId = userId };
             });
+        }
+
+        /// <summary>
+        /// A GET of a captcha's image URL gets its value as plain text, standing in for the picture;
+        /// any other GET is not found.
+        /// </summary>
+        private void answerCaptchaImage(HttpListenerContext context, string key)
+        {
+            string value;
+            lock (state) captchas.TryGetValue(key, out value);
+            if (!context.Request.Url.AbsolutePath.EndsWith("/captcha/" + key)) value = null;
+            if (value == null) context.Response.StatusCode = (int)HttpStatusCode.NotFound;
+            byte[] text = Encoding.UTF8.GetBytes(value ?? "Not found");
+            context.Response.ContentType = "text/plain";
+            context.Response.OutputStream.Write(text, 0, text.Length);
+            context.Response.Close();
         }
 
         private User find(string usernameOrEmail)

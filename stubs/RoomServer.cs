@@ -56,7 +56,7 @@ namespace PlayerIOStandIn
 
             public override HTTPReply GetHttpReply(HTTPRequest request)
             {
-                return new HTTPReply { Content = Encoding.UTF8.GetBytes("Stand-in room server") };
+                return new HTTPReply { Content = Encoding.UTF8.GetBytes(StandIn.roomPage()) };
             }
         }
 
@@ -75,6 +75,14 @@ namespace PlayerIOStandIn
                 room.OnlineUsers = room.Players.Count;
                 player.Send(Message.Create("playerio.joinresult", true));
             }
+        }
+
+        /// <summary>
+        /// The room server's page: one line for each room with players, its id and its player count.
+        /// </summary>
+        private string roomPage()
+        {
+            lock (state) return string.Concat(rooms.Values.Where(room => room.Players.Count > 0).Select(room => room.Id + " " + room.Players.Count + "\n"));
         }
 
         private void sendToRoom(Room room, Message message)

@@ -104,28 +104,36 @@ namespace PlayerIOStandIn
         /// </summary>
         private void answer(HttpListenerContext context)
         {
+            string name = context.Request.Url.Segments[context.Request.Url.Segments.Length - 1];
+            if (context.Request.HttpMethod == "GET") {
+                answerCaptchaImage(context, name);
+                return;
+            }
             MemoryStream reply = new MemoryStream();
-            int op = int.Parse(context.Request.Url.Segments[context.Request.Url.Segments.Length - 1]);
+            int op;
+            int.TryParse(name, out op);
             try {
                 identifier1022 output;
                 replyToken = null;
                 lock (state) {
                     Func<string, Stream, identifier1022> operation;
-                    if (!operations.TryGetValue(op, out operation)) throw new StandInError(GeneralError, "Unknown operation: " + op);
+                    if (!operations.TryGetValue(op, out operation)) throw new StandInError(GeneralError, "Unknown operation: " + name);
                     output = operation(userOf(context.Request.Headers["playertoken"]), context.Request.InputStream);
                 }
                 writeToken(reply, replyToken);
                 reply.WriteByte(1);
                 identifier1049.Serialize(reply, output);
-            } catch (StandInError e) {
+            } catch (Exception e) {
+                // A request the stand-in cannot read is answered with the general error.
+                int code = e is StandInError ? ((StandInError)e).Code : GeneralError;
                 reply.SetLength(0);
                 writeToken(reply, null);
                 reply.WriteByte(0);
                 RegistrationError registration = e as RegistrationError;
                 if (op == 403) {
-                    identifier1049.Serialize(reply, new TestClient.RegisterError { ErrorCode = e.Code, Message = e.Message, UsernameError = registration?.UsernameError, PasswordError = registration?.PasswordError, EmailError = registration?.EmailError, CaptchaError = registration?.CaptchaError });
+                    identifier1049.Serialize(reply, new TestClient.RegisterError { ErrorCode = code, Message = e.Message, UsernameError = registration?.UsernameError, PasswordError = registration?.PasswordError, EmailError = registration?.EmailError, CaptchaError = registration?.CaptchaError });
                 } else {
-                    identifier1049.Serialize(reply, new identifier142.CodeMessage { ErrorCode = e.Code, Message = e.Message });
+                    identifier1049.Serialize(reply, new identifier142.CodeMessage { ErrorCode = code, Message = e.Message });
                 }
             }
             context.Response.ContentLength64 = reply.Length;

@@ -125,6 +125,19 @@ namespace PlayerIOStandIn
             lock (state) payments[paymentId].Paid = true;
         }
 
+        /// <summary>
+        /// Test hooks: the partner tag a user set, and the count that user triggered for a key.
+        /// </summary>
+        public string PartnerTag(string userId)
+        {
+            lock (state) return partnerTags[userId];
+        }
+
+        public uint PartnerTriggered(string userId, string key)
+        {
+            lock (state) return partnerTriggers[userId + "/" + key];
+        }
+
         private Vault vaultOf(string me, string targetUserId)
         {
             string userId = targetUserId ?? require(me);

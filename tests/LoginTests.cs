@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Net.Http;
 using System.Threading.Tasks;
 using PlayerIOClient;
 using PlayerIOClient.Internal;
@@ -76,7 +77,10 @@ public class LoginTests {
         Assert.False(string.IsNullOrEmpty(captcha.CaptchaKey));
         Assert.Contains("width=100", captcha.CaptchaImageUrl);
         string name = NewName();
-        PlayerIO.QuickConnect.SimpleRegister(Game, name, "secret", name + "@example.com", captcha.CaptchaKey, "answer", null, null, null);
+        var wrong = Assert.Throws<PlayerIORegistrationError>(() => PlayerIO.QuickConnect.SimpleRegister(Game, name, "secret", null, captcha.CaptchaKey, "wrong", null, null, null));
+        Assert.Equal("Wrong captcha", wrong.CaptchaError);
+        string value = new HttpClient().GetStringAsync(captcha.CaptchaImageUrl).Result;
+        PlayerIO.QuickConnect.SimpleRegister(Game, name, "secret", name + "@example.com", captcha.CaptchaKey, value, null, null, null);
         PlayerIO.QuickConnect.SimpleRecoverPassword(Game, name);
         Assert.Throws<PlayerIOError>(() => PlayerIO.QuickConnect.SimpleRecoverPassword(Game, "nobody" + name));
 

@@ -135,8 +135,10 @@ public class SocketTests {
 
     [Fact]
     public async Task HttpRequestGetsTheRoomServersReply() {
+        string id = Guid.NewGuid().ToString("N");
+        PlayerIO.QuickConnect.SimpleRegister("game-1", "user" + id, "secret", null, null, null, null, null, null).Multiplayer.CreateJoinRoom(id, "race", true, null, null);
         string reply = await new HttpClient().GetStringAsync("http://" + roomServer.Address + ":" + roomServer.Port + "/");
-        Assert.Equal("Stand-in room server", reply);
+        Assert.Contains(id + " 1\n", reply);
     }
 
     [Fact]

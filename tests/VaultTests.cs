@@ -12,10 +12,11 @@ using V = PlayerIOClient.Internal.PlayerIOChannel.ValueObject;
 public class VaultTests {
     readonly StandIn standIn;
     readonly identifier142 channel = PlayerIO.GetChannel();
+    readonly string userId;
 
     public VaultTests(StandInFixture fixture) {
         standIn = fixture.StandIn;
-        PlayerIO.QuickConnect.SimpleRegister("game-1", "pay" + Guid.NewGuid().ToString("N").Substring(0, 8), "secret", null, null, null, null, null, null);
+        userId = PlayerIO.QuickConnect.SimpleRegister("game-1", "pay" + Guid.NewGuid().ToString("N").Substring(0, 8), "secret", null, null, null, null, null, null).ConnectUserId;
     }
 
     static List<Item> Items(string key, string color) {
@@ -70,8 +71,11 @@ public class VaultTests {
     }
 
     [Fact]
-    public void PartnerPayIsAcceptedForTheUser() {
+    public void PartnerPayIsRecordedForTheUser() {
         channel.PartnerPaySetTag("partner-1");
         channel.PartnerPayTrigger("level-up", 2);
+        channel.PartnerPayTrigger("level-up", 3);
+        Assert.Equal("partner-1", standIn.PartnerTag(userId));
+        Assert.Equal(5u, standIn.PartnerTriggered(userId, "level-up"));
     }
 }
