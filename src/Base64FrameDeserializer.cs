@@ -61,7 +61,9 @@ namespace PlayerIOClient.Internal
                 else {
                     // Grab the next four bytes, or until the end of data
                     byte b1 = bytes[next];
-                    // Past the end of the data, missing characters count as padding.
+                    // A character past the end of the data reads as 64 here. Unless the group
+                    // holds the end marker, a group cut off by the end of the read then waits for
+                    // the next call, below.
                     byte b2 = ++next < end ? bytes[next] : (byte) 64;
                     byte b3 = ++next < end ? bytes[next] : (byte) 64;
                     byte b4 = ++next < end ? bytes[next] : (byte) 64;

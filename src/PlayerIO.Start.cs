@@ -37,7 +37,7 @@ namespace PlayerIOClient.Internal
 
         internal static Dictionary<string, string> GetClientInfo()
         {
-            return new Dictionary<string, string> { { "os", Environment.OSVersion.ToString() } };
+            return new Dictionary<string, string>();
         }
 
         public static QuickConnect QuickConnect
@@ -49,15 +49,6 @@ namespace PlayerIOClient.Internal
         {
             PlayerIOChannel.AuthenticateOutput r = GetChannel().Authenticate(gameId, connectionId, authenticationArguments, identifier73.GetSegments(playerInsightSegments), GetClientAPI(), GetClientInfo(), identifier958.GetPlayCodes());
             return createClient(gameId, r.GameFSRedirectMap, r.Token, r.UserId, r.ShowBranding, null, r.PlayerInsightState);
-        }
-
-        public static void Authenticate(string gameId, string connectionId, Dictionary<string, string> authenticationArguments, string[] playerInsightSegments, Callback<Client> successCallback, Callback<PlayerIOError> errorCallback)
-        {
-            GetChannel().Authenticate(gameId, connectionId, authenticationArguments, identifier73.GetSegments(playerInsightSegments), GetClientAPI(), GetClientInfo(), identifier958.GetPlayCodes(),
-                delegate(PlayerIOChannel.AuthenticateOutput r) {
-                    if (successCallback != null)
-                        successCallback(createClient(gameId, r.GameFSRedirectMap, r.Token, r.UserId, r.ShowBranding, null, r.PlayerInsightState));
-                }, errorCallback);
         }
 
         private static Client createClient(string gameId, string gameFSRedirectMap, string token, string userId, bool showBranding, string partnerId, identifier142.PlayerInsightState playerInsightState)

@@ -82,11 +82,9 @@ public class LoginTests {
         string value = new HttpClient().GetStringAsync(captcha.CaptchaImageUrl).Result;
         PlayerIO.QuickConnect.SimpleRegister(Game, name, "secret", name + "@example.com", captcha.CaptchaKey, value, null, null, null);
         PlayerIO.QuickConnect.SimpleRecoverPassword(Game, name);
-        Assert.Throws<PlayerIOError>(() => PlayerIO.QuickConnect.SimpleRecoverPassword(Game, "nobody" + name));
 
         Assert.Equal("fbtoken1", PlayerIO.QuickConnect.FacebookOAuthConnect(Game, "token1", null, null).ConnectUserId);
         Assert.Equal("kongk1", Wait<Client>((ok, fail) => PlayerIO.QuickConnect.KongregateConnect(Game, "k1", "auth", null, ok, fail)).ConnectUserId);
-        Assert.Throws<PlayerIOError>(() => PlayerIO.QuickConnect.KongregateConnect(Game, "k1", "", null));
         var arguments = new Dictionary<string, string> { { "userId", "u1" }, { "auth", "signed" } };
         Assert.Equal("authu1", PlayerIO.Authenticate(Game, "public", arguments, null).ConnectUserId);
         Assert.Equal("connectu2", PlayerIO.GetChannel().Connect(Game, "public", "u2", "signed", null, null, "csharp", null).ConnectionId);

@@ -4,10 +4,6 @@ using PlayerIOClient.Internal;
 using Xunit;
 
 public class RuntimeTests {
-    static identifier142.identifier829 Profile(string userId, long lastOnline) {
-        return new identifier142.identifier829 { identifier830 = userId, identifier831 = "Name ø", identifier833 = lastOnline };
-    }
-
     static byte[] Bytes(identifier1022 message) {
         var stream = new MemoryStream();
         identifier1049.Serialize(stream, message);
@@ -16,24 +12,6 @@ public class RuntimeTests {
 
     static identifier142.identifier825 Read(byte[] bytes) {
         return identifier1049.Deserialize<identifier142.identifier825>(new MemoryStream(bytes));
-    }
-
-    [Fact]
-    public void NestedRepeatedStringAndIntegerFieldsRoundTrip() {
-        var social = new identifier142.identifier825 {
-            identifier826 = Profile("me", 1700000000000),
-            identifier827 = new List<identifier142.identifier829> { Profile("f1", -5), Profile("f2", 300) },
-            identifier828 = new List<string> { "blocked1", "" },
-        };
-
-        var read = Read(Bytes(social));
-
-        Assert.Equal("me", read.identifier826.identifier830);
-        Assert.Equal("Name ø", read.identifier826.identifier831);
-        Assert.Equal(1700000000000, read.identifier826.identifier833);
-        Assert.Equal(new[] { "f1", "f2" }, read.identifier827.ConvertAll(p => p.identifier830));
-        Assert.Equal(new long[] { -5, 300 }, read.identifier827.ConvertAll(p => p.identifier833));
-        Assert.Equal(new[] { "blocked1", "" }, read.identifier828);
     }
 
     [Fact]

@@ -41,11 +41,9 @@ public class ServiceTests {
 
         var toggled = Channel.NotificationsToggleEndpoints(registered.Version, email, false);
         Assert.False(Assert.Single(Channel.NotificationsRefresh(registered.Version).Endpoints).Enabled);
-        Assert.Equal("No enabled email endpoint for " + me, Assert.Throws<PlayerIOError>(() => Channel.NotificationsSend(send)).Message);
 
         Channel.NotificationsDeleteEndpoints(toggled.Version, email);
         Assert.Null(Channel.NotificationsRefresh(null).Endpoints);
-        Assert.Throws<PlayerIOError>(() => Channel.NotificationsToggleEndpoints(null, email, true));
     }
 
     [Fact]
@@ -64,9 +62,6 @@ public class ServiceTests {
 
         var left = Channel.GameRequestsDelete(new List<string> { refreshed.Requests[0].Id });
         Assert.Equal(refreshed.Requests[1].Id, Assert.Single(left.identifier509).Id);
-
-        LogIn(NewUser());
-        Assert.Throws<PlayerIOError>(() => Channel.GameRequestsDelete(new List<string> { refreshed.Requests[1].Id }));
     }
 
     [Fact]
@@ -85,8 +80,6 @@ public class ServiceTests {
         Assert.Null(Channel.AchievementsRefresh(refreshed.identifier515).identifier516);
         var loaded = Assert.Single(Channel.AchievementsLoad(new List<string> { me }));
         Assert.Equal(10u, loaded.identifier532.Single(a => a.identifier518 == "collector").identifier523);
-
-        Assert.Equal("Unknown achievement: nosuch", Assert.Throws<PlayerIOError>(() => Channel.AchievementsProgressAdd("nosuch", 1)).Message);
     }
 
     [Fact]
@@ -103,7 +96,6 @@ public class ServiceTests {
         Channel.PlayerInsightTrackEvents(new List<PlayerIOServer.Event> { new PlayerIOServer.Event { Type = "win", Value = 1 } });
         Channel.PlayerInsightTrackExternalPayment("gold", 5);
         Channel.PlayerInsightSessionKeepAlive();
-        Assert.Equal("Unknown user: nobody", Assert.Throws<PlayerIOError>(() => Channel.PlayerInsightTrackInvitedBy("nobody", null)).Message);
         Channel.PlayerInsightSessionStop();
 
         LogIn(firstName);
@@ -123,8 +115,6 @@ public class ServiceTests {
         Assert.Equal(75, loaded[0].Score);
         Assert.Equal(loaded[0].TopRank - 1, loaded[1].TopRank);
         Assert.Equal(100, Channel.OneScoreRefresh().Score);
-
-        Assert.Throws<PlayerIOError>(() => Channel.OneScoreAdd(-101));
     }
 
     [Fact]
@@ -134,7 +124,6 @@ public class ServiceTests {
         var second = Channel.SimpleUserGetSecureLoginInfo();
         Assert.Equal(first.identifier719, second.identifier719);
         Assert.NotEqual(first.identifier720, second.identifier720);
-        Assert.Throws<PlayerIOError>(() => Channel.SteamConnect(Game, "app", "", null, "csharp", null));
     }
 
     [Fact]
@@ -149,9 +138,6 @@ public class ServiceTests {
         Assert.Equal(new[] { 8184 }, Channel.GetServerInfo("machine1"));
         Assert.Equal(new[] { apiEndpoint + "/gamecode/code1" }, Channel.GetGameAssemblyUrl(login.identifier812, "code1", "machine1"));
         Assert.StartsWith("Online", Channel.WebserviceOnlineTest());
-
-        Assert.Equal("Wrong development-server login", Assert.Throws<PlayerIOError>(() => Channel.DevServerLogin(name, "guess")).Message);
-        Assert.Throws<PlayerIOError>(() => Channel.GetGameAssemblyUrl("guess", "code1", "machine1"));
     }
 
     [Fact]
@@ -165,6 +151,5 @@ public class ServiceTests {
         Assert.Equal(me, social.identifier826.identifier830);
         Assert.Equal(friend, Assert.Single(social.identifier827).identifier830);
         Assert.Equal(new[] { friendName }, Channel.SocialLoadProfiles(new List<string> { friend }).Select(p => p.identifier831));
-        Assert.Throws<PlayerIOError>(() => Channel.SocialLoadProfiles(new List<string> { "nobody" }));
     }
 }

@@ -70,12 +70,6 @@ namespace PlayerIOClient
 
         public string GetString(uint index) { return (string)this[index]; }
         public int GetInt(uint index) { return (int)this[index]; }
-        public uint GetUInt(uint index) { return (uint)this[index]; }
-        public long GetLong(uint index) { return (long)this[index]; }
-        public ulong GetULong(uint index) { return (ulong)this[index]; }
         public bool GetBoolean(uint index) { return (bool)this[index]; }
-        public float GetFloat(uint index) { return (float)this[index]; }
-        public double GetDouble(uint index) { return (double)this[index]; }
-        public byte[] GetByteArray(uint index) { return (byte[])this[index]; }
     }
 }
