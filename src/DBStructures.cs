@@ -222,9 +222,12 @@ namespace PlayerIOClient.Internal
         }
 
         DBValue deepAction(string[] propertyChain, int chainIndex, DeepAction action, DBValue setValue) {                        
-            // For arrays, a segment that is not an integer becomes key -1, which never matches a
-            // stored entry on Get.
+            // For arrays, a segment that is not an integer becomes key -1, which Set refuses, so it
+            // never matches a stored entry on Get.
             K key = MakeKey(propertyChain[chainIndex]);
+            if (action == DeepAction.Set && key is int && !int.TryParse(propertyChain[chainIndex], out _)) {
+                throw new Exception("Cannot set " + string.Join(".", propertyChain) + " because " + propertyChain[chainIndex] + " is not an array index");
+            }
 
             bool last = chainIndex == (propertyChain.Length - 1);
 
@@ -246,11 +249,11 @@ namespace PlayerIOClient.Internal
                     }
                 } else {
                     // Set creates any missing intermediate level as a new object, so "a.b.c" on an
-                    // empty structure makes objects a and b. The new object bypasses Set's checks
-                    // and never gets its InObjectGraph flag.
+                    // empty structure makes objects a and b. The new object goes through Set, which
+                    // gives it its InObjectGraph flag.
                     if (action == DeepAction.Set) {
                         var obj = new DatabaseObject();
-                        Values[key] = new DBValue.DBValObj(obj);
+                        Set(key, new DBValue.DBValObj(obj));
                         return obj.Core.deepAction(propertyChain, chainIndex + 1, action, setValue);
                     } else {
                         // Get and Remove stop quietly at the first missing level.

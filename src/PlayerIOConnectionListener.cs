@@ -60,14 +60,16 @@ namespace PlayerIOClient.Internal
         }
 
         public void AddListener(IPEndPoint endpoint) {
+            Socket listenerSocket = null;
             try {
-                Socket listenerSocket = new Socket(endpoint.Address.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
+                listenerSocket = new Socket(endpoint.Address.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
                 listenerSocket.Blocking = false;
                 listenerSocket.Bind(endpoint);
                 listenerSocket.Listen(2000);
                 listenerSocket.BeginAccept(onAcceptCallback, listenerSocket);
                 listeners.Add(listenerSocket);
             } catch (Exception e) {
+                if (listenerSocket != null) listenerSocket.Close();
                 // Permission failures pass through unchanged, and all others are wrapped with the
                 // endpoint.
                 if (e.Message == "An attempt was made to access a socket in a way forbidden by its access permissions") throw;

@@ -88,7 +88,7 @@ namespace PlayerIOClient.Internal
         }
         public bool Contains(KeyValuePair<Kx, V> item) {
             lock (dict) {
-                return dict.ContainsKey(item.Key);
+                return ((ICollection<KeyValuePair<Kx, V>>)dict).Contains(item);
             }
         }
         public void CopyTo(KeyValuePair<Kx, V>[] array, int arrayIndex) {
@@ -108,7 +108,7 @@ namespace PlayerIOClient.Internal
         }
         public bool Remove(KeyValuePair<Kx, V> item) {
             lock (dict) {
-                return dict.Remove(item.Key);
+                return ((ICollection<KeyValuePair<Kx, V>>)dict).Remove(item);
             }
         }
         /// <summary>

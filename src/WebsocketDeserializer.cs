@@ -42,7 +42,9 @@ namespace PlayerIOClient.Internal {
 				//Start new message
 				if (expectedBytes == 0) {
 					//Read header
-					if (count >= 6) {
+					// A masked frame has a 4-byte mask key after its length.
+					int maskBytes = count >= 2 && (buffer[start + 1] & 128) != 0 ? 4 : 0;
+					if (count >= 2 + maskBytes) {
 						//Check op code
 						int opcode = buffer[start] & 0x0f;
 						switch (opcode) {
@@ -57,7 +59,7 @@ namespace PlayerIOClient.Internal {
 								int i = start + 2;
 								if (bytes == 126 || bytes == 127) {
 									//Long message
-									if (bytes == 126 && count >= 8) {
+									if (bytes == 126 && count >= 4 + maskBytes) {
 										// The extended length is big-endian; reversing in place
 										// turns it into BitConverter's little-endian order, e.g.
 										// 0x01 0x00 gives 256.
@@ -65,7 +67,7 @@ namespace PlayerIOClient.Internal {
 										bytes = BitConverter.ToUInt16(buffer, start + 2);
 										i = start + 4;
 									}
-									else if (bytes == 127 && count >= 14) {
+									else if (bytes == 127 && count >= 10 + maskBytes) {
 										Array.Reverse(buffer, start + 2, 8);
 										ulong longLength = BitConverter.ToUInt64(buffer, start + 2);
 										// Larger lengths would overflow the int expectedBytes
@@ -90,17 +92,18 @@ namespace PlayerIOClient.Internal {
 									// cleared, so its payload goes out unmasked.
 									byte pingReplyHeader = (byte)(buffer[start + 1] & 127);
 									this.pingReply.WriteByte(pingReplyHeader);
+									// The length bytes were reversed above, so they are written
+									// again in network order.
 									if (pingReplyHeader == 126) {
-										this.pingReply.Write(buffer, start + 2, 2);
+										this.pingReply.Write(identifier979.GetBytes((ushort)bytes), 0, 2);
 									} else if (pingReplyHeader == 127) {
-										this.pingReply.Write(buffer, start + 2, 8);
+										this.pingReply.Write(identifier979.GetBytes((ulong)bytes), 0, 8);
 									}
 								}
 
 								//Handle mask key, read next 4 bytes of header
 								if ((buffer[start + 1] & (1 << 7)) != 0) {
-									// A mask key needs the header plus 4 bytes, yet only 6, 8 or
-									// 14 bytes were checked.
+									// The header checks above counted the 4 bytes of the mask key.
 									Array.Copy(buffer, i, mask, 0, 4);
 									start = i + 4;
 								}

@@ -165,7 +165,7 @@ private Connection syncConnect(
   string joinKey,
   Dictionary<string, string> joinData
 ) {
-  ManualResetEvent evt = new ManualResetEvent(false);
+  using ManualResetEvent evt = new ManualResetEvent(false);
   PlayerIOError resultError = null;
   Connection resultConnection = null;
 
@@ -198,7 +198,7 @@ connect(
 
 /// <summary>
 /// Tries endpoints[0]; on failure removes it and recurses on the rest, so the list passed in is
-/// consumed. The list must hold at least one entry, since indexing [0] on an empty list throws.
+/// consumed. An empty list, as a filter may return, goes straight to errorCallback.
 /// With three endpoints where all fail, two entries are removed, the third is tried, and
 /// errorCallback gets only the third error.
 /// </summary>
@@ -209,6 +209,13 @@ private void connect(
   Callback<Connection> successCallback,
   Callback<PlayerIOError> errorCallback
 ) {
+  if (endpoints.Count == 0) {
+    if (errorCallback != null) {
+      fireCallback(errorCallback, new PlayerIOError(ErrorCode.GeneralError, "No game server endpoints to connect to"));
+    }
+    return;
+  }
+
   if (this.debugChannel != null) {
     this.debugChannel("Connecting to: " + endpoints[0].Address + ":" + endpoints[0].Port);
   }

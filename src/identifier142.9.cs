@@ -868,7 +868,7 @@ namespace PlayerIOClient.Internal
 					// most 65535 bytes.
 					ushort count = (ushort)((responseStream.ReadByte() << 8) | responseStream.ReadByte());
 					byte[] token = new byte[count];
-					responseStream.Read(token, 0, token.Length);
+					responseStream.ReadExactly(token, 0, token.Length);
 					// The token replaces the "playertoken" header that later requests send. The
 					// lock matches the one in getRequest, which copies the same dictionary.
 					lock (headers) headers["playertoken"] = Encoding.UTF8.GetString(token, 0, token.Length);

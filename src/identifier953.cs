@@ -20,7 +20,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public override HttpResponse Get(string url)
         {
-            AutoResetEvent reset = new AutoResetEvent(false);
+            using AutoResetEvent reset = new AutoResetEvent(false);
             HttpResponse response = null;
             PlayerIOError error = null;
             Get(url, delegate(HttpResponse r) { response = r; reset.Set(); }, delegate(PlayerIOError e) { error = e; reset.Set(); });
@@ -49,7 +49,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public override HttpResponse Post(string url, Dictionary<string, string> post)
         {
-            AutoResetEvent reset = new AutoResetEvent(false);
+            using AutoResetEvent reset = new AutoResetEvent(false);
             HttpResponse response = null;
             PlayerIOError error = null;
             Post(url, post, delegate(HttpResponse r) { response = r; reset.Set(); }, delegate(PlayerIOError e) { error = e; reset.Set(); });
@@ -134,9 +134,16 @@ namespace PlayerIOClient.Internal
                         // well.
                         if (e.Response != null)
                             countBandwidth(e.Response, isHttps);
+                        e.Response?.Close();
 
                         if (errorCallback != null)
                             errorCallback(new PlayerIOError(ErrorCode.GeneralError, e.Message));
+                    }
+                    catch (Exception e)
+                    {
+                        // A body cut off while it is read, or a success callback that throws.
+                        if (errorCallback != null)
+                            errorCallback(new PlayerIOError(ErrorCode.InternalError, e.Message));
                     }
                 };
 
@@ -154,7 +161,7 @@ namespace PlayerIOClient.Internal
                     {
                         try
                         {
-                            Stream stream = request.EndGetRequestStream(res);
+                            using Stream stream = request.EndGetRequestStream(res);
                             //urlencode and add all post data
                             if (post != null)
                             {

@@ -37,6 +37,11 @@ public class ObjectModelTests {
 
         Assert.Equal(ErrorCode.CircularReference, Assert.Throws<PlayerIOError>(() => info.Set("b", child)).ErrorCode);
         Assert.Equal(ErrorCode.CircularReference, Assert.Throws<PlayerIOError>(() => info.Set("a.self", child)).ErrorCode);
+
+        // An array takes only integer indexes.
+        info.Set("list", new DatabaseArray());
+        Assert.Throws<Exception>(() => info.Set("list.x", 1));
+        Assert.False(info.Contains("list.y"));
     }
 
     [Fact]

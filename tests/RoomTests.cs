@@ -88,6 +88,8 @@ public class RoomTests {
         };
         Assert.True(Assert.IsType<Connection>(Result<Connection>((ok, fail) => multiplayer.CreateJoinRoom(NewId(), "race", true, null, null, ok, fail))).Connected);
         Assert.Equal(fixture.StandIn.RoomServerEndpoint.Port, Assert.Single(offered).Port);
+        multiplayer.GameServerEndpointFilter = endpoints => new List<ServerEndpoint>();
+        Assert.Equal("No game server endpoints to connect to", Assert.Throws<PlayerIOError>(() => multiplayer.CreateJoinRoom(NewId(), "race", true, null, null)).Message);
 
         multiplayer.DevelopmentServer = closed;
         var refused = Assert.Throws<PlayerIOError>(() => multiplayer.CreateJoinRoom(NewId(), "race", true, null, null));

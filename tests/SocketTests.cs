@@ -114,7 +114,7 @@ public class SocketTests {
     }
 
     [Fact]
-    public void WebsocketServerTakesASplitHandshakeAndAnswersPings() {
+    public void WebsocketServerTakesASplitHandshakeAnswersPingsAndCloses() {
         byte[] request = Encoding.ASCII.GetBytes("GET / HTTP/1.1\r\nHost: h\r\nUpgrade: websocket\r\nConnection: Upgrade\r\nSec-WebSocket-Key: dGhlIHNhbXBsZSBub25jZQ==\r\n\r\n");
         using var tcp = new TcpClient(roomServer.Address, roomServer.Port);
         NetworkStream stream = tcp.GetStream();
@@ -131,6 +131,10 @@ public class SocketTests {
         stream.Write(new byte[] { 0x89, 0x80, 1, 2, 3, 4, 0x89, 0x83, 0, 0, 0, 0, 97, 98, 99 });
         stream.ReadExactly(buffer, 0, 7);
         Assert.Equal(new byte[] { 0x8A, 0, 0x8A, 3, 97, 98, 99 }, buffer.Take(7).ToArray());
+
+        // An unmasked close frame of two bytes ends the connection.
+        stream.Write(new byte[] { 0x88, 0 });
+        Assert.Equal(0, stream.Read(buffer, 0, buffer.Length));
     }
 
     [Fact]

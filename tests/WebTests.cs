@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Web;
@@ -65,7 +66,7 @@ public class WebTests {
     }
 
     [Fact]
-    public void BadUrlThrowsAndUnreachableHostReachesErrorCallback() {
+    public void BadUrlThrowsAndUnreachableHostOrCutBodyReachErrorCallback() {
         Web web = LogIn().Web;
         Assert.Throws<PlayerIOError>(() => web.Get("ftp://127.0.0.1/file"));
 
@@ -73,6 +74,20 @@ public class WebTests {
         web.Get("http://127.0.0.1:" + StandIn.FreePort() + "/", r => done.SetResult(null), e => done.SetResult(e));
         Assert.True(done.Task.Wait(10000));
         Assert.NotNull(done.Task.Result);
+
+        // A server that closes the connection after 3 of the 100 body bytes it announced.
+        var cut = new TcpListener(IPAddress.Loopback, 0);
+        cut.Start();
+        Task.Run(() => {
+            using Socket s = cut.AcceptSocket();
+            s.Receive(new byte[4096]);
+            s.Send(Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 100\r\n\r\nabc"));
+        });
+        done = new TaskCompletionSource<PlayerIOError>();
+        web.Get("http://127.0.0.1:" + ((IPEndPoint)cut.LocalEndpoint).Port + "/", r => done.SetResult(null), e => done.SetResult(e));
+        Assert.True(done.Task.Wait(10000));
+        Assert.Equal(ErrorCode.InternalError, done.Task.Result.ErrorCode);
+        cut.Stop();
     }
 
     [Fact]

@@ -138,6 +138,7 @@ namespace PlayerIOClient
                         OnMessage += msgHandler;
                         sendJoin(s,  ipEndpoint, joinKey, joinData, useSecureConnection);
                     } else {
+                        s.Close();
                         socketConnectError(errorCallback, args.SocketError);
                     }
                 };
@@ -151,6 +152,7 @@ namespace PlayerIOClient
                     try {
                         s.Connect(getEndpoint(endpoint));
                     } catch (SocketException se) {
+                        s.Close();
                         socketConnectError(errorCallback, se.SocketErrorCode);
                         return;
                     }
@@ -174,11 +176,12 @@ namespace PlayerIOClient
 
         private static EndPoint getEndpoint(ServerEndpoint endpoint) {
             IPAddress ipAddress;
-            // A literal IP is used as is, and a host name takes the first address DNS returns.
+            // A literal IP is used as is, and a host name takes the first IPv4 address DNS returns,
+            // for the IPv4 socket.
             if (!IPAddress.TryParse(endpoint.Address, out ipAddress)) {
                 IPHostEntry hostEntry = Dns.GetHostEntry(endpoint.Address);
                 if (hostEntry == null) throw new Exception("Unable to get ip address for: " + endpoint.Address);
-                ipAddress = hostEntry.AddressList[0];
+                ipAddress = Array.Find(hostEntry.AddressList, a => a.AddressFamily == AddressFamily.InterNetwork) ?? hostEntry.AddressList[0];
             }
             return new System.Net.IPEndPoint(ipAddress, endpoint.Port);
         }
