@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using IRespBase = PlayerIOClient.Internal.identifier1022;
+using IRespBase = PlayerIOClient.Internal.IProtoMessage;
 using Converter = PlayerIOClient.Internal.identifier29;
 namespace PlayerIOClient.Internal {
 	public abstract partial class Channel {
@@ -11,45 +11,45 @@ namespace PlayerIOClient.Internal {
 			/// with the wrong wire type throws a ProtobufException naming that field. Unknown field
 			/// numbers are skipped, so fields added later by the sender do not break this reader.
 			/// </summary>
-			public void Deserialize(identifier1046 reader) {
+			public void Deserialize(ProtoReader reader) {
 				int _MsgType;
 
-				identifier1026 _FieldType;
+				WireType _FieldType;
 				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
 					switch (_MsgType) {
 						case 1:
 							// RoomType is a length-delimited string. If the field appears more
 							// than once, the last value read replaces the earlier ones.
-							if (_FieldType == identifier1026.LengthDelimited) {
+							if (_FieldType == WireType.LengthDelimited) {
 								RoomType = reader.ReadString();
-							} else throw new identifier1041.identifier1042(1, "RoomType");
+							} else throw new ProtobufException.InvalidWireType(1, "RoomType");
 							break;
 						case 2:
 							// SearchCriteria is a repeated field: each occurrence adds one
 							// Property to the list. The list is created only when the first entry
 							// arrives, so it stays null when the message has no criteria.
-							if (_FieldType == identifier1026.LengthDelimited) {
+							if (_FieldType == WireType.LengthDelimited) {
 								if (SearchCriteria == null) SearchCriteria = new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
 								SearchCriteria.Add(reader.ReadMessage(new identifier142.ClientInfoKVPair()));
-							} else throw new identifier1041.identifier1042(2, "SearchCriteria");
+							} else throw new ProtobufException.InvalidWireType(2, "SearchCriteria");
 							break;
 						case 3:
 							// ResultLimit, ResultOffset and OnlyDevRooms are varints. If they are
 							// absent on the wire they keep their current value, which is 0 or
 							// false for a new instance.
-							if (_FieldType == identifier1026.Varint) {
+							if (_FieldType == WireType.Varint) {
 								ResultLimit = reader.ReadInt32();
-							} else throw new identifier1041.identifier1042(3, "ResultLimit");
+							} else throw new ProtobufException.InvalidWireType(3, "ResultLimit");
 							break;
 						case 4:
-							if (_FieldType == identifier1026.Varint) {
+							if (_FieldType == WireType.Varint) {
 								ResultOffset = reader.ReadInt32();
-							} else throw new identifier1041.identifier1042(4, "ResultOffset");
+							} else throw new ProtobufException.InvalidWireType(4, "ResultOffset");
 							break;
 						case 5:
-							if (_FieldType == identifier1026.Varint) {
+							if (_FieldType == WireType.Varint) {
 								OnlyDevRooms = reader.ReadBool();
-							} else throw new identifier1041.identifier1042(5, "OnlyDevRooms");
+							} else throw new ProtobufException.InvalidWireType(5, "OnlyDevRooms");
 							break;
 						default:
 							reader.Skip(_MsgType, _FieldType);
@@ -74,7 +74,7 @@ namespace PlayerIOClient.Internal {
 				// serialization writes. Otherwise the length prefix an enclosing message writes
 				// for this one will not match the bytes that follow.
 				if (this.RoomType != null) {
-					size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(this.RoomType);
+					size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.RoomType);
 				}
 
 				// Each non-null criterion costs its own tag plus a length-prefixed message. Null
@@ -83,7 +83,7 @@ namespace PlayerIOClient.Internal {
 				if (this.SearchCriteria != null && this.SearchCriteria.Count > 0) {
 					foreach (var resource in this.SearchCriteria) {
 						if (resource != null) {
-							size += identifier1047.GetTagSize(2) + identifier1047.GetMessageSize(resource, sizeCacheId);
+							size += ProtoSize.GetTagSize(2) + ProtoSize.GetMessageSize(resource, sizeCacheId);
 						}
 					}
 				}
@@ -92,15 +92,15 @@ namespace PlayerIOClient.Internal {
 				// expected on the wire, so a reader sees a 0 limit or offset the same as an absent
 				// one.
 				if (this.ResultLimit != (int)(0)) {
-					size += identifier1047.GetTagSize(3) + identifier1047.GetInt32Size(this.ResultLimit);
+					size += ProtoSize.GetTagSize(3) + ProtoSize.GetInt32Size(this.ResultLimit);
 				}
 
 				if (this.ResultOffset != (int)(0)) {
-					size += identifier1047.GetTagSize(4) + identifier1047.GetInt32Size(this.ResultOffset);
+					size += ProtoSize.GetTagSize(4) + ProtoSize.GetInt32Size(this.ResultOffset);
 				}
 
 				if (this.OnlyDevRooms != (bool)false) {
-					size += identifier1047.GetTagSize(5) + identifier1047.GetBoolSize(this.OnlyDevRooms);
+					size += ProtoSize.GetTagSize(5) + ProtoSize.GetBoolSize(this.OnlyDevRooms);
 				}
 
 				// The cache is stored only after the full sum is computed, so a size that was
@@ -128,30 +128,30 @@ namespace PlayerIOClient.Internal {
 			/// null or empty list writes nothing, and Deserialize then leaves rooms_ null rather
 			/// than empty.
 			/// </summary>
-			public void Serialize(identifier1048 writer, object sizeCacheId) {
+			public void Serialize(ProtoWriter writer, object sizeCacheId) {
 				if (this.rooms_ != null && this.rooms_.Count > 0) {
 					foreach (var resource in this.rooms_) {
 						if (resource != null) {
-							writer.WriteTag(1, identifier1026.LengthDelimited);
+							writer.WriteTag(1, WireType.LengthDelimited);
 							writer.WriteMessage(resource, sizeCacheId);
 						}
 					}
 				}
 			}
 
-			public void Deserialize(identifier1046 reader) {
+			public void Deserialize(ProtoReader reader) {
 				int _MsgType;
 
-				identifier1026 _FieldType;
+				WireType _FieldType;
 				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
 					switch (_MsgType) {
 						case 1:
-							if (_FieldType == identifier1026.LengthDelimited) {
+							if (_FieldType == WireType.LengthDelimited) {
 								// Rooms accumulate in arrival order. Callers must handle rooms_
 								// being null when the response held no rooms.
 								if (this.rooms_ == null) this.rooms_ = new System.Collections.Generic.List<global::PlayerIOClient.Internal.Channel.RoomInfo>();
 								this.rooms_.Add(reader.ReadMessage(new global::PlayerIOClient.Internal.Channel.RoomInfo()));
-							} else throw new identifier1041.identifier1042(1, "Rooms");
+							} else throw new ProtobufException.InvalidWireType(1, "Rooms");
 							break;
 						default:
 							reader.Skip(_MsgType, _FieldType);
@@ -172,7 +172,7 @@ namespace PlayerIOClient.Internal {
 				if (this.rooms_ != null && this.rooms_.Count > 0) {
 					foreach (var resource in this.rooms_) {
 						if (resource != null) {
-							size += identifier1047.GetTagSize(1) + identifier1047.GetMessageSize(resource, sizeCacheId);
+							size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(resource, sizeCacheId);
 						}
 					}
 				}
@@ -234,21 +234,21 @@ namespace PlayerIOClient.Internal {
 			/// Null strings, a zero user count and a null or empty RoomData are omitted from the
 			/// output. After a round trip they come back as null, 0 and null.
 			/// </summary>
-			public void Serialize(identifier1048 writer, object sizeCacheId) {
+			public void Serialize(ProtoWriter writer, object sizeCacheId) {
 				if (this.Id != null) {
-					writer.WriteTag(1, identifier1026.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(this.Id);
 				}
 
 				if (this.RoomType != null) {
-					writer.WriteTag(2, identifier1026.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(this.RoomType);
 				}
 
 				// OnlineUsers is written as an Int32 varint, so a negative value still encodes but
 				// takes the full varint width.
 				if (this.OnlineUsers != (int)0) {
-					writer.WriteTag(3, identifier1026.Varint);
+					writer.WriteTag(3, WireType.Varint);
 					writer.WriteInt32(this.OnlineUsers);
 				}
 
@@ -257,41 +257,41 @@ namespace PlayerIOClient.Internal {
 				if (this.RoomData != null && this.RoomData.Count > 0) {
 					foreach (var resource in this.RoomData) {
 						if (resource != null) {
-							writer.WriteTag(4, identifier1026.LengthDelimited);
+							writer.WriteTag(4, WireType.LengthDelimited);
 							writer.WriteMessage(resource, sizeCacheId);
 						}
 					}
 				}
 			}
 
-			public void Deserialize(identifier1046 reader) {
+			public void Deserialize(ProtoReader reader) {
 				int _MsgType;
 
-				identifier1026 _FieldType;
+				WireType _FieldType;
 				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
 					switch (_MsgType) {
 						case 1:
-							if (_FieldType == identifier1026.LengthDelimited) {
+							if (_FieldType == WireType.LengthDelimited) {
 								this.Id = reader.ReadString();
-							} else throw new identifier1041.identifier1042(1, "Id");
+							} else throw new ProtobufException.InvalidWireType(1, "Id");
 							break;
 						case 2:
-							if (_FieldType == identifier1026.LengthDelimited) {
+							if (_FieldType == WireType.LengthDelimited) {
 								this.RoomType = reader.ReadString();
-							} else throw new identifier1041.identifier1042(2, "RoomType");
+							} else throw new ProtobufException.InvalidWireType(2, "RoomType");
 							break;
 						case 3:
-							if (_FieldType == identifier1026.Varint) {
+							if (_FieldType == WireType.Varint) {
 								this.OnlineUsers = reader.ReadInt32();
-							} else throw new identifier1041.identifier1042(3, "OnlineUsers");
+							} else throw new ProtobufException.InvalidWireType(3, "OnlineUsers");
 							break;
 						case 4:
-							if (_FieldType == identifier1026.LengthDelimited) {
+							if (_FieldType == WireType.LengthDelimited) {
 								// RoomData is created on the first field-4 entry, so it remains
 								// null for rooms that carry no data.
 								if (this.RoomData == null) this.RoomData = new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
 								this.RoomData.Add(reader.ReadMessage(new identifier142.ClientInfoKVPair()));
-							} else throw new identifier1041.identifier1042(4, "RoomData");
+							} else throw new ProtobufException.InvalidWireType(4, "RoomData");
 							break;
 						default:
 							reader.Skip(_MsgType, _FieldType);
@@ -310,21 +310,21 @@ namespace PlayerIOClient.Internal {
 
 				int size = 0;
 				if (this.Id != null) {
-					size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(this.Id);
+					size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.Id);
 				}
 
 				if (this.RoomType != null) {
-					size += identifier1047.GetTagSize(2) + identifier1047.GetStringSize(this.RoomType);
+					size += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(this.RoomType);
 				}
 
 				if (this.OnlineUsers != (int)0) {
-					size += identifier1047.GetTagSize(3) + identifier1047.GetInt32Size(this.OnlineUsers);
+					size += ProtoSize.GetTagSize(3) + ProtoSize.GetInt32Size(this.OnlineUsers);
 				}
 
 				if (this.RoomData != null && this.RoomData.Count > 0) {
 					foreach (var resource in this.RoomData) {
 						if (resource != null) {
-							size += identifier1047.GetTagSize(4) + identifier1047.GetMessageSize(resource, sizeCacheId);
+							size += ProtoSize.GetTagSize(4) + ProtoSize.GetMessageSize(resource, sizeCacheId);
 						}
 					}
 				}
@@ -437,21 +437,21 @@ namespace PlayerIOClient.Internal {
 				set { this._Closed = value; }
 			}
 
-			public void Serialize(identifier1048 writer, object sizeCacheId) {
+			public void Serialize(ProtoWriter writer, object sizeCacheId) {
 				if (this.extendedRoomId != null) {
-					writer.WriteTag(1, identifier1026.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(this.extendedRoomId);
 				}
 
 				// A player count of 0 and closed == false are not written. The receiver cannot
 				// tell them apart from the fields being absent.
 				if (this.newPlayerCount != (int)0) {
-					writer.WriteTag(2, identifier1026.Varint);
+					writer.WriteTag(2, WireType.Varint);
 					writer.WriteInt32(this.newPlayerCount);
 				}
 
 				if (this.closed != (bool)false) {
-					writer.WriteTag(3, identifier1026.Varint);
+					writer.WriteTag(3, WireType.Varint);
 					writer.WriteBool(this.closed);
 				}
 			}
@@ -460,26 +460,26 @@ namespace PlayerIOClient.Internal {
 			/// Same reading rules as the other messages: a wrong wire type throws, and unknown
 			/// fields are skipped.
 			/// </summary>
-			public void Deserialize(identifier1046 reader) {
+			public void Deserialize(ProtoReader reader) {
 				int _MsgType;
 
-				identifier1026 _FieldType;
+				WireType _FieldType;
 				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
 					switch (_MsgType) {
 						case 1:
-							if (_FieldType == identifier1026.LengthDelimited) {
+							if (_FieldType == WireType.LengthDelimited) {
 								this.extendedRoomId = reader.ReadString();
-							} else throw new identifier1041.identifier1042(1, "ExtendedRoomId");
+							} else throw new ProtobufException.InvalidWireType(1, "ExtendedRoomId");
 							break;
 						case 2:
-							if (_FieldType == identifier1026.Varint) {
+							if (_FieldType == WireType.Varint) {
 								this.newPlayerCount = reader.ReadInt32();
-							} else throw new identifier1041.identifier1042(2, "NewPlayerCount");
+							} else throw new ProtobufException.InvalidWireType(2, "NewPlayerCount");
 							break;
 						case 3:
-							if (_FieldType == identifier1026.Varint) {
+							if (_FieldType == WireType.Varint) {
 								this.closed = reader.ReadBool();
-							} else throw new identifier1041.identifier1042(3, "Closed");
+							} else throw new ProtobufException.InvalidWireType(3, "Closed");
 							break;
 						default:
 							reader.Skip(_MsgType, _FieldType);
@@ -498,15 +498,15 @@ namespace PlayerIOClient.Internal {
 
 				int size = 0;
 				if (this.extendedRoomId != null) {
-					size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(this.extendedRoomId);
+					size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.extendedRoomId);
 				}
 
 				if (this.newPlayerCount != (int)0) {
-					size += identifier1047.GetTagSize(2) + identifier1047.GetInt32Size(this.newPlayerCount);
+					size += ProtoSize.GetTagSize(2) + ProtoSize.GetInt32Size(this.newPlayerCount);
 				}
 
 				if (this.closed != (bool)false) {
-					size += identifier1047.GetTagSize(3) + identifier1047.GetBoolSize(this.closed);
+					size += ProtoSize.GetTagSize(3) + ProtoSize.GetBoolSize(this.closed);
 				}
 
 				_CachedSizeId = sizeCacheId;
@@ -520,13 +520,13 @@ namespace PlayerIOClient.Internal {
 		/// </summary>
 		public class joinRoomOutput : IRespBase {
 			#region IProtoBufBase Members
-			public void Serialize(identifier1048 writer, object sizeCacheId) {
+			public void Serialize(ProtoWriter writer, object sizeCacheId) {
 			}
 
-			public void Deserialize(identifier1046 reader) {
+			public void Deserialize(ProtoReader reader) {
 				int _MsgType;
 
-				identifier1026 _FieldType;
+				WireType _FieldType;
 				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
 					switch (_MsgType) {
 						default:
@@ -652,70 +652,70 @@ namespace PlayerIOClient.Internal {
 			/// Each null string is omitted. ExtraData entries that are null are skipped, and an
 			/// empty list writes nothing.
 			/// </summary>
-			public void Serialize(identifier1048 writer, object sizeCacheId) {
+			public void Serialize(ProtoWriter writer, object sizeCacheId) {
 				if (this.Source != null) {
-					writer.WriteTag(1, identifier1026.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(this.Source);
 				}
 
 				if (this.Error != null) {
-					writer.WriteTag(2, identifier1026.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(this.Error);
 				}
 
 				if (this.Details != null) {
-					writer.WriteTag(3, identifier1026.LengthDelimited);
+					writer.WriteTag(3, WireType.LengthDelimited);
 					writer.WriteString(this.Details);
 				}
 
 				if (this.Stacktrace != null) {
-					writer.WriteTag(4, identifier1026.LengthDelimited);
+					writer.WriteTag(4, WireType.LengthDelimited);
 					writer.WriteString(this.Stacktrace);
 				}
 
 				if (this.ExtraData != null && this.ExtraData.Count > 0) {
 					foreach (var resource in this.ExtraData) {
 						if (resource != null) {
-							writer.WriteTag(5, identifier1026.LengthDelimited);
+							writer.WriteTag(5, WireType.LengthDelimited);
 							writer.WriteMessage(resource, sizeCacheId);
 						}
 					}
 				}
 			}
 
-			public void Deserialize(identifier1046 reader) {
+			public void Deserialize(ProtoReader reader) {
 				int _MsgType;
 
-				identifier1026 _FieldType;
+				WireType _FieldType;
 				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
 					switch (_MsgType) {
 						case 1:
-							if (_FieldType == identifier1026.LengthDelimited) {
+							if (_FieldType == WireType.LengthDelimited) {
 								this.Source = reader.ReadString();
-							} else throw new identifier1041.identifier1042(1, "Source");
+							} else throw new ProtobufException.InvalidWireType(1, "Source");
 							break;
 						case 2:
-							if (_FieldType == identifier1026.LengthDelimited) {
+							if (_FieldType == WireType.LengthDelimited) {
 								this.Error = reader.ReadString();
-							} else throw new identifier1041.identifier1042(2, "Error");
+							} else throw new ProtobufException.InvalidWireType(2, "Error");
 							break;
 						case 3:
-							if (_FieldType == identifier1026.LengthDelimited) {
+							if (_FieldType == WireType.LengthDelimited) {
 								this.Details = reader.ReadString();
-							} else throw new identifier1041.identifier1042(3, "Details");
+							} else throw new ProtobufException.InvalidWireType(3, "Details");
 							break;
 						case 4:
-							if (_FieldType == identifier1026.LengthDelimited) {
+							if (_FieldType == WireType.LengthDelimited) {
 								this.Stacktrace = reader.ReadString();
-							} else throw new identifier1041.identifier1042(4, "Stacktrace");
+							} else throw new ProtobufException.InvalidWireType(4, "Stacktrace");
 							break;
 						case 5:
-							if (_FieldType == identifier1026.LengthDelimited) {
+							if (_FieldType == WireType.LengthDelimited) {
 								// ExtraData is created on the first field-5 entry, so it stays
 								// null when no extra data was sent.
 								if (ExtraData == null) this.ExtraData = new List<identifier142.ClientInfoKVPair>();
 								this.ExtraData.Add(reader.ReadMessage(new identifier142.ClientInfoKVPair()));
-							} else throw new identifier1041.identifier1042(5, "ExtraData");
+							} else throw new ProtobufException.InvalidWireType(5, "ExtraData");
 							break;
 						default:
 							reader.Skip(_MsgType, _FieldType);
@@ -735,25 +735,25 @@ namespace PlayerIOClient.Internal {
 
 				int size = 0;
 				if (this.Source != null) {
-					size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(this.Source);
+					size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.Source);
 				}
 
 				if (this.Error != null) {
-					size += identifier1047.GetTagSize(2) + identifier1047.GetStringSize(this.Error);
+					size += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(this.Error);
 				}
 
 				if (this.Details != null) {
-					size += identifier1047.GetTagSize(3) + identifier1047.GetStringSize(this.Details);
+					size += ProtoSize.GetTagSize(3) + ProtoSize.GetStringSize(this.Details);
 				}
 
 				if (this.Stacktrace != null) {
-					size += identifier1047.GetTagSize(4) + identifier1047.GetStringSize(this.Stacktrace);
+					size += ProtoSize.GetTagSize(4) + ProtoSize.GetStringSize(this.Stacktrace);
 				}
 
 				if (this.ExtraData != null && this.ExtraData.Count > 0) {
 					foreach (identifier142.ClientInfoKVPair resource in this.ExtraData) {
 						if (resource != null) {
-							size += identifier1047.GetTagSize(5) + identifier1047.GetMessageSize(resource, sizeCacheId);
+							size += ProtoSize.GetTagSize(5) + ProtoSize.GetMessageSize(resource, sizeCacheId);
 						}
 					}
 				}
@@ -769,13 +769,13 @@ namespace PlayerIOClient.Internal {
 		/// </summary>
 		public class PlayerInsightEventOutput : IRespBase {
 			#region IProtoBufBase Members
-			public void Serialize(identifier1048 writer, object sizeCacheId) {
+			public void Serialize(ProtoWriter writer, object sizeCacheId) {
 			}
 
-			public void Deserialize(identifier1046 reader) {
+			public void Deserialize(ProtoReader reader) {
 				int _MsgType;
 
-				identifier1026 _FieldType;
+				WireType _FieldType;
 				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
 					switch (_MsgType) {
 						default:
@@ -885,9 +885,9 @@ namespace PlayerIOClient.Internal {
 				set { this._RoomData = value; }
 			}
 
-			public void Serialize(identifier1048 writer, object sizeCacheId) {
+			public void Serialize(ProtoWriter writer, object sizeCacheId) {
 				if (this.ExtendedRoomId != null) {
-					writer.WriteTag(1, identifier1026.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(this.ExtendedRoomId);
 				}
 
@@ -895,7 +895,7 @@ namespace PlayerIOClient.Internal {
 				// visibility unset. Any other value, including a negative one, is written as an
 				// Int32 varint.
 				if (this.Visible != (int)0) {
-					writer.WriteTag(2, identifier1026.Varint);
+					writer.WriteTag(2, WireType.Varint);
 					writer.WriteInt32(this.Visible);
 				}
 
@@ -903,34 +903,34 @@ namespace PlayerIOClient.Internal {
 				if (this.RoomData != null && this.RoomData.Count > 0) {
 					foreach (var resource in this.RoomData) {
 						if (resource != null) {
-							writer.WriteTag(3, identifier1026.LengthDelimited);
+							writer.WriteTag(3, WireType.LengthDelimited);
 							writer.WriteMessage(resource, sizeCacheId);
 						}
 					}
 				}
 			}
 
-			public void Deserialize(identifier1046 reader) {
+			public void Deserialize(ProtoReader reader) {
 				int _MsgType;
 
-				identifier1026 _FieldType;
+				WireType _FieldType;
 				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
 					switch (_MsgType) {
 						case 1:
-							if (_FieldType == identifier1026.LengthDelimited) {
+							if (_FieldType == WireType.LengthDelimited) {
 								this.ExtendedRoomId = reader.ReadString();
-							} else throw new identifier1041.identifier1042(1, "ExtendedRoomId");
+							} else throw new ProtobufException.InvalidWireType(1, "ExtendedRoomId");
 							break;
 						case 2:
-							if (_FieldType == identifier1026.Varint) {
+							if (_FieldType == WireType.Varint) {
 								this.Visible = reader.ReadInt32();
-							} else throw new identifier1041.identifier1042(2, "Visible");
+							} else throw new ProtobufException.InvalidWireType(2, "Visible");
 							break;
 						case 3:
-							if (_FieldType == identifier1026.LengthDelimited) {
+							if (_FieldType == WireType.LengthDelimited) {
 								if (this.RoomData == null) this.RoomData = new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
 								this.RoomData.Add(reader.ReadMessage(new identifier142.ClientInfoKVPair()));
-							} else throw new identifier1041.identifier1042(3, "RoomData");
+							} else throw new ProtobufException.InvalidWireType(3, "RoomData");
 							break;
 						default:
 							reader.Skip(_MsgType, _FieldType);
@@ -949,17 +949,17 @@ namespace PlayerIOClient.Internal {
 
 				int size = 0;
 				if (this.ExtendedRoomId != null) {
-					size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(this.ExtendedRoomId);
+					size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.ExtendedRoomId);
 				}
 
 				if (this.Visible != (int)0) {
-					size += identifier1047.GetTagSize(2) + identifier1047.GetInt32Size(this.Visible);
+					size += ProtoSize.GetTagSize(2) + ProtoSize.GetInt32Size(this.Visible);
 				}
 
 				if (this.RoomData != null && this.RoomData.Count > 0) {
 					foreach (var resource in this.RoomData) {
 						if (resource != null) {
-							size += identifier1047.GetTagSize(3) + identifier1047.GetMessageSize(resource, sizeCacheId);
+							size += ProtoSize.GetTagSize(3) + ProtoSize.GetMessageSize(resource, sizeCacheId);
 						}
 					}
 				}
@@ -975,13 +975,13 @@ namespace PlayerIOClient.Internal {
 		/// </summary>
 		public class updateRoomOutput : IRespBase {
 			#region IProtoBufBase Members
-			public void Serialize(identifier1048 writer, object sizeCacheId) {
+			public void Serialize(ProtoWriter writer, object sizeCacheId) {
 			}
 
-			public void Deserialize(identifier1046 reader) {
+			public void Deserialize(ProtoReader reader) {
 				int _MsgType;
 
-				identifier1026 _FieldType;
+				WireType _FieldType;
 				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
 					switch (_MsgType) {
 						default:
@@ -1080,40 +1080,40 @@ namespace PlayerIOClient.Internal {
 			/// Objects are written before LoadExisting. Null entries are dropped, and LoadExisting
 			/// is written only when it is true.
 			/// </summary>
-			public void Serialize(identifier1048 writer, object sizeCacheId) {
+			public void Serialize(ProtoWriter writer, object sizeCacheId) {
 				if (this.Objects != null && this.Objects.Count > 0) {
 					foreach (var resource in this.Objects) {
 						if (resource != null) {
-							writer.WriteTag(1, identifier1026.LengthDelimited);
+							writer.WriteTag(1, WireType.LengthDelimited);
 							writer.WriteMessage(resource, sizeCacheId);
 						}
 					}
 				}
 
 				if (this.LoadExisting != (bool)false) {
-					writer.WriteTag(2, identifier1026.Varint);
+					writer.WriteTag(2, WireType.Varint);
 					writer.WriteBool(this.LoadExisting);
 				}
 			}
 
-			public void Deserialize(identifier1046 reader) {
+			public void Deserialize(ProtoReader reader) {
 				int _MsgType;
 
-				identifier1026 _FieldType;
+				WireType _FieldType;
 				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
 					switch (_MsgType) {
 						case 1:
-							if (_FieldType == identifier1026.LengthDelimited) {
+							if (_FieldType == WireType.LengthDelimited) {
 								// Objects is created on the first field-1 entry, so it stays null
 								// if none arrive.
 								if (this.Objects == null) this.Objects = new System.Collections.Generic.List<PlayerIOChannel.NewBigDBObject>();
 								this.Objects.Add(reader.ReadMessage(new PlayerIOChannel.NewBigDBObject()));
-							} else throw new identifier1041.identifier1042(1, "Objects");
+							} else throw new ProtobufException.InvalidWireType(1, "Objects");
 							break;
 						case 2:
-							if (_FieldType == identifier1026.Varint) {
+							if (_FieldType == WireType.Varint) {
 								this.LoadExisting = reader.ReadBool();
-							} else throw new identifier1041.identifier1042(2, "LoadExisting");
+							} else throw new ProtobufException.InvalidWireType(2, "LoadExisting");
 							break;
 						default:
 							reader.Skip(_MsgType, _FieldType);
@@ -1135,13 +1135,13 @@ namespace PlayerIOClient.Internal {
 				if (this.Objects != null && this.Objects.Count > 0) {
 					foreach (var resource in this.Objects) {
 						if (resource != null) {
-							size += identifier1047.GetTagSize(1) + identifier1047.GetMessageSize(resource, sizeCacheId);
+							size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(resource, sizeCacheId);
 						}
 					}
 				}
 
 				if (this.LoadExisting != (bool)false) {
-					size += identifier1047.GetTagSize(2) + identifier1047.GetBoolSize(this.LoadExisting);
+					size += ProtoSize.GetTagSize(2) + ProtoSize.GetBoolSize(this.LoadExisting);
 				}
 
 				_CachedSizeId = sizeCacheId;

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 
-using ISerializable = PlayerIOClient.Internal.identifier1022;
-using ICodedOutputStream = PlayerIOClient.Internal.identifier1048;
-using ICodedInputStream = PlayerIOClient.Internal.identifier1046;
-using Sizer = PlayerIOClient.Internal.identifier1047;
+using ISerializable = PlayerIOClient.Internal.IProtoMessage;
+using ICodedOutputStream = PlayerIOClient.Internal.ProtoWriter;
+using ICodedInputStream = PlayerIOClient.Internal.ProtoReader;
+using Sizer = PlayerIOClient.Internal.ProtoSize;
 using RoomDataEntry = PlayerIOClient.Internal.identifier142.ClientInfoKVPair;
 using ControlChannelVirtual_RegisterServerCall = PlayerIOClient.Internal.identifier142.identifier722;
 using ControlChannelVirtual_RegisterServerReturn = PlayerIOClient.Internal.identifier142.identifier737;
@@ -251,37 +251,37 @@ namespace PlayerIOClient.Internal {
 				// Zero and null values are not written at all, so a reader cannot tell an explicit
 				// zero from an absent field. Both decode as the type's default.
 				if (ServerId != null) {
-					writer.WriteTag(2, identifier1026.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(ServerId);
 				}
 				if (AppDomains != default(int)) {
-					writer.WriteTag(3, identifier1026.Varint);
+					writer.WriteTag(3, WireType.Varint);
 					// A negative int32 is sign-extended to a 64-bit varint, so it costs 10 bytes
 					// on the wire. A small positive value such as 42 costs 1 byte.
 					writer.WriteInt32(AppDomains);
 				}
 				if (ServerTypes != default(int)) {
-					writer.WriteTag(4, identifier1026.Varint);
+					writer.WriteTag(4, WireType.Varint);
 					writer.WriteInt32(ServerTypes);
 				}
 				if (MachineCPU != default(int)) {
-					writer.WriteTag(5, identifier1026.Varint);
+					writer.WriteTag(5, WireType.Varint);
 					writer.WriteInt32(MachineCPU);
 				}
 				if (ProcessCPU != default(int)) {
-					writer.WriteTag(6, identifier1026.Varint);
+					writer.WriteTag(6, WireType.Varint);
 					writer.WriteInt32(ProcessCPU);
 				}
 				if (MemoryUsage != default(int)) {
-					writer.WriteTag(7, identifier1026.Varint);
+					writer.WriteTag(7, WireType.Varint);
 					writer.WriteInt32(MemoryUsage);
 				}
 				if (AvaliableMemory != default(int)) {
-					writer.WriteTag(8, identifier1026.Varint);
+					writer.WriteTag(8, WireType.Varint);
 					writer.WriteInt32(AvaliableMemory);
 				}
 				if (FreeMemory != default(int)) {
-					writer.WriteTag(9, identifier1026.Varint);
+					writer.WriteTag(9, WireType.Varint);
 					writer.WriteInt32(FreeMemory);
 				}
 				// The Count check only avoids entering the loop on an empty list. Nothing is
@@ -292,7 +292,7 @@ namespace PlayerIOClient.Internal {
 						// than the list sent. The same null check appears in CalculateSize so the
 						// two counts agree.
 						if (resolve != null) {
-							writer.WriteTag(11, identifier1026.LengthDelimited);
+							writer.WriteTag(11, WireType.LengthDelimited);
 							writer.WriteMessage(resolve, sizeCacheId);
 						}
 					}
@@ -300,109 +300,109 @@ namespace PlayerIOClient.Internal {
 				if (UsedResources != null && UsedResources.Count > 0) {
 					foreach (var resolve in UsedResources) {
 						if (resolve != null) {
-							writer.WriteTag(12, identifier1026.LengthDelimited);
+							writer.WriteTag(12, WireType.LengthDelimited);
 							writer.WriteMessage(resolve, sizeCacheId);
 						}
 					}
 				}
 				if (APIRequests != default(uint)) {
-					writer.WriteTag(13, identifier1026.Varint);
+					writer.WriteTag(13, WireType.Varint);
 					writer.WriteUInt32(APIRequests);
 				}
 				if (APIRequestsError != default(uint)) {
-					writer.WriteTag(14, identifier1026.Varint);
+					writer.WriteTag(14, WireType.Varint);
 					writer.WriteUInt32(APIRequestsError);
 				}
 				if (APIRequestsFailed != default(uint)) {
-					writer.WriteTag(15, identifier1026.Varint);
+					writer.WriteTag(15, WireType.Varint);
 					writer.WriteUInt32(APIRequestsFailed);
 				}
 				if (APIRequestsExecuting != default(uint)) {
-					writer.WriteTag(16, identifier1026.Varint);
+					writer.WriteTag(16, WireType.Varint);
 					writer.WriteUInt32(APIRequestsExecuting);
 				}
 				if (APIRequestsQueued != default(uint)) {
-					writer.WriteTag(17, identifier1026.Varint);
+					writer.WriteTag(17, WireType.Varint);
 					writer.WriteUInt32(APIRequestsQueued);
 				}
 				if (APIRequestsTime != default(uint)) {
-					writer.WriteTag(18, identifier1026.Varint);
+					writer.WriteTag(18, WireType.Varint);
 					writer.WriteUInt32(APIRequestsTime);
 				}
 				if (ServerUnixTimeUtc != default(long)) {
 					// Field numbers 16 and above need a two-byte tag. For example, (19 << 3) | 0 =
 					// 152 does not fit in one 7-bit varint byte, while field 15 gives 120 and
 					// does.
-					writer.WriteTag(19, identifier1026.Varint);
+					writer.WriteTag(19, WireType.Varint);
 					writer.WriteInt64(ServerUnixTimeUtc);
 				}
 			}
 			
 			public void Deserialize(ICodedInputStream reader) {
 				int tag = default(int);
-				identifier1026 wireType = default(identifier1026);
+				WireType wireType = default(WireType);
 				// Fields are applied in arrival order. If a scalar tag repeats, the last value
 				// wins, and repeated-message tags append to the list.
 				while (reader.ReadHeader(out tag, out wireType)) {
 					switch(tag) {
 						case 2: 
-							if (wireType == identifier1026.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								this.serverId = reader.ReadString();
 							} else {
-								throw new identifier1041.identifier1042(2, "ServerId");
+								throw new ProtobufException.InvalidWireType(2, "ServerId");
 							}
 							break;
 						case 3: 
-							if (wireType == identifier1026.Varint) {
+							if (wireType == WireType.Varint) {
 								this.appDomains = reader.ReadInt32();
 							} else {
-								throw new identifier1041.identifier1042(3, "AppDomains");
+								throw new ProtobufException.InvalidWireType(3, "AppDomains");
 							}
 							break;
 						case 4: 
-							if (wireType == identifier1026.Varint) {
+							if (wireType == WireType.Varint) {
 								this.serverTypes = reader.ReadInt32();
 							} else {
-								throw new identifier1041.identifier1042(4, "ServerTypes");
+								throw new ProtobufException.InvalidWireType(4, "ServerTypes");
 							}
 							break;
 						case 5: 
-							if (wireType == identifier1026.Varint) {
+							if (wireType == WireType.Varint) {
 								this.machineCPU = reader.ReadInt32();
 							} else {
-								throw new identifier1041.identifier1042(5, "MachineCPU");
+								throw new ProtobufException.InvalidWireType(5, "MachineCPU");
 							}
 							break;
 						case 6: 
-							if (wireType == identifier1026.Varint) {
+							if (wireType == WireType.Varint) {
 								this.processCPU = reader.ReadInt32();
 							} else {
-								throw new identifier1041.identifier1042(6, "ProcessCPU");
+								throw new ProtobufException.InvalidWireType(6, "ProcessCPU");
 							}
 							break;
 						case 7: 
-							if (wireType == identifier1026.Varint) {
+							if (wireType == WireType.Varint) {
 								this.memoryUsage = reader.ReadInt32();
 							} else {
-								throw new identifier1041.identifier1042(7, "MemoryUsage");
+								throw new ProtobufException.InvalidWireType(7, "MemoryUsage");
 							}
 							break;
 						case 8: 
-							if (wireType == identifier1026.Varint) {
+							if (wireType == WireType.Varint) {
 								this.avaliableMemory = reader.ReadInt32();
 							} else {
-								throw new identifier1041.identifier1042(8, "AvaliableMemory");
+								throw new ProtobufException.InvalidWireType(8, "AvaliableMemory");
 							}
 							break;
 						case 9: 
-							if (wireType == identifier1026.Varint) {
+							if (wireType == WireType.Varint) {
 								this.freeMemory = reader.ReadInt32();
 							} else {
-								throw new identifier1041.identifier1042(9, "FreeMemory");
+								throw new ProtobufException.InvalidWireType(9, "FreeMemory");
 							}
 							break;
 						case 11: 
-							if (wireType == identifier1026.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								// The list stays null until the first matching element arrives. A
 								// status with no rooms therefore decodes with RunningRooms null,
 								// not an empty list.
@@ -411,66 +411,66 @@ namespace PlayerIOClient.Internal {
 								}
 								this.runningRooms.Add(reader.ReadMessage<RunningRooms>(new RunningRooms()));
 							} else {
-								throw new identifier1041.identifier1042(11, "RunningRooms");
+								throw new ProtobufException.InvalidWireType(11, "RunningRooms");
 							}
 							break;
 						case 12: 
-							if (wireType == identifier1026.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								if (this.usedResources == null) {
 									this.usedResources = new List<identifier142.identifier780>();
 								}
 								this.usedResources.Add(reader.ReadMessage<identifier142.identifier780>(new identifier142.identifier780()));
 							} else {
-								throw new identifier1041.identifier1042(12, "UsedResources");
+								throw new ProtobufException.InvalidWireType(12, "UsedResources");
 							}
 							break;
 						case 13: 
-							if (wireType == identifier1026.Varint) {
+							if (wireType == WireType.Varint) {
 								this.apiRequests = reader.ReadUInt32();
 							} else {
-								throw new identifier1041.identifier1042(13, "APIRequests");
+								throw new ProtobufException.InvalidWireType(13, "APIRequests");
 							}
 							break;
 						case 14: 
-							if (wireType == identifier1026.Varint) {
+							if (wireType == WireType.Varint) {
 								this.apiRequestsError = reader.ReadUInt32();
 							} else {
-								throw new identifier1041.identifier1042(14, "APIRequestsError");
+								throw new ProtobufException.InvalidWireType(14, "APIRequestsError");
 							}
 							break;
 						case 15: 
-							if (wireType == identifier1026.Varint) {
+							if (wireType == WireType.Varint) {
 								this.apiRequestsFailed = reader.ReadUInt32();
 							} else {
-								throw new identifier1041.identifier1042(15, "APIRequestsFailed");
+								throw new ProtobufException.InvalidWireType(15, "APIRequestsFailed");
 							}
 							break;
 						case 16: 
-							if (wireType == identifier1026.Varint) {
+							if (wireType == WireType.Varint) {
 								this.apiRequestsExecuting = reader.ReadUInt32();
 							} else {
-								throw new identifier1041.identifier1042(16, "APIRequestsExecuting");
+								throw new ProtobufException.InvalidWireType(16, "APIRequestsExecuting");
 							}
 							break;
 						case 17: 
-							if (wireType == identifier1026.Varint) {
+							if (wireType == WireType.Varint) {
 								this.apiRequestsQueued = reader.ReadUInt32();
 							} else {
-								throw new identifier1041.identifier1042(17, "APIRequestsQueued");
+								throw new ProtobufException.InvalidWireType(17, "APIRequestsQueued");
 							}
 							break;
 						case 18: 
-							if (wireType == identifier1026.Varint) {
+							if (wireType == WireType.Varint) {
 								this.apiRequestsTime = reader.ReadUInt32();
 							} else {
-								throw new identifier1041.identifier1042(18, "APIRequestsTime");
+								throw new ProtobufException.InvalidWireType(18, "APIRequestsTime");
 							}
 							break;
 						case 19: 
-							if (wireType == identifier1026.Varint) {
+							if (wireType == WireType.Varint) {
 								this.serverUnixTimeUtc = reader.ReadInt64();
 							} else {
-								throw new identifier1041.identifier1042(19, "ServerUnixTimeUtc");
+								throw new ProtobufException.InvalidWireType(19, "ServerUnixTimeUtc");
 							}
 							break;
 						default: 
@@ -619,19 +619,19 @@ namespace PlayerIOClient.Internal {
 			
 			public void Serialize(ICodedOutputStream writer, object sizeCacheId) {
 				if (ExtendedRoomId != null) {
-					writer.WriteTag(1, identifier1026.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(ExtendedRoomId);
 				}
 				// An OnlineCount of zero is omitted, so a decoded room with no players reads
 				// OnlineCount 0 whether or not the sender set it.
 				if (OnlineCount != default(int)) {
-					writer.WriteTag(2, identifier1026.Varint);
+					writer.WriteTag(2, WireType.Varint);
 					writer.WriteInt32(OnlineCount);
 				}
 				if (RoomData != null && RoomData.Count > 0) {
 					foreach (var resolve in RoomData) {
 						if (resolve != null) {
-							writer.WriteTag(3, identifier1026.LengthDelimited);
+							writer.WriteTag(3, WireType.LengthDelimited);
 							writer.WriteMessage(resolve, sizeCacheId);
 						}
 					}
@@ -640,14 +640,14 @@ namespace PlayerIOClient.Internal {
 				// null check because List<uint> cannot hold null.
 				if (OnlineUserIds != null && OnlineUserIds.Count > 0) {
 					foreach (var resolve in OnlineUserIds) {
-						writer.WriteTag(4, identifier1026.Varint);
+						writer.WriteTag(4, WireType.Varint);
 						writer.WriteUInt32(resolve);
 					}
 				}
 				if (OnlinePlayerTokens != null && OnlinePlayerTokens.Count > 0) {
 					foreach (var resolve in OnlinePlayerTokens) {
 						if (resolve != null) {
-							writer.WriteTag(5, identifier1026.LengthDelimited);
+							writer.WriteTag(5, WireType.LengthDelimited);
 							writer.WriteString(resolve);
 						}
 					}
@@ -656,47 +656,47 @@ namespace PlayerIOClient.Internal {
 			
 			public void Deserialize(ICodedInputStream reader) {
 				int tag = default(int);
-				identifier1026 wireType = default(identifier1026);
+				WireType wireType = default(WireType);
 				while (reader.ReadHeader(out tag, out wireType)) {
 					switch(tag) {
 						case 1: 
-							if (wireType == identifier1026.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								this.extendedRoomId = reader.ReadString();
 							} else {
-								throw new identifier1041.identifier1042(1, "ExtendedRoomId");
+								throw new ProtobufException.InvalidWireType(1, "ExtendedRoomId");
 							}
 							break;
 						case 2: 
-							if (wireType == identifier1026.Varint) {
+							if (wireType == WireType.Varint) {
 								this.onlineCount = reader.ReadInt32();
 							} else {
-								throw new identifier1041.identifier1042(2, "OnlineCount");
+								throw new ProtobufException.InvalidWireType(2, "OnlineCount");
 							}
 							break;
 						case 3: 
-							if (wireType == identifier1026.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								if (this.roomData == null) {
 									this.roomData = new List<RoomDataEntry>();
 								}
 								this.roomData.Add(reader.ReadMessage<RoomDataEntry>(new RoomDataEntry()));
 							} else {
-								throw new identifier1041.identifier1042(3, "RoomData");
+								throw new ProtobufException.InvalidWireType(3, "RoomData");
 							}
 							break;
 						case 4: 
 							// Only the unpacked Varint form is accepted here. A packed
 							// LengthDelimited run under tag 4 throws InvalidWireType.
-							if (wireType == identifier1026.Varint) {
+							if (wireType == WireType.Varint) {
 								if (this.onlineUserIds == null) {
 									this.onlineUserIds = new List<uint>();
 								}
 								this.onlineUserIds.Add(reader.ReadUInt32());
 							} else {
-								throw new identifier1041.identifier1042(4, "OnlineUserIds");
+								throw new ProtobufException.InvalidWireType(4, "OnlineUserIds");
 							}
 							break;
 						case 5: 
-							if (wireType == identifier1026.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								// Tokens are added as read, so duplicates and empty strings are
 								// kept. Order follows the wire.
 								if (this.onlinePlayerTokens == null) {
@@ -704,7 +704,7 @@ namespace PlayerIOClient.Internal {
 								}
 								this.onlinePlayerTokens.Add(reader.ReadString());
 							} else {
-								throw new identifier1041.identifier1042(5, "OnlinePlayerTokens");
+								throw new ProtobufException.InvalidWireType(5, "OnlinePlayerTokens");
 							}
 							break;
 						default: 
@@ -910,69 +910,69 @@ namespace PlayerIOClient.Internal {
 			/// </summary>
 			public void Serialize(ICodedOutputStream writer, object sizeCacheId) {
 				if (identifier781 != default(uint)) {
-					writer.WriteTag(1, identifier1026.Varint);
+					writer.WriteTag(1, WireType.Varint);
 					writer.WriteUInt32(identifier781);
 				}
 				// AvailableBytes is the only 64-bit field in this message. It uses WriteInt64, and
 				// the rest use WriteUInt32.
 				if (identifier782 != default(long)) {
-					writer.WriteTag(2, identifier1026.Varint);
+					writer.WriteTag(2, WireType.Varint);
 					writer.WriteInt64(identifier782);
 				}
 				if (identifier783 != default(uint)) {
-					writer.WriteTag(3, identifier1026.Varint);
+					writer.WriteTag(3, WireType.Varint);
 					writer.WriteUInt32(identifier783);
 				}
 				if (identifier784 != default(uint)) {
-					writer.WriteTag(4, identifier1026.Varint);
+					writer.WriteTag(4, WireType.Varint);
 					writer.WriteUInt32(identifier784);
 				}
 				if (identifier785 != default(uint)) {
-					writer.WriteTag(10, identifier1026.Varint);
+					writer.WriteTag(10, WireType.Varint);
 					writer.WriteUInt32(identifier785);
 				}
 				if (identifier786 != default(uint)) {
-					writer.WriteTag(11, identifier1026.Varint);
+					writer.WriteTag(11, WireType.Varint);
 					writer.WriteUInt32(identifier786);
 				}
 				if (identifier787 != default(uint)) {
-					writer.WriteTag(5, identifier1026.Varint);
+					writer.WriteTag(5, WireType.Varint);
 					writer.WriteUInt32(identifier787);
 				}
 				if (identifier788 != default(uint)) {
-					writer.WriteTag(6, identifier1026.Varint);
+					writer.WriteTag(6, WireType.Varint);
 					writer.WriteUInt32(identifier788);
 				}
 				if (identifier789 != default(uint)) {
-					writer.WriteTag(14, identifier1026.Varint);
+					writer.WriteTag(14, WireType.Varint);
 					writer.WriteUInt32(identifier789);
 				}
 				if (identifier790 != default(uint)) {
-					writer.WriteTag(15, identifier1026.Varint);
+					writer.WriteTag(15, WireType.Varint);
 					writer.WriteUInt32(identifier790);
 				}
 				if (identifier791 != default(uint)) {
-					writer.WriteTag(16, identifier1026.Varint);
+					writer.WriteTag(16, WireType.Varint);
 					writer.WriteUInt32(identifier791);
 				}
 				if (identifier792 != default(uint)) {
-					writer.WriteTag(17, identifier1026.Varint);
+					writer.WriteTag(17, WireType.Varint);
 					writer.WriteUInt32(identifier792);
 				}
 				if (identifier793 != default(uint)) {
-					writer.WriteTag(7, identifier1026.Varint);
+					writer.WriteTag(7, WireType.Varint);
 					writer.WriteUInt32(identifier793);
 				}
 				if (identifier794 != default(uint)) {
-					writer.WriteTag(8, identifier1026.Varint);
+					writer.WriteTag(8, WireType.Varint);
 					writer.WriteUInt32(identifier794);
 				}
 				if (identifier795 != default(uint)) {
-					writer.WriteTag(12, identifier1026.Varint);
+					writer.WriteTag(12, WireType.Varint);
 					writer.WriteUInt32(identifier795);
 				}
 				if (identifier796 != default(uint)) {
-					writer.WriteTag(9, identifier1026.Varint);
+					writer.WriteTag(9, WireType.Varint);
 					writer.WriteUInt32(identifier796);
 				}
 			}

@@ -4,33 +4,33 @@ namespace PlayerIOClient.Internal {
 	{
 
 		
-		public partial class identifier469 : identifier1022 {
+		public partial class identifier469 : IProtoMessage {
 		  
 		  /// <summary>
 		  /// Repeated field 2 entries are appended to Endpoints, so deserializing into an instance
 		  /// that already holds endpoints adds to them rather than replacing them.
 		  /// </summary>
-		  public void Deserialize(identifier1046 reader) {
+		  public void Deserialize(ProtoReader reader) {
 			int fieldNumber;
-			identifier1026 wireType;
+			WireType wireType;
 			// The loop runs until ReadHeader reports no further field. Fields may arrive in any
 			// order, and a repeated singular field such as LastVersion keeps the last value read.
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
 			  int key = fieldNumber;
 			  switch (key) {
 			    case 1: {
-			      if (wireType == identifier1026.LengthDelimited) {
+			      if (wireType == WireType.LengthDelimited) {
 					LastVersion = reader.ReadString();
 				  }
 			      else {
 			        // A known field number carrying an unexpected wire type aborts the whole read.
 			        // Unknown field numbers are not an error and fall through to Skip below.
-			        throw new identifier1041.identifier1042(1, "LastVersion");
+			        throw new ProtobufException.InvalidWireType(1, "LastVersion");
 			      }
 			      break;
 			    }
 			    case 2: {
-			      if (wireType == identifier1026.LengthDelimited) {
+			      if (wireType == WireType.LengthDelimited) {
 					// The list is created only when the first entry arrives. If no field 2 is
 					// present, Endpoints stays null rather than empty, and callers must handle
 					// null.
@@ -40,16 +40,16 @@ namespace PlayerIOClient.Internal {
 					Endpoints.Add(reader.ReadMessage<identifier142.identifier473>(new identifier142.identifier473()));
 				  }
 			      else {
-			        throw new identifier1041.identifier1042(2, "Endpoints");
+			        throw new ProtobufException.InvalidWireType(2, "Endpoints");
 			      }
 			      break;
 			    }
 			    case 3: {
-			      if (wireType == identifier1026.Varint) {
+			      if (wireType == WireType.Varint) {
 					Enabled = reader.ReadBool();
 				  }
 			      else {
-			        throw new identifier1041.identifier1042(3, "Enabled");
+			        throw new ProtobufException.InvalidWireType(3, "Enabled");
 			      }
 			      break;
 			    }
@@ -72,21 +72,21 @@ namespace PlayerIOClient.Internal {
 		    }
 		    int size = 0;
 		    if (LastVersion != null) {
-		      size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(LastVersion);
+		      size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(LastVersion);
 		    }
 		    // Null entries are left out here, as they are when writing. A list of [a, null, b]
 		    // therefore sizes and writes as two field 2 entries.
 		    if (Endpoints != null && Endpoints.Count > 0) {
 		      foreach (identifier142.identifier473 item in Endpoints) {
 		        if (item != null) {
-		          size += identifier1047.GetTagSize(2) + identifier1047.GetMessageSize(item, sizeCacheId);
+		          size += ProtoSize.GetTagSize(2) + ProtoSize.GetMessageSize(item, sizeCacheId);
 		        }
 		      }
 		    }
 		    // False is the default and is never written. It costs no bytes, and a reader that sees
 		    // no field 3 leaves Enabled false.
 		    if (Enabled) {
-		      size += identifier1047.GetTagSize(3) + identifier1047.GetBoolSize(Enabled);
+		      size += ProtoSize.GetTagSize(3) + ProtoSize.GetBoolSize(Enabled);
 		    }
 		    this.cachedSizeId = sizeCacheId;
 		    this.cachedSize = size;
@@ -100,7 +100,7 @@ namespace PlayerIOClient.Internal {
 		/// CalculateSize must use the same numbers and the same null checks, or the computed size
 		/// will not match the bytes written.
 		/// </summary>
-		public class identifier473 : identifier1022 {
+		public class identifier473 : IProtoMessage {
 		  private object cachedSizeId = null;
 		  private int cachedSize = 0;
 		
@@ -128,38 +128,38 @@ namespace PlayerIOClient.Internal {
 		  /// A null string writes nothing at all. After a round trip it reads back as null, not as
 		  /// an empty string.
 		  /// </summary>
-		  public void Serialize(identifier1048 writer, object sizeCacheId) {
+		  public void Serialize(ProtoWriter writer, object sizeCacheId) {
 		    if (Type != null) {
-		      writer.WriteTag(1, identifier1026.LengthDelimited);
+		      writer.WriteTag(1, WireType.LengthDelimited);
 		      writer.WriteString(Type);
 		    }
 		    if (Identifier != null) {
-		      writer.WriteTag(2, identifier1026.LengthDelimited);
+		      writer.WriteTag(2, WireType.LengthDelimited);
 		      writer.WriteString(Identifier);
 		    }
 		  }
 		
-		  public void Deserialize(identifier1046 reader) {
+		  public void Deserialize(ProtoReader reader) {
 			int fieldNumber;
-			identifier1026 wireType;
+			WireType wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
 			  int key = fieldNumber;
 			  switch (key) {
 			    case 1: {
-			      if (wireType == identifier1026.LengthDelimited) {
+			      if (wireType == WireType.LengthDelimited) {
 					Type = reader.ReadString();
 				  }
 			      else {
-			        throw new identifier1041.identifier1042(1, "Type");
+			        throw new ProtobufException.InvalidWireType(1, "Type");
 			      }
 			      break;
 			    }
 			    case 2: {
-			      if (wireType == identifier1026.LengthDelimited) {
+			      if (wireType == WireType.LengthDelimited) {
 					Identifier = reader.ReadString();
 				  }
 			      else {
-			        throw new identifier1041.identifier1042(2, "Identifier");
+			        throw new ProtobufException.InvalidWireType(2, "Identifier");
 			      }
 			      break;
 			    }
@@ -181,10 +181,10 @@ namespace PlayerIOClient.Internal {
 		    }
 		    int size = 0;
 		    if (Type != null) {
-		      size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(Type);
+		      size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(Type);
 		    }
 		    if (Identifier != null) {
-		      size += identifier1047.GetTagSize(2) + identifier1047.GetStringSize(Identifier);
+		      size += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(Identifier);
 		    }
 		    this.cachedSizeId = sizeCacheId;
 		    this.cachedSize = size;
@@ -197,7 +197,7 @@ namespace PlayerIOClient.Internal {
 		/// Holds a Version string and repeated field 2 entries. Endpoints stays null when none
 		/// arrive.
 		/// </summary>
-		public class identifier476 : identifier1022 {
+		public class identifier476 : IProtoMessage {
 		  private object cachedSizeId = null;
 		  private int cachedSize = 0;
 		
@@ -221,9 +221,9 @@ namespace PlayerIOClient.Internal {
 		    }
 		  }
 		
-		  public void Serialize(identifier1048 writer, object sizeCacheId) {
+		  public void Serialize(ProtoWriter writer, object sizeCacheId) {
 		    if (Version != null) {
-		      writer.WriteTag(1, identifier1026.LengthDelimited);
+		      writer.WriteTag(1, WireType.LengthDelimited);
 		      writer.WriteString(Version);
 		    }
 		    // Entries are written in list order, and null entries are dropped. Readers rebuild the
@@ -231,30 +231,30 @@ namespace PlayerIOClient.Internal {
 		    if (Endpoints != null) {
 		      foreach (PlayerIOChannel.Endpoint item in Endpoints) {
 		        if (item != null) {
-		          writer.WriteTag(2, identifier1026.LengthDelimited);
+		          writer.WriteTag(2, WireType.LengthDelimited);
 		          writer.WriteMessage(item, sizeCacheId);
 		        }
 		      }
 		    }
 		  }
 		
-		  public void Deserialize(identifier1046 reader) {
+		  public void Deserialize(ProtoReader reader) {
 			int fieldNumber;
-			identifier1026 wireType;
+			WireType wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
 			  int key = fieldNumber;
 			  switch (key) {
 			    case 1: {
-			      if (wireType == identifier1026.LengthDelimited) {
+			      if (wireType == WireType.LengthDelimited) {
 					Version = reader.ReadString();
 				  }
 			      else {
-			        throw new identifier1041.identifier1042(1, "Version");
+			        throw new ProtobufException.InvalidWireType(1, "Version");
 			      }
 			      break;
 			    }
 			    case 2: {
-			      if (wireType == identifier1026.LengthDelimited) {
+			      if (wireType == WireType.LengthDelimited) {
 					if(Endpoints == null) {
 					  Endpoints = new global::System.Collections.Generic.List<PlayerIOChannel.Endpoint>();
 					}
@@ -263,7 +263,7 @@ namespace PlayerIOClient.Internal {
 					Endpoints.Add(reader.ReadMessage<PlayerIOChannel.Endpoint>(new PlayerIOChannel.Endpoint()));
 				  }
 			      else {
-			        throw new identifier1041.identifier1042(2, "Endpoints");
+			        throw new ProtobufException.InvalidWireType(2, "Endpoints");
 			      }
 			      break;
 			    }
@@ -285,12 +285,12 @@ namespace PlayerIOClient.Internal {
 		    }
 		    int size = 0;
 		    if (Version != null) {
-		      size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(Version);
+		      size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(Version);
 		    }
 		    if (Endpoints != null && Endpoints.Count > 0) {
 		      foreach (PlayerIOChannel.Endpoint item in Endpoints) {
 		        if (item != null) {
-		          size += identifier1047.GetTagSize(2) + identifier1047.GetMessageSize(item, sizeCacheId);
+		          size += ProtoSize.GetTagSize(2) + ProtoSize.GetMessageSize(item, sizeCacheId);
 		        }
 		      }
 		    }
@@ -354,7 +354,7 @@ namespace PlayerIOClient.Internal {
 		/// Same layout as the request side of call 225: LastVersion in field 1 and repeated entries
 		/// in field 2.
 		/// </summary>
-		public class identifier480 : identifier1022 {
+		public class identifier480 : IProtoMessage {
 		  private object cachedSizeId = null;
 		  private int cachedSize = 0;
 		
@@ -382,45 +382,45 @@ namespace PlayerIOClient.Internal {
 		  /// Nothing is written for an empty or null list. On the reading side both cases come back
 		  /// as a null Endpoints.
 		  /// </summary>
-		  public void Serialize(identifier1048 writer, object sizeCacheId) {
+		  public void Serialize(ProtoWriter writer, object sizeCacheId) {
 		    if (LastVersion != null) {
-		      writer.WriteTag(1, identifier1026.LengthDelimited);
+		      writer.WriteTag(1, WireType.LengthDelimited);
 		      writer.WriteString(LastVersion);
 		    }
 		    if (Endpoints != null) {
 		      foreach (identifier142.identifier473 item in Endpoints) {
 		        if (item != null) {
-		          writer.WriteTag(2, identifier1026.LengthDelimited);
+		          writer.WriteTag(2, WireType.LengthDelimited);
 		          writer.WriteMessage(item, sizeCacheId);
 		        }
 		      }
 		    }
 		  }
 		
-		  public void Deserialize(identifier1046 reader) {
+		  public void Deserialize(ProtoReader reader) {
 			int fieldNumber;
-			identifier1026 wireType;
+			WireType wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
 			  int key = fieldNumber;
 			  switch (key) {
 			    case 1: {
-			      if (wireType == identifier1026.LengthDelimited) {
+			      if (wireType == WireType.LengthDelimited) {
 					LastVersion = reader.ReadString();
 				  }
 			      else {
-			        throw new identifier1041.identifier1042(1, "LastVersion");
+			        throw new ProtobufException.InvalidWireType(1, "LastVersion");
 			      }
 			      break;
 			    }
 			    case 2: {
-			      if (wireType == identifier1026.LengthDelimited) {
+			      if (wireType == WireType.LengthDelimited) {
 					if(Endpoints == null) {
 					  Endpoints = new global::System.Collections.Generic.List<identifier142.identifier473>();
 					}
 					Endpoints.Add(reader.ReadMessage<identifier142.identifier473>(new identifier142.identifier473()));
 				  }
 			      else {
-			        throw new identifier1041.identifier1042(2, "Endpoints");
+			        throw new ProtobufException.InvalidWireType(2, "Endpoints");
 			      }
 			      break;
 			    }
@@ -441,12 +441,12 @@ namespace PlayerIOClient.Internal {
 		    }
 		    int size = 0;
 		    if (LastVersion != null) {
-		      size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(LastVersion);
+		      size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(LastVersion);
 		    }
 		    if (Endpoints != null && Endpoints.Count > 0) {
 		      foreach (identifier142.identifier473 item in Endpoints) {
 		        if (item != null) {
-		          size += identifier1047.GetTagSize(2) + identifier1047.GetMessageSize(item, sizeCacheId);
+		          size += ProtoSize.GetTagSize(2) + ProtoSize.GetMessageSize(item, sizeCacheId);
 		        }
 		      }
 		    }
@@ -460,7 +460,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Reply for call 225: Version in field 1 and repeated nested entries in field 2.
 		/// </summary>
-		public class identifier483 : identifier1022 {
+		public class identifier483 : IProtoMessage {
 		  private object cachedSizeId = null;
 		  private int cachedSize = 0;
 		
@@ -484,45 +484,45 @@ namespace PlayerIOClient.Internal {
 		    }
 		  }
 		
-		  public void Serialize(identifier1048 writer, object sizeCacheId) {
+		  public void Serialize(ProtoWriter writer, object sizeCacheId) {
 		    if (Version != null) {
-		      writer.WriteTag(1, identifier1026.LengthDelimited);
+		      writer.WriteTag(1, WireType.LengthDelimited);
 		      writer.WriteString(Version);
 		    }
 		    if (Endpoints != null) {
 		      foreach (PlayerIOChannel.Endpoint item in Endpoints) {
 		        if (item != null) {
-		          writer.WriteTag(2, identifier1026.LengthDelimited);
+		          writer.WriteTag(2, WireType.LengthDelimited);
 		          writer.WriteMessage(item, sizeCacheId);
 		        }
 		      }
 		    }
 		  }
 		
-		  public void Deserialize(identifier1046 reader) {
+		  public void Deserialize(ProtoReader reader) {
 			int fieldNumber;
-			identifier1026 wireType;
+			WireType wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
 			  int key = fieldNumber;
 			  switch (key) {
 			    case 1: {
-			      if (wireType == identifier1026.LengthDelimited) {
+			      if (wireType == WireType.LengthDelimited) {
 					Version = reader.ReadString();
 				  }
 			      else {
-			        throw new identifier1041.identifier1042(1, "Version");
+			        throw new ProtobufException.InvalidWireType(1, "Version");
 			      }
 			      break;
 			    }
 			    case 2: {
-			      if (wireType == identifier1026.LengthDelimited) {
+			      if (wireType == WireType.LengthDelimited) {
 					if(Endpoints == null) {
 					  Endpoints = new global::System.Collections.Generic.List<PlayerIOChannel.Endpoint>();
 					}
 					Endpoints.Add(reader.ReadMessage<PlayerIOChannel.Endpoint>(new PlayerIOChannel.Endpoint()));
 				  }
 			      else {
-			        throw new identifier1041.identifier1042(2, "Endpoints");
+			        throw new ProtobufException.InvalidWireType(2, "Endpoints");
 			      }
 			      break;
 			    }
@@ -544,12 +544,12 @@ namespace PlayerIOClient.Internal {
 		    }
 		    int size = 0;
 		    if (Version != null) {
-		      size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(Version);
+		      size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(Version);
 		    }
 		    if (Endpoints != null && Endpoints.Count > 0) {
 		      foreach (PlayerIOChannel.Endpoint item in Endpoints) {
 		        if (item != null) {
-		          size += identifier1047.GetTagSize(2) + identifier1047.GetMessageSize(item, sizeCacheId);
+		          size += ProtoSize.GetTagSize(2) + ProtoSize.GetMessageSize(item, sizeCacheId);
 		        }
 		      }
 		    }
@@ -601,7 +601,7 @@ namespace PlayerIOClient.Internal {
 		/// Fields: RequestType (1), RequestData as repeated nested entries (2), and
 		/// RequestRecipients as repeated strings (3).
 		/// </summary>
-		public class identifier487 : identifier1022 {
+		public class identifier487 : IProtoMessage {
 		  private object cachedSizeId = null;
 		  private int cachedSize = 0;
 		
@@ -635,15 +635,15 @@ namespace PlayerIOClient.Internal {
 		    }
 		  }
 		
-		  public void Serialize(identifier1048 writer, object sizeCacheId) {
+		  public void Serialize(ProtoWriter writer, object sizeCacheId) {
 		    if (RequestType != null) {
-		      writer.WriteTag(1, identifier1026.LengthDelimited);
+		      writer.WriteTag(1, WireType.LengthDelimited);
 		      writer.WriteString(RequestType);
 		    }
 		    if (RequestData != null) {
 		      foreach (identifier142.ClientInfoKVPair item in RequestData) {
 		        if (item != null) {
-		          writer.WriteTag(2, identifier1026.LengthDelimited);
+		          writer.WriteTag(2, WireType.LengthDelimited);
 		          writer.WriteMessage(item, sizeCacheId);
 		        }
 		      }
@@ -653,42 +653,42 @@ namespace PlayerIOClient.Internal {
 		    if (RequestRecipients != null) {
 		      foreach (string item in RequestRecipients) {
 		        if (item != null) {
-		          writer.WriteTag(3, identifier1026.LengthDelimited);
+		          writer.WriteTag(3, WireType.LengthDelimited);
 		          writer.WriteString(item);
 		        }
 		      }
 		    }
 		  }
 		
-		  public void Deserialize(identifier1046 reader) {
+		  public void Deserialize(ProtoReader reader) {
 			int fieldNumber;
-			identifier1026 wireType;
+			WireType wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
 			  int key = fieldNumber;
 			  switch (key) {
 			    case 1: {
-			      if (wireType == identifier1026.LengthDelimited) {
+			      if (wireType == WireType.LengthDelimited) {
 					RequestType = reader.ReadString();
 				  }
 			      else {
-			        throw new identifier1041.identifier1042(1, "RequestType");
+			        throw new ProtobufException.InvalidWireType(1, "RequestType");
 			      }
 			      break;
 			    }
 			    case 2: {
-			      if (wireType == identifier1026.LengthDelimited) {
+			      if (wireType == WireType.LengthDelimited) {
 					if(RequestData == null) {
 					  RequestData = new global::System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
 					}
 					RequestData.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
 				  }
 			      else {
-			        throw new identifier1041.identifier1042(2, "RequestData");
+			        throw new ProtobufException.InvalidWireType(2, "RequestData");
 			      }
 			      break;
 			    }
 			    case 3: {
-			      if (wireType == identifier1026.LengthDelimited) {
+			      if (wireType == WireType.LengthDelimited) {
 					// As with the other lists, RequestRecipients stays null when no field 3
 					// arrives.
 					if(RequestRecipients == null) {
@@ -697,7 +697,7 @@ namespace PlayerIOClient.Internal {
 					RequestRecipients.Add(reader.ReadString());
 				  }
 			      else {
-			        throw new identifier1041.identifier1042(3, "RequestRecipients");
+			        throw new ProtobufException.InvalidWireType(3, "RequestRecipients");
 			      }
 			      break;
 			    }
@@ -715,12 +715,12 @@ namespace PlayerIOClient.Internal {
 		    }
 		    int size = 0;
 		    if (RequestType != null) {
-		      size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(RequestType);
+		      size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(RequestType);
 		    }
 		    if (RequestData != null && RequestData.Count > 0) {
 		      foreach (identifier142.ClientInfoKVPair item in RequestData) {
 		        if (item != null) {
-		          size += identifier1047.GetTagSize(2) + identifier1047.GetMessageSize(item, sizeCacheId);
+		          size += ProtoSize.GetTagSize(2) + ProtoSize.GetMessageSize(item, sizeCacheId);
 		        }
 		      }
 		    }
@@ -729,7 +729,7 @@ namespace PlayerIOClient.Internal {
 		    if (RequestRecipients != null && RequestRecipients.Count > 0) {
 		      foreach (string item in RequestRecipients) {
 		        if (item != null) {
-		          size += identifier1047.GetTagSize(3) + identifier1047.GetStringSize(item);
+		          size += ProtoSize.GetTagSize(3) + ProtoSize.GetStringSize(item);
 		        }
 		      }
 		    }
@@ -744,16 +744,16 @@ namespace PlayerIOClient.Internal {
 		/// A message with no fields. It writes nothing and sizes to 0, and on reading every field
 		/// is skipped, so any reply body is accepted.
 		/// </summary>
-		public class identifier491 : identifier1022 {
+		public class identifier491 : IProtoMessage {
 		  private object cachedSizeId = null;
 		  private int cachedSize = 0;
 		
-		  public void Serialize(identifier1048 writer, object sizeCacheId) {
+		  public void Serialize(ProtoWriter writer, object sizeCacheId) {
 		  }
 		
-		  public void Deserialize(identifier1046 reader) {
+		  public void Deserialize(ProtoReader reader) {
 			int fieldNumber;
-			identifier1026 wireType;
+			WireType wireType;
 			// There are no known fields, so each header read is followed by a skip, and the stream
 			// is drained without error.
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
@@ -820,7 +820,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Only one field: repeated PlayCodes strings under field 1, kept in the order received.
 		/// </summary>
-		public class identifier493 : identifier1022 {
+		public class identifier493 : IProtoMessage {
 		  private object cachedSizeId = null;
 		  private int cachedSize = 0;
 		
@@ -834,25 +834,25 @@ namespace PlayerIOClient.Internal {
 		    }
 		  }
 		
-		  public void Serialize(identifier1048 writer, object sizeCacheId) {
+		  public void Serialize(ProtoWriter writer, object sizeCacheId) {
 		    if (PlayCodes != null) {
 		      foreach (string item in PlayCodes) {
 		        if (item != null) {
-		          writer.WriteTag(1, identifier1026.LengthDelimited);
+		          writer.WriteTag(1, WireType.LengthDelimited);
 		          writer.WriteString(item);
 		        }
 		      }
 		    }
 		  }
 		
-		  public void Deserialize(identifier1046 reader) {
+		  public void Deserialize(ProtoReader reader) {
 			int fieldNumber;
-			identifier1026 wireType;
+			WireType wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
 			  int key = fieldNumber;
 			  switch (key) {
 			    case 1: {
-			      if (wireType == identifier1026.LengthDelimited) {
+			      if (wireType == WireType.LengthDelimited) {
 					if(PlayCodes == null) {
 					  PlayCodes = new global::System.Collections.Generic.List<string>();
 					}
@@ -861,7 +861,7 @@ namespace PlayerIOClient.Internal {
 					PlayCodes.Add(reader.ReadString());
 				  }
 			      else {
-			        throw new identifier1041.identifier1042(1, "PlayCodes");
+			        throw new ProtobufException.InvalidWireType(1, "PlayCodes");
 			      }
 			      break;
 			    }
@@ -881,7 +881,7 @@ namespace PlayerIOClient.Internal {
 		    if (PlayCodes != null && PlayCodes.Count > 0) {
 		      foreach (string item in PlayCodes) {
 		        if (item != null) {
-		          size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(item);
+		          size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(item);
 		        }
 		      }
 		    }
@@ -896,7 +896,7 @@ namespace PlayerIOClient.Internal {
 		/// Reply carrying repeated requests (1), a MoreRequestsWaiting flag (2) and repeated new
 		/// play codes (3).
 		/// </summary>
-		public class identifier495 : identifier1022 {
+		public class identifier495 : IProtoMessage {
 		  private object cachedSizeId = null;
 		  private int cachedSize = 0;
 		
@@ -930,11 +930,11 @@ namespace PlayerIOClient.Internal {
 		    }
 		  }
 		
-		  public void Serialize(identifier1048 writer, object sizeCacheId) {
+		  public void Serialize(ProtoWriter writer, object sizeCacheId) {
 		    if (Requests != null) {
 		      foreach (identifier142.identifier499 item in Requests) {
 		        if (item != null) {
-		          writer.WriteTag(1, identifier1026.LengthDelimited);
+		          writer.WriteTag(1, WireType.LengthDelimited);
 		          writer.WriteMessage(item, sizeCacheId);
 		        }
 		      }
@@ -942,55 +942,55 @@ namespace PlayerIOClient.Internal {
 		    // The flag is written only when true. A missing field 2 means false, so readers cannot
 		    // tell "absent" from "no more".
 		    if (MoreRequestsWaiting) {
-		      writer.WriteTag(2, identifier1026.Varint);
+		      writer.WriteTag(2, WireType.Varint);
 		      writer.WriteBool(MoreRequestsWaiting);
 		    }
 		    if (NewPlayCodes != null) {
 		      foreach (string item in NewPlayCodes) {
 		        if (item != null) {
-		          writer.WriteTag(3, identifier1026.LengthDelimited);
+		          writer.WriteTag(3, WireType.LengthDelimited);
 		          writer.WriteString(item);
 		        }
 		      }
 		    }
 		  }
 		
-		  public void Deserialize(identifier1046 reader) {
+		  public void Deserialize(ProtoReader reader) {
 			int fieldNumber;
-			identifier1026 wireType;
+			WireType wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
 			  int key = fieldNumber;
 			  switch (key) {
 			    case 1: {
-			      if (wireType == identifier1026.LengthDelimited) {
+			      if (wireType == WireType.LengthDelimited) {
 					if(Requests == null) {
 					  Requests = new global::System.Collections.Generic.List<identifier142.identifier499>();
 					}
 					Requests.Add(reader.ReadMessage<identifier142.identifier499>(new identifier142.identifier499()));
 				  }
 			      else {
-			        throw new identifier1041.identifier1042(1, "Requests");
+			        throw new ProtobufException.InvalidWireType(1, "Requests");
 			      }
 			      break;
 			    }
 			    case 2: {
-			      if (wireType == identifier1026.Varint) {
+			      if (wireType == WireType.Varint) {
 					MoreRequestsWaiting = reader.ReadBool();
 				  }
 			      else {
-			        throw new identifier1041.identifier1042(2, "MoreRequestsWaiting");
+			        throw new ProtobufException.InvalidWireType(2, "MoreRequestsWaiting");
 			      }
 			      break;
 			    }
 			    case 3: {
-			      if (wireType == identifier1026.LengthDelimited) {
+			      if (wireType == WireType.LengthDelimited) {
 					if(NewPlayCodes == null) {
 					  NewPlayCodes = new global::System.Collections.Generic.List<string>();
 					}
 					NewPlayCodes.Add(reader.ReadString());
 				  }
 			      else {
-			        throw new identifier1041.identifier1042(3, "NewPlayCodes");
+			        throw new ProtobufException.InvalidWireType(3, "NewPlayCodes");
 			      }
 			      break;
 			    }
@@ -1012,17 +1012,17 @@ namespace PlayerIOClient.Internal {
 		    if (Requests != null && Requests.Count > 0) {
 		      foreach (identifier142.identifier499 item in Requests) {
 		        if (item != null) {
-		          size += identifier1047.GetTagSize(1) + identifier1047.GetMessageSize(item, sizeCacheId);
+		          size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(item, sizeCacheId);
 		        }
 		      }
 		    }
 		    if (MoreRequestsWaiting) {
-		      size += identifier1047.GetTagSize(2) + identifier1047.GetBoolSize(MoreRequestsWaiting);
+		      size += ProtoSize.GetTagSize(2) + ProtoSize.GetBoolSize(MoreRequestsWaiting);
 		    }
 		    if (NewPlayCodes != null && NewPlayCodes.Count > 0) {
 		      foreach (string item in NewPlayCodes) {
 		        if (item != null) {
-		          size += identifier1047.GetTagSize(3) + identifier1047.GetStringSize(item);
+		          size += ProtoSize.GetTagSize(3) + ProtoSize.GetStringSize(item);
 		        }
 		      }
 		    }
@@ -1033,7 +1033,7 @@ namespace PlayerIOClient.Internal {
 		}
 		
 		
-		public partial class identifier499 : identifier1022 {
+		public partial class identifier499 : IProtoMessage {
 		  /// <summary>
 		  /// Fields 1 to 5: Id, Type, SenderUserId, Created as a 64-bit varint, and repeated Data
 		  /// entries.
@@ -1091,81 +1091,81 @@ namespace PlayerIOClient.Internal {
 		    }
 		  }
 		
-		  public void Serialize(identifier1048 writer, object sizeCacheId) {
+		  public void Serialize(ProtoWriter writer, object sizeCacheId) {
 		    if (Id != null) {
-		      writer.WriteTag(1, identifier1026.LengthDelimited);
+		      writer.WriteTag(1, WireType.LengthDelimited);
 		      writer.WriteString(Id);
 		    }
 		    if (Type != null) {
-		      writer.WriteTag(2, identifier1026.LengthDelimited);
+		      writer.WriteTag(2, WireType.LengthDelimited);
 		      writer.WriteString(Type);
 		    }
 		    if (SenderUserId != null) {
-		      writer.WriteTag(3, identifier1026.LengthDelimited);
+		      writer.WriteTag(3, WireType.LengthDelimited);
 		      writer.WriteString(SenderUserId);
 		    }
 		    // Zero is the default and is omitted. A Created of 0 is neither written nor restored
 		    // by Deserialize, and reads back as 0.
 		    if (Created != 0L) {
-		      writer.WriteTag(4, identifier1026.Varint);
+		      writer.WriteTag(4, WireType.Varint);
 		      writer.WriteInt64(Created);
 		    }
 		    if (Data != null) {
 		      foreach (identifier142.ClientInfoKVPair item in Data) {
 		        if (item != null) {
-		          writer.WriteTag(5, identifier1026.LengthDelimited);
+		          writer.WriteTag(5, WireType.LengthDelimited);
 		          writer.WriteMessage(item, sizeCacheId);
 		        }
 		      }
 		    }
 		  }
 		
-		  public void Deserialize(identifier1046 reader) {
+		  public void Deserialize(ProtoReader reader) {
 			int fieldNumber;
-			identifier1026 wireType;
+			WireType wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
 			  int key = fieldNumber;
 			  switch (key) {
 			    case 1: {
-			      if (wireType == identifier1026.LengthDelimited) {
+			      if (wireType == WireType.LengthDelimited) {
 					Id = reader.ReadString();
 				  }
 			      else {
-			        throw new identifier1041.identifier1042(1, "Id");
+			        throw new ProtobufException.InvalidWireType(1, "Id");
 			      }
 			      break;
 			    }
 			    case 2: {
-			      if (wireType == identifier1026.LengthDelimited) {
+			      if (wireType == WireType.LengthDelimited) {
 					Type = reader.ReadString();
 				  }
 			      else {
-			        throw new identifier1041.identifier1042(2, "Type");
+			        throw new ProtobufException.InvalidWireType(2, "Type");
 			      }
 			      break;
 			    }
 			    case 3: {
-			      if (wireType == identifier1026.LengthDelimited) {
+			      if (wireType == WireType.LengthDelimited) {
 					SenderUserId = reader.ReadString();
 				  }
 			      else {
-			        throw new identifier1041.identifier1042(3, "SenderUserId");
+			        throw new ProtobufException.InvalidWireType(3, "SenderUserId");
 			      }
 			      break;
 			    }
 			    case 4: {
-			      if (wireType == identifier1026.Varint) {
+			      if (wireType == WireType.Varint) {
 					// Read as a varint of up to 64 bits. A mismatched wire type throws instead of
 					// yielding a partial value.
 					Created = reader.ReadInt64();
 				  }
 			      else {
-			        throw new identifier1041.identifier1042(4, "Created");
+			        throw new ProtobufException.InvalidWireType(4, "Created");
 			      }
 			      break;
 			    }
 			    case 5: {
-			      if (wireType == identifier1026.LengthDelimited) {
+			      if (wireType == WireType.LengthDelimited) {
 					// Data stays null when the request carries no entries. Code that reads it must
 					// check for null.
 					if(Data == null) {
@@ -1174,7 +1174,7 @@ namespace PlayerIOClient.Internal {
 					Data.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
 				  }
 			      else {
-			        throw new identifier1041.identifier1042(5, "Data");
+			        throw new ProtobufException.InvalidWireType(5, "Data");
 			      }
 			      break;
 			    }

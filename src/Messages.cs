@@ -1,11 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using IProtoMessage = PlayerIOClient.Internal.identifier1022;
-using ProtoWriter = PlayerIOClient.Internal.identifier1048;
-using ProtoReader = PlayerIOClient.Internal.identifier1046;
-using ProtoSize = PlayerIOClient.Internal.identifier1047;
-using WireType = PlayerIOClient.Internal.identifier1026;
 namespace PlayerIOClient.Internal
 {
     public abstract partial class PlayerIOChannel
@@ -95,7 +90,7 @@ namespace PlayerIOClient.Internal
                             } else {
                                 // A known tag with an unexpected wire type is treated as corrupt
                                 // input instead of being skipped.
-                                throw new identifier1041.identifier1042(1, "Objects");
+                                throw new ProtobufException.InvalidWireType(1, "Objects");
                             }
                             break;
                         default:
@@ -259,21 +254,21 @@ namespace PlayerIOClient.Internal
                             if (wire == WireType.LengthDelimited) {
                                 Table = reader.ReadString();
                             } else {
-                                throw new identifier1041.identifier1042(1, "Table");
+                                throw new ProtobufException.InvalidWireType(1, "Table");
                             }
                             break;
                         case 2:
                             if (wire == WireType.LengthDelimited) {
                                 Key = reader.ReadString();
                             } else {
-                                throw new identifier1041.identifier1042(2, "Key");
+                                throw new ProtobufException.InvalidWireType(2, "Key");
                             }
                             break;
                         case 3:
                             if (wire == WireType.LengthDelimited) {
                                 OnlyIfVersion = reader.ReadString();
                             } else {
-                                throw new identifier1041.identifier1042(3, "OnlyIfVersion");
+                                throw new ProtobufException.InvalidWireType(3, "OnlyIfVersion");
                             }
                             break;
                         case 4:
@@ -281,7 +276,7 @@ namespace PlayerIOClient.Internal
                                 if (Changes == null) Changes = new List<PlayerIOChannel.ObjectProperty>();
                                 Changes.Add(reader.ReadMessage(new PlayerIOChannel.ObjectProperty()));
                             } else {
-                                throw new identifier1041.identifier1042(4, "Changes");
+                                throw new ProtobufException.InvalidWireType(4, "Changes");
                             }
                             break;
                         case 5:
@@ -290,7 +285,7 @@ namespace PlayerIOClient.Internal
                                 // one, so the last value read wins.
                                 FullOverwrite = reader.ReadBool();
                             } else {
-                                throw new identifier1041.identifier1042(5, "FullOverwrite");
+                                throw new ProtobufException.InvalidWireType(5, "FullOverwrite");
                             }
                             break;
                         default:
@@ -403,7 +398,7 @@ namespace PlayerIOClient.Internal
                                 // unknown values from the wire are kept as undefined enum values.
                                 LockType = (PlayerIOChannel.LockType)reader.ReadInt32();
                             } else {
-                                throw new identifier1041.identifier1042(1, "LockType");
+                                throw new ProtobufException.InvalidWireType(1, "LockType");
                             }
                             break;
                         case 2:
@@ -411,14 +406,14 @@ namespace PlayerIOClient.Internal
                                 if (Changesets == null) Changesets = new List<Changeset>();
                                 Changesets.Add(reader.ReadMessage(new Changeset()));
                             } else {
-                                throw new identifier1041.identifier1042(2, "Changesets");
+                                throw new ProtobufException.InvalidWireType(2, "Changesets");
                             }
                             break;
                         case 3:
                             if (wire == WireType.Varint) {
                                 CreateIfMissing = reader.ReadBool();
                             } else {
-                                throw new identifier1041.identifier1042(3, "CreateIfMissing");
+                                throw new ProtobufException.InvalidWireType(3, "CreateIfMissing");
                             }
                             break;
                         default:
@@ -497,7 +492,7 @@ namespace PlayerIOClient.Internal
                                 // order to pair versions with the requests that produced them.
                                 Versions.Add(reader.ReadString());
                             } else {
-                                throw new identifier1041.identifier1042(1, "Versions");
+                                throw new ProtobufException.InvalidWireType(1, "Versions");
                             }
                             break;
                         default:
@@ -601,7 +596,7 @@ namespace PlayerIOClient.Internal
                                 if (ObjectIds == null) ObjectIds = new List<PlayerIOChannel.BigDBObjectId>();
                                 ObjectIds.Add(reader.ReadMessage(new PlayerIOChannel.BigDBObjectId()));
                             } else {
-                                throw new identifier1041.identifier1042(1, "ObjectIds");
+                                throw new ProtobufException.InvalidWireType(1, "ObjectIds");
                             }
                             break;
                         default:
@@ -765,14 +760,14 @@ namespace PlayerIOClient.Internal
                             if (wire == WireType.LengthDelimited) {
                                 Table = reader.ReadString();
                             } else {
-                                throw new identifier1041.identifier1042(1, "Table");
+                                throw new ProtobufException.InvalidWireType(1, "Table");
                             }
                             break;
                         case 2:
                             if (wire == WireType.LengthDelimited) {
                                 Index = reader.ReadString();
                             } else {
-                                throw new identifier1041.identifier1042(2, "Index");
+                                throw new ProtobufException.InvalidWireType(2, "Index");
                             }
                             break;
                         case 3:
@@ -780,14 +775,14 @@ namespace PlayerIOClient.Internal
                                 if (IndexValue == null) IndexValue = new List<PlayerIOChannel.ValueObject>();
                                 IndexValue.Add(reader.ReadMessage(new PlayerIOChannel.ValueObject()));
                             } else {
-                                throw new identifier1041.identifier1042(3, "IndexValue");
+                                throw new ProtobufException.InvalidWireType(3, "IndexValue");
                             }
                             break;
                         case 4:
                             if (wire == WireType.Varint) {
                                 Limit = reader.ReadInt32();
                             } else {
-                                throw new identifier1041.identifier1042(4, "Limit");
+                                throw new ProtobufException.InvalidWireType(4, "Limit");
                             }
                             break;
                         default:
@@ -865,7 +860,7 @@ namespace PlayerIOClient.Internal
                                 if (Objects == null) Objects = new List<PlayerIOChannel.BigDBObject>();
                                 Objects.Add(reader.ReadMessage(new PlayerIOChannel.BigDBObject()));
                             } else {
-                                throw new identifier1041.identifier1042(1, "Objects");
+                                throw new ProtobufException.InvalidWireType(1, "Objects");
                             }
                             break;
                         default:

@@ -1,8 +1,7 @@
-using ISerializable = PlayerIOClient.Internal.identifier1022;
-using IWriter = PlayerIOClient.Internal.identifier1048;
-using IReader = PlayerIOClient.Internal.identifier1046;
-using WireSize = PlayerIOClient.Internal.identifier1047;
-using WireType = PlayerIOClient.Internal.identifier1026;
+using ISerializable = PlayerIOClient.Internal.IProtoMessage;
+using IWriter = PlayerIOClient.Internal.ProtoWriter;
+using IReader = PlayerIOClient.Internal.ProtoReader;
+using WireSize = PlayerIOClient.Internal.ProtoSize;
 using Converter = PlayerIOClient.Internal.identifier29;
 using PlayerInsightState = PlayerIOClient.Internal.identifier142.PlayerInsightState;
 using RegisterRequest = PlayerIOClient.Internal.Protocol.UserRegisterInput;
@@ -29,7 +28,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														Token = reader.ReadString();
 												} else {
-														throw new identifier1041.identifier1042(1, "Token");
+														throw new ProtobufException.InvalidWireType(1, "Token");
 												}
 												break;
 
@@ -37,7 +36,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														UserId = reader.ReadString();
 												} else {
-														throw new identifier1041.identifier1042(2, "UserId");
+														throw new ProtobufException.InvalidWireType(2, "UserId");
 												}
 												break;
 
@@ -45,7 +44,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.Varint) {
 														ShowBranding = reader.ReadBool();
 												} else {
-														throw new identifier1041.identifier1042(3, "ShowBranding");
+														throw new ProtobufException.InvalidWireType(3, "ShowBranding");
 												}
 												break;
 
@@ -53,7 +52,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														GameFSRedirectMap = reader.ReadString();
 												} else {
-														throw new identifier1041.identifier1042(4, "GameFSRedirectMap");
+														throw new ProtobufException.InvalidWireType(4, "GameFSRedirectMap");
 												}
 												break;
 
@@ -61,7 +60,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														PartnerId = reader.ReadString();
 												} else {
-														throw new identifier1041.identifier1042(5, "PartnerId");
+														throw new ProtobufException.InvalidWireType(5, "PartnerId");
 												}
 												break;
 
@@ -72,7 +71,7 @@ namespace PlayerIOClient.Internal
 														// state rather than merging into it.
 														PlayerInsightState = reader.ReadMessage(new PlayerInsightState());
 												} else {
-														throw new identifier1041.identifier1042(6, "PlayerInsightState");
+														throw new ProtobufException.InvalidWireType(6, "PlayerInsightState");
 												}
 												break;
 
@@ -222,7 +221,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.Varint) {
 														ErrorCode = reader.ReadInt32();
 												} else {
-														throw new identifier1041.identifier1042(1, "ErrorCode");
+														throw new ProtobufException.InvalidWireType(1, "ErrorCode");
 												}
 												break;
 
@@ -230,7 +229,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														Message = reader.ReadString();
 												} else {
-														throw new identifier1041.identifier1042(2, "Message");
+														throw new ProtobufException.InvalidWireType(2, "Message");
 												}
 												break;
 
@@ -238,7 +237,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														UsernameError = reader.ReadString();
 												} else {
-														throw new identifier1041.identifier1042(3, "UsernameError");
+														throw new ProtobufException.InvalidWireType(3, "UsernameError");
 												}
 												break;
 
@@ -246,7 +245,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														PasswordError = reader.ReadString();
 												} else {
-														throw new identifier1041.identifier1042(4, "PasswordError");
+														throw new ProtobufException.InvalidWireType(4, "PasswordError");
 												}
 												break;
 
@@ -254,7 +253,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														EmailError = reader.ReadString();
 												} else {
-														throw new identifier1041.identifier1042(5, "EmailError");
+														throw new ProtobufException.InvalidWireType(5, "EmailError");
 												}
 												break;
 
@@ -262,7 +261,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														CaptchaError = reader.ReadString();
 												} else {
-														throw new identifier1041.identifier1042(6, "CaptchaError");
+														throw new ProtobufException.InvalidWireType(6, "CaptchaError");
 												}
 												break;
 
@@ -462,7 +461,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														GameId = reader.ReadString();
 												} else {
-														throw new identifier1041.identifier1042(1, "GameId");
+														throw new ProtobufException.InvalidWireType(1, "GameId");
 												}
 												break;
 
@@ -470,7 +469,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														UsernameOrEmail = reader.ReadString();
 												} else {
-														throw new identifier1041.identifier1042(2, "UsernameOrEmail");
+														throw new ProtobufException.InvalidWireType(2, "UsernameOrEmail");
 												}
 												break;
 
@@ -698,7 +697,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														GameId = reader.ReadString();
 												} else {
-														throw new identifier1041.identifier1042(1, "GameId");
+														throw new ProtobufException.InvalidWireType(1, "GameId");
 												}
 												break;
 
@@ -706,7 +705,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														UserId = reader.ReadString();
 												} else {
-														throw new identifier1041.identifier1042(2, "UserId");
+														throw new ProtobufException.InvalidWireType(2, "UserId");
 												}
 												break;
 
@@ -714,7 +713,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														GameAuthToken = reader.ReadString();
 												} else {
-														throw new identifier1041.identifier1042(3, "GameAuthToken");
+														throw new ProtobufException.InvalidWireType(3, "GameAuthToken");
 												}
 												break;
 
@@ -727,7 +726,7 @@ namespace PlayerIOClient.Internal
 														PlayerInsightSegments = PlayerInsightSegments ?? new System.Collections.Generic.List<string>();
 														PlayerInsightSegments.Add(reader.ReadString());
 												} else {
-														throw new identifier1041.identifier1042(4, "PlayerInsightSegments");
+														throw new ProtobufException.InvalidWireType(4, "PlayerInsightSegments");
 												}
 												break;
 
@@ -735,7 +734,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														ClientAPI = reader.ReadString();
 												} else {
-														throw new identifier1041.identifier1042(5, "ClientAPI");
+														throw new ProtobufException.InvalidWireType(5, "ClientAPI");
 												}
 												break;
 
@@ -746,7 +745,7 @@ namespace PlayerIOClient.Internal
 														ClientInfo = ClientInfo ?? new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
 														ClientInfo.Add(reader.ReadMessage(new identifier142.ClientInfoKVPair()));
 												} else {
-														throw new identifier1041.identifier1042(6, "ClientInfo");
+														throw new ProtobufException.InvalidWireType(6, "ClientInfo");
 												}
 												break;
 
@@ -878,7 +877,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														Token = reader.ReadString();
 												} else {
-														throw new identifier1041.identifier1042(1, "Token");
+														throw new ProtobufException.InvalidWireType(1, "Token");
 												}
 												break;
 
@@ -886,7 +885,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														UserId = reader.ReadString();
 												} else {
-														throw new identifier1041.identifier1042(2, "UserId");
+														throw new ProtobufException.InvalidWireType(2, "UserId");
 												}
 												break;
 
@@ -894,7 +893,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.Varint) {
 														ShowBranding = reader.ReadBool();
 												} else {
-														throw new identifier1041.identifier1042(3, "ShowBranding");
+														throw new ProtobufException.InvalidWireType(3, "ShowBranding");
 												}
 												break;
 
@@ -902,7 +901,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														GameFSRedirectMap = reader.ReadString();
 												} else {
-														throw new identifier1041.identifier1042(4, "GameFSRedirectMap");
+														throw new ProtobufException.InvalidWireType(4, "GameFSRedirectMap");
 												}
 												break;
 
@@ -910,7 +909,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														PlayerInsightState = reader.ReadMessage(new PlayerInsightState());
 												} else {
-														throw new identifier1041.identifier1042(5, "PlayerInsightState");
+														throw new ProtobufException.InvalidWireType(5, "PlayerInsightState");
 												}
 												break;
 
@@ -1079,7 +1078,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														GameId = reader.ReadString();
 												} else {
-														throw new identifier1041.identifier1042(1, "GameId");
+														throw new ProtobufException.InvalidWireType(1, "GameId");
 												}
 												break;
 
@@ -1087,7 +1086,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.Varint) {
 														Width = reader.ReadInt32();
 												} else {
-														throw new identifier1041.identifier1042(2, "Width");
+														throw new ProtobufException.InvalidWireType(2, "Width");
 												}
 												break;
 
@@ -1095,7 +1094,7 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.Varint) {
 														Height = reader.ReadInt32();
 												} else {
-														throw new identifier1041.identifier1042(3, "Height");
+														throw new ProtobufException.InvalidWireType(3, "Height");
 												}
 												break;
 

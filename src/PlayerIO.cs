@@ -1,8 +1,3 @@
-using IProtoMessage = PlayerIOClient.Internal.identifier1022;
-using ProtoWriter = PlayerIOClient.Internal.identifier1048;
-using ProtoReader = PlayerIOClient.Internal.identifier1046;
-using ProtoSize = PlayerIOClient.Internal.identifier1047;
-using WireType = PlayerIOClient.Internal.identifier1026;
 using KeyValueConverter = PlayerIOClient.Internal.identifier29;
 namespace PlayerIOClient.Internal
 {
@@ -31,7 +26,7 @@ namespace PlayerIOClient.Internal
                                     }
                                     identifier404.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIO.IncStoreItem>(new PlayerIOClient.Internal.PlayerIO.IncStoreItem()));
                                 } else {
-                                    throw new identifier1041.identifier1042(1, "Items");
+                                    throw new ProtobufException.InvalidWireType(1, "Items");
                                 }
                                 break;
                             }
@@ -41,7 +36,7 @@ namespace PlayerIOClient.Internal
                                 if (wireType == WireType.Varint) {
                                     identifier405 = reader.ReadBool();
                                 } else {
-                                    throw new identifier1041.identifier1042(2, "StoreItems");
+                                    throw new ProtobufException.InvalidWireType(2, "StoreItems");
                                 }
                                 break;
                             }
@@ -49,7 +44,7 @@ namespace PlayerIOClient.Internal
                                 if (wireType == WireType.LengthDelimited) {
                                     identifier406 = reader.ReadString();
                                 } else {
-                                    throw new identifier1041.identifier1042(3, "TargetUserId");
+                                    throw new ProtobufException.InvalidWireType(3, "TargetUserId");
                                 }
                                 break;
                             }
@@ -157,7 +152,7 @@ namespace PlayerIOClient.Internal
                                 if (wireType == WireType.LengthDelimited) {
                                     ItemKey = reader.ReadString();
                                 } else {
-                                    throw new identifier1041.identifier1042(1, "ItemKey");
+                                    throw new ProtobufException.InvalidWireType(1, "ItemKey");
                                 }
                                 break;
                             }
@@ -170,7 +165,7 @@ namespace PlayerIOClient.Internal
                                     }
                                     Payload.Add(reader.ReadMessage<PlayerIOChannel.BigDBObject>(new PlayerIOChannel.BigDBObject()));
                                 } else {
-                                    throw new identifier1041.identifier1042(2, "Payload");
+                                    throw new ProtobufException.InvalidWireType(2, "Payload");
                                 }
                                 break;
                             }
@@ -242,7 +237,7 @@ namespace PlayerIOClient.Internal
                                 if (wireType == WireType.LengthDelimited) {
                                     VaultContents = reader.ReadMessage<identifier142.identifier373>(new identifier142.identifier373());
                                 } else {
-                                    throw new identifier1041.identifier1042(1, "VaultContents");
+                                    throw new ProtobufException.InvalidWireType(1, "VaultContents");
                                 }
                                 break;
                             }
@@ -387,7 +382,7 @@ namespace PlayerIOClient.Internal
                                     }
                                     Items.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIO.IncStoreItem>(new PlayerIOClient.Internal.PlayerIO.IncStoreItem()));
                                 } else {
-                                    throw new identifier1041.identifier1042(1, "Items");
+                                    throw new ProtobufException.InvalidWireType(1, "Items");
                                 }
                                 break;
                             }
@@ -395,7 +390,7 @@ namespace PlayerIOClient.Internal
                                 if (wireType == WireType.LengthDelimited) {
                                     TargetUserId = reader.ReadString();
                                 } else {
-                                    throw new identifier1041.identifier1042(2, "TargetUserId");
+                                    throw new ProtobufException.InvalidWireType(2, "TargetUserId");
                                 }
                                 break;
                             }
@@ -463,7 +458,7 @@ namespace PlayerIOClient.Internal
                                 if (wireType == WireType.LengthDelimited) {
                                     VaultContents = reader.ReadMessage<identifier142.identifier373>(new identifier142.identifier373());
                                 } else {
-                                    throw new identifier1041.identifier1042(1, "VaultContents");
+                                    throw new ProtobufException.InvalidWireType(1, "VaultContents");
                                 }
                                 break;
                             }
@@ -606,7 +601,7 @@ namespace PlayerIOClient.Internal
                                 if (wireType == WireType.LengthDelimited) {
                                     Provider = reader.ReadString();
                                 } else {
-                                    throw new identifier1041.identifier1042(1, "Provider");
+                                    throw new ProtobufException.InvalidWireType(1, "Provider");
                                 }
                                 break;
                             }
@@ -617,7 +612,7 @@ namespace PlayerIOClient.Internal
                                     }
                                     PurchaseArguments.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
                                 } else {
-                                    throw new identifier1041.identifier1042(2, "PurchaseArguments");
+                                    throw new ProtobufException.InvalidWireType(2, "PurchaseArguments");
                                 }
                                 break;
                             }
@@ -628,7 +623,7 @@ namespace PlayerIOClient.Internal
                                     }
                                     Items.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIO.IncStoreItem>(new PlayerIOClient.Internal.PlayerIO.IncStoreItem()));
                                 } else {
-                                    throw new identifier1041.identifier1042(3, "Items");
+                                    throw new ProtobufException.InvalidWireType(3, "Items");
                                 }
                                 break;
                             }
@@ -710,7 +705,7 @@ namespace PlayerIOClient.Internal
                                     }
                                     ProviderArguments.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
                                 } else {
-                                    throw new identifier1041.identifier1042(1, "ProviderArguments");
+                                    throw new ProtobufException.InvalidWireType(1, "ProviderArguments");
                                 }
                                 break;
                             }
@@ -840,7 +835,7 @@ namespace PlayerIOClient.Internal
                                 if (wireType == WireType.LengthDelimited) {
                                     Provider = reader.ReadString();
                                 } else {
-                                    throw new identifier1041.identifier1042(1, "Provider");
+                                    throw new ProtobufException.InvalidWireType(1, "Provider");
                                 }
                                 break;
                             }
@@ -851,7 +846,7 @@ namespace PlayerIOClient.Internal
                                     }
                                     ProviderArguments.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
                                 } else {
-                                    throw new identifier1041.identifier1042(2, "ProviderArguments");
+                                    throw new ProtobufException.InvalidWireType(2, "ProviderArguments");
                                 }
                                 break;
                             }
@@ -940,7 +935,7 @@ namespace PlayerIOClient.Internal
                                     }
                                     ProviderResults.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
                                 } else {
-                                    throw new identifier1041.identifier1042(1, "ProviderResults");
+                                    throw new ProtobufException.InvalidWireType(1, "ProviderResults");
                                 }
                                 break;
                             }
@@ -948,7 +943,7 @@ namespace PlayerIOClient.Internal
                                 if (wireType == WireType.LengthDelimited) {
                                     VaultContents = reader.ReadMessage<identifier142.identifier373>(new identifier142.identifier373());
                                 } else {
-                                    throw new identifier1041.identifier1042(2, "VaultContents");
+                                    throw new ProtobufException.InvalidWireType(2, "VaultContents");
                                 }
                                 break;
                             }
@@ -1072,7 +1067,7 @@ namespace PlayerIOClient.Internal
                                 if (wireType == WireType.LengthDelimited) {
                                     Key = reader.ReadString();
                                 } else {
-                                    throw new identifier1041.identifier1042(1, "Key");
+                                    throw new ProtobufException.InvalidWireType(1, "Key");
                                 }
                                 break;
                             }
@@ -1082,7 +1077,7 @@ namespace PlayerIOClient.Internal
                                     // leaves Count at zero.
                                     Count = reader.ReadUInt32();
                                 } else {
-                                    throw new identifier1041.identifier1042(2, "Count");
+                                    throw new ProtobufException.InvalidWireType(2, "Count");
                                 }
                                 break;
                             }

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 
 #pragma warning disable 1591, 0612, 0618, 3021
-using IProtoMessage = PlayerIOClient.Internal.identifier1022;
-using ICodedOutputStream = PlayerIOClient.Internal.identifier1048;
-using ICodedInputStream = PlayerIOClient.Internal.identifier1046;
-using ProtoSizes = PlayerIOClient.Internal.identifier1047;
-using WireType = PlayerIOClient.Internal.identifier1026;
+using ICodedOutputStream = PlayerIOClient.Internal.ProtoWriter;
+using ICodedInputStream = PlayerIOClient.Internal.ProtoReader;
+using ProtoSizes = PlayerIOClient.Internal.ProtoSize;
 using CreateObjectsArgs = PlayerIOClient.Internal.Channel.liveQueryArgs;
 namespace PlayerIOClient.Internal
 {
@@ -81,14 +79,14 @@ namespace PlayerIOClient.Internal
 							if (wt == WireType.LengthDelimited) {
 								Table = reader.ReadString();
 							} else {
-								throw new identifier1041.identifier1042(1, "Table");
+								throw new ProtobufException.InvalidWireType(1, "Table");
 							}
 							break;
 						case 2:
 							if (wt == WireType.LengthDelimited) {
 								Key = reader.ReadString();
 							} else {
-								throw new identifier1041.identifier1042(2, "Key");
+								throw new ProtobufException.InvalidWireType(2, "Key");
 							}
 							break;
 						case 3:
@@ -102,7 +100,7 @@ namespace PlayerIOClient.Internal
 								}
 								Properties.Add(reader.ReadMessage<ObjectProperty>(new ObjectProperty()));
 							} else {
-								throw new identifier1041.identifier1042(3, "Properties");
+								throw new ProtobufException.InvalidWireType(3, "Properties");
 							}
 							break;
 						default:
@@ -191,14 +189,14 @@ namespace PlayerIOClient.Internal
 							if (wt == WireType.LengthDelimited) {
 								Name = reader.ReadString();
 							} else {
-								throw new identifier1041.identifier1042(1, "Name");
+								throw new ProtobufException.InvalidWireType(1, "Name");
 							}
 							break;
 						case 2:
 							if (wt == WireType.LengthDelimited) {
 								Value = reader.ReadMessage<ValueObject>(new ValueObject());
 							} else {
-								throw new identifier1041.identifier1042(2, "Value");
+								throw new ProtobufException.InvalidWireType(2, "Value");
 							}
 							break;
 						default:
@@ -418,70 +416,70 @@ namespace PlayerIOClient.Internal
 							if (wt == WireType.Varint) {
 								ValueType = (ObjectValueType)reader.ReadInt32();
 							} else {
-								throw new identifier1041.identifier1042(1, "ValueType");
+								throw new ProtobufException.InvalidWireType(1, "ValueType");
 							}
 							break;
 						case 2:
 							if (wt == WireType.LengthDelimited) {
 								String = reader.ReadString();
 							} else {
-								throw new identifier1041.identifier1042(2, "String");
+								throw new ProtobufException.InvalidWireType(2, "String");
 							}
 							break;
 						case 3:
 							if (wt == WireType.Varint) {
 								Int = reader.ReadInt32();
 							} else {
-								throw new identifier1041.identifier1042(3, "Int");
+								throw new ProtobufException.InvalidWireType(3, "Int");
 							}
 							break;
 						case 4:
 							if (wt == WireType.Varint) {
 								UInt = reader.ReadUInt32();
 							} else {
-								throw new identifier1041.identifier1042(4, "UInt");
+								throw new ProtobufException.InvalidWireType(4, "UInt");
 							}
 							break;
 						case 5:
 							if (wt == WireType.Varint) {
 								Long = reader.ReadInt64();
 							} else {
-								throw new identifier1041.identifier1042(5, "Long");
+								throw new ProtobufException.InvalidWireType(5, "Long");
 							}
 							break;
 						case 6:
 							if (wt == WireType.Varint) {
 								Bool = reader.ReadBool();
 							} else {
-								throw new identifier1041.identifier1042(6, "Bool");
+								throw new ProtobufException.InvalidWireType(6, "Bool");
 							}
 							break;
 						case 7:
 							if (wt == WireType.Fixed32) {
 								Float = reader.ReadFloat();
 							} else {
-								throw new identifier1041.identifier1042(7, "Float");
+								throw new ProtobufException.InvalidWireType(7, "Float");
 							}
 							break;
 						case 8:
 							if (wt == WireType.Fixed64) {
 								Double = reader.ReadDouble();
 							} else {
-								throw new identifier1041.identifier1042(8, "Double");
+								throw new ProtobufException.InvalidWireType(8, "Double");
 							}
 							break;
 						case 9:
 							if (wt == WireType.LengthDelimited) {
 								ByteArray = reader.ReadBytes();
 							} else {
-								throw new identifier1041.identifier1042(9, "ByteArray");
+								throw new ProtobufException.InvalidWireType(9, "ByteArray");
 							}
 							break;
 						case 10:
 							if (wt == WireType.Varint) {
 								DateTime = reader.ReadInt64();
 							} else {
-								throw new identifier1041.identifier1042(10, "DateTime");
+								throw new ProtobufException.InvalidWireType(10, "DateTime");
 							}
 							break;
 						case 11:
@@ -491,7 +489,7 @@ namespace PlayerIOClient.Internal
 								}
 								ArrayProperties.Add(reader.ReadMessage<ArrayProperty>(new ArrayProperty()));
 							} else {
-								throw new identifier1041.identifier1042(11, "ArrayProperties");
+								throw new ProtobufException.InvalidWireType(11, "ArrayProperties");
 							}
 							break;
 						case 12:
@@ -501,7 +499,7 @@ namespace PlayerIOClient.Internal
 								}
 								ObjectProperties.Add(reader.ReadMessage<ObjectProperty>(new ObjectProperty()));
 							} else {
-								throw new identifier1041.identifier1042(12, "ObjectProperties");
+								throw new ProtobufException.InvalidWireType(12, "ObjectProperties");
 							}
 							break;
 						default:
@@ -630,14 +628,14 @@ namespace PlayerIOClient.Internal
 							if (wt == WireType.Varint) {
 								Index = reader.ReadInt32();
 							} else {
-								throw new identifier1041.identifier1042(1, "Index");
+								throw new ProtobufException.InvalidWireType(1, "Index");
 							}
 							break;
 						case 2:
 							if (wt == WireType.LengthDelimited) {
 								Value = reader.ReadMessage<ValueObject>(new ValueObject());
 							} else {
-								throw new identifier1041.identifier1042(2, "Value");
+								throw new ProtobufException.InvalidWireType(2, "Value");
 							}
 							break;
 						default:
@@ -707,7 +705,7 @@ namespace PlayerIOClient.Internal
 							}
 							Objects.Add(reader.ReadMessage<BigDBObject>(new BigDBObject()));
 						} else {
-							throw new identifier1041.identifier1042(1, "Objects");
+							throw new ProtobufException.InvalidWireType(1, "Objects");
 						}
 					} else {
 						reader.Skip(tag, wt);
@@ -811,14 +809,14 @@ namespace PlayerIOClient.Internal
 							if (wt == WireType.LengthDelimited) {
 								Key = reader.ReadString();
 							} else {
-								throw new identifier1041.identifier1042(1, "Key");
+								throw new ProtobufException.InvalidWireType(1, "Key");
 							}
 							break;
 						case 2:
 							if (wt == WireType.LengthDelimited) {
 								Version = reader.ReadString();
 							} else {
-								throw new identifier1041.identifier1042(2, "Version");
+								throw new ProtobufException.InvalidWireType(2, "Version");
 							}
 							break;
 						case 3:
@@ -828,14 +826,14 @@ namespace PlayerIOClient.Internal
 								}
 								Properties.Add(reader.ReadMessage<ObjectProperty>(new ObjectProperty()));
 							} else {
-								throw new identifier1041.identifier1042(3, "Properties");
+								throw new ProtobufException.InvalidWireType(3, "Properties");
 							}
 							break;
 						case 4:
 							if (wt == WireType.Varint) {
 								Creator = reader.ReadUInt32();
 							} else {
-								throw new identifier1041.identifier1042(4, "Creator");
+								throw new ProtobufException.InvalidWireType(4, "Creator");
 							}
 							break;
 						default:
@@ -970,7 +968,7 @@ namespace PlayerIOClient.Internal
 							}
 							ObjectIds.Add(reader.ReadMessage<BigDBObjectId>(new BigDBObjectId()));
 						} else {
-							throw new identifier1041.identifier1042(1, "ObjectIds");
+							throw new ProtobufException.InvalidWireType(1, "ObjectIds");
 						}
 					} else {
 						reader.Skip(tag, wt);
@@ -1048,7 +1046,7 @@ namespace PlayerIOClient.Internal
 							if (wt == WireType.LengthDelimited) {
 								Table = reader.ReadString();
 							} else {
-								throw new identifier1041.identifier1042(1, "Table");
+								throw new ProtobufException.InvalidWireType(1, "Table");
 							}
 							break;
 						case 2:
@@ -1060,7 +1058,7 @@ namespace PlayerIOClient.Internal
 								// and duplicates are preserved.
 								Keys.Add(reader.ReadString());
 							} else {
-								throw new identifier1041.identifier1042(2, "Keys");
+								throw new ProtobufException.InvalidWireType(2, "Keys");
 							}
 							break;
 						default:

@@ -35,7 +35,7 @@ namespace PlayerIOClient.Internal
         /// Wire message with a single optional string field, tag 1. A null PartnerId writes
         /// nothing, and a reader then leaves the property null.
         /// </summary>
-        public class CreatePlayServicesAccountInput : identifier1022
+        public class CreatePlayServicesAccountInput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -54,19 +54,19 @@ namespace PlayerIOClient.Internal
             /// Writes only the non-null fields. This must stay in step with CalculateSize, because
             /// the writer may reserve length prefixes from the computed size.
             /// </summary>
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 if(PartnerId!=null)
                 {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(PartnerId);
                 }
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int i;
-                identifier1026 wireType;
+                WireType wireType;
                 // ReadHeader returns false at the end of the input. Each field number is then
                 // dispatched on its own, so fields may arrive in any order.
                 while(reader.ReadHeader(out i, out wireType)) switch(i)
@@ -75,12 +75,12 @@ namespace PlayerIOClient.Internal
                         // A known field number with an unexpected wire type is rejected, not
                         // skipped. The thrown error carries the field number and the property
                         // name.
-                        if(wireType==identifier1026.LengthDelimited)
+                        if(wireType==WireType.LengthDelimited)
                         {
                             PartnerId=reader.ReadString();
                             break;
                         }
-                        throw new identifier1041.identifier1042(1, "PartnerId");
+                        throw new ProtobufException.InvalidWireType(1, "PartnerId");
                     // Unknown field numbers are skipped, so a peer that sends extra fields can
                     // still be read.
                     default:
@@ -99,7 +99,7 @@ namespace PlayerIOClient.Internal
                 {
                     // The size is tag plus string size, matching exactly what Serialize writes for
                     // this field.
-                    size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(PartnerId);
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(PartnerId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -111,20 +111,20 @@ namespace PlayerIOClient.Internal
         /// Response with no fields. Any fields that arrive are skipped, so it always deserializes
         /// to an empty message.
         /// </summary>
-        public class CreatePlayServicesAccountOutput : identifier1022
+        public class CreatePlayServicesAccountOutput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
 
             #region Message methods
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int i;
-                identifier1026 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out i, out wireType)) switch(i)
                 {
                     default:
@@ -198,7 +198,7 @@ namespace PlayerIOClient.Internal
         /// Request carrying the client's last known version as field 1. When it is null, the field
         /// is left off the wire.
         /// </summary>
-        public class CheckForUpdateAndGetEndpointsInput : identifier1022
+        public class CheckForUpdateAndGetEndpointsInput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -213,28 +213,28 @@ namespace PlayerIOClient.Internal
             }
 
             #region Message methods
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 if(LastVersion!=null)
                 {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(LastVersion);
                 }
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int i;
-                identifier1026 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out i, out wireType)) switch(i)
                 {
                     case 1:
-                        if(wireType==identifier1026.LengthDelimited)
+                        if(wireType==WireType.LengthDelimited)
                         {
                             LastVersion=reader.ReadString();
                             break;
                         }
-                        throw new identifier1041.identifier1042(1, "LastVersion");
+                        throw new ProtobufException.InvalidWireType(1, "LastVersion");
                     default:
                         reader.Skip(i, wireType);
                         break;
@@ -246,7 +246,7 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if(LastVersion!=null)
                 {
-                    size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(LastVersion);
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(LastVersion);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -258,7 +258,7 @@ namespace PlayerIOClient.Internal
         /// Response with a version string (field 1) and a repeated Endpoint list (field 2). Each
         /// endpoint is a separate tagged, length-delimited entry.
         /// </summary>
-        public class CheckForUpdateAndGetEndpointsOutput : identifier1022
+        public class CheckForUpdateAndGetEndpointsOutput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -282,11 +282,11 @@ namespace PlayerIOClient.Internal
             }
 
             #region Message methods
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 if(Version!=null)
                 {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Version);
                 }
                 // An empty list and a null list both write nothing, so after a round trip an empty
@@ -299,30 +299,30 @@ namespace PlayerIOClient.Internal
                         // endpoints than the list held.
                         if(i!=null)
                         {
-                            writer.WriteTag(2, identifier1026.LengthDelimited);
+                            writer.WriteTag(2, WireType.LengthDelimited);
                             writer.WriteMessage(i, sizeCacheId);
                         }
                     }
                 }
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int i;
-                identifier1026 wireType;
+                WireType wireType;
                 // A scalar string field that appears twice ends with the last value. Repeated
                 // message fields are appended instead.
                 while(reader.ReadHeader(out i, out wireType)) switch(i)
                 {
                     case 1:
-                        if(wireType==identifier1026.LengthDelimited)
+                        if(wireType==WireType.LengthDelimited)
                         {
                             Version=reader.ReadString();
                             break;
                         }
-                        throw new identifier1041.identifier1042(1, "Version");
+                        throw new ProtobufException.InvalidWireType(1, "Version");
                     case 2:
-                        if(wireType==identifier1026.LengthDelimited)
+                        if(wireType==WireType.LengthDelimited)
                         {
                             // The list is created only when the first entry arrives. Reading into
                             // an instance that already has a list adds to it rather than replacing
@@ -331,7 +331,7 @@ namespace PlayerIOClient.Internal
                             Endpoints.Add(reader.ReadMessage<Endpoint>(new Endpoint()));
                             break;
                         }
-                        throw new identifier1041.identifier1042(2, "Endpoints");
+                        throw new ProtobufException.InvalidWireType(2, "Endpoints");
                     default:
                         reader.Skip(i, wireType);
                         break;
@@ -343,7 +343,7 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if(Version!=null)
                 {
-                    size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(Version);
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(Version);
                 }
                 // This must skip empty lists and null entries exactly as Serialize does. Otherwise
                 // the computed size and the written bytes would differ.
@@ -355,7 +355,7 @@ namespace PlayerIOClient.Internal
                         {
                             // Nested message sizes are computed with the same cache key, so one
                             // key covers a whole message tree in one pass.
-                            size += identifier1047.GetTagSize(2) + identifier1047.GetMessageSize(i, sizeCacheId);
+                            size += ProtoSize.GetTagSize(2) + ProtoSize.GetMessageSize(i, sizeCacheId);
                         }
                     }
                 }
@@ -369,7 +369,7 @@ namespace PlayerIOClient.Internal
         /// One endpoint with type (1), identifier (2), repeated configuration entries (3) and an
         /// enabled flag (4).
         /// </summary>
-        public class Endpoint : identifier1022
+        public class Endpoint : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -411,16 +411,16 @@ namespace PlayerIOClient.Internal
             }
 
             #region Message methods
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 if(Type!=null)
                 {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Type);
                 }
                 if(Identifier!=null)
                 {
-                    writer.WriteTag(2, identifier1026.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(Identifier);
                 }
                 // Configuration entries are written in list order, and null entries are left out.
@@ -430,7 +430,7 @@ namespace PlayerIOClient.Internal
                     {
                         if(i!=null)
                         {
-                            writer.WriteTag(3, identifier1026.LengthDelimited);
+                            writer.WriteTag(3, WireType.LengthDelimited);
                             writer.WriteMessage(i, sizeCacheId);
                         }
                     }
@@ -441,33 +441,33 @@ namespace PlayerIOClient.Internal
                 {
                     // The bool goes out as a varint, and the reader only accepts field 4 with that
                     // wire type.
-                    writer.WriteTag(4, identifier1026.Varint);
+                    writer.WriteTag(4, WireType.Varint);
                     writer.WriteBool(Enabled);
                 }
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int i;
-                identifier1026 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out i, out wireType)) switch(i)
                 {
                     case 1:
-                        if(wireType==identifier1026.LengthDelimited)
+                        if(wireType==WireType.LengthDelimited)
                         {
                             Type=reader.ReadString();
                             break;
                         }
-                        throw new identifier1041.identifier1042(1, "Type");
+                        throw new ProtobufException.InvalidWireType(1, "Type");
                     case 2:
-                        if(wireType==identifier1026.LengthDelimited)
+                        if(wireType==WireType.LengthDelimited)
                         {
                             Identifier=reader.ReadString();
                             break;
                         }
-                        throw new identifier1041.identifier1042(2, "Identifier");
+                        throw new ProtobufException.InvalidWireType(2, "Identifier");
                     case 3:
-                        if(wireType==identifier1026.LengthDelimited)
+                        if(wireType==WireType.LengthDelimited)
                         {
                             // Repeated configuration entries accumulate in arrival order into a
                             // list created on first use.
@@ -475,16 +475,16 @@ namespace PlayerIOClient.Internal
                             Configuration.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
                             break;
                         }
-                        throw new identifier1041.identifier1042(3, "Configuration");
+                        throw new ProtobufException.InvalidWireType(3, "Configuration");
                     case 4:
                         // Field 4 must be a varint. Any other wire type throws rather than being
                         // skipped.
-                        if(wireType==identifier1026.Varint)
+                        if(wireType==WireType.Varint)
                         {
                             Enabled=reader.ReadBool();
                             break;
                         }
-                        throw new identifier1041.identifier1042(4, "Enabled");
+                        throw new ProtobufException.InvalidWireType(4, "Enabled");
                     default:
                         reader.Skip(i, wireType);
                         break;
@@ -496,11 +496,11 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if(Type!=null)
                 {
-                    size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(Type);
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(Type);
                 }
                 if(Identifier!=null)
                 {
-                    size += identifier1047.GetTagSize(2) + identifier1047.GetStringSize(Identifier);
+                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(Identifier);
                 }
                 if(Configuration!=null && Configuration.Count>0)
                 {
@@ -508,7 +508,7 @@ namespace PlayerIOClient.Internal
                     {
                         if(i!=null)
                         {
-                            size += identifier1047.GetTagSize(3) + identifier1047.GetMessageSize(i, sizeCacheId);
+                            size += ProtoSize.GetTagSize(3) + ProtoSize.GetMessageSize(i, sizeCacheId);
                         }
                     }
                 }
@@ -516,7 +516,7 @@ namespace PlayerIOClient.Internal
                 // nothing, so a default endpoint with all fields unset has size 0.
                 if(Enabled!=false)
                 {
-                    size += identifier1047.GetTagSize(4) + identifier1047.GetBoolSize(Enabled);
+                    size += ProtoSize.GetTagSize(4) + ProtoSize.GetBoolSize(Enabled);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -581,7 +581,7 @@ namespace PlayerIOClient.Internal
         /// Request that sends a version string (1) and a list of Endpoint messages (2). It uses the
         /// same field layout as the update and endpoints response.
         /// </summary>
-        public class CreateJoinTokenInput : identifier1022
+        public class CreateJoinTokenInput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -605,11 +605,11 @@ namespace PlayerIOClient.Internal
             }
 
             #region Message methods
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 if(LastVersion!=null)
                 {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(LastVersion);
                 }
                 // Null and empty endpoint lists both produce no field 2, and null entries inside
@@ -620,28 +620,28 @@ namespace PlayerIOClient.Internal
                     {
                         if(i!=null)
                         {
-                            writer.WriteTag(2, identifier1026.LengthDelimited);
+                            writer.WriteTag(2, WireType.LengthDelimited);
                             writer.WriteMessage(i, sizeCacheId);
                         }
                     }
                 }
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int i;
-                identifier1026 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out i, out wireType)) switch(i)
                 {
                     case 1:
-                        if(wireType==identifier1026.LengthDelimited)
+                        if(wireType==WireType.LengthDelimited)
                         {
                             LastVersion=reader.ReadString();
                             break;
                         }
-                        throw new identifier1041.identifier1042(1, "LastVersion");
+                        throw new ProtobufException.InvalidWireType(1, "LastVersion");
                     case 2:
-                        if(wireType==identifier1026.LengthDelimited)
+                        if(wireType==WireType.LengthDelimited)
                         {
                             // Endpoints read from field 2 are appended in wire order to a list
                             // created on first use.
@@ -649,7 +649,7 @@ namespace PlayerIOClient.Internal
                             Endpoints.Add(reader.ReadMessage<Endpoint>(new Endpoint()));
                             break;
                         }
-                        throw new identifier1041.identifier1042(2, "Endpoints");
+                        throw new ProtobufException.InvalidWireType(2, "Endpoints");
                     default:
                         reader.Skip(i, wireType);
                         break;
@@ -661,7 +661,7 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if(LastVersion!=null)
                 {
-                    size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(LastVersion);
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(LastVersion);
                 }
                 if(Endpoints!=null && Endpoints.Count>0)
                 {
@@ -669,7 +669,7 @@ namespace PlayerIOClient.Internal
                     {
                         if(i!=null)
                         {
-                            size += identifier1047.GetTagSize(2) + identifier1047.GetMessageSize(i, sizeCacheId);
+                            size += ProtoSize.GetTagSize(2) + ProtoSize.GetMessageSize(i, sizeCacheId);
                         }
                     }
                 }
@@ -683,7 +683,7 @@ namespace PlayerIOClient.Internal
         /// Response whose layout matches CheckForUpdateAndGetEndpointsOutput: version (1) and
         /// repeated endpoints (2).
         /// </summary>
-        public class CreateJoinTokenOutput : identifier1022
+        public class CreateJoinTokenOutput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -707,11 +707,11 @@ namespace PlayerIOClient.Internal
             }
 
             #region Message methods
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 if(Version!=null)
                 {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Version);
                 }
                 if(Endpoints!=null && Endpoints.Count>0)
@@ -720,34 +720,34 @@ namespace PlayerIOClient.Internal
                     {
                         if(i!=null)
                         {
-                            writer.WriteTag(2, identifier1026.LengthDelimited);
+                            writer.WriteTag(2, WireType.LengthDelimited);
                             writer.WriteMessage(i, sizeCacheId);
                         }
                     }
                 }
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int i;
-                identifier1026 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out i, out wireType)) switch(i)
                 {
                     case 1:
-                        if(wireType==identifier1026.LengthDelimited)
+                        if(wireType==WireType.LengthDelimited)
                         {
                             Version=reader.ReadString();
                             break;
                         }
-                        throw new identifier1041.identifier1042(1, "Version");
+                        throw new ProtobufException.InvalidWireType(1, "Version");
                     case 2:
-                        if(wireType==identifier1026.LengthDelimited)
+                        if(wireType==WireType.LengthDelimited)
                         {
                             if(Endpoints==null) Endpoints = new List<Endpoint>();
                             Endpoints.Add(reader.ReadMessage<Endpoint>(new Endpoint()));
                             break;
                         }
-                        throw new identifier1041.identifier1042(2, "Endpoints");
+                        throw new ProtobufException.InvalidWireType(2, "Endpoints");
                     default:
                         reader.Skip(i, wireType);
                         break;
@@ -759,7 +759,7 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if(Version!=null)
                 {
-                    size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(Version);
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(Version);
                 }
                 if(Endpoints!=null && Endpoints.Count>0)
                 {
@@ -767,7 +767,7 @@ namespace PlayerIOClient.Internal
                     {
                         if(i!=null)
                         {
-                            size += identifier1047.GetTagSize(2) + identifier1047.GetMessageSize(i, sizeCacheId);
+                            size += ProtoSize.GetTagSize(2) + ProtoSize.GetMessageSize(i, sizeCacheId);
                         }
                     }
                 }
@@ -824,7 +824,7 @@ namespace PlayerIOClient.Internal
         /// Request holding a repeated NotificationInstruction list as field 1. There are no other
         /// fields.
         /// </summary>
-        public class SendServiceNotificationsInput : identifier1022
+        public class SendServiceNotificationsInput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -839,7 +839,7 @@ namespace PlayerIOClient.Internal
             }
 
             #region Message methods
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 // A null list, an empty list and a list of only nulls all serialize to an empty
                 // message.
@@ -849,27 +849,27 @@ namespace PlayerIOClient.Internal
                     {
                         if(i!=null)
                         {
-                            writer.WriteTag(1, identifier1026.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(i, sizeCacheId);
                         }
                     }
                 }
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int i;
-                identifier1026 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out i, out wireType)) switch(i)
                 {
                     case 1:
-                        if(wireType==identifier1026.LengthDelimited)
+                        if(wireType==WireType.LengthDelimited)
                         {
                             if(Notifications==null) Notifications = new List<NotificationInstruction>();
                             Notifications.Add(reader.ReadMessage<NotificationInstruction>(new NotificationInstruction()));
                             break;
                         }
-                        throw new identifier1041.identifier1042(1, "Notifications");
+                        throw new ProtobufException.InvalidWireType(1, "Notifications");
                     default:
                         reader.Skip(i, wireType);
                         break;
@@ -885,7 +885,7 @@ namespace PlayerIOClient.Internal
                     {
                         if(i!=null)
                         {
-                            size += identifier1047.GetTagSize(1) + identifier1047.GetMessageSize(i, sizeCacheId);
+                            size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(i, sizeCacheId);
                         }
                     }
                 }
@@ -899,7 +899,7 @@ namespace PlayerIOClient.Internal
         /// A single notification with recipient (1), endpoint type (2), repeated entries of one
         /// message type (3) and repeated entries of another (4).
         /// </summary>
-        public class NotificationInstruction : identifier1022
+        public class NotificationInstruction : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -941,16 +941,16 @@ namespace PlayerIOClient.Internal
             }
 
             #region Message methods
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 if(Recipient!=null)
                 {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Recipient);
                 }
                 if(EndpointType!=null)
                 {
-                    writer.WriteTag(2, identifier1026.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(EndpointType);
                 }
                 // Fields 3 and 4 are written as separate runs of tagged entries in that order. The
@@ -961,7 +961,7 @@ namespace PlayerIOClient.Internal
                     {
                         if(i!=null)
                         {
-                            writer.WriteTag(3, identifier1026.LengthDelimited);
+                            writer.WriteTag(3, WireType.LengthDelimited);
                             writer.WriteMessage(i, sizeCacheId);
                         }
                     }
@@ -972,50 +972,50 @@ namespace PlayerIOClient.Internal
                     {
                         if(i!=null)
                         {
-                            writer.WriteTag(4, identifier1026.LengthDelimited);
+                            writer.WriteTag(4, WireType.LengthDelimited);
                             writer.WriteMessage(i, sizeCacheId);
                         }
                     }
                 }
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int i;
-                identifier1026 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out i, out wireType)) switch(i)
                 {
                     case 1:
-                        if(wireType==identifier1026.LengthDelimited)
+                        if(wireType==WireType.LengthDelimited)
                         {
                             Recipient=reader.ReadString();
                             break;
                         }
-                        throw new identifier1041.identifier1042(1, "Recipient");
+                        throw new ProtobufException.InvalidWireType(1, "Recipient");
                     case 2:
-                        if(wireType==identifier1026.LengthDelimited)
+                        if(wireType==WireType.LengthDelimited)
                         {
                             EndpointType=reader.ReadString();
                             break;
                         }
-                        throw new identifier1041.identifier1042(2, "EndpointType");
+                        throw new ProtobufException.InvalidWireType(2, "EndpointType");
                     case 3:
-                        if(wireType==identifier1026.LengthDelimited)
+                        if(wireType==WireType.LengthDelimited)
                         {
                             if(OldKeyValueData==null) OldKeyValueData = new List<identifier142.ClientInfoKVPair>();
                             OldKeyValueData.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
                             break;
                         }
-                        throw new identifier1041.identifier1042(3, "OldKeyValueData");
+                        throw new ProtobufException.InvalidWireType(3, "OldKeyValueData");
                     // Field 4 entries build their own list, independent of the field 3 list.
                     case 4:
-                        if(wireType==identifier1026.LengthDelimited)
+                        if(wireType==WireType.LengthDelimited)
                         {
                             if(Data==null) Data = new List<PlayerIOChannel.ObjectProperty>();
                             Data.Add(reader.ReadMessage<PlayerIOChannel.ObjectProperty>(new PlayerIOChannel.ObjectProperty()));
                             break;
                         }
-                        throw new identifier1041.identifier1042(4, "Data");
+                        throw new ProtobufException.InvalidWireType(4, "Data");
                     default:
                         reader.Skip(i, wireType);
                         break;
@@ -1031,11 +1031,11 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 if(Recipient!=null)
                 {
-                    size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(Recipient);
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(Recipient);
                 }
                 if(EndpointType!=null)
                 {
-                    size += identifier1047.GetTagSize(2) + identifier1047.GetStringSize(EndpointType);
+                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(EndpointType);
                 }
                 if(OldKeyValueData!=null && OldKeyValueData.Count>0)
                 {
@@ -1043,7 +1043,7 @@ namespace PlayerIOClient.Internal
                     {
                         if(i!=null)
                         {
-                            size += identifier1047.GetTagSize(3) + identifier1047.GetMessageSize(i, sizeCacheId);
+                            size += ProtoSize.GetTagSize(3) + ProtoSize.GetMessageSize(i, sizeCacheId);
                         }
                     }
                 }
@@ -1053,7 +1053,7 @@ namespace PlayerIOClient.Internal
                     {
                         if(i!=null)
                         {
-                            size += identifier1047.GetTagSize(4) + identifier1047.GetMessageSize(i, sizeCacheId);
+                            size += ProtoSize.GetTagSize(4) + ProtoSize.GetMessageSize(i, sizeCacheId);
                         }
                     }
                 }
@@ -1066,20 +1066,20 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Empty response. All incoming fields are skipped.
         /// </summary>
-        public class SendServiceNotificationsOutput : identifier1022
+        public class SendServiceNotificationsOutput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
 
             #region Message methods
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int i;
-                identifier1026 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out i, out wireType)) switch(i)
                 {
                     default:
@@ -1140,7 +1140,7 @@ namespace PlayerIOClient.Internal
 
     public abstract partial class identifier142
     {
-        public partial class identifier469 : identifier1022
+        public partial class identifier469 : IProtoMessage
         {
             /// <summary>
             /// Per-instance size cache. It is used by the CalculateSize defined in the other half
@@ -1184,11 +1184,11 @@ namespace PlayerIOClient.Internal
             /// Writes key (1), the non-null items (2), then flag (3) only when true. The sizing
             /// code must skip the same values.
             /// </summary>
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 if(LastVersion!=null)
                 {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(LastVersion);
                 }
                 // An empty or null Items list produces no field 2, and null items are skipped one
@@ -1199,7 +1199,7 @@ namespace PlayerIOClient.Internal
                     {
                         if(i!=null)
                         {
-                            writer.WriteTag(2, identifier1026.LengthDelimited);
+                            writer.WriteTag(2, WireType.LengthDelimited);
                             writer.WriteMessage(i, sizeCacheId);
                         }
                     }
@@ -1208,7 +1208,7 @@ namespace PlayerIOClient.Internal
                 // number, so this order is not required for decoding.
                 if(Enabled!=false)
                 {
-                    writer.WriteTag(3, identifier1026.Varint);
+                    writer.WriteTag(3, WireType.Varint);
                     writer.WriteBool(Enabled);
                 }
             }

@@ -4,11 +4,10 @@ using System.Text;
 
 #pragma warning disable 1591 // Ignore "Missing XML comment for publicly visible type or member"
 
-using IMessage = PlayerIOClient.Internal.identifier1022;
-using ProtocolWriter = PlayerIOClient.Internal.identifier1048;
-using ProtocolReader = PlayerIOClient.Internal.identifier1046;
-using ProtocolSize = PlayerIOClient.Internal.identifier1047;
-using WireType = PlayerIOClient.Internal.identifier1026;
+using IMessage = PlayerIOClient.Internal.IProtoMessage;
+using ProtocolWriter = PlayerIOClient.Internal.ProtoWriter;
+using ProtocolReader = PlayerIOClient.Internal.ProtoReader;
+using ProtocolSize = PlayerIOClient.Internal.ProtoSize;
 using KeyValueConverter = PlayerIOClient.Internal.identifier29;
 namespace PlayerIOClient.Internal {
     public abstract partial class identifier142 {
@@ -30,14 +29,14 @@ namespace PlayerIOClient.Internal {
                                 // 0.
                                 ErrorCode = reader.ReadInt32();
                             } else {
-                                throw new identifier1041.identifier1042(1, "ErrorCode");
+                                throw new ProtobufException.InvalidWireType(1, "ErrorCode");
                             }
                             break;
                         case 2:
                             if (wire == WireType.LengthDelimited) {
                                 Message = reader.ReadString();
                             } else {
-                                throw new identifier1041.identifier1042(2, "Message");
+                                throw new ProtobufException.InvalidWireType(2, "Message");
                             }
                             break;
                         default:
@@ -362,35 +361,35 @@ namespace PlayerIOClient.Internal {
                             if (wire == WireType.LengthDelimited) {
                                 Token = reader.ReadString();
                             } else {
-                                throw new identifier1041.identifier1042(1, "Token");
+                                throw new ProtobufException.InvalidWireType(1, "Token");
                             }
                             break;
                         case 2:
                             if (wire == WireType.LengthDelimited) {
                                 UserId = reader.ReadString();
                             } else {
-                                throw new identifier1041.identifier1042(2, "UserId");
+                                throw new ProtobufException.InvalidWireType(2, "UserId");
                             }
                             break;
                         case 3:
                             if (wire == WireType.Varint) {
                                 ShowBranding = reader.ReadBool();
                             } else {
-                                throw new identifier1041.identifier1042(3, "ShowBranding");
+                                throw new ProtobufException.InvalidWireType(3, "ShowBranding");
                             }
                             break;
                         case 4:
                             if (wire == WireType.LengthDelimited) {
                                 GameFSRedirectMap = reader.ReadString();
                             } else {
-                                throw new identifier1041.identifier1042(4, "GameFSRedirectMap");
+                                throw new ProtobufException.InvalidWireType(4, "GameFSRedirectMap");
                             }
                             break;
                         case 5:
                             if (wire == WireType.LengthDelimited) {
                                 PlayerInsightState = reader.ReadMessage<identifier142.PlayerInsightState>(new identifier142.PlayerInsightState());
                             } else {
-                                throw new identifier1041.identifier1042(5, "PlayerInsightState");
+                                throw new ProtobufException.InvalidWireType(5, "PlayerInsightState");
                             }
                             break;
                         case 6:
@@ -402,14 +401,14 @@ namespace PlayerIOClient.Internal {
                                 }
                                 StartDialogs.Add(reader.ReadMessage<PlayerIOChannel.AuthenticateStartDialog>(new PlayerIOChannel.AuthenticateStartDialog()));
                             } else {
-                                throw new identifier1041.identifier1042(6, "StartDialogs");
+                                throw new ProtobufException.InvalidWireType(6, "StartDialogs");
                             }
                             break;
                         case 7:
                             if (wire == WireType.Varint) {
                                 IsSocialNetworkUser = reader.ReadBool();
                             } else {
-                                throw new identifier1041.identifier1042(7, "IsSocialNetworkUser");
+                                throw new ProtobufException.InvalidWireType(7, "IsSocialNetworkUser");
                             }
                             break;
                         case 8:
@@ -419,21 +418,21 @@ namespace PlayerIOClient.Internal {
                                 }
                                 NewPlayCodes.Add(reader.ReadString());
                             } else {
-                                throw new identifier1041.identifier1042(8, "NewPlayCodes");
+                                throw new ProtobufException.InvalidWireType(8, "NewPlayCodes");
                             }
                             break;
                         case 9:
                             if (wire == WireType.LengthDelimited) {
                                 NotificationClickPayload = reader.ReadString();
                             } else {
-                                throw new identifier1041.identifier1042(9, "NotificationClickPayload");
+                                throw new ProtobufException.InvalidWireType(9, "NotificationClickPayload");
                             }
                             break;
                         case 10:
                             if (wire == WireType.Varint) {
                                 IsInstalledByYahoo = reader.ReadBool();
                             } else {
-                                throw new identifier1041.identifier1042(10, "IsInstalledByYahoo");
+                                throw new ProtobufException.InvalidWireType(10, "IsInstalledByYahoo");
                             }
                             break;
                         case 11:
@@ -443,7 +442,7 @@ namespace PlayerIOClient.Internal {
                                 }
                                 Deprecated1.Add(reader.ReadString());
                             } else {
-                                throw new identifier1041.identifier1042(11, "Deprecated1");
+                                throw new ProtobufException.InvalidWireType(11, "Deprecated1");
                             }
                             break;
                         case 12:
@@ -452,7 +451,7 @@ namespace PlayerIOClient.Internal {
                                 // does not name is kept as a raw number rather than rejected.
                                 ApiSecurity = (PlayerIOChannel.HttpsSetting)reader.ReadInt32();
                             } else {
-                                throw new identifier1041.identifier1042(12, "ApiSecurity");
+                                throw new ProtobufException.InvalidWireType(12, "ApiSecurity");
                             }
                             break;
                         case 13:
@@ -462,7 +461,7 @@ namespace PlayerIOClient.Internal {
                                 }
                                 ApiServerHosts.Add(reader.ReadString());
                             } else {
-                                throw new identifier1041.identifier1042(13, "ApiServerHosts");
+                                throw new ProtobufException.InvalidWireType(13, "ApiServerHosts");
                             }
                             break;
                         default:
@@ -592,7 +591,7 @@ namespace PlayerIOClient.Internal {
                             if (wire == WireType.LengthDelimited) {
                                 Name = reader.ReadString();
                             } else {
-                                throw new identifier1041.identifier1042(1, "Name");
+                                throw new ProtobufException.InvalidWireType(1, "Name");
                             }
                             break;
                         case 2:
@@ -604,7 +603,7 @@ namespace PlayerIOClient.Internal {
                                 // share state.
                                 Arguments.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
                             } else {
-                                throw new identifier1041.identifier1042(2, "Arguments");
+                                throw new ProtobufException.InvalidWireType(2, "Arguments");
                             }
                             break;
                         default:
@@ -729,14 +728,14 @@ namespace PlayerIOClient.Internal {
                             if (wire == WireType.LengthDelimited) {
                                 GameId = reader.ReadString();
                             } else {
-                                throw new identifier1041.identifier1042(1, "GameId");
+                                throw new ProtobufException.InvalidWireType(1, "GameId");
                             }
                             break;
                         case 2:
                             if (wire == WireType.LengthDelimited) {
                                 ConnectionId = reader.ReadString();
                             } else {
-                                throw new identifier1041.identifier1042(2, "ConnectionId");
+                                throw new ProtobufException.InvalidWireType(2, "ConnectionId");
                             }
                             break;
                         case 3:
@@ -748,7 +747,7 @@ namespace PlayerIOClient.Internal {
                                 }
                                 AuthenticationArguments.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
                             } else {
-                                throw new identifier1041.identifier1042(3, "AuthenticationArguments");
+                                throw new ProtobufException.InvalidWireType(3, "AuthenticationArguments");
                             }
                             break;
                         case 4:
@@ -758,14 +757,14 @@ namespace PlayerIOClient.Internal {
                                 }
                                 PlayerInsightSegments.Add(reader.ReadString());
                             } else {
-                                throw new identifier1041.identifier1042(4, "PlayerInsightSegments");
+                                throw new ProtobufException.InvalidWireType(4, "PlayerInsightSegments");
                             }
                             break;
                         case 5:
                             if (wire == WireType.LengthDelimited) {
                                 ClientAPI = reader.ReadString();
                             } else {
-                                throw new identifier1041.identifier1042(5, "ClientAPI");
+                                throw new ProtobufException.InvalidWireType(5, "ClientAPI");
                             }
                             break;
                         case 6:
@@ -775,7 +774,7 @@ namespace PlayerIOClient.Internal {
                                 }
                                 ClientInfo.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
                             } else {
-                                throw new identifier1041.identifier1042(6, "ClientInfo");
+                                throw new ProtobufException.InvalidWireType(6, "ClientInfo");
                             }
                             break;
                         case 7:
@@ -785,7 +784,7 @@ namespace PlayerIOClient.Internal {
                                 }
                                 PlayCodes.Add(reader.ReadString());
                             } else {
-                                throw new identifier1041.identifier1042(7, "PlayCodes");
+                                throw new ProtobufException.InvalidWireType(7, "PlayCodes");
                             }
                             break;
                         default:

@@ -4,17 +4,17 @@ using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
     public abstract partial class identifier142 {
 
-        public partial class identifier575 : identifier1022 {
+        public partial class identifier575 : IProtoMessage {
 
             /// <summary>
             /// Each non-null element goes out as its own field-1 record with its own tag. Null
             /// entries are skipped here and in CalculateSize alike, so the sizes stay in step.
             /// </summary>
-            public void Serialize(identifier1048 writer, object sizeCacheId) {
+            public void Serialize(ProtoWriter writer, object sizeCacheId) {
                 if (identifier576 != null && identifier576.Count > 0) {
                     foreach (PlayerIOServer.Event o in identifier576) {
                         if (o != null) {
-                            writer.WriteTag(1, identifier1026.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(o, sizeCacheId);
                         }
                     }
@@ -25,19 +25,19 @@ namespace PlayerIOClient.Internal {
             /// The list is appended to and never cleared. Decoding twice into the same instance
             /// doubles the events.
             /// </summary>
-            public void Deserialize(identifier1046 reader) {
-                int field; identifier1026 wireType;
+            public void Deserialize(ProtoReader reader) {
+                int field; WireType wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         case 1: //Events
-                            if (wireType == identifier1026.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 if (this.identifier576 == null) {
                                     // The list is created lazily, so an empty list sent out comes
                                     // back as null rather than as an empty list.
                                     this.identifier576 = new List<PlayerIOServer.Event>();
                                 }
                                 this.identifier576.Add(reader.ReadMessage<PlayerIOServer.Event>(new PlayerIOServer.Event()));
-                            } else { throw new identifier1041.identifier1042(1, "Events"); }
+                            } else { throw new ProtobufException.InvalidWireType(1, "Events"); }
                             break;
                         // Unknown field numbers are skipped rather than rejected, so replies that
                         // carry extra fields still decode.
@@ -58,10 +58,10 @@ namespace PlayerIOClient.Internal {
                 if (identifier576 != null && identifier576.Count > 0) {
                     foreach (PlayerIOServer.Event o in identifier576) {
                         if (o != null) {
-                            size += identifier1047.GetTagSize(1);
+                            size += ProtoSize.GetTagSize(1);
                             // The same sizeCacheId is passed down so each nested Event is sized
                             // only once per pass.
-                            size += identifier1047.GetMessageSize(o, sizeCacheId);
+                            size += ProtoSize.GetMessageSize(o, sizeCacheId);
                         }
                     }
                 }
@@ -78,7 +78,7 @@ namespace PlayerIOClient.Internal {
         /// A single analytics event. Null Type and zero Value are left off the wire, and a reader
         /// then keeps the defaults, null and 0.
         /// </summary>
-        public class Event : identifier1022 {
+        public class Event : IProtoMessage {
             private object cachedSizeId;
             private int cachedSize;
     
@@ -86,32 +86,32 @@ namespace PlayerIOClient.Internal {
     
             public int Value { set; get; }
 
-            public void Serialize(identifier1048 writer, object sizeCacheId) {
+            public void Serialize(ProtoWriter writer, object sizeCacheId) {
                 if (Type != null) {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Type);
                 }
                 // Zero is the default and is not written. A negative Value still goes out as a
                 // varint, which takes ten bytes.
                 if (Value != 0) {
-                    writer.WriteTag(2, identifier1026.Varint);
+                    writer.WriteTag(2, WireType.Varint);
                     writer.WriteInt32(Value);
                 }
             }
 
-            public void Deserialize(identifier1046 reader) {
-                int field; identifier1026 wireType;
+            public void Deserialize(ProtoReader reader) {
+                int field; WireType wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         case 1: //Type
-                            if (wireType == identifier1026.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 Type = reader.ReadString();
-                            } else { throw new identifier1041.identifier1042(1, "EventType"); }
+                            } else { throw new ProtobufException.InvalidWireType(1, "EventType"); }
                             break;
                         case 2: //Value
-                            if (wireType == identifier1026.Varint) {
+                            if (wireType == WireType.Varint) {
                                 Value = reader.ReadInt32();
-                            } else { throw new identifier1041.identifier1042(2, "Value"); }
+                            } else { throw new ProtobufException.InvalidWireType(2, "Value"); }
                             break;
                         default: reader.Skip(field, wireType); break;
                     }
@@ -126,12 +126,12 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId) { return cachedSize; }
                 int size = 0;
                 if (Type != null) {
-                    size += identifier1047.GetTagSize(1);
-                    size += identifier1047.GetStringSize(Type);
+                    size += ProtoSize.GetTagSize(1);
+                    size += ProtoSize.GetStringSize(Type);
                 }
                 if (Value != 0) {
-                    size += identifier1047.GetTagSize(2);
-                    size += identifier1047.GetInt32Size(Value);
+                    size += ProtoSize.GetTagSize(2);
+                    size += ProtoSize.GetInt32Size(Value);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -142,14 +142,14 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// An empty reply. Any fields the server sends are skipped, and the size is always 0.
         /// </summary>
-        public class SendEventResponse : identifier1022 {
+        public class SendEventResponse : IProtoMessage {
             private object cachedSizeId;
             private int cachedSize;
         
-            public void Serialize(identifier1048 writer, object sizeCacheId) {}
+            public void Serialize(ProtoWriter writer, object sizeCacheId) {}
 
-            public void Deserialize(identifier1046 reader) {
-                int field; identifier1026 wireType;
+            public void Deserialize(ProtoReader reader) {
+                int field; WireType wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         default: reader.Skip(field, wireType);break;
@@ -213,7 +213,7 @@ namespace PlayerIOClient.Internal {
         /// Null Currency and zero Amount are both omitted, so an Amount of 0 decodes as 0 either
         /// way. Negative amounts go out as ten-byte varints.
         /// </summary>
-        public class AddPayVaultCurrencyRequest : identifier1022 {
+        public class AddPayVaultCurrencyRequest : IProtoMessage {
             private object cachedSizeId;
             private int cachedSize;
     
@@ -221,31 +221,31 @@ namespace PlayerIOClient.Internal {
     
             public int Amount { set; get; }
 
-            public void Serialize(identifier1048 writer, object sizeCacheId) {
+            public void Serialize(ProtoWriter writer, object sizeCacheId) {
                 if (Currency != null) {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Currency);
                 }
                 // This must stay in step with the Amount test in CalculateSize.
                 if (Amount != 0) {
-                    writer.WriteTag(2, identifier1026.Varint);
+                    writer.WriteTag(2, WireType.Varint);
                     writer.WriteInt32(Amount);
                 }
             }
 
-            public void Deserialize(identifier1046 reader) {
-                int field; identifier1026 wireType;
+            public void Deserialize(ProtoReader reader) {
+                int field; WireType wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         case 1: //Currency
-                            if (wireType == identifier1026.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 Currency = reader.ReadString();
-                            } else { throw new identifier1041.identifier1042(1, "Currency"); }
+                            } else { throw new ProtobufException.InvalidWireType(1, "Currency"); }
                             break;
                         case 2: //Amount
-                            if (wireType == identifier1026.Varint) {
+                            if (wireType == WireType.Varint) {
                                 Amount = reader.ReadInt32();
-                            } else { throw new identifier1041.identifier1042(2, "Amount"); }
+                            } else { throw new ProtobufException.InvalidWireType(2, "Amount"); }
                             break;
                         default: reader.Skip(field, wireType); break;
                     }
@@ -259,12 +259,12 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId) { return cachedSize; }
                 int size = 0;
                 if (Currency != null) {
-                    size += identifier1047.GetTagSize(1);
-                    size += identifier1047.GetStringSize(Currency);
+                    size += ProtoSize.GetTagSize(1);
+                    size += ProtoSize.GetStringSize(Currency);
                 }
                 if (Amount != 0) {
-                    size += identifier1047.GetTagSize(2);
-                    size += identifier1047.GetInt32Size(Amount);
+                    size += ProtoSize.GetTagSize(2);
+                    size += ProtoSize.GetInt32Size(Amount);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -272,14 +272,14 @@ namespace PlayerIOClient.Internal {
             }
         }
         
-        public class AddPayVaultCurrencyResponse : identifier1022 {
+        public class AddPayVaultCurrencyResponse : IProtoMessage {
             private object cachedSizeId;
             private int cachedSize;
         
-            public void Serialize(identifier1048 writer, object sizeCacheId) {}
+            public void Serialize(ProtoWriter writer, object sizeCacheId) {}
 
-            public void Deserialize(identifier1046 reader) {
-                int field; identifier1026 wireType;
+            public void Deserialize(ProtoReader reader) {
+                int field; WireType wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         default: reader.Skip(field, wireType);break;
@@ -329,14 +329,14 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Carries no fields. Its encoded form is empty, and any fields it receives are skipped.
         /// </summary>
-        public class ClearPayVaultRequest : identifier1022 {
+        public class ClearPayVaultRequest : IProtoMessage {
             private object cachedSizeId;
             private int cachedSize;
         
-            public void Serialize(identifier1048 writer, object sizeCacheId) {}
+            public void Serialize(ProtoWriter writer, object sizeCacheId) {}
 
-            public void Deserialize(identifier1046 reader) {
-                int field; identifier1026 wireType;
+            public void Deserialize(ProtoReader reader) {
+                int field; WireType wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         default: reader.Skip(field, wireType);break;
@@ -353,14 +353,14 @@ namespace PlayerIOClient.Internal {
             }
         }
         
-        public class ClearPayVaultResponse : identifier1022 {
+        public class ClearPayVaultResponse : IProtoMessage {
             private object cachedSizeId;
             private int cachedSize;
         
-            public void Serialize(identifier1048 writer, object sizeCacheId) {}
+            public void Serialize(ProtoWriter writer, object sizeCacheId) {}
 
-            public void Deserialize(identifier1046 reader) {
-                int field; identifier1026 wireType;
+            public void Deserialize(ProtoReader reader) {
+                int field; WireType wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         default: reader.Skip(field, wireType);break;
@@ -408,14 +408,14 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// An empty request with a size of 0. Incoming fields are skipped.
         /// </summary>
-        public class EmptyCallRequest : identifier1022 {
+        public class EmptyCallRequest : IProtoMessage {
             private object cachedSizeId;
             private int cachedSize;
         
-            public void Serialize(identifier1048 writer, object sizeCacheId) {}
+            public void Serialize(ProtoWriter writer, object sizeCacheId) {}
 
-            public void Deserialize(identifier1046 reader) {
-                int field; identifier1026 wireType;
+            public void Deserialize(ProtoReader reader) {
+                int field; WireType wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         default: reader.Skip(field, wireType);break;
@@ -432,14 +432,14 @@ namespace PlayerIOClient.Internal {
             }
         }
         
-        public class EmptyCallResponse : identifier1022 {
+        public class EmptyCallResponse : IProtoMessage {
             private object cachedSizeId;
             private int cachedSize;
         
-            public void Serialize(identifier1048 writer, object sizeCacheId) {}
+            public void Serialize(ProtoWriter writer, object sizeCacheId) {}
 
-            public void Deserialize(identifier1046 reader) {
-                int field; identifier1026 wireType;
+            public void Deserialize(ProtoReader reader) {
+                int field; WireType wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         default: reader.Skip(field, wireType);break;
@@ -487,36 +487,36 @@ namespace PlayerIOClient.Internal {
         /// Each non-null id is written as its own field-1 string. Null ids are dropped, so the
         /// server sees fewer ids than the list holds.
         /// </summary>
-        public class LeaderboardGetByUsersRequest : identifier1022 {
+        public class LeaderboardGetByUsersRequest : IProtoMessage {
             private object cachedSizeId;
             private int cachedSize;
     
             public List<string> UserIds { set; get; }
 
-            public void Serialize(identifier1048 writer, object sizeCacheId) {
+            public void Serialize(ProtoWriter writer, object sizeCacheId) {
                 if (UserIds != null && UserIds.Count > 0) {
                     foreach (string o in UserIds) {
                         if (o != null) {
-                            writer.WriteTag(1, identifier1026.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteString(o);
                         }
                     }
                 }
             }
 
-            public void Deserialize(identifier1046 reader) {
-                int field; identifier1026 wireType;
+            public void Deserialize(ProtoReader reader) {
+                int field; WireType wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         case 1: //UserIds
-                            if (wireType == identifier1026.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 if (this.UserIds == null) {
                                     this.UserIds = new List<string>();
                                 }
                                 // Decoding appends to any existing list, so a reused instance
                                 // accumulates ids.
                                 this.UserIds.Add(reader.ReadString());
-                            } else { throw new identifier1041.identifier1042(1, "UserIds"); }
+                            } else { throw new ProtobufException.InvalidWireType(1, "UserIds"); }
                             break;
                         default: reader.Skip(field, wireType); break;
                     }
@@ -529,8 +529,8 @@ namespace PlayerIOClient.Internal {
                 if (UserIds != null && UserIds.Count > 0) {
                     foreach (string o in UserIds) {
                         if (o != null) {
-                            size += identifier1047.GetTagSize(1);
-                            size += identifier1047.GetStringSize(o);
+                            size += ProtoSize.GetTagSize(1);
+                            size += ProtoSize.GetStringSize(o);
                         }
                     }
                 }
@@ -543,35 +543,35 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Scores arrive one field-1 record each, in wire order, and are appended in that order.
         /// </summary>
-        public class LeaderboardGetByUsersResponse : identifier1022 {
+        public class LeaderboardGetByUsersResponse : IProtoMessage {
             private object cachedSizeId;
             private int cachedSize;
     
             public List<LeaderboardOneScore> OneScores { set; get; }
 
-            public void Serialize(identifier1048 writer, object sizeCacheId) {
+            public void Serialize(ProtoWriter writer, object sizeCacheId) {
                 if (OneScores != null && OneScores.Count > 0) {
                     foreach (LeaderboardOneScore o in OneScores) {
                         if (o != null) {
-                            writer.WriteTag(1, identifier1026.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(o, sizeCacheId);
                         }
                     }
                 }
             }
 
-            public void Deserialize(identifier1046 reader) {
-                int field; identifier1026 wireType;
+            public void Deserialize(ProtoReader reader) {
+                int field; WireType wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         case 1: //OneScores
-                            if (wireType == identifier1026.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 if (this.OneScores == null) {
                                     this.OneScores = new List<LeaderboardOneScore>();
                                 }
                                 // Each record is decoded into a fresh LeaderboardOneScore.
                                 this.OneScores.Add(reader.ReadMessage<LeaderboardOneScore>(new LeaderboardOneScore()));
-                            } else { throw new identifier1041.identifier1042(1, "OneScores"); }
+                            } else { throw new ProtobufException.InvalidWireType(1, "OneScores"); }
                             break;
                         default: reader.Skip(field, wireType); break;
                     }
@@ -584,8 +584,8 @@ namespace PlayerIOClient.Internal {
                 if (OneScores != null && OneScores.Count > 0) {
                     foreach (LeaderboardOneScore o in OneScores) {
                         if (o != null) {
-                            size += identifier1047.GetTagSize(1);
-                            size += identifier1047.GetMessageSize(o, sizeCacheId);
+                            size += ProtoSize.GetTagSize(1);
+                            size += ProtoSize.GetMessageSize(o, sizeCacheId);
                         }
                     }
                 }
@@ -599,7 +599,7 @@ namespace PlayerIOClient.Internal {
         /// All four fields are optional on the wire. A zero score, zero percentile or zero rank is
         /// indistinguishable from one that was absent.
         /// </summary>
-        public class LeaderboardOneScore : identifier1022 {
+        public class LeaderboardOneScore : IProtoMessage {
             private object cachedSizeId;
             private int cachedSize;
     
@@ -611,13 +611,13 @@ namespace PlayerIOClient.Internal {
     
             public int TopRank { set; get; }
 
-            public void Serialize(identifier1048 writer, object sizeCacheId) {
+            public void Serialize(ProtoWriter writer, object sizeCacheId) {
                 if (UserId != null) {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(UserId);
                 }
                 if (Score != 0) {
-                    writer.WriteTag(2, identifier1026.Varint);
+                    writer.WriteTag(2, WireType.Varint);
                     writer.WriteInt32(Score);
                 }
                 // Negative zero compares equal to 0f and is therefore omitted as well. A NaN
@@ -625,40 +625,40 @@ namespace PlayerIOClient.Internal {
                 if (Percentile != 0f) {
                     // Fixed32 always takes 4 bytes whatever the value, so GetFloatSize does not
                     // depend on Percentile.
-                    writer.WriteTag(3, identifier1026.Fixed32);
+                    writer.WriteTag(3, WireType.Fixed32);
                     writer.WriteFloat(Percentile);
                 }
                 if (TopRank != 0) {
-                    writer.WriteTag(4, identifier1026.Varint);
+                    writer.WriteTag(4, WireType.Varint);
                     writer.WriteInt32(TopRank);
                 }
             }
 
-            public void Deserialize(identifier1046 reader) {
-                int field; identifier1026 wireType;
+            public void Deserialize(ProtoReader reader) {
+                int field; WireType wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         case 1: //UserId
-                            if (wireType == identifier1026.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 UserId = reader.ReadString();
-                            } else { throw new identifier1041.identifier1042(1, "UserId"); }
+                            } else { throw new ProtobufException.InvalidWireType(1, "UserId"); }
                             break;
                         case 2: //Score
-                            if (wireType == identifier1026.Varint) {
+                            if (wireType == WireType.Varint) {
                                 Score = reader.ReadInt32();
-                            } else { throw new identifier1041.identifier1042(2, "Score"); }
+                            } else { throw new ProtobufException.InvalidWireType(2, "Score"); }
                             break;
                         case 3: //Percentile
                             // The reader checks for Fixed32 to match the writer. A varint-encoded
                             // percentile would throw here.
-                            if (wireType == identifier1026.Fixed32) {
+                            if (wireType == WireType.Fixed32) {
                                 Percentile = reader.ReadFloat();
-                            } else { throw new identifier1041.identifier1042(3, "Percentile"); }
+                            } else { throw new ProtobufException.InvalidWireType(3, "Percentile"); }
                             break;
                         case 4: //TopRank
-                            if (wireType == identifier1026.Varint) {
+                            if (wireType == WireType.Varint) {
                                 TopRank = reader.ReadInt32();
-                            } else { throw new identifier1041.identifier1042(4, "TopRank"); }
+                            } else { throw new ProtobufException.InvalidWireType(4, "TopRank"); }
                             break;
                         default: reader.Skip(field, wireType); break;
                     }
@@ -673,20 +673,20 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId) { return cachedSize; }
                 int size = 0;
                 if (UserId != null) {
-                    size += identifier1047.GetTagSize(1);
-                    size += identifier1047.GetStringSize(UserId);
+                    size += ProtoSize.GetTagSize(1);
+                    size += ProtoSize.GetStringSize(UserId);
                 }
                 if (Score != 0) {
-                    size += identifier1047.GetTagSize(2);
-                    size += identifier1047.GetInt32Size(Score);
+                    size += ProtoSize.GetTagSize(2);
+                    size += ProtoSize.GetInt32Size(Score);
                 }
                 if (Percentile != 0f) {
-                    size += identifier1047.GetTagSize(3);
-                    size += identifier1047.GetFloatSize(Percentile);
+                    size += ProtoSize.GetTagSize(3);
+                    size += ProtoSize.GetFloatSize(Percentile);
                 }
                 if (TopRank != 0) {
-                    size += identifier1047.GetTagSize(4);
-                    size += identifier1047.GetInt32Size(TopRank);
+                    size += ProtoSize.GetTagSize(4);
+                    size += ProtoSize.GetInt32Size(TopRank);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -736,27 +736,27 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// A zero Score is not written, and the reader then leaves it at its default of 0.
         /// </summary>
-        public class LeaderboardGetScoreRequest : identifier1022 {
+        public class LeaderboardGetScoreRequest : IProtoMessage {
             private object cachedSizeId;
             private int cachedSize;
     
             public int Score { set; get; }
 
-            public void Serialize(identifier1048 writer, object sizeCacheId) {
+            public void Serialize(ProtoWriter writer, object sizeCacheId) {
                 if (Score != 0) {
-                    writer.WriteTag(1, identifier1026.Varint);
+                    writer.WriteTag(1, WireType.Varint);
                     writer.WriteInt32(Score);
                 }
             }
 
-            public void Deserialize(identifier1046 reader) {
-                int field; identifier1026 wireType;
+            public void Deserialize(ProtoReader reader) {
+                int field; WireType wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         case 1: //Score
-                            if (wireType == identifier1026.Varint) {
+                            if (wireType == WireType.Varint) {
                                 Score = reader.ReadInt32();
-                            } else { throw new identifier1041.identifier1042(1, "Score"); }
+                            } else { throw new ProtobufException.InvalidWireType(1, "Score"); }
                             break;
                         default: reader.Skip(field, wireType); break;
                     }
@@ -767,8 +767,8 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId) { return cachedSize; }
                 int size = 0;
                 if (Score != 0) {
-                    size += identifier1047.GetTagSize(1);
-                    size += identifier1047.GetInt32Size(Score);
+                    size += ProtoSize.GetTagSize(1);
+                    size += ProtoSize.GetInt32Size(Score);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -776,29 +776,29 @@ namespace PlayerIOClient.Internal {
             }
         }
         
-        public class LeaderboardGetScoreResponse : identifier1022 {
+        public class LeaderboardGetScoreResponse : IProtoMessage {
             private object cachedSizeId;
             private int cachedSize;
     
             public LeaderboardOneScore OneScore { set; get; }
 
-            public void Serialize(identifier1048 writer, object sizeCacheId) {
+            public void Serialize(ProtoWriter writer, object sizeCacheId) {
                 if (OneScore != null) {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteMessage(OneScore, sizeCacheId);
                 }
             }
 
-            public void Deserialize(identifier1046 reader) {
-                int field; identifier1026 wireType;
+            public void Deserialize(ProtoReader reader) {
+                int field; WireType wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         case 1: //OneScore
-                            if (wireType == identifier1026.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 // A repeated field 1 replaces the earlier OneScore with a newly
                                 // decoded one rather than merging into it.
                                 OneScore = reader.ReadMessage<LeaderboardOneScore>(new LeaderboardOneScore());
-                            } else { throw new identifier1041.identifier1042(1, "OneScore"); }
+                            } else { throw new ProtobufException.InvalidWireType(1, "OneScore"); }
                             break;
                         default: reader.Skip(field, wireType); break;
                     }
@@ -811,8 +811,8 @@ namespace PlayerIOClient.Internal {
                 // A null OneScore contributes nothing, and Serialize likewise writes nothing for
                 // it.
                 if (OneScore != null) {
-                    size += identifier1047.GetTagSize(1);
-                    size += identifier1047.GetMessageSize(OneScore, sizeCacheId);
+                    size += ProtoSize.GetTagSize(1);
+                    size += ProtoSize.GetMessageSize(OneScore, sizeCacheId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -857,27 +857,27 @@ namespace PlayerIOClient.Internal {
         /// Same layout as LeaderboardGetScoreRequest, with Score as field 1, a varint, and omitted
         /// when zero.
         /// </summary>
-        public class LeaderboardRankForScoreRequest : identifier1022 {
+        public class LeaderboardRankForScoreRequest : IProtoMessage {
             private object cachedSizeId;
             private int cachedSize;
     
             public int Score { set; get; }
 
-            public void Serialize(identifier1048 writer, object sizeCacheId) {
+            public void Serialize(ProtoWriter writer, object sizeCacheId) {
                 if (Score != 0) {
-                    writer.WriteTag(1, identifier1026.Varint);
+                    writer.WriteTag(1, WireType.Varint);
                     writer.WriteInt32(Score);
                 }
             }
 
-            public void Deserialize(identifier1046 reader) {
-                int field; identifier1026 wireType;
+            public void Deserialize(ProtoReader reader) {
+                int field; WireType wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         case 1: //Score
-                            if (wireType == identifier1026.Varint) {
+                            if (wireType == WireType.Varint) {
                                 Score = reader.ReadInt32();
-                            } else { throw new identifier1041.identifier1042(1, "Score"); }
+                            } else { throw new ProtobufException.InvalidWireType(1, "Score"); }
                             break;
                         default: reader.Skip(field, wireType); break;
                     }
@@ -888,8 +888,8 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId) { return cachedSize; }
                 int size = 0;
                 if (Score != 0) {
-                    size += identifier1047.GetTagSize(1);
-                    size += identifier1047.GetInt32Size(Score);
+                    size += ProtoSize.GetTagSize(1);
+                    size += ProtoSize.GetInt32Size(Score);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -897,29 +897,29 @@ namespace PlayerIOClient.Internal {
             }
         }
         
-        public class LeaderboardRankForScoreResponse : identifier1022 {
+        public class LeaderboardRankForScoreResponse : IProtoMessage {
             private object cachedSizeId;
             private int cachedSize;
     
             public LeaderboardOneScore OneScore { set; get; }
 
-            public void Serialize(identifier1048 writer, object sizeCacheId) {
+            public void Serialize(ProtoWriter writer, object sizeCacheId) {
                 if (OneScore != null) {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteMessage(OneScore, sizeCacheId);
                 }
             }
 
-            public void Deserialize(identifier1046 reader) {
-                int field; identifier1026 wireType;
+            public void Deserialize(ProtoReader reader) {
+                int field; WireType wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         case 1: //OneScore
-                            if (wireType == identifier1026.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 // The last occurrence wins, because each occurrence replaces
                                 // OneScore.
                                 OneScore = reader.ReadMessage<LeaderboardOneScore>(new LeaderboardOneScore());
-                            } else { throw new identifier1041.identifier1042(1, "OneScore"); }
+                            } else { throw new ProtobufException.InvalidWireType(1, "OneScore"); }
                             break;
                         default: reader.Skip(field, wireType); break;
                     }
@@ -930,8 +930,8 @@ namespace PlayerIOClient.Internal {
                 if (cachedSizeId == sizeCacheId) { return cachedSize; }
                 int size = 0;
                 if (OneScore != null) {
-                    size += identifier1047.GetTagSize(1);
-                    size += identifier1047.GetMessageSize(OneScore, sizeCacheId);
+                    size += ProtoSize.GetTagSize(1);
+                    size += ProtoSize.GetMessageSize(OneScore, sizeCacheId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -974,14 +974,14 @@ namespace PlayerIOClient.Internal {
         /// <summary>
         /// Carries no fields. Serialize writes nothing, and CalculateSize always returns 0.
         /// </summary>
-        public class EmptyMessage : identifier1022 {
+        public class EmptyMessage : IProtoMessage {
             private object cachedSizeId;
             private int cachedSize;
         
-            public void Serialize(identifier1048 writer, object sizeCacheId) {}
+            public void Serialize(ProtoWriter writer, object sizeCacheId) {}
 
-            public void Deserialize(identifier1046 reader) {
-                int field; identifier1026 wireType;
+            public void Deserialize(ProtoReader reader) {
+                int field; WireType wireType;
                 while (reader.ReadHeader(out field, out wireType)) {
                     switch (field) {
                         default: reader.Skip(field, wireType);break;
@@ -1001,7 +1001,7 @@ namespace PlayerIOClient.Internal {
     }
 
     public abstract partial class Protocol {
-        public partial class OneScoreRefreshOutput : identifier1022 {
+        public partial class OneScoreRefreshOutput : IProtoMessage {
             private object cachedSizeId;
             private int cachedSize;
             private PlayerIOServer.LeaderboardOneScore qa;

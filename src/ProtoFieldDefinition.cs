@@ -10,12 +10,12 @@ namespace PlayerIOClient.Internal
     {
         public readonly string Name;
         public readonly string CSharpType;
-        public readonly identifier1026 WireType;
+        public readonly WireType WireType;
         public readonly int FieldNumber;
-        public readonly identifier1024 Option;
+        public readonly ProtobufFieldOption Option;
         public readonly bool CSharpTypeCanBeNull;
 
-        public ProtoFieldDefinition(string name, string cSharpType, identifier1026 wireType, int fieldNumber, identifier1024 option, bool cSharpTypeCanBeNull)
+        public ProtoFieldDefinition(string name, string cSharpType, WireType wireType, int fieldNumber, ProtobufFieldOption option, bool cSharpTypeCanBeNull)
         {
             // Protocol Buffers field numbers start at 1, and 19000-19999 are reserved by the
             // format, so those are rejected before any field is assigned.

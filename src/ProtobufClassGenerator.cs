@@ -59,7 +59,7 @@ namespace PlayerIOClient.Internal{
 			foreach(var field in msg.Fields){
 				// Repeated fields become List properties that stay null until something is read
 				// into them or assigned.
-				if (field.Option == identifier1024.Repeated) {
+				if (field.Option == ProtobufFieldOption.Repeated) {
 					output.AppendLine(indent+"	public List<"+field.CSharpType+"> "+field.Name+"{get;set;} //FieldNumber="+field.FieldNumber);
 				}else{
 					output.AppendLine(indent+"	public "+field.CSharpType+" "+field.Name+" {get;set;} //FieldNumber="+field.FieldNumber);
@@ -70,14 +70,14 @@ namespace PlayerIOClient.Internal{
 			
 			//serialize
 			output.AppendLine(indent+"	public void Serialize(ProtobufWriter writer, object sizeCacheId) {");
-			foreach(var field in msg.Fields){;
+			foreach(var field in msg.Fields){
 				switch(field.Option){
-				case identifier1024.Optional:
+				case ProtobufFieldOption.Optional:
 					// An optional field equal to its type's default (0, false, null) is never
 					// written, so it reads back as that default.
 					output.AppendLine(indent+"		if( "+field.Name+" != default(" + field.CSharpType + ") ){ "+getWriteValue(field, field.Name)+" }");
 					break;
-				case identifier1024.Required:
+				case ProtobufFieldOption.Required:
 					if (field.CSharpTypeCanBeNull) {
 						output.AppendLine(indent+"		if( "+field.Name+" != null ){ "+getWriteValue(field, field.Name)+" }else{throw new ProtobufException.RequiredField(\"Required protobuf field was null: "+field.Name+"\"); }");
 					} else {
@@ -85,7 +85,7 @@ namespace PlayerIOClient.Internal{
 						output.AppendLine(indent+"		"+getWriteValue(field, field.Name));
 					}
 					break;
-				case identifier1024.Repeated:
+				case ProtobufFieldOption.Repeated:
 					string repFinal = getWriteValue(field, "x")+";";
 					if(field.CSharpTypeCanBeNull){
 						repFinal = "if(x!=null){ "+repFinal+" }";
@@ -95,7 +95,7 @@ namespace PlayerIOClient.Internal{
 					output.AppendLine(indent+"		if( "+field.Name+"!=null && "+field.Name+".Count>0 ){ foreach(var x in "+field.Name+" ){ "+repFinal+" } }");
 					break;
 				default:
-					throw new identifier1041("Unknown option: "+field.Option);
+					throw new ProtobufException("Unknown option: "+field.Option);
 				}
 			}
 			output.AppendLine(indent+"	}");
@@ -109,7 +109,7 @@ namespace PlayerIOClient.Internal{
 			foreach(var field in msg.Fields){
 				// The list is created on the first matching element, so a repeated field that is
 				// absent from the stream stays null.
-				string initRep = field.Option == identifier1024.Repeated ? " if("+field.Name+"==null){"+field.Name+"=new List<"+field.CSharpType+">();}; " : "";
+				string initRep = field.Option == ProtobufFieldOption.Repeated ? " if("+field.Name+"==null){"+field.Name+"=new List<"+field.CSharpType+">();}; " : "";
 				// A known field number with the wrong wire type throws. Unknown numbers fall
 				// through to the default case and are skipped.
 				output.AppendLine(indent+"				case "+field.FieldNumber+": if(wireType==WireType."+field.WireType+"){ "+initRep+getReadValue(field)+" }else{throw new ProtobufException.InvalidProtobufStream("+field.FieldNumber+",\""+field.Name+"\");};break;");
@@ -131,17 +131,17 @@ namespace PlayerIOClient.Internal{
 			// bytes written. Change both together.
 			foreach(var field in msg.Fields){
 				switch(field.Option){
-				case identifier1024.Optional:
+				case ProtobufFieldOption.Optional:
 					output.AppendLine(indent+"		if( "+field.Name+" != default(" + field.CSharpType + ") ){ size += "+getCalculateSize(field, field.Name)+"; }");
 					break;
-				case identifier1024.Required:
+				case ProtobufFieldOption.Required:
 					if (field.CSharpTypeCanBeNull) {
 						output.AppendLine(indent+"		if( "+field.Name+" != null ){ size += "+getCalculateSize(field, field.Name)+"; }else{throw new ProtobufException.RequiredField(\"Required protobuf field was null: "+field.Name+"\"); }");
 					} else {
 						output.AppendLine(indent+"		size += "+getCalculateSize(field, field.Name)+";");
 					}
 					break;
-				case identifier1024.Repeated:
+				case ProtobufFieldOption.Repeated:
 					string repFinal = "size += "+getCalculateSize(field, "x")+";";
 					if(field.CSharpTypeCanBeNull){
 						repFinal = "if(x!=null){ "+repFinal+" }";
@@ -149,7 +149,7 @@ namespace PlayerIOClient.Internal{
 					output.AppendLine(indent+"		if( "+field.Name+"!=null && "+field.Name+".Count>0 ){ foreach(var x in "+field.Name+" ){ "+repFinal+" } }");
 					break;
 				default:
-					throw new identifier1041("Unknown option: "+field.Option);
+					throw new ProtobufException("Unknown option: "+field.Option);
 				}
 			}
 			output.AppendLine(indent+"		cachedSizeId = sizeCacheId;");
@@ -164,8 +164,8 @@ namespace PlayerIOClient.Internal{
 		private string getReadValue(ProtoFieldDefinition field){
 			// Repeated fields append. Others assign, so a later occurrence of a singular field
 			// overwrites an earlier one.
-			string prefix = field.Option == identifier1024.Repeated ? field.Name+".Add(" : field.Name+" = ";
-			string postfix = field.Option == identifier1024.Repeated ? ");" : ";";
+			string prefix = field.Option == ProtobufFieldOption.Repeated ? field.Name+".Add(" : field.Name+" = ";
+			string postfix = field.Option == ProtobufFieldOption.Repeated ? ");" : ";";
 			
 			if(field is ProtobufScalarField){
 				var ef = (ProtobufScalarField)field;
@@ -179,7 +179,7 @@ namespace PlayerIOClient.Internal{
 				// they are.
 				return prefix+"("+field.CSharpType+")reader.ReadInt32()"+postfix;
 			}else{
-				throw new identifier1041("Unexpected field:"+field.GetType().FullName);
+				throw new ProtobufException("Unexpected field:"+field.GetType().FullName);
 			}
 		}
 		
@@ -194,7 +194,7 @@ namespace PlayerIOClient.Internal{
 			}else if(field is ProtobufEnumField){
 				return "writer.WriteTag("+field.FieldNumber+",WireType."+field.WireType+"); writer.WriteInt32((int)"+variableName+");";
 			}else{
-				throw new identifier1041("Unexpected field:"+field.GetType().FullName);
+				throw new ProtobufException("Unexpected field:"+field.GetType().FullName);
 			}
 		}
 		
@@ -210,7 +210,7 @@ namespace PlayerIOClient.Internal{
 			}else if(field is ProtobufEnumField){
 				final += "ProtobufSizeCalculator.GetInt32Size((int)"+variableName+")";
 			}else{
-				throw new identifier1041("Unexpected field:"+field.GetType().FullName);
+				throw new ProtobufException("Unexpected field:"+field.GetType().FullName);
 			}
 			return final+")";
 		}

@@ -3,6 +3,6 @@ namespace PlayerIOClient.Internal{
 	/// Nested messages are length-delimited and nullable, with the C# type supplied by the caller.
 	/// </summary>
 	internal class ProtobufMessageField : ProtoFieldDefinition{
-		public ProtobufMessageField(string name, string cSharpType, int tag, identifier1024 option) : base(name, cSharpType, identifier1026.LengthDelimited, tag, option, true) {}
+		public ProtobufMessageField(string name, string cSharpType, int tag, ProtobufFieldOption option) : base(name, cSharpType, WireType.LengthDelimited, tag, option, true) {}
 	}
 }

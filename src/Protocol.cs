@@ -1,8 +1,7 @@
-using ProtocolTypeSerializer = PlayerIOClient.Internal.identifier1022;
-using ProtocolWriter = PlayerIOClient.Internal.identifier1048;
-using ProtocolReader = PlayerIOClient.Internal.identifier1046;
-using ProtocolSize = PlayerIOClient.Internal.identifier1047;
-using WireType = PlayerIOClient.Internal.identifier1026;
+using ProtocolTypeSerializer = PlayerIOClient.Internal.IProtoMessage;
+using ProtocolWriter = PlayerIOClient.Internal.ProtoWriter;
+using ProtocolReader = PlayerIOClient.Internal.ProtoReader;
+using ProtocolSize = PlayerIOClient.Internal.ProtoSize;
 using TypeConvert = PlayerIOClient.Internal.identifier29;
 using PlayerInsightState = PlayerIOClient.Internal.identifier142.PlayerInsightState;
 using EntryPair = PlayerIOClient.Internal.identifier142.ClientInfoKVPair;
@@ -36,7 +35,7 @@ namespace PlayerIOClient.Internal {
 						if (wireType == WireType.LengthDelimited) {
 							OneScore = reader.ReadMessage(new OneScoreValue());
 						} else {
-							throw new identifier1041.identifier1042(1, "OneScore");
+							throw new ProtobufException.InvalidWireType(1, "OneScore");
 						}
 					} else {
 						reader.Skip(id, wireType);
@@ -178,21 +177,21 @@ namespace PlayerIOClient.Internal {
 							if (wireType == WireType.LengthDelimited) {
 								GameId = reader.ReadString();
 							} else {
-								throw new identifier1041.identifier1042(1, "GameId");
+								throw new ProtobufException.InvalidWireType(1, "GameId");
 							}
 							break;
 						case 2:
 							if (wireType == WireType.LengthDelimited) {
 								UsernameOrEmail = reader.ReadString();
 							} else {
-								throw new identifier1041.identifier1042(2, "UsernameOrEmail");
+								throw new ProtobufException.InvalidWireType(2, "UsernameOrEmail");
 							}
 							break;
 						case 3:
 							if (wireType == WireType.LengthDelimited) {
 								Password = reader.ReadString();
 							} else {
-								throw new identifier1041.identifier1042(3, "Password");
+								throw new ProtobufException.InvalidWireType(3, "Password");
 							}
 							break;
 						case 4:
@@ -204,14 +203,14 @@ namespace PlayerIOClient.Internal {
 								}
 								PlayerInsightSegments.Add(reader.ReadString());
 							} else {
-								throw new identifier1041.identifier1042(4, "PlayerInsightSegments");
+								throw new ProtobufException.InvalidWireType(4, "PlayerInsightSegments");
 							}
 							break;
 						case 5:
 							if (wireType == WireType.LengthDelimited) {
 								ClientAPI = reader.ReadString();
 							} else {
-								throw new identifier1041.identifier1042(5, "ClientAPI");
+								throw new ProtobufException.InvalidWireType(5, "ClientAPI");
 							}
 							break;
 						case 6:
@@ -223,7 +222,7 @@ namespace PlayerIOClient.Internal {
 								}
 								ClientInfo.Add(reader.ReadMessage(new EntryPair()));
 							} else {
-								throw new identifier1041.identifier1042(6, "ClientInfo");
+								throw new ProtobufException.InvalidWireType(6, "ClientInfo");
 							}
 							break;
 						// Unknown tags are skipped rather than rejected, so newer senders can add
@@ -350,14 +349,14 @@ namespace PlayerIOClient.Internal {
 							if (wireType == WireType.LengthDelimited) {
 								Token = reader.ReadString();
 							} else {
-								throw new identifier1041.identifier1042(1, "Token");
+								throw new ProtobufException.InvalidWireType(1, "Token");
 							}
 							break;
 						case 2:
 							if (wireType == WireType.LengthDelimited) {
 								UserId = reader.ReadString();
 							} else {
-								throw new identifier1041.identifier1042(2, "UserId");
+								throw new ProtobufException.InvalidWireType(2, "UserId");
 							}
 							break;
 						// ShowBranding is the only field here read as a varint; every other field
@@ -366,28 +365,28 @@ namespace PlayerIOClient.Internal {
 							if (wireType == WireType.Varint) {
 								ShowBranding = reader.ReadBool();
 							} else {
-								throw new identifier1041.identifier1042(3, "ShowBranding");
+								throw new ProtobufException.InvalidWireType(3, "ShowBranding");
 							}
 							break;
 						case 4:
 							if (wireType == WireType.LengthDelimited) {
 								GameFSRedirectMap = reader.ReadString();
 							} else {
-								throw new identifier1041.identifier1042(4, "GameFSRedirectMap");
+								throw new ProtobufException.InvalidWireType(4, "GameFSRedirectMap");
 							}
 							break;
 						case 5:
 							if (wireType == WireType.LengthDelimited) {
 								PartnerId = reader.ReadString();
 							} else {
-								throw new identifier1041.identifier1042(5, "PartnerId");
+								throw new ProtobufException.InvalidWireType(5, "PartnerId");
 							}
 							break;
 						case 6:
 							if (wireType == WireType.LengthDelimited) {
 								PlayerInsightState = reader.ReadMessage(new PlayerInsightState());
 							} else {
-								throw new identifier1041.identifier1042(6, "PlayerInsightState");
+								throw new ProtobufException.InvalidWireType(6, "PlayerInsightState");
 							}
 							break;
 						default:
@@ -597,42 +596,42 @@ namespace PlayerIOClient.Internal {
 							if (wireType == WireType.LengthDelimited) {
 								GameId = reader.ReadString();
 							} else {
-								throw new identifier1041.identifier1042(1, "GameId");
+								throw new ProtobufException.InvalidWireType(1, "GameId");
 							}
 							break;
 						case 2:
 							if (wireType == WireType.LengthDelimited) {
 								Username = reader.ReadString();
 							} else {
-								throw new identifier1041.identifier1042(2, "Username");
+								throw new ProtobufException.InvalidWireType(2, "Username");
 							}
 							break;
 						case 3:
 							if (wireType == WireType.LengthDelimited) {
 								Password = reader.ReadString();
 							} else {
-								throw new identifier1041.identifier1042(3, "Password");
+								throw new ProtobufException.InvalidWireType(3, "Password");
 							}
 							break;
 						case 4:
 							if (wireType == WireType.LengthDelimited) {
 								Email = reader.ReadString();
 							} else {
-								throw new identifier1041.identifier1042(4, "Email");
+								throw new ProtobufException.InvalidWireType(4, "Email");
 							}
 							break;
 						case 6:
 							if (wireType == WireType.LengthDelimited) {
 								CaptchaKey = reader.ReadString();
 							} else {
-								throw new identifier1041.identifier1042(6, "CaptchaKey");
+								throw new ProtobufException.InvalidWireType(6, "CaptchaKey");
 							}
 							break;
 						case 7:
 							if (wireType == WireType.LengthDelimited) {
 								CaptchaValue = reader.ReadString();
 							} else {
-								throw new identifier1041.identifier1042(7, "CaptchaValue");
+								throw new ProtobufException.InvalidWireType(7, "CaptchaValue");
 							}
 							break;
 						// Repeated tag-5 records are appended one by one, so the list is created
@@ -644,14 +643,14 @@ namespace PlayerIOClient.Internal {
 								}
 								ExtraData.Add(reader.ReadMessage(new EntryPair()));
 							} else {
-								throw new identifier1041.identifier1042(5, "ExtraData");
+								throw new ProtobufException.InvalidWireType(5, "ExtraData");
 							}
 							break;
 						case 8:
 							if (wireType == WireType.LengthDelimited) {
 								PartnerId = reader.ReadString();
 							} else {
-								throw new identifier1041.identifier1042(8, "PartnerId");
+								throw new ProtobufException.InvalidWireType(8, "PartnerId");
 							}
 							break;
 						case 9:
@@ -661,14 +660,14 @@ namespace PlayerIOClient.Internal {
 								}
 								PlayerInsightSegments.Add(reader.ReadString());
 							} else {
-								throw new identifier1041.identifier1042(9, "PlayerInsightSegments");
+								throw new ProtobufException.InvalidWireType(9, "PlayerInsightSegments");
 							}
 							break;
 						case 10:
 							if (wireType == WireType.LengthDelimited) {
 								ClientAPI = reader.ReadString();
 							} else {
-								throw new identifier1041.identifier1042(10, "ClientAPI");
+								throw new ProtobufException.InvalidWireType(10, "ClientAPI");
 							}
 							break;
 						case 11:
@@ -678,7 +677,7 @@ namespace PlayerIOClient.Internal {
 								}
 								ClientInfo.Add(reader.ReadMessage(new EntryPair()));
 							} else {
-								throw new identifier1041.identifier1042(11, "ClientInfo");
+								throw new ProtobufException.InvalidWireType(11, "ClientInfo");
 							}
 							break;
 						default:

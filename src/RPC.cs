@@ -1,8 +1,7 @@
-using IBufferMessage = PlayerIOClient.Internal.identifier1022;
-using Writer = PlayerIOClient.Internal.identifier1048;
-using Reader = PlayerIOClient.Internal.identifier1046;
-using SizeCalculator = PlayerIOClient.Internal.identifier1047;
-using WireType = PlayerIOClient.Internal.identifier1026;
+using IBufferMessage = PlayerIOClient.Internal.IProtoMessage;
+using Writer = PlayerIOClient.Internal.ProtoWriter;
+using Reader = PlayerIOClient.Internal.ProtoReader;
+using SizeCalculator = PlayerIOClient.Internal.ProtoSize;
 using Util = PlayerIOClient.Internal.identifier29;
 namespace PlayerIOClient.Internal
 {
@@ -75,7 +74,7 @@ namespace PlayerIOClient.Internal
 							{
 								// A known field with the wrong wire type aborts the whole message
 								// rather than being skipped.
-								throw new identifier1041.identifier1042(1, "RoomId");
+								throw new ProtobufException.InvalidWireType(1, "RoomId");
 							}
 							break;
 						case 2:
@@ -85,7 +84,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new identifier1041.identifier1042(2, "RoomType");
+								throw new ProtobufException.InvalidWireType(2, "RoomType");
 							}
 							break;
 						case 3:
@@ -95,7 +94,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new identifier1041.identifier1042(3, "Visible");
+								throw new ProtobufException.InvalidWireType(3, "Visible");
 							}
 							break;
 						case 4:
@@ -111,7 +110,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new identifier1041.identifier1042(4, "RoomData");
+								throw new ProtobufException.InvalidWireType(4, "RoomData");
 							}
 							break;
 						case 5:
@@ -121,7 +120,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new identifier1041.identifier1042(5, "IsDevRoom");
+								throw new ProtobufException.InvalidWireType(5, "IsDevRoom");
 							}
 							break;
 						// Unknown field numbers are skipped so newer senders can add fields
@@ -214,7 +213,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new identifier1041.identifier1042(1, "RoomId");
+								throw new ProtobufException.InvalidWireType(1, "RoomId");
 							}
 							break;
 						default:
@@ -359,7 +358,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new identifier1041.identifier1042(1, "RoomId");
+								throw new ProtobufException.InvalidWireType(1, "RoomId");
 							}
 							break;
 						case 2:
@@ -373,7 +372,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new identifier1041.identifier1042(2, "JoinData");
+								throw new ProtobufException.InvalidWireType(2, "JoinData");
 							}
 							break;
 						case 3:
@@ -383,7 +382,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new identifier1041.identifier1042(3, "IsDevRoom");
+								throw new ProtobufException.InvalidWireType(3, "IsDevRoom");
 							}
 							break;
 						default:
@@ -469,7 +468,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new identifier1041.identifier1042(1, "JoinKey");
+								throw new ProtobufException.InvalidWireType(1, "JoinKey");
 							}
 							break;
 						case 2:
@@ -483,7 +482,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new identifier1041.identifier1042(2, "Endpoints");
+								throw new ProtobufException.InvalidWireType(2, "Endpoints");
 							}
 							break;
 						default:
@@ -559,7 +558,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new identifier1041.identifier1042(1, "Address");
+								throw new ProtobufException.InvalidWireType(1, "Address");
 							}
 							break;
 						case 2:
@@ -571,7 +570,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new identifier1041.identifier1042(2, "Port");
+								throw new ProtobufException.InvalidWireType(2, "Port");
 							}
 							break;
 						default:
@@ -784,7 +783,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new identifier1041.identifier1042(1, "RoomId");
+								throw new ProtobufException.InvalidWireType(1, "RoomId");
 							}
 							break;
 						case 2:
@@ -794,7 +793,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new identifier1041.identifier1042(2, "RoomType");
+								throw new ProtobufException.InvalidWireType(2, "RoomType");
 							}
 							break;
 						case 3:
@@ -804,7 +803,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new identifier1041.identifier1042(3, "Visible");
+								throw new ProtobufException.InvalidWireType(3, "Visible");
 							}
 							break;
 						case 4:
@@ -818,7 +817,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new identifier1041.identifier1042(4, "RoomData");
+								throw new ProtobufException.InvalidWireType(4, "RoomData");
 							}
 							break;
 						case 5:
@@ -832,7 +831,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new identifier1041.identifier1042(5, "JoinData");
+								throw new ProtobufException.InvalidWireType(5, "JoinData");
 							}
 							break;
 						case 6:
@@ -842,7 +841,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new identifier1041.identifier1042(6, "IsDevRoom");
+								throw new ProtobufException.InvalidWireType(6, "IsDevRoom");
 							}
 							break;
 						default:
@@ -954,7 +953,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new identifier1041.identifier1042(1, "RoomId");
+								throw new ProtobufException.InvalidWireType(1, "RoomId");
 							}
 							break;
 						case 2:
@@ -964,7 +963,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new identifier1041.identifier1042(2, "JoinKey");
+								throw new ProtobufException.InvalidWireType(2, "JoinKey");
 							}
 							break;
 						case 3:
@@ -978,7 +977,7 @@ namespace PlayerIOClient.Internal
 							}
 							else
 							{
-								throw new identifier1041.identifier1042(3, "Endpoints");
+								throw new ProtobufException.InvalidWireType(3, "Endpoints");
 							}
 							break;
 						default:

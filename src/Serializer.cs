@@ -7,19 +7,19 @@ namespace PlayerIOClient.Internal {
 #region -- Messages ------------------------------------------------------------------------------------------------------
 #region CaptchaOutput
 
-        public partial class CaptchaOutput : identifier1022 {
+        public partial class CaptchaOutput : IProtoMessage {
             /// <summary>
             /// A null string is omitted entirely, while an empty string is still written as a
             /// zero-length field. Readers can therefore tell the two apart, since an omitted field
             /// leaves the property null.
             /// </summary>
-            public void Serialize(identifier1048 writer, object sizeCacheId) {
+            public void Serialize(ProtoWriter writer, object sizeCacheId) {
                 if (CaptchaKey != null) {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(CaptchaKey);
                 }
                 if (CaptchaImageUrl != null) {
-                    writer.WriteTag(2, identifier1026.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(CaptchaImageUrl);
                 }
             }
@@ -29,17 +29,17 @@ namespace PlayerIOClient.Internal {
             /// rather than rejected, so replies carrying newer fields still parse. A known field
             /// with the wrong wire type throws instead of being silently dropped.
             /// </summary>
-            public void Deserialize(identifier1046 reader) {
-                int fieldNumber; identifier1026 wireType;
+            public void Deserialize(ProtoReader reader) {
+                int fieldNumber; WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     switch (fieldNumber) {
                         case 1:
-                            if (wireType == identifier1026.LengthDelimited) CaptchaKey = reader.ReadString();
-                            else throw new identifier1041.identifier1042(1, "CaptchaKey");
+                            if (wireType == WireType.LengthDelimited) CaptchaKey = reader.ReadString();
+                            else throw new ProtobufException.InvalidWireType(1, "CaptchaKey");
                             break;
                         case 2:
-                            if (wireType == identifier1026.LengthDelimited) CaptchaImageUrl = reader.ReadString();
-                            else throw new identifier1041.identifier1042(2, "CaptchaImageUrl");
+                            if (wireType == WireType.LengthDelimited) CaptchaImageUrl = reader.ReadString();
+                            else throw new ProtobufException.InvalidWireType(2, "CaptchaImageUrl");
                             break;
                         default: reader.Skip(fieldNumber, wireType); break;
                     }
@@ -55,8 +55,8 @@ namespace PlayerIOClient.Internal {
                 // Each present string costs one tag byte for fields 1 to 15, plus a varint length,
                 // plus its UTF-8 bytes. For example, CaptchaKey "abc" adds 1 + 1 + 3 = 5 bytes,
                 // and a null field adds nothing.
-                if (CaptchaKey != null) size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(CaptchaKey);
-                if (CaptchaImageUrl != null) size += identifier1047.GetTagSize(2) + identifier1047.GetStringSize(CaptchaImageUrl);
+                if (CaptchaKey != null) size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(CaptchaKey);
+                if (CaptchaImageUrl != null) size += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(CaptchaImageUrl);
                 cachedSizeId = sizeCacheId; cachedSize = size; return size;
             }
         }
@@ -138,7 +138,7 @@ namespace PlayerIOClient.Internal {
         /// Request message for token sign-in. Field numbers 1 to 6 are the wire contract and must
         /// match Serialize, Deserialize and CalculateSize.
         /// </summary>
-        public class FacebookOAuthConnectArgs : identifier1022 {
+        public class FacebookOAuthConnectArgs : IProtoMessage {
             private object cachedSizeId;
             private int cachedSize;
             
@@ -149,17 +149,17 @@ namespace PlayerIOClient.Internal {
             public string ClientAPI { get; set; }
             public System.Collections.Generic.List<KeyValuePair> ClientInfo { get; set; }
             
-            public void Serialize(identifier1048 writer, object sizeCacheId) {
+            public void Serialize(ProtoWriter writer, object sizeCacheId) {
                 if (GameId != null) {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(GameId);
                 }
                 if (AccessToken != null) {
-                    writer.WriteTag(2, identifier1026.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(AccessToken);
                 }
                 if (PartnerId != null) {
-                    writer.WriteTag(3, identifier1026.LengthDelimited);
+                    writer.WriteTag(3, WireType.LengthDelimited);
                     writer.WriteString(PartnerId);
                 }
                 // Repeated field: each non-null segment becomes its own tag-4 entry, while null
@@ -168,13 +168,13 @@ namespace PlayerIOClient.Internal {
                 if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0) {
                     foreach (string segment in PlayerInsightSegments) {
                         if (segment != null) {
-                            writer.WriteTag(4, identifier1026.LengthDelimited);
+                            writer.WriteTag(4, WireType.LengthDelimited);
                             writer.WriteString(segment);
                         }
                     }
                 }
                 if (ClientAPI != null) {
-                    writer.WriteTag(5, identifier1026.LengthDelimited);
+                    writer.WriteTag(5, WireType.LengthDelimited);
                     writer.WriteString(ClientAPI);
                 }
                 // Each pair is written as a nested length-delimited message. The same sizeCacheId
@@ -183,51 +183,51 @@ namespace PlayerIOClient.Internal {
                 if (ClientInfo != null && ClientInfo.Count > 0) {
                     foreach (KeyValuePair pair in ClientInfo) {
                         if (pair != null) {
-                            writer.WriteTag(6, identifier1026.LengthDelimited);
+                            writer.WriteTag(6, WireType.LengthDelimited);
                             writer.WriteMessage(pair, sizeCacheId);
                         }
                     }
                 }
             }
             
-            public void Deserialize(identifier1046 reader) {
-                int fieldNumber; identifier1026 wireType;
+            public void Deserialize(ProtoReader reader) {
+                int fieldNumber; WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     switch (fieldNumber) {
                         case 1:
-                            if (wireType == identifier1026.LengthDelimited) GameId = reader.ReadString();
-                            else throw new identifier1041.identifier1042(1, "GameId");
+                            if (wireType == WireType.LengthDelimited) GameId = reader.ReadString();
+                            else throw new ProtobufException.InvalidWireType(1, "GameId");
                             break;
                         case 2:
-                            if (wireType == identifier1026.LengthDelimited) AccessToken = reader.ReadString();
-                            else throw new identifier1041.identifier1042(2, "AccessToken");
+                            if (wireType == WireType.LengthDelimited) AccessToken = reader.ReadString();
+                            else throw new ProtobufException.InvalidWireType(2, "AccessToken");
                             break;
                         case 3:
-                            if (wireType == identifier1026.LengthDelimited) PartnerId = reader.ReadString();
-                            else throw new identifier1041.identifier1042(3, "PartnerId");
+                            if (wireType == WireType.LengthDelimited) PartnerId = reader.ReadString();
+                            else throw new ProtobufException.InvalidWireType(3, "PartnerId");
                             break;
                         case 4:
-                            if (wireType == identifier1026.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 // The list is created lazily, so it stays null when no segment
                                 // arrives. Entries are appended, so deserializing into an instance
                                 // that already has a list adds to it instead of replacing it.
                                 if (PlayerInsightSegments == null) PlayerInsightSegments = new System.Collections.Generic.List<string>();
                                 PlayerInsightSegments.Add(reader.ReadString());
                             }
-                            else throw new identifier1041.identifier1042(4, "PlayerInsightSegments");
+                            else throw new ProtobufException.InvalidWireType(4, "PlayerInsightSegments");
                             break;
                         case 5:
-                            if (wireType == identifier1026.LengthDelimited) ClientAPI = reader.ReadString();
-                            else throw new identifier1041.identifier1042(5, "ClientAPI");
+                            if (wireType == WireType.LengthDelimited) ClientAPI = reader.ReadString();
+                            else throw new ProtobufException.InvalidWireType(5, "ClientAPI");
                             break;
                         case 6:
-                            if (wireType == identifier1026.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 if (ClientInfo == null) ClientInfo = new System.Collections.Generic.List<KeyValuePair>();
                                 // A fresh KeyValuePair is filled for every occurrence, so
                                 // duplicates are kept as separate entries in wire order.
                                 ClientInfo.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
                             }
-                            else throw new identifier1041.identifier1042(6, "ClientInfo");
+                            else throw new ProtobufException.InvalidWireType(6, "ClientInfo");
                             break;
                         default: reader.Skip(fieldNumber, wireType); break;
                     }
@@ -237,22 +237,22 @@ namespace PlayerIOClient.Internal {
             public int CalculateSize(object sizeCacheId) {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
-                if (GameId != null) size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(GameId);
-                if (AccessToken != null) size += identifier1047.GetTagSize(2) + identifier1047.GetStringSize(AccessToken);
-                if (PartnerId != null) size += identifier1047.GetTagSize(3) + identifier1047.GetStringSize(PartnerId);
+                if (GameId != null) size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(GameId);
+                if (AccessToken != null) size += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(AccessToken);
+                if (PartnerId != null) size += ProtoSize.GetTagSize(3) + ProtoSize.GetStringSize(PartnerId);
                 // Must skip exactly the same null elements that Serialize skips. Otherwise the
                 // declared length disagrees with the bytes actually written.
                 if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0) {
                     foreach (string segment in PlayerInsightSegments) {
-                        if (segment != null) size += identifier1047.GetTagSize(4) + identifier1047.GetStringSize(segment);
+                        if (segment != null) size += ProtoSize.GetTagSize(4) + ProtoSize.GetStringSize(segment);
                     }
                 }
-                if (ClientAPI != null) size += identifier1047.GetTagSize(5) + identifier1047.GetStringSize(ClientAPI);
+                if (ClientAPI != null) size += ProtoSize.GetTagSize(5) + ProtoSize.GetStringSize(ClientAPI);
                 if (ClientInfo != null && ClientInfo.Count > 0) {
                     foreach (KeyValuePair pair in ClientInfo) {
                         // Nested message size is the pair's own content size, computed under the
                         // same cache id. The length prefix comes on top of this size.
-                        if (pair != null) size += identifier1047.GetTagSize(6) + identifier1047.GetMessageSize(pair, sizeCacheId);
+                        if (pair != null) size += ProtoSize.GetTagSize(6) + ProtoSize.GetMessageSize(pair, sizeCacheId);
                     }
                 }
                 cachedSizeId = sizeCacheId; cachedSize = size; return size;
@@ -261,7 +261,7 @@ namespace PlayerIOClient.Internal {
 #endregion
 #region FacebookOAuthConnectOutput
 
-        public class FacebookOAuthConnectOutput : identifier1022 {
+        public class FacebookOAuthConnectOutput : IProtoMessage {
             private object cachedSizeId;
             private int cachedSize;
             
@@ -273,72 +273,72 @@ namespace PlayerIOClient.Internal {
             public string PartnerId { get; set; }
             public PlayerInsightState PlayerInsightState { get; set; }
             
-            public void Serialize(identifier1048 writer, object sizeCacheId) {
+            public void Serialize(ProtoWriter writer, object sizeCacheId) {
                 if (Token != null) {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Token);
                 }
                 if (UserId != null) {
-                    writer.WriteTag(2, identifier1026.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(UserId);
                 }
                 // False is the default and is not written. A reader that sees no field 3 therefore
                 // leaves ShowBranding false, and the round trip is unchanged.
                 if (ShowBranding) {
-                    writer.WriteTag(3, identifier1026.Varint);
+                    writer.WriteTag(3, WireType.Varint);
                     writer.WriteBool(ShowBranding);
                 }
                 if (GameFSRedirectMap != null) {
-                    writer.WriteTag(4, identifier1026.LengthDelimited);
+                    writer.WriteTag(4, WireType.LengthDelimited);
                     writer.WriteString(GameFSRedirectMap);
                 }
                 if (FacebookUserId != null) {
-                    writer.WriteTag(5, identifier1026.LengthDelimited);
+                    writer.WriteTag(5, WireType.LengthDelimited);
                     writer.WriteString(FacebookUserId);
                 }
                 if (PartnerId != null) {
-                    writer.WriteTag(6, identifier1026.LengthDelimited);
+                    writer.WriteTag(6, WireType.LengthDelimited);
                     writer.WriteString(PartnerId);
                 }
                 if (PlayerInsightState != null) {
-                    writer.WriteTag(7, identifier1026.LengthDelimited);
+                    writer.WriteTag(7, WireType.LengthDelimited);
                     writer.WriteMessage(PlayerInsightState, sizeCacheId);
                 }
             }
             
-            public void Deserialize(identifier1046 reader) {
-                int fieldNumber; identifier1026 wireType;
+            public void Deserialize(ProtoReader reader) {
+                int fieldNumber; WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     switch (fieldNumber) {
                         case 1:
-                            if (wireType == identifier1026.LengthDelimited) Token = reader.ReadString();
-                            else throw new identifier1041.identifier1042(1, "Token");
+                            if (wireType == WireType.LengthDelimited) Token = reader.ReadString();
+                            else throw new ProtobufException.InvalidWireType(1, "Token");
                             break;
                         case 2:
-                            if (wireType == identifier1026.LengthDelimited) UserId = reader.ReadString();
-                            else throw new identifier1041.identifier1042(2, "UserId");
+                            if (wireType == WireType.LengthDelimited) UserId = reader.ReadString();
+                            else throw new ProtobufException.InvalidWireType(2, "UserId");
                             break;
                         case 3:
-                            if (wireType == identifier1026.Varint) ShowBranding = reader.ReadBool();
-                            else throw new identifier1041.identifier1042(3, "ShowBranding");
+                            if (wireType == WireType.Varint) ShowBranding = reader.ReadBool();
+                            else throw new ProtobufException.InvalidWireType(3, "ShowBranding");
                             break;
                         case 4:
-                            if (wireType == identifier1026.LengthDelimited) GameFSRedirectMap = reader.ReadString();
-                            else throw new identifier1041.identifier1042(4, "GameFSRedirectMap");
+                            if (wireType == WireType.LengthDelimited) GameFSRedirectMap = reader.ReadString();
+                            else throw new ProtobufException.InvalidWireType(4, "GameFSRedirectMap");
                             break;
                         case 5:
-                            if (wireType == identifier1026.LengthDelimited) FacebookUserId = reader.ReadString();
-                            else throw new identifier1041.identifier1042(5, "FacebookUserId");
+                            if (wireType == WireType.LengthDelimited) FacebookUserId = reader.ReadString();
+                            else throw new ProtobufException.InvalidWireType(5, "FacebookUserId");
                             break;
                         case 6:
-                            if (wireType == identifier1026.LengthDelimited) PartnerId = reader.ReadString();
-                            else throw new identifier1041.identifier1042(6, "PartnerId");
+                            if (wireType == WireType.LengthDelimited) PartnerId = reader.ReadString();
+                            else throw new ProtobufException.InvalidWireType(6, "PartnerId");
                             break;
                         case 7:
                             // The nested state is read into a new instance each time. If field 7
                             // appears twice, the later occurrence replaces the earlier one.
-                            if (wireType == identifier1026.LengthDelimited) PlayerInsightState = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState());
-                            else throw new identifier1041.identifier1042(7, "PlayerInsightState");
+                            if (wireType == WireType.LengthDelimited) PlayerInsightState = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState());
+                            else throw new ProtobufException.InvalidWireType(7, "PlayerInsightState");
                             break;
                         default: reader.Skip(fieldNumber, wireType); break;
                     }
@@ -348,14 +348,14 @@ namespace PlayerIOClient.Internal {
             public int CalculateSize(object sizeCacheId) {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
-                if (Token != null) size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(Token);
-                if (UserId != null) size += identifier1047.GetTagSize(2) + identifier1047.GetStringSize(UserId);
+                if (Token != null) size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(Token);
+                if (UserId != null) size += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(UserId);
                 // Present only when true: 1 tag byte plus 1 varint byte, for 2 bytes in all.
-                if (ShowBranding) size += identifier1047.GetTagSize(3) + identifier1047.GetBoolSize(ShowBranding);
-                if (GameFSRedirectMap != null) size += identifier1047.GetTagSize(4) + identifier1047.GetStringSize(GameFSRedirectMap);
-                if (FacebookUserId != null) size += identifier1047.GetTagSize(5) + identifier1047.GetStringSize(FacebookUserId);
-                if (PartnerId != null) size += identifier1047.GetTagSize(6) + identifier1047.GetStringSize(PartnerId);
-                if (PlayerInsightState != null) size += identifier1047.GetTagSize(7) + identifier1047.GetMessageSize(PlayerInsightState, sizeCacheId);
+                if (ShowBranding) size += ProtoSize.GetTagSize(3) + ProtoSize.GetBoolSize(ShowBranding);
+                if (GameFSRedirectMap != null) size += ProtoSize.GetTagSize(4) + ProtoSize.GetStringSize(GameFSRedirectMap);
+                if (FacebookUserId != null) size += ProtoSize.GetTagSize(5) + ProtoSize.GetStringSize(FacebookUserId);
+                if (PartnerId != null) size += ProtoSize.GetTagSize(6) + ProtoSize.GetStringSize(PartnerId);
+                if (PlayerInsightState != null) size += ProtoSize.GetTagSize(7) + ProtoSize.GetMessageSize(PlayerInsightState, sizeCacheId);
                 cachedSizeId = sizeCacheId; cachedSize = size; return size;
             }
         }
@@ -442,7 +442,7 @@ namespace PlayerIOClient.Internal {
         /// Request message for session-ticket sign-in. Its field numbers 1 to 6 are independent of
         /// the token sign-in message, even where the names match.
         /// </summary>
-        public class SteamConnectArgs : identifier1022 {
+        public class SteamConnectArgs : IProtoMessage {
             private object cachedSizeId;
             private int cachedSize;
             
@@ -453,17 +453,17 @@ namespace PlayerIOClient.Internal {
             public string ClientAPI { get; set; }
             public System.Collections.Generic.List<KeyValuePair> ClientInfo { get; set; }
             
-            public void Serialize(identifier1048 writer, object sizeCacheId) {
+            public void Serialize(ProtoWriter writer, object sizeCacheId) {
                 if (GameId != null) {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(GameId);
                 }
                 if (SteamAppId != null) {
-                    writer.WriteTag(2, identifier1026.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(SteamAppId);
                 }
                 if (SteamSessionTicket != null) {
-                    writer.WriteTag(3, identifier1026.LengthDelimited);
+                    writer.WriteTag(3, WireType.LengthDelimited);
                     writer.WriteString(SteamSessionTicket);
                 }
                 // Null segments are skipped, and an empty list writes nothing. This must mirror
@@ -471,61 +471,61 @@ namespace PlayerIOClient.Internal {
                 if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0) {
                     foreach (string segment in PlayerInsightSegments) {
                         if (segment != null) {
-                            writer.WriteTag(4, identifier1026.LengthDelimited);
+                            writer.WriteTag(4, WireType.LengthDelimited);
                             writer.WriteString(segment);
                         }
                     }
                 }
                 if (ClientAPI != null) {
-                    writer.WriteTag(5, identifier1026.LengthDelimited);
+                    writer.WriteTag(5, WireType.LengthDelimited);
                     writer.WriteString(ClientAPI);
                 }
                 // Null pairs are skipped, in step with the size loop below.
                 if (ClientInfo != null && ClientInfo.Count > 0) {
                     foreach (KeyValuePair pair in ClientInfo) {
                         if (pair != null) {
-                            writer.WriteTag(6, identifier1026.LengthDelimited);
+                            writer.WriteTag(6, WireType.LengthDelimited);
                             writer.WriteMessage(pair, sizeCacheId);
                         }
                     }
                 }
             }
             
-            public void Deserialize(identifier1046 reader) {
-                int fieldNumber; identifier1026 wireType;
+            public void Deserialize(ProtoReader reader) {
+                int fieldNumber; WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     switch (fieldNumber) {
                         case 1:
-                            if (wireType == identifier1026.LengthDelimited) GameId = reader.ReadString();
-                            else throw new identifier1041.identifier1042(1, "GameId");
+                            if (wireType == WireType.LengthDelimited) GameId = reader.ReadString();
+                            else throw new ProtobufException.InvalidWireType(1, "GameId");
                             break;
                         case 2:
-                            if (wireType == identifier1026.LengthDelimited) SteamAppId = reader.ReadString();
-                            else throw new identifier1041.identifier1042(2, "SteamAppId");
+                            if (wireType == WireType.LengthDelimited) SteamAppId = reader.ReadString();
+                            else throw new ProtobufException.InvalidWireType(2, "SteamAppId");
                             break;
                         case 3:
-                            if (wireType == identifier1026.LengthDelimited) SteamSessionTicket = reader.ReadString();
-                            else throw new identifier1041.identifier1042(3, "SteamSessionTicket");
+                            if (wireType == WireType.LengthDelimited) SteamSessionTicket = reader.ReadString();
+                            else throw new ProtobufException.InvalidWireType(3, "SteamSessionTicket");
                             break;
                         case 4:
-                            if (wireType == identifier1026.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 // The list is created lazily and appended to, as in the token
                                 // sign-in message.
                                 if (PlayerInsightSegments == null) PlayerInsightSegments = new System.Collections.Generic.List<string>();
                                 PlayerInsightSegments.Add(reader.ReadString());
                             }
-                            else throw new identifier1041.identifier1042(4, "PlayerInsightSegments");
+                            else throw new ProtobufException.InvalidWireType(4, "PlayerInsightSegments");
                             break;
                         case 5:
-                            if (wireType == identifier1026.LengthDelimited) ClientAPI = reader.ReadString();
-                            else throw new identifier1041.identifier1042(5, "ClientAPI");
+                            if (wireType == WireType.LengthDelimited) ClientAPI = reader.ReadString();
+                            else throw new ProtobufException.InvalidWireType(5, "ClientAPI");
                             break;
                         case 6:
-                            if (wireType == identifier1026.LengthDelimited) {
+                            if (wireType == WireType.LengthDelimited) {
                                 if (ClientInfo == null) ClientInfo = new System.Collections.Generic.List<KeyValuePair>();
                                 ClientInfo.Add(reader.ReadMessage<KeyValuePair>(new KeyValuePair()));
                             }
-                            else throw new identifier1041.identifier1042(6, "ClientInfo");
+                            else throw new ProtobufException.InvalidWireType(6, "ClientInfo");
                             break;
                         default: reader.Skip(fieldNumber, wireType); break;
                     }
@@ -535,19 +535,19 @@ namespace PlayerIOClient.Internal {
             public int CalculateSize(object sizeCacheId) {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
-                if (GameId != null) size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(GameId);
-                if (SteamAppId != null) size += identifier1047.GetTagSize(2) + identifier1047.GetStringSize(SteamAppId);
-                if (SteamSessionTicket != null) size += identifier1047.GetTagSize(3) + identifier1047.GetStringSize(SteamSessionTicket);
+                if (GameId != null) size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(GameId);
+                if (SteamAppId != null) size += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(SteamAppId);
+                if (SteamSessionTicket != null) size += ProtoSize.GetTagSize(3) + ProtoSize.GetStringSize(SteamSessionTicket);
                 // The skips must match Serialize, or the length prefix goes wrong.
                 if (PlayerInsightSegments != null && PlayerInsightSegments.Count > 0) {
                     foreach (string segment in PlayerInsightSegments) {
-                        if (segment != null) size += identifier1047.GetTagSize(4) + identifier1047.GetStringSize(segment);
+                        if (segment != null) size += ProtoSize.GetTagSize(4) + ProtoSize.GetStringSize(segment);
                     }
                 }
-                if (ClientAPI != null) size += identifier1047.GetTagSize(5) + identifier1047.GetStringSize(ClientAPI);
+                if (ClientAPI != null) size += ProtoSize.GetTagSize(5) + ProtoSize.GetStringSize(ClientAPI);
                 if (ClientInfo != null && ClientInfo.Count > 0) {
                     foreach (KeyValuePair pair in ClientInfo) {
-                        if (pair != null) size += identifier1047.GetTagSize(6) + identifier1047.GetMessageSize(pair, sizeCacheId);
+                        if (pair != null) size += ProtoSize.GetTagSize(6) + ProtoSize.GetMessageSize(pair, sizeCacheId);
                     }
                 }
                 cachedSizeId = sizeCacheId; cachedSize = size; return size;
@@ -561,7 +561,7 @@ namespace PlayerIOClient.Internal {
         /// field 5 and PlayerInsightState is field 6 here, one lower than in the token sign-in
         /// reply.
         /// </summary>
-        public class SteamConnectOutput : identifier1022 {
+        public class SteamConnectOutput : IProtoMessage {
             private object cachedSizeId;
             private int cachedSize;
             
@@ -572,62 +572,62 @@ namespace PlayerIOClient.Internal {
             public string PartnerId { get; set; }
             public PlayerInsightState PlayerInsightState { get; set; }
             
-            public void Serialize(identifier1048 writer, object sizeCacheId) {
+            public void Serialize(ProtoWriter writer, object sizeCacheId) {
                 if (Token != null) {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(Token);
                 }
                 if (UserId != null) {
-                    writer.WriteTag(2, identifier1026.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(UserId);
                 }
                 // False is omitted, and an absent field reads back as false.
                 if (ShowBranding) {
-                    writer.WriteTag(3, identifier1026.Varint);
+                    writer.WriteTag(3, WireType.Varint);
                     writer.WriteBool(ShowBranding);
                 }
                 if (GameFSRedirectMap != null) {
-                    writer.WriteTag(4, identifier1026.LengthDelimited);
+                    writer.WriteTag(4, WireType.LengthDelimited);
                     writer.WriteString(GameFSRedirectMap);
                 }
                 if (PartnerId != null) {
-                    writer.WriteTag(5, identifier1026.LengthDelimited);
+                    writer.WriteTag(5, WireType.LengthDelimited);
                     writer.WriteString(PartnerId);
                 }
                 if (PlayerInsightState != null) {
-                    writer.WriteTag(6, identifier1026.LengthDelimited);
+                    writer.WriteTag(6, WireType.LengthDelimited);
                     writer.WriteMessage(PlayerInsightState, sizeCacheId);
                 }
             }
             
-            public void Deserialize(identifier1046 reader) {
-                int fieldNumber; identifier1026 wireType;
+            public void Deserialize(ProtoReader reader) {
+                int fieldNumber; WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     switch (fieldNumber) {
                         case 1:
-                            if (wireType == identifier1026.LengthDelimited) Token = reader.ReadString();
-                            else throw new identifier1041.identifier1042(1, "Token");
+                            if (wireType == WireType.LengthDelimited) Token = reader.ReadString();
+                            else throw new ProtobufException.InvalidWireType(1, "Token");
                             break;
                         case 2:
-                            if (wireType == identifier1026.LengthDelimited) UserId = reader.ReadString();
-                            else throw new identifier1041.identifier1042(2, "UserId");
+                            if (wireType == WireType.LengthDelimited) UserId = reader.ReadString();
+                            else throw new ProtobufException.InvalidWireType(2, "UserId");
                             break;
                         case 3:
-                            if (wireType == identifier1026.Varint) ShowBranding = reader.ReadBool();
-                            else throw new identifier1041.identifier1042(3, "ShowBranding");
+                            if (wireType == WireType.Varint) ShowBranding = reader.ReadBool();
+                            else throw new ProtobufException.InvalidWireType(3, "ShowBranding");
                             break;
                         case 4:
-                            if (wireType == identifier1026.LengthDelimited) GameFSRedirectMap = reader.ReadString();
-                            else throw new identifier1041.identifier1042(4, "GameFSRedirectMap");
+                            if (wireType == WireType.LengthDelimited) GameFSRedirectMap = reader.ReadString();
+                            else throw new ProtobufException.InvalidWireType(4, "GameFSRedirectMap");
                             break;
                         case 5:
-                            if (wireType == identifier1026.LengthDelimited) PartnerId = reader.ReadString();
-                            else throw new identifier1041.identifier1042(5, "PartnerId");
+                            if (wireType == WireType.LengthDelimited) PartnerId = reader.ReadString();
+                            else throw new ProtobufException.InvalidWireType(5, "PartnerId");
                             break;
                         case 6:
                             // A later occurrence of field 6 replaces any earlier one.
-                            if (wireType == identifier1026.LengthDelimited) PlayerInsightState = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState());
-                            else throw new identifier1041.identifier1042(6, "PlayerInsightState");
+                            if (wireType == WireType.LengthDelimited) PlayerInsightState = reader.ReadMessage<PlayerInsightState>(new PlayerInsightState());
+                            else throw new ProtobufException.InvalidWireType(6, "PlayerInsightState");
                             break;
                         default: reader.Skip(fieldNumber, wireType); break;
                     }
@@ -637,13 +637,13 @@ namespace PlayerIOClient.Internal {
             public int CalculateSize(object sizeCacheId) {
                 if (cachedSizeId == sizeCacheId) return cachedSize;
                 int size = 0;
-                if (Token != null) size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(Token);
-                if (UserId != null) size += identifier1047.GetTagSize(2) + identifier1047.GetStringSize(UserId);
+                if (Token != null) size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(Token);
+                if (UserId != null) size += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(UserId);
                 // Present only when true, adding 2 bytes.
-                if (ShowBranding) size += identifier1047.GetTagSize(3) + identifier1047.GetBoolSize(ShowBranding);
-                if (GameFSRedirectMap != null) size += identifier1047.GetTagSize(4) + identifier1047.GetStringSize(GameFSRedirectMap);
-                if (PartnerId != null) size += identifier1047.GetTagSize(5) + identifier1047.GetStringSize(PartnerId);
-                if (PlayerInsightState != null) size += identifier1047.GetTagSize(6) + identifier1047.GetMessageSize(PlayerInsightState, sizeCacheId);
+                if (ShowBranding) size += ProtoSize.GetTagSize(3) + ProtoSize.GetBoolSize(ShowBranding);
+                if (GameFSRedirectMap != null) size += ProtoSize.GetTagSize(4) + ProtoSize.GetStringSize(GameFSRedirectMap);
+                if (PartnerId != null) size += ProtoSize.GetTagSize(5) + ProtoSize.GetStringSize(PartnerId);
+                if (PlayerInsightState != null) size += ProtoSize.GetTagSize(6) + ProtoSize.GetMessageSize(PlayerInsightState, sizeCacheId);
                 cachedSizeId = sizeCacheId; cachedSize = size; return size;
             }
         }
@@ -724,14 +724,14 @@ namespace PlayerIOClient.Internal {
     }
 
     public abstract partial class identifier142 {
-        public partial class identifier717 : identifier1022 {
+        public partial class identifier717 : IProtoMessage {
             private object cachedSizeId;
             private int cachedSize;
             
             /// <summary>
             /// No fields are written, so this message encodes as zero bytes.
             /// </summary>
-            public void Serialize(identifier1048 writer, object sizeCacheId) {
+            public void Serialize(ProtoWriter writer, object sizeCacheId) {
             }
         }
 #endregion

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 
-using ISmartObject = PlayerIOClient.Internal.identifier1022;
-using PbWriter = PlayerIOClient.Internal.identifier1048;
-using PbDeserializer = PlayerIOClient.Internal.identifier1046;
-using PbSizeCalculator = PlayerIOClient.Internal.identifier1047;
-using PbFieldType = PlayerIOClient.Internal.identifier1026;
+using ISmartObject = PlayerIOClient.Internal.IProtoMessage;
+using PbWriter = PlayerIOClient.Internal.ProtoWriter;
+using PbDeserializer = PlayerIOClient.Internal.ProtoReader;
+using PbSizeCalculator = PlayerIOClient.Internal.ProtoSize;
+using PbFieldType = PlayerIOClient.Internal.WireType;
 using DictionaryConverter = PlayerIOClient.Internal.identifier29;
 using SteamConnectArgs = PlayerIOClient.Internal.Serializer.SteamConnectArgs;
 using SteamConnectOutput = PlayerIOClient.Internal.Serializer.SteamConnectOutput;
@@ -253,7 +253,7 @@ if (_ClientInfo != null && _ClientInfo.Count > 0) { foreach (ClientInfoKVPair it
                         {
                             // A known field number with the wrong wire type is treated as a
                             // malformed message and stops decoding, rather than being skipped.
-                            throw new identifier1041.identifier1042(1, "GameId");
+                            throw new ProtobufException.InvalidWireType(1, "GameId");
                         }
 						break; 
 					case 2: 
@@ -263,7 +263,7 @@ if (_ClientInfo != null && _ClientInfo.Count > 0) { foreach (ClientInfoKVPair it
                         }
                         else
                         {
-                            throw new identifier1041.identifier1042(2, "ConnectionId");
+                            throw new ProtobufException.InvalidWireType(2, "ConnectionId");
                         }
 						break; 
 					case 3: 
@@ -273,7 +273,7 @@ if (_ClientInfo != null && _ClientInfo.Count > 0) { foreach (ClientInfoKVPair it
                         }
                         else
                         {
-                            throw new identifier1041.identifier1042(3, "UserId");
+                            throw new ProtobufException.InvalidWireType(3, "UserId");
                         }
 						break; 
 					case 4: 
@@ -283,7 +283,7 @@ if (_ClientInfo != null && _ClientInfo.Count > 0) { foreach (ClientInfoKVPair it
                         }
                         else
                         {
-                            throw new identifier1041.identifier1042(4, "Auth");
+                            throw new ProtobufException.InvalidWireType(4, "Auth");
                         }
 						break; 
 					case 5: 
@@ -293,7 +293,7 @@ if (_ClientInfo != null && _ClientInfo.Count > 0) { foreach (ClientInfoKVPair it
                         }
                         else
                         {
-                            throw new identifier1041.identifier1042(5, "PartnerId");
+                            throw new ProtobufException.InvalidWireType(5, "PartnerId");
                         }
 						break; 
 					case 6: 
@@ -307,7 +307,7 @@ if (_ClientInfo != null && _ClientInfo.Count > 0) { foreach (ClientInfoKVPair it
                         }
                         else
                         {
-                            throw new identifier1041.identifier1042(6, "PlayerInsightSegments");
+                            throw new ProtobufException.InvalidWireType(6, "PlayerInsightSegments");
                         }
 						break; 
 					case 7: 
@@ -317,7 +317,7 @@ if (_ClientInfo != null && _ClientInfo.Count > 0) { foreach (ClientInfoKVPair it
                         }
                         else
                         {
-                            throw new identifier1041.identifier1042(7, "ClientAPI");
+                            throw new ProtobufException.InvalidWireType(7, "ClientAPI");
                         }
 						break; 
 					case 8: 
@@ -330,7 +330,7 @@ if (_ClientInfo != null && _ClientInfo.Count > 0) { foreach (ClientInfoKVPair it
                         }
                         else
                         {
-                            throw new identifier1041.identifier1042(8, "ClientInfo");
+                            throw new ProtobufException.InvalidWireType(8, "ClientInfo");
                         }
 						break; 
 
@@ -412,7 +412,7 @@ if (_Value != null) { writer.WriteTag(2, PbFieldType.LengthDelimited); writer.Wr
                         }
                         else
                         {
-                            throw new identifier1041.identifier1042(1, "Key");
+                            throw new ProtobufException.InvalidWireType(1, "Key");
                         }
 						break; 
 					case 2: 
@@ -422,7 +422,7 @@ if (_Value != null) { writer.WriteTag(2, PbFieldType.LengthDelimited); writer.Wr
                         }
                         else
                         {
-                            throw new identifier1041.identifier1042(2, "Value");
+                            throw new ProtobufException.InvalidWireType(2, "Value");
                         }
 						break; 
 
@@ -509,7 +509,7 @@ if (_PlayerInsightState != null) { writer.WriteTag(6, PbFieldType.LengthDelimite
                         }
                         else
                         {
-                            throw new identifier1041.identifier1042(1, "Token");
+                            throw new ProtobufException.InvalidWireType(1, "Token");
                         }
 						break; 
 					case 2: 
@@ -519,7 +519,7 @@ if (_PlayerInsightState != null) { writer.WriteTag(6, PbFieldType.LengthDelimite
                         }
                         else
                         {
-                            throw new identifier1041.identifier1042(2, "UserId");
+                            throw new ProtobufException.InvalidWireType(2, "UserId");
                         }
 						break; 
 					case 3: 
@@ -529,7 +529,7 @@ if (_PlayerInsightState != null) { writer.WriteTag(6, PbFieldType.LengthDelimite
                         }
                         else
                         {
-                            throw new identifier1041.identifier1042(3, "ShowBranding");
+                            throw new ProtobufException.InvalidWireType(3, "ShowBranding");
                         }
 						break; 
 					case 4: 
@@ -539,7 +539,7 @@ if (_PlayerInsightState != null) { writer.WriteTag(6, PbFieldType.LengthDelimite
                         }
                         else
                         {
-                            throw new identifier1041.identifier1042(4, "GameFSRedirectMap");
+                            throw new ProtobufException.InvalidWireType(4, "GameFSRedirectMap");
                         }
 						break; 
 					case 5: 
@@ -549,7 +549,7 @@ if (_PlayerInsightState != null) { writer.WriteTag(6, PbFieldType.LengthDelimite
                         }
                         else
                         {
-                            throw new identifier1041.identifier1042(5, "PartnerId");
+                            throw new ProtobufException.InvalidWireType(5, "PartnerId");
                         }
 						break; 
 					case 6: 
@@ -561,7 +561,7 @@ if (_PlayerInsightState != null) { writer.WriteTag(6, PbFieldType.LengthDelimite
                         }
                         else
                         {
-                            throw new identifier1041.identifier1042(6, "PlayerInsightState");
+                            throw new ProtobufException.InvalidWireType(6, "PlayerInsightState");
                         }
 						break; 
 
@@ -633,7 +633,7 @@ if (_Segments != null && _Segments.Count > 0) { foreach (ClientInfoKVPair item i
                         }
                         else
                         {
-                            throw new identifier1041.identifier1042(1, "PlayersOnline");
+                            throw new ProtobufException.InvalidWireType(1, "PlayersOnline");
                         }
 						break; 
 					case 2: 
@@ -646,7 +646,7 @@ if (_Segments != null && _Segments.Count > 0) { foreach (ClientInfoKVPair item i
                         }
                         else
                         {
-                            throw new identifier1041.identifier1042(2, "Segments");
+                            throw new ProtobufException.InvalidWireType(2, "Segments");
                         }
 						break; 
 

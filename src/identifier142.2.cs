@@ -6,14 +6,14 @@ using PlayerIOClient.Internal;
 
 namespace PlayerIOClient.Internal {
   public abstract partial class identifier142 {
-    public partial class identifier333 : identifier1022 {
+    public partial class identifier333 : IProtoMessage {
       /// <summary>
       /// Method for deserializing the message.
       /// </summary>
       /// <param name="reader">Reader stream to read from.</param>
-      public void Deserialize(identifier1046 reader) {
+      public void Deserialize(ProtoReader reader) {
         int number;
-        identifier1026 type;
+        WireType type;
         // Reads tag headers until the reader reports no more. Fields may arrive in any order, and
         // a repeated scalar field keeps the last value read.
         while(reader.ReadHeader(out number, out type)) {
@@ -21,21 +21,21 @@ namespace PlayerIOClient.Internal {
             case 1:
             // A known field number with an unexpected wire type throws rather than being skipped,
             // so a mismatch aborts the whole message.
-            if (type == identifier1026.LengthDelimited) {
+            if (type == WireType.LengthDelimited) {
               this.identifier334 = reader.ReadString();
             } else {
-              throw new identifier1041.identifier1042(1, "Table");
+              throw new ProtobufException.InvalidWireType(1, "Table");
             }
             break;
             case 2:
-            if (type == identifier1026.LengthDelimited) {
+            if (type == WireType.LengthDelimited) {
               this.identifier335 = reader.ReadString();
             } else {
-              throw new identifier1041.identifier1042(2, "Index");
+              throw new ProtobufException.InvalidWireType(2, "Index");
             }
             break;
             case 3:
-            if (type == identifier1026.LengthDelimited) {
+            if (type == WireType.LengthDelimited) {
               // The list is created on the first element only. When no start values arrive the
               // property stays null, not an empty list.
               if (this.identifier336 == null) {
@@ -45,24 +45,24 @@ namespace PlayerIOClient.Internal {
               // accumulates elements from both inputs.
               this.identifier336.Add(reader.ReadMessage(new PlayerIOChannel.ValueObject()));
             } else {
-              throw new identifier1041.identifier1042(3, "StartIndexValue");
+              throw new ProtobufException.InvalidWireType(3, "StartIndexValue");
             }
             break;
             case 4:
-            if (type == identifier1026.LengthDelimited) {
+            if (type == WireType.LengthDelimited) {
               if (this.identifier337 == null) {
                 this.identifier337 = new List<PlayerIOChannel.ValueObject>();
               }
               this.identifier337.Add(reader.ReadMessage(new PlayerIOChannel.ValueObject()));
             } else {
-              throw new identifier1041.identifier1042(4, "StopIndexValue");
+              throw new ProtobufException.InvalidWireType(4, "StopIndexValue");
             }
             break;
             case 5:
-            if (type == identifier1026.Varint) {
+            if (type == WireType.Varint) {
               this.identifier338 = reader.ReadInt32();
             } else {
-              throw new identifier1041.identifier1042(5, "Limit");
+              throw new ProtobufException.InvalidWireType(5, "Limit");
             }
             break;
             default:
@@ -87,10 +87,10 @@ namespace PlayerIOClient.Internal {
         }
         int result = 0;
         if(this.identifier334 != null) {
-          result += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(this.identifier334);
+          result += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.identifier334);
         }
         if(this.identifier335 != null) {
-          result += identifier1047.GetTagSize(2) + identifier1047.GetStringSize(this.identifier335);
+          result += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(this.identifier335);
         }
         // Null entries inside the list are skipped here. The size therefore only matches the
         // written bytes if serialization skips the same entries.
@@ -99,21 +99,21 @@ namespace PlayerIOClient.Internal {
             if(message != null) {
               // Each list element carries its own tag, so three elements add three tags plus three
               // message sizes.
-              result += identifier1047.GetTagSize(3) + identifier1047.GetMessageSize(message, sizeCacheId);
+              result += ProtoSize.GetTagSize(3) + ProtoSize.GetMessageSize(message, sizeCacheId);
             }
           }
         }
         if(this.identifier337 != null && this.identifier337.Count > 0) {
           foreach(PlayerIOChannel.ValueObject message in this.identifier337) {
             if(message != null) {
-              result += identifier1047.GetTagSize(4) + identifier1047.GetMessageSize(message, sizeCacheId);
+              result += ProtoSize.GetTagSize(4) + ProtoSize.GetMessageSize(message, sizeCacheId);
             }
           }
         }
         // A Limit of zero adds nothing to the size. A zero limit and an unset limit therefore look
         // the same on the wire.
         if(this.identifier338 != 0) {
-          result += identifier1047.GetTagSize(5) + identifier1047.GetInt32Size(this.identifier338);
+          result += ProtoSize.GetTagSize(5) + ProtoSize.GetInt32Size(this.identifier338);
         }
         // The cache is stored only after the full sum, so an exception thrown part way leaves the
         // previous cache in place.
@@ -121,7 +121,7 @@ namespace PlayerIOClient.Internal {
         this.cachedSize = result;
         return result;
       }
-    } public class identifier339 : identifier1022 {
+    } public class identifier339 : IProtoMessage {
       private object cachedSizeId;
       private int cachedSize;
       public List<PlayerIOChannel.BigDBObject> identifier340 { get; set; }
@@ -129,14 +129,14 @@ namespace PlayerIOClient.Internal {
       /// Method for serializing the message.
       /// </summary>
       /// <param name="writer">Writer stream to write to.</param>
-      public void Serialize(identifier1048 writer, object sizeCacheId) {
+      public void Serialize(ProtoWriter writer, object sizeCacheId) {
         // An empty or null list writes nothing. A reader then sees a null list, not an empty one.
         if(this.identifier340 != null && this.identifier340.Count > 0) {
           foreach(PlayerIOChannel.BigDBObject message in this.identifier340) {
             // Null elements are dropped silently, so the reader may receive fewer elements than
             // the list held.
             if(message != null) {
-              writer.WriteTag(1, identifier1026.LengthDelimited);
+              writer.WriteTag(1, WireType.LengthDelimited);
               writer.WriteMessage(message, sizeCacheId);
             }
           }
@@ -146,13 +146,13 @@ namespace PlayerIOClient.Internal {
       /// Method for deserializing the message.
       /// </summary>
       /// <param name="reader">Reader stream to read from.</param>
-      public void Deserialize(identifier1046 reader) {
+      public void Deserialize(ProtoReader reader) {
         int number;
-        identifier1026 type;
+        WireType type;
         while(reader.ReadHeader(out number, out type)) {
           switch(number) {
             case 1:
-            if (type == identifier1026.LengthDelimited) {
+            if (type == WireType.LengthDelimited) {
               if(this.identifier340 == null) {
                 this.identifier340 = new List<PlayerIOChannel.BigDBObject>();
               }
@@ -160,7 +160,7 @@ namespace PlayerIOClient.Internal {
               // them.
               this.identifier340.Add(reader.ReadMessage(new PlayerIOChannel.BigDBObject()));
             } else {
-              throw new identifier1041.identifier1042(1, "Objects");
+              throw new ProtobufException.InvalidWireType(1, "Objects");
             }
             break;
             default:
@@ -184,7 +184,7 @@ namespace PlayerIOClient.Internal {
         if(this.identifier340 != null && this.identifier340.Count > 0) {
           foreach(PlayerIOChannel.BigDBObject message in this.identifier340) {
             if(message != null) {
-              result += identifier1047.GetTagSize(1) + identifier1047.GetMessageSize(message, sizeCacheId);
+              result += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(message, sizeCacheId);
             }
           }
         }
@@ -258,7 +258,7 @@ namespace PlayerIOClient.Internal {
           this.onSuccess(outputAsType);
         }
       }
-    } public class identifier342 : identifier1022 {
+    } public class identifier342 : IProtoMessage {
       private object cachedSizeId;
       private int cachedSize;
       public string identifier343 { get; set; }
@@ -269,13 +269,13 @@ namespace PlayerIOClient.Internal {
       /// Method for serializing the message.
       /// </summary>
       /// <param name="writer">Writer stream to write to.</param>
-      public void Serialize(identifier1048 writer, object sizeCacheId) {
+      public void Serialize(ProtoWriter writer, object sizeCacheId) {
         if(this.identifier343 != null) {
-          writer.WriteTag(1, identifier1026.LengthDelimited);
+          writer.WriteTag(1, WireType.LengthDelimited);
           writer.WriteString(this.identifier343);
         }
         if(this.identifier344 != null) {
-          writer.WriteTag(2, identifier1026.LengthDelimited);
+          writer.WriteTag(2, WireType.LengthDelimited);
           writer.WriteString(this.identifier344);
         }
         // Both start and stop values are repeated messages. Each non-null element is written with
@@ -283,7 +283,7 @@ namespace PlayerIOClient.Internal {
         if(this.identifier345 != null && this.identifier345.Count > 0) {
           foreach(PlayerIOChannel.ValueObject message in this.identifier345) {
             if(message != null) {
-              writer.WriteTag(3, identifier1026.LengthDelimited);
+              writer.WriteTag(3, WireType.LengthDelimited);
               writer.WriteMessage(message, sizeCacheId);
             }
           }
@@ -291,7 +291,7 @@ namespace PlayerIOClient.Internal {
         if(this.identifier346 != null && this.identifier346.Count > 0) {
           foreach(PlayerIOChannel.ValueObject message in this.identifier346) {
             if(message != null) {
-              writer.WriteTag(4, identifier1026.LengthDelimited);
+              writer.WriteTag(4, WireType.LengthDelimited);
               writer.WriteMessage(message, sizeCacheId);
             }
           }
@@ -301,44 +301,44 @@ namespace PlayerIOClient.Internal {
       /// Method for deserializing the message.
       /// </summary>
       /// <param name="reader">Reader stream to read from.</param>
-      public void Deserialize(identifier1046 reader) {
+      public void Deserialize(ProtoReader reader) {
         int number;
-        identifier1026 type;
+        WireType type;
         while(reader.ReadHeader(out number, out type)) {
           switch(number) {
             case 1:
-            if (type == identifier1026.LengthDelimited) {
+            if (type == WireType.LengthDelimited) {
               this.identifier343 = reader.ReadString();
             } else {
-              throw new identifier1041.identifier1042(1, "Table");
+              throw new ProtobufException.InvalidWireType(1, "Table");
             }
             break;
             case 2:
-            if (type == identifier1026.LengthDelimited) {
+            if (type == WireType.LengthDelimited) {
               this.identifier344 = reader.ReadString();
             } else {
-              throw new identifier1041.identifier1042(2, "Index");
+              throw new ProtobufException.InvalidWireType(2, "Index");
             }
             break;
             case 3:
-            if (type == identifier1026.LengthDelimited) {
+            if (type == WireType.LengthDelimited) {
               // Created lazily, so a message read with no start values leaves this property null.
               if (this.identifier345 == null) {
                 this.identifier345 = new List<PlayerIOChannel.ValueObject>();
               }
               this.identifier345.Add(reader.ReadMessage(new PlayerIOChannel.ValueObject()));
             } else {
-              throw new identifier1041.identifier1042(3, "StartIndexValue");
+              throw new ProtobufException.InvalidWireType(3, "StartIndexValue");
             }
             break;
             case 4:
-            if (type == identifier1026.LengthDelimited) {
+            if (type == WireType.LengthDelimited) {
               if (this.identifier346 == null) {
                 this.identifier346 = new List<PlayerIOChannel.ValueObject>();
               }
               this.identifier346.Add(reader.ReadMessage(new PlayerIOChannel.ValueObject()));
             } else {
-              throw new identifier1041.identifier1042(4, "StopIndexValue");
+              throw new ProtobufException.InvalidWireType(4, "StopIndexValue");
             }
             break;
             default:
@@ -360,22 +360,22 @@ namespace PlayerIOClient.Internal {
         }
         int result = 0;
         if(this.identifier343 != null) {
-          result += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(this.identifier343);
+          result += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.identifier343);
         }
         if(this.identifier344 != null) {
-          result += identifier1047.GetTagSize(2) + identifier1047.GetStringSize(this.identifier344);
+          result += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(this.identifier344);
         }
         if(this.identifier345 != null && this.identifier345.Count > 0) {
           foreach(PlayerIOChannel.ValueObject message in this.identifier345) {
             if(message != null) {
-              result += identifier1047.GetTagSize(3) + identifier1047.GetMessageSize(message, sizeCacheId);
+              result += ProtoSize.GetTagSize(3) + ProtoSize.GetMessageSize(message, sizeCacheId);
             }
           }
         }
         if(this.identifier346 != null && this.identifier346.Count > 0) {
           foreach(PlayerIOChannel.ValueObject message in this.identifier346) {
             if(message != null) {
-              result += identifier1047.GetTagSize(4) + identifier1047.GetMessageSize(message, sizeCacheId);
+              result += ProtoSize.GetTagSize(4) + ProtoSize.GetMessageSize(message, sizeCacheId);
             }
           }
         }
@@ -383,22 +383,22 @@ namespace PlayerIOClient.Internal {
         this.cachedSize = result;
         return result;
       }
-    } public class identifier347 : identifier1022 {
+    } public class identifier347 : IProtoMessage {
       private object cachedSizeId;
       private int cachedSize;
     /// <summary>
     /// Method for serializing the message.
     /// </summary>
     /// <param name="writer">Writer stream to write to.</param>
-      public void Serialize(identifier1048 writer, object sizeCacheId) {
+      public void Serialize(ProtoWriter writer, object sizeCacheId) {
       }
       /// <summary>
       /// Method for deserializing the message.
       /// </summary>
       /// <param name="reader">Reader stream to read from.</param>
-      public void Deserialize(identifier1046 reader) {
+      public void Deserialize(ProtoReader reader) {
         int number;
-        identifier1026 type;
+        WireType type;
         // Every field is unknown to this message and is skipped, so any content the server sends
         // is ignored.
         while(reader.ReadHeader(out number, out type)) {
@@ -474,22 +474,22 @@ namespace PlayerIOClient.Internal {
           this.onSuccess();
         }
       }
-    } public class identifier349 : identifier1022 {
+    } public class identifier349 : IProtoMessage {
       private object cachedSizeId;
       private int cachedSize;
     /// <summary>
     /// Method for serializing the message.
     /// </summary>
     /// <param name="writer">Writer stream to write to.</param>
-      public void Serialize(identifier1048 writer, object sizeCacheId) {
+      public void Serialize(ProtoWriter writer, object sizeCacheId) {
       }
       /// <summary>
       /// Method for deserializing the message.
       /// </summary>
       /// <param name="reader">Reader stream to read from.</param>
-      public void Deserialize(identifier1046 reader) {
+      public void Deserialize(ProtoReader reader) {
         int number;
-        identifier1026 type;
+        WireType type;
         while(reader.ReadHeader(out number, out type)) {
           switch(number) {
             default:
@@ -512,7 +512,7 @@ namespace PlayerIOClient.Internal {
         this.cachedSize = result;
         return result;
       }
-    } public class identifier350 : identifier1022 {
+    } public class identifier350 : IProtoMessage {
       private object cachedSizeId;
       private int cachedSize;
       public PlayerIOChannel.BigDBObject identifier351 { get; set; }
@@ -520,10 +520,10 @@ namespace PlayerIOClient.Internal {
       /// Method for serializing the message.
       /// </summary>
       /// <param name="writer">Writer stream to write to.</param>
-      public void Serialize(identifier1048 writer, object sizeCacheId) {
+      public void Serialize(ProtoWriter writer, object sizeCacheId) {
         // When the record is null the field is omitted, and a reader leaves identifier351 null.
         if(this.identifier351 != null) {
-          writer.WriteTag(1, identifier1026.LengthDelimited);
+          writer.WriteTag(1, WireType.LengthDelimited);
           writer.WriteMessage(this.identifier351, sizeCacheId);
         }
       }
@@ -531,17 +531,17 @@ namespace PlayerIOClient.Internal {
       /// Method for deserializing the message.
       /// </summary>
       /// <param name="reader">Reader stream to read from.</param>
-      public void Deserialize(identifier1046 reader) {
+      public void Deserialize(ProtoReader reader) {
         int number;
-        identifier1026 type;
+        WireType type;
         while(reader.ReadHeader(out number, out type)) {
           switch(number) {
             case 1:
-            if (type == identifier1026.LengthDelimited) {
+            if (type == WireType.LengthDelimited) {
               // A second occurrence of field 1 replaces the first and does not merge with it.
               this.identifier351 = reader.ReadMessage(new PlayerIOChannel.BigDBObject());
             } else {
-              throw new identifier1041.identifier1042(1, "PlayerObject");
+              throw new ProtobufException.InvalidWireType(1, "PlayerObject");
             }
             break;
             default:
@@ -561,7 +561,7 @@ namespace PlayerIOClient.Internal {
         }
         int result = 0;
         if(this.identifier351 != null) {
-          result += identifier1047.GetTagSize(1) + identifier1047.GetMessageSize(this.identifier351, sizeCacheId);
+          result += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(this.identifier351, sizeCacheId);
         }
         this.cachedSizeId = sizeCacheId;
         this.cachedSize = result;
@@ -609,7 +609,7 @@ namespace PlayerIOClient.Internal {
           this.onSuccess(outputAsType);
         }
       }
-    } public class identifier353 : identifier1022 {
+    } public class identifier353 : IProtoMessage {
       private object cachedSizeId;
       private int cachedSize;
       public uint identifier354 { get; set; }
@@ -619,22 +619,22 @@ namespace PlayerIOClient.Internal {
       /// Method for serializing the message.
       /// </summary>
       /// <param name="writer">Writer stream to write to.</param>
-      public void Serialize(identifier1048 writer, object sizeCacheId) {
+      public void Serialize(ProtoWriter writer, object sizeCacheId) {
         // Zero values are omitted, so page 0 and page size 0 are sent as absent and the server
         // applies its own handling for a missing value.
         if(this.identifier354 != 0) {
-          writer.WriteTag(1, identifier1026.Varint);
+          writer.WriteTag(1, WireType.Varint);
           // Unsigned varint. Values up to 127 take one byte and 128 takes two.
           writer.WriteUInt32(this.identifier354);
         }
         if(this.identifier355 != 0) {
-          writer.WriteTag(2, identifier1026.Varint);
+          writer.WriteTag(2, WireType.Varint);
           writer.WriteUInt32(this.identifier355);
         }
         // A null target user is omitted. An empty string is still written as a field with length
         // zero.
         if(this.identifier356 != null) {
-          writer.WriteTag(3, identifier1026.LengthDelimited);
+          writer.WriteTag(3, WireType.LengthDelimited);
           writer.WriteString(this.identifier356);
         }
       }
@@ -642,30 +642,30 @@ namespace PlayerIOClient.Internal {
       /// Method for deserializing the message.
       /// </summary>
       /// <param name="reader">Reader stream to read from.</param>
-      public void Deserialize(identifier1046 reader) {
+      public void Deserialize(ProtoReader reader) {
         int number;
-        identifier1026 type;
+        WireType type;
         while(reader.ReadHeader(out number, out type)) {
           switch(number) {
             case 1:
-            if (type == identifier1026.Varint) {
+            if (type == WireType.Varint) {
               this.identifier354 = reader.ReadUInt32();
             } else {
-              throw new identifier1041.identifier1042(1, "Page");
+              throw new ProtobufException.InvalidWireType(1, "Page");
             }
             break;
             case 2:
-            if (type == identifier1026.Varint) {
+            if (type == WireType.Varint) {
               this.identifier355 = reader.ReadUInt32();
             } else {
-              throw new identifier1041.identifier1042(2, "PageSize");
+              throw new ProtobufException.InvalidWireType(2, "PageSize");
             }
             break;
             case 3:
-            if (type == identifier1026.LengthDelimited) {
+            if (type == WireType.LengthDelimited) {
               this.identifier356 = reader.ReadString();
             } else {
-              throw new identifier1041.identifier1042(3, "TargetUserId");
+              throw new ProtobufException.InvalidWireType(3, "TargetUserId");
             }
             break;
             default:
@@ -688,19 +688,19 @@ namespace PlayerIOClient.Internal {
         int result = 0;
         // Mirrors the serializer's zero check, so the computed size equals the bytes written.
         if(this.identifier354 != 0) {
-          result += identifier1047.GetTagSize(1) + identifier1047.GetUInt32Size(this.identifier354);
+          result += ProtoSize.GetTagSize(1) + ProtoSize.GetUInt32Size(this.identifier354);
         }
         if(this.identifier355 != 0) {
-          result += identifier1047.GetTagSize(2) + identifier1047.GetUInt32Size(this.identifier355);
+          result += ProtoSize.GetTagSize(2) + ProtoSize.GetUInt32Size(this.identifier355);
         }
         if(this.identifier356 != null) {
-          result += identifier1047.GetTagSize(3) + identifier1047.GetStringSize(this.identifier356);
+          result += ProtoSize.GetTagSize(3) + ProtoSize.GetStringSize(this.identifier356);
         }
         this.cachedSizeId = sizeCacheId;
         this.cachedSize = result;
         return result;
       }
-    } public class identifier357 : identifier1022 {
+    } public class identifier357 : IProtoMessage {
       private object cachedSizeId;
       private int cachedSize;
       public List<identifier142.identifier359> identifier358 { get; set; }
@@ -708,12 +708,12 @@ namespace PlayerIOClient.Internal {
       /// Method for serializing the message.
       /// </summary>
       /// <param name="writer">Writer stream to write to.</param>
-      public void Serialize(identifier1048 writer, object sizeCacheId) {
+      public void Serialize(ProtoWriter writer, object sizeCacheId) {
         // Null and empty lists both write nothing, and null entries are skipped.
         if(this.identifier358 != null && this.identifier358.Count > 0) {
           foreach(identifier142.identifier359 message in this.identifier358) {
             if(message != null) {
-              writer.WriteTag(1, identifier1026.LengthDelimited);
+              writer.WriteTag(1, WireType.LengthDelimited);
               writer.WriteMessage(message, sizeCacheId);
             }
           }
@@ -723,20 +723,20 @@ namespace PlayerIOClient.Internal {
       /// Method for deserializing the message.
       /// </summary>
       /// <param name="reader">Reader stream to read from.</param>
-      public void Deserialize(identifier1046 reader) {
+      public void Deserialize(ProtoReader reader) {
         int number;
-        identifier1026 type;
+        WireType type;
         while(reader.ReadHeader(out number, out type)) {
           switch(number) {
             case 1:
-            if (type == identifier1026.LengthDelimited) {
+            if (type == WireType.LengthDelimited) {
               if(this.identifier358 == null) {
                 this.identifier358 = new List<identifier142.identifier359>();
               }
               // Entries are appended in wire order, which keeps the order the server sent.
               this.identifier358.Add(reader.ReadMessage(new identifier142.identifier359()));
             } else {
-              throw new identifier1041.identifier1042(1, "Entries");
+              throw new ProtobufException.InvalidWireType(1, "Entries");
             }
             break;
             default:
@@ -758,7 +758,7 @@ namespace PlayerIOClient.Internal {
         if(this.identifier358 != null && this.identifier358.Count > 0) {
           foreach(identifier142.identifier359 message in this.identifier358) {
             if(message != null) {
-              result += identifier1047.GetTagSize(1) + identifier1047.GetMessageSize(message, sizeCacheId);
+              result += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(message, sizeCacheId);
             }
           }
         }
@@ -766,7 +766,7 @@ namespace PlayerIOClient.Internal {
         this.cachedSize = result;
         return result;
       }
-    } public class identifier359 : identifier1022 {
+    } public class identifier359 : IProtoMessage {
       private object cachedSizeId;
       private int cachedSize;
       public int identifier360 { get; set; }
@@ -780,21 +780,21 @@ namespace PlayerIOClient.Internal {
       /// Method for serializing the message.
       /// </summary>
       /// <param name="writer">Writer stream to write to.</param>
-      public void Serialize(identifier1048 writer, object sizeCacheId) {
+      public void Serialize(ProtoWriter writer, object sizeCacheId) {
         // Zero is omitted, so an amount of zero reads back as the default, which is also zero.
         if(this.identifier360 != 0) {
-          writer.WriteTag(1, identifier1026.Varint);
+          writer.WriteTag(1, WireType.Varint);
           // A negative Int32 written as a varint is sign-extended to 64 bits and takes ten bytes.
           writer.WriteInt32(this.identifier360);
         }
         if(this.identifier361 != null) {
-          writer.WriteTag(2, identifier1026.LengthDelimited);
+          writer.WriteTag(2, WireType.LengthDelimited);
           writer.WriteString(this.identifier361);
         }
         // Written as a plain Int64 varint, with no zigzag. Negative values take ten bytes and a
         // value of 0 is not written.
         if(this.identifier362 != 0L) {
-          writer.WriteTag(3, identifier1026.Varint);
+          writer.WriteTag(3, WireType.Varint);
           writer.WriteInt64(this.identifier362);
         }
         // Each key string gets its own tag. Null keys are dropped, so the list read back may be
@@ -802,21 +802,21 @@ namespace PlayerIOClient.Internal {
         if(this.identifier363 != null && this.identifier363.Count > 0) {
           foreach(string value in this.identifier363) {
             if(value != null) {
-              writer.WriteTag(4, identifier1026.LengthDelimited);
+              writer.WriteTag(4, WireType.LengthDelimited);
               writer.WriteString(value);
             }
           }
         }
         if(this.identifier364 != null) {
-          writer.WriteTag(5, identifier1026.LengthDelimited);
+          writer.WriteTag(5, WireType.LengthDelimited);
           writer.WriteString(this.identifier364);
         }
         if(this.identifier365 != null) {
-          writer.WriteTag(6, identifier1026.LengthDelimited);
+          writer.WriteTag(6, WireType.LengthDelimited);
           writer.WriteString(this.identifier365);
         }
         if(this.identifier366 != null) {
-          writer.WriteTag(7, identifier1026.LengthDelimited);
+          writer.WriteTag(7, WireType.LengthDelimited);
           writer.WriteString(this.identifier366);
         }
       }
@@ -824,63 +824,63 @@ namespace PlayerIOClient.Internal {
       /// Method for deserializing the message.
       /// </summary>
       /// <param name="reader">Reader stream to read from.</param>
-      public void Deserialize(identifier1046 reader) {
+      public void Deserialize(ProtoReader reader) {
         int number;
-        identifier1026 type;
+        WireType type;
         while(reader.ReadHeader(out number, out type)) {
           switch(number) {
             case 1:
-            if (type == identifier1026.Varint) {
+            if (type == WireType.Varint) {
               // A repeated field 1 overwrites the earlier value and does not add to it.
               this.identifier360 = reader.ReadInt32();
             } else {
-              throw new identifier1041.identifier1042(1, "Amount");
+              throw new ProtobufException.InvalidWireType(1, "Amount");
             }
             break;
             case 2:
-            if (type == identifier1026.LengthDelimited) {
+            if (type == WireType.LengthDelimited) {
               this.identifier361 = reader.ReadString();
             } else {
-              throw new identifier1041.identifier1042(2, "Type");
+              throw new ProtobufException.InvalidWireType(2, "Type");
             }
             break;
             case 3:
-            if (type == identifier1026.Varint) {
+            if (type == WireType.Varint) {
               this.identifier362 = reader.ReadInt64();
             } else {
-              throw new identifier1041.identifier1042(3, "Timestamp");
+              throw new ProtobufException.InvalidWireType(3, "Timestamp");
             }
             break;
             case 4:
-            if (type == identifier1026.LengthDelimited) {
+            if (type == WireType.LengthDelimited) {
               // Created on the first key only, so an entry with no keys leaves this list null.
               if(this.identifier363 == null) {
                 this.identifier363 = new List<string>();
               }
               this.identifier363.Add(reader.ReadString());
             } else {
-              throw new identifier1041.identifier1042(4, "ItemKeys");
+              throw new ProtobufException.InvalidWireType(4, "ItemKeys");
             }
             break;
             case 5:
-            if (type == identifier1026.LengthDelimited) {
+            if (type == WireType.LengthDelimited) {
               this.identifier364 = reader.ReadString();
             } else {
-              throw new identifier1041.identifier1042(5, "Reason");
+              throw new ProtobufException.InvalidWireType(5, "Reason");
             }
             break;
             case 6:
-            if (type == identifier1026.LengthDelimited) {
+            if (type == WireType.LengthDelimited) {
               this.identifier365 = reader.ReadString();
             } else {
-              throw new identifier1041.identifier1042(6, "ProviderTransactionId");
+              throw new ProtobufException.InvalidWireType(6, "ProviderTransactionId");
             }
             break;
             case 7:
-            if (type == identifier1026.LengthDelimited) {
+            if (type == WireType.LengthDelimited) {
               this.identifier366 = reader.ReadString();
             } else {
-              throw new identifier1041.identifier1042(7, "ProviderPrice");
+              throw new ProtobufException.InvalidWireType(7, "ProviderPrice");
             }
             break;
             default:
@@ -903,32 +903,32 @@ namespace PlayerIOClient.Internal {
         // Every check below matches a guard in Serialize. Adding a field in one place only makes
         // the length prefix wrong.
         if(this.identifier360 != 0) {
-          result += identifier1047.GetTagSize(1) + identifier1047.GetInt32Size(this.identifier360);
+          result += ProtoSize.GetTagSize(1) + ProtoSize.GetInt32Size(this.identifier360);
         }
         if(this.identifier361 != null) {
-          result += identifier1047.GetTagSize(2) + identifier1047.GetStringSize(this.identifier361);
+          result += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(this.identifier361);
         }
         if(this.identifier362 != 0L) {
           // The size depends on the magnitude. A value below 128 takes one byte and a negative
           // value takes ten.
-          result += identifier1047.GetTagSize(3) + identifier1047.GetInt64Size(this.identifier362);
+          result += ProtoSize.GetTagSize(3) + ProtoSize.GetInt64Size(this.identifier362);
         }
         // Two keys of three characters each add 2 × (tag + 1 length byte + 3) bytes.
         if(this.identifier363 != null && this.identifier363.Count > 0) {
           foreach(string value in this.identifier363) {
             if(value != null) {
-              result += identifier1047.GetTagSize(4) + identifier1047.GetStringSize(value);
+              result += ProtoSize.GetTagSize(4) + ProtoSize.GetStringSize(value);
             }
           }
         }
         if(this.identifier364 != null) {
-          result += identifier1047.GetTagSize(5) + identifier1047.GetStringSize(this.identifier364);
+          result += ProtoSize.GetTagSize(5) + ProtoSize.GetStringSize(this.identifier364);
         }
         if(this.identifier365 != null) {
-          result += identifier1047.GetTagSize(6) + identifier1047.GetStringSize(this.identifier365);
+          result += ProtoSize.GetTagSize(6) + ProtoSize.GetStringSize(this.identifier365);
         }
         if(this.identifier366 != null) {
-          result += identifier1047.GetTagSize(7) + identifier1047.GetStringSize(this.identifier366);
+          result += ProtoSize.GetTagSize(7) + ProtoSize.GetStringSize(this.identifier366);
         }
         this.cachedSizeId = sizeCacheId;
         this.cachedSize = result;
@@ -988,7 +988,7 @@ namespace PlayerIOClient.Internal {
           this.onSuccess(outputAsType);
         }
       }
-    } public partial class identifier368 : identifier1022 {
+    } public partial class identifier368 : IProtoMessage {
       private object cachedSizeId;
       private int cachedSize;
       public string identifier369 { get; set; }
@@ -997,14 +997,14 @@ namespace PlayerIOClient.Internal {
       /// Method for serializing the message.
       /// </summary>
       /// <param name="writer">Writer stream to write to.</param>
-      public void Serialize(identifier1048 writer, object sizeCacheId) {
+      public void Serialize(ProtoWriter writer, object sizeCacheId) {
         // A null value is omitted, while an empty string is written with a zero length.
         if(this.identifier369 != null) {
-          writer.WriteTag(1, identifier1026.LengthDelimited);
+          writer.WriteTag(1, WireType.LengthDelimited);
           writer.WriteString(this.identifier369);
         }
         if(this.identifier370 != null) {
-          writer.WriteTag(2, identifier1026.LengthDelimited);
+          writer.WriteTag(2, WireType.LengthDelimited);
           writer.WriteString(this.identifier370);
         }
       }
@@ -1012,24 +1012,24 @@ namespace PlayerIOClient.Internal {
       /// Method for deserializing the message.
       /// </summary>
       /// <param name="reader">Reader stream to read from.</param>
-      public void Deserialize(identifier1046 reader) {
+      public void Deserialize(ProtoReader reader) {
         int number;
-        identifier1026 type;
+        WireType type;
         // A wrong wire type on field 1 or 2 throws, and other field numbers are skipped.
         while(reader.ReadHeader(out number, out type)) {
           switch(number) {
             case 1:
-            if (type == identifier1026.LengthDelimited) {
+            if (type == WireType.LengthDelimited) {
               this.identifier369 = reader.ReadString();
             } else {
-              throw new identifier1041.identifier1042(1, "LastVersion");
+              throw new ProtobufException.InvalidWireType(1, "LastVersion");
             }
             break;
             case 2:
-            if (type == identifier1026.LengthDelimited) {
+            if (type == WireType.LengthDelimited) {
               this.identifier370 = reader.ReadString();
             } else {
-              throw new identifier1041.identifier1042(2, "TargetUserId");
+              throw new ProtobufException.InvalidWireType(2, "TargetUserId");
             }
             break;
             default:

@@ -4,7 +4,7 @@ namespace PlayerIOClient.Internal
 {
 	public abstract partial class identifier142
 	{
-		public partial class identifier368 : identifier1022
+		public partial class identifier368 : IProtoMessage
 		{
 			public int CalculateSize(object sizeCacheId)
 			{
@@ -18,11 +18,11 @@ namespace PlayerIOClient.Internal
 				int num = 0;
 				if (identifier369 != null)
 				{
-					num += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(identifier369);
+					num += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(identifier369);
 				}
 				if (identifier370 != null)
 				{
-					num += identifier1047.GetTagSize(2) + identifier1047.GetStringSize(identifier370);
+					num += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(identifier370);
 				}
 				// The id and the size are stored together, so a later call with the same id skips
 				// the field walk.
@@ -32,7 +32,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class identifier371 : identifier1022
+		public class identifier371 : IProtoMessage
 		{
 			private object cachedSizeId;
 
@@ -57,27 +57,27 @@ namespace PlayerIOClient.Internal
 			/// size cached under this same sizeCacheId, so CalculateSize should run first with that
 			/// id.
 			/// </summary>
-			public void Serialize(identifier1048 writer, object sizeCacheId)
+			public void Serialize(ProtoWriter writer, object sizeCacheId)
 			{
 				if (identifier372 != null)
 				{
-					writer.WriteTag(1, identifier1026.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteMessage(identifier372, sizeCacheId);
 				}
 			}
 
-			public void Deserialize(identifier1046 reader)
+			public void Deserialize(ProtoReader reader)
 			{
 				int fieldNumber;
-				identifier1026 wireType;
+				WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType))
 				{
 					switch (fieldNumber)
 					{
 					case 1:
-						if (wireType != identifier1026.LengthDelimited)
+						if (wireType != WireType.LengthDelimited)
 						{
-							throw new identifier1041.identifier1042(1, "VaultContents");
+							throw new ProtobufException.InvalidWireType(1, "VaultContents");
 						}
 						// A later field-1 occurrence replaces the earlier contents; it does not
 						// merge with them.
@@ -99,7 +99,7 @@ namespace PlayerIOClient.Internal
 				int num = 0;
 				if (identifier372 != null)
 				{
-					num += identifier1047.GetTagSize(1) + identifier1047.GetMessageSize(identifier372, sizeCacheId);
+					num += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(identifier372, sizeCacheId);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = num;
@@ -111,7 +111,7 @@ namespace PlayerIOClient.Internal
 		/// Vault contents holds a version string, a coin count and a list of identifier377 items.
 		/// Every field is optional on the wire.
 		/// </summary>
-		public class identifier373 : identifier1022
+		public class identifier373 : IProtoMessage
 		{
 			private object cachedSizeId;
 
@@ -159,11 +159,11 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Serialize(identifier1048 writer, object sizeCacheId)
+			public void Serialize(ProtoWriter writer, object sizeCacheId)
 			{
 				if (identifier374 != null)
 				{
-					writer.WriteTag(1, identifier1026.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(identifier374);
 				}
 				// Zero coins are never written. A decoded message then keeps the default 0, so 0
@@ -171,7 +171,7 @@ namespace PlayerIOClient.Internal
 				// and costs 10 bytes under protobuf rules.
 				if (identifier375 != 0)
 				{
-					writer.WriteTag(2, identifier1026.Varint);
+					writer.WriteTag(2, WireType.Varint);
 					writer.WriteInt32(identifier375);
 				}
 				// Null items are skipped here and in CalculateSize alike. The byte count must
@@ -182,17 +182,17 @@ namespace PlayerIOClient.Internal
 					{
 						if (current != null)
 						{
-							writer.WriteTag(3, identifier1026.LengthDelimited);
+							writer.WriteTag(3, WireType.LengthDelimited);
 							writer.WriteMessage(current, sizeCacheId);
 						}
 					}
 				}
 			}
 
-			public void Deserialize(identifier1046 reader)
+			public void Deserialize(ProtoReader reader)
 			{
 				int fieldNumber;
-				identifier1026 wireType;
+				WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType))
 				{
 					switch (fieldNumber)
@@ -200,16 +200,16 @@ namespace PlayerIOClient.Internal
 					case 1:
 						// A known field number arriving with the wrong wire type fails the whole
 						// decode. The exception carries the field number and name.
-						if (wireType != identifier1026.LengthDelimited)
+						if (wireType != WireType.LengthDelimited)
 						{
-							throw new identifier1041.identifier1042(1, "Version");
+							throw new ProtobufException.InvalidWireType(1, "Version");
 						}
 						identifier374 = reader.ReadString();
 						break;
 					case 2:
-						if (wireType != identifier1026.Varint)
+						if (wireType != WireType.Varint)
 						{
-							throw new identifier1041.identifier1042(2, "Coins");
+							throw new ProtobufException.InvalidWireType(2, "Coins");
 						}
 						identifier375 = reader.ReadInt32();
 						break;
@@ -217,9 +217,9 @@ namespace PlayerIOClient.Internal
 					// items is extended, not replaced, so reusing an instance for a second decode
 					// accumulates entries.
 					case 3:
-						if (wireType != identifier1026.LengthDelimited)
+						if (wireType != WireType.LengthDelimited)
 						{
-							throw new identifier1041.identifier1042(3, "Items");
+							throw new ProtobufException.InvalidWireType(3, "Items");
 						}
 						if (identifier376 == null)
 						{
@@ -245,13 +245,13 @@ namespace PlayerIOClient.Internal
 				int num = 0;
 				if (identifier374 != null)
 				{
-					num += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(identifier374);
+					num += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(identifier374);
 				}
 				// The size check mirrors the Serialize condition exactly. If either side changes,
 				// the other must change with it.
 				if (identifier375 != 0)
 				{
-					num += identifier1047.GetTagSize(2) + identifier1047.GetInt32Size(identifier375);
+					num += ProtoSize.GetTagSize(2) + ProtoSize.GetInt32Size(identifier375);
 				}
 				if (identifier376 != null && identifier376.Count > 0)
 				{
@@ -259,7 +259,7 @@ namespace PlayerIOClient.Internal
 					{
 						if (current != null)
 						{
-							num += identifier1047.GetTagSize(3) + identifier1047.GetMessageSize(current, sizeCacheId);
+							num += ProtoSize.GetTagSize(3) + ProtoSize.GetMessageSize(current, sizeCacheId);
 						}
 					}
 				}
@@ -273,7 +273,7 @@ namespace PlayerIOClient.Internal
 		/// A single item holds an id, an item key, a purchase date and a list of PlayerIOChannel.ObjectProperty
 		/// properties. Null or zero fields are omitted.
 		/// </summary>
-		public class identifier377 : identifier1022
+		public class identifier377 : IProtoMessage
 		{
 			private object cachedSizeId;
 
@@ -335,16 +335,16 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Serialize(identifier1048 writer, object sizeCacheId)
+			public void Serialize(ProtoWriter writer, object sizeCacheId)
 			{
 				if (identifier378 != null)
 				{
-					writer.WriteTag(1, identifier1026.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(identifier378);
 				}
 				if (identifier379 != null)
 				{
-					writer.WriteTag(2, identifier1026.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(identifier379);
 				}
 				// Only a non-zero date is written. 0 round-trips as absent, and GetInt64Size
@@ -352,7 +352,7 @@ namespace PlayerIOClient.Internal
 				// value.
 				if (identifier380 != 0L)
 				{
-					writer.WriteTag(3, identifier1026.Varint);
+					writer.WriteTag(3, WireType.Varint);
 					writer.WriteInt64(identifier380);
 				}
 				if (identifier381 != null && identifier381.Count > 0)
@@ -361,46 +361,46 @@ namespace PlayerIOClient.Internal
 					{
 						if (current != null)
 						{
-							writer.WriteTag(4, identifier1026.LengthDelimited);
+							writer.WriteTag(4, WireType.LengthDelimited);
 							writer.WriteMessage(current, sizeCacheId);
 						}
 					}
 				}
 			}
 
-			public void Deserialize(identifier1046 reader)
+			public void Deserialize(ProtoReader reader)
 			{
 				int fieldNumber;
-				identifier1026 wireType;
+				WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType))
 				{
 					switch (fieldNumber)
 					{
 					case 1:
-						if (wireType != identifier1026.LengthDelimited)
+						if (wireType != WireType.LengthDelimited)
 						{
-							throw new identifier1041.identifier1042(1, "Id");
+							throw new ProtobufException.InvalidWireType(1, "Id");
 						}
 						identifier378 = reader.ReadString();
 						break;
 					case 2:
-						if (wireType != identifier1026.LengthDelimited)
+						if (wireType != WireType.LengthDelimited)
 						{
-							throw new identifier1041.identifier1042(2, "ItemKey");
+							throw new ProtobufException.InvalidWireType(2, "ItemKey");
 						}
 						identifier379 = reader.ReadString();
 						break;
 					case 3:
-						if (wireType != identifier1026.Varint)
+						if (wireType != WireType.Varint)
 						{
-							throw new identifier1041.identifier1042(3, "PurchaseDate");
+							throw new ProtobufException.InvalidWireType(3, "PurchaseDate");
 						}
 						identifier380 = reader.ReadInt64();
 						break;
 					case 4:
-						if (wireType != identifier1026.LengthDelimited)
+						if (wireType != WireType.LengthDelimited)
 						{
-							throw new identifier1041.identifier1042(4, "Properties");
+							throw new ProtobufException.InvalidWireType(4, "Properties");
 						}
 						// Properties accumulate across repeated field-4 entries, as Items do in
 						// identifier373.
@@ -426,15 +426,15 @@ namespace PlayerIOClient.Internal
 				int num = 0;
 				if (identifier378 != null)
 				{
-					num += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(identifier378);
+					num += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(identifier378);
 				}
 				if (identifier379 != null)
 				{
-					num += identifier1047.GetTagSize(2) + identifier1047.GetStringSize(identifier379);
+					num += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(identifier379);
 				}
 				if (identifier380 != 0L)
 				{
-					num += identifier1047.GetTagSize(3) + identifier1047.GetInt64Size(identifier380);
+					num += ProtoSize.GetTagSize(3) + ProtoSize.GetInt64Size(identifier380);
 				}
 				if (identifier381 != null && identifier381.Count > 0)
 				{
@@ -442,7 +442,7 @@ namespace PlayerIOClient.Internal
 					{
 						if (current != null)
 						{
-							num += identifier1047.GetTagSize(4) + identifier1047.GetMessageSize(current, sizeCacheId);
+							num += ProtoSize.GetTagSize(4) + ProtoSize.GetMessageSize(current, sizeCacheId);
 						}
 					}
 				}
@@ -515,7 +515,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class identifier383 : identifier1022
+		public class identifier383 : IProtoMessage
 		{
 			private object cachedSizeId;
 
@@ -549,7 +549,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Serialize(identifier1048 writer, object sizeCacheId)
+			public void Serialize(ProtoWriter writer, object sizeCacheId)
 			{
 				// Each id is written as its own field-1 entry, so 3 ids produce 3 tagged strings.
 				// Null ids are dropped, which means a decoded list can be shorter than the one
@@ -560,30 +560,30 @@ namespace PlayerIOClient.Internal
 					{
 						if (current != null)
 						{
-							writer.WriteTag(1, identifier1026.LengthDelimited);
+							writer.WriteTag(1, WireType.LengthDelimited);
 							writer.WriteString(current);
 						}
 					}
 				}
 				if (identifier385 != null)
 				{
-					writer.WriteTag(2, identifier1026.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(identifier385);
 				}
 			}
 
-			public void Deserialize(identifier1046 reader)
+			public void Deserialize(ProtoReader reader)
 			{
 				int fieldNumber;
-				identifier1026 wireType;
+				WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType))
 				{
 					switch (fieldNumber)
 					{
 					case 1:
-						if (wireType != identifier1026.LengthDelimited)
+						if (wireType != WireType.LengthDelimited)
 						{
-							throw new identifier1041.identifier1042(1, "Ids");
+							throw new ProtobufException.InvalidWireType(1, "Ids");
 						}
 						// The list is created lazily. An empty or absent Ids field leaves the
 						// property null, not empty.
@@ -594,9 +594,9 @@ namespace PlayerIOClient.Internal
 						identifier384.Add(reader.ReadString());
 						break;
 					case 2:
-						if (wireType != identifier1026.LengthDelimited)
+						if (wireType != WireType.LengthDelimited)
 						{
-							throw new identifier1041.identifier1042(2, "TargetUserId");
+							throw new ProtobufException.InvalidWireType(2, "TargetUserId");
 						}
 						identifier385 = reader.ReadString();
 						break;
@@ -620,13 +620,13 @@ namespace PlayerIOClient.Internal
 					{
 						if (current != null)
 						{
-							num += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(current);
+							num += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(current);
 						}
 					}
 				}
 				if (identifier385 != null)
 				{
-					num += identifier1047.GetTagSize(2) + identifier1047.GetStringSize(identifier385);
+					num += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(identifier385);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = num;
@@ -638,7 +638,7 @@ namespace PlayerIOClient.Internal
 		/// Reply wrapper holding vault contents after request 166; it carries one optional nested
 		/// message.
 		/// </summary>
-		public class identifier386 : identifier1022
+		public class identifier386 : IProtoMessage
 		{
 			private object cachedSizeId;
 
@@ -658,27 +658,27 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Serialize(identifier1048 writer, object sizeCacheId)
+			public void Serialize(ProtoWriter writer, object sizeCacheId)
 			{
 				if (identifier387 != null)
 				{
-					writer.WriteTag(1, identifier1026.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteMessage(identifier387, sizeCacheId);
 				}
 			}
 
-			public void Deserialize(identifier1046 reader)
+			public void Deserialize(ProtoReader reader)
 			{
 				int fieldNumber;
-				identifier1026 wireType;
+				WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType))
 				{
 					switch (fieldNumber)
 					{
 					case 1:
-						if (wireType != identifier1026.LengthDelimited)
+						if (wireType != WireType.LengthDelimited)
 						{
-							throw new identifier1041.identifier1042(1, "VaultContents");
+							throw new ProtobufException.InvalidWireType(1, "VaultContents");
 						}
 						identifier387 = reader.ReadMessage(new identifier373());
 						break;
@@ -698,7 +698,7 @@ namespace PlayerIOClient.Internal
 				int num = 0;
 				if (identifier387 != null)
 				{
-					num += identifier1047.GetTagSize(1) + identifier1047.GetMessageSize(identifier387, sizeCacheId);
+					num += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(identifier387, sizeCacheId);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = num;
@@ -766,7 +766,7 @@ namespace PlayerIOClient.Internal
 		/// Request body for 169. Fields are written in the order 1, 2, 3, each only when
 		/// non-default.
 		/// </summary>
-		public class identifier389 : identifier1022
+		public class identifier389 : IProtoMessage
 		{
 			private object cachedSizeId;
 
@@ -814,53 +814,53 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Serialize(identifier1048 writer, object sizeCacheId)
+			public void Serialize(ProtoWriter writer, object sizeCacheId)
 			{
 				// Amount is unsigned, so only 0 is omitted. Under protobuf varint rules 300 costs
 				// 2 bytes and 127 costs 1, each plus the tag.
 				if (identifier390 != 0u)
 				{
-					writer.WriteTag(1, identifier1026.Varint);
+					writer.WriteTag(1, WireType.Varint);
 					writer.WriteUInt32(identifier390);
 				}
 				if (identifier391 != null)
 				{
-					writer.WriteTag(2, identifier1026.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(identifier391);
 				}
 				if (identifier392 != null)
 				{
-					writer.WriteTag(3, identifier1026.LengthDelimited);
+					writer.WriteTag(3, WireType.LengthDelimited);
 					writer.WriteString(identifier392);
 				}
 			}
 
-			public void Deserialize(identifier1046 reader)
+			public void Deserialize(ProtoReader reader)
 			{
 				int fieldNumber;
-				identifier1026 wireType;
+				WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType))
 				{
 					switch (fieldNumber)
 					{
 					case 1:
-						if (wireType != identifier1026.Varint)
+						if (wireType != WireType.Varint)
 						{
-							throw new identifier1041.identifier1042(1, "Amount");
+							throw new ProtobufException.InvalidWireType(1, "Amount");
 						}
 						identifier390 = reader.ReadUInt32();
 						break;
 					case 2:
-						if (wireType != identifier1026.LengthDelimited)
+						if (wireType != WireType.LengthDelimited)
 						{
-							throw new identifier1041.identifier1042(2, "Reason");
+							throw new ProtobufException.InvalidWireType(2, "Reason");
 						}
 						identifier391 = reader.ReadString();
 						break;
 					case 3:
-						if (wireType != identifier1026.LengthDelimited)
+						if (wireType != WireType.LengthDelimited)
 						{
-							throw new identifier1041.identifier1042(3, "TargetUserId");
+							throw new ProtobufException.InvalidWireType(3, "TargetUserId");
 						}
 						identifier392 = reader.ReadString();
 						break;
@@ -881,15 +881,15 @@ namespace PlayerIOClient.Internal
 				// Must match Serialize: a 0 amount adds nothing to the size.
 				if (identifier390 != 0u)
 				{
-					num += identifier1047.GetTagSize(1) + identifier1047.GetUInt32Size(identifier390);
+					num += ProtoSize.GetTagSize(1) + ProtoSize.GetUInt32Size(identifier390);
 				}
 				if (identifier391 != null)
 				{
-					num += identifier1047.GetTagSize(2) + identifier1047.GetStringSize(identifier391);
+					num += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(identifier391);
 				}
 				if (identifier392 != null)
 				{
-					num += identifier1047.GetTagSize(3) + identifier1047.GetStringSize(identifier392);
+					num += ProtoSize.GetTagSize(3) + ProtoSize.GetStringSize(identifier392);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = num;
@@ -900,7 +900,7 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Reply wrapper holding vault contents after request 169.
 		/// </summary>
-		public class identifier393 : identifier1022
+		public class identifier393 : IProtoMessage
 		{
 			private object cachedSizeId;
 
@@ -920,27 +920,27 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Serialize(identifier1048 writer, object sizeCacheId)
+			public void Serialize(ProtoWriter writer, object sizeCacheId)
 			{
 				if (identifier394 != null)
 				{
-					writer.WriteTag(1, identifier1026.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteMessage(identifier394, sizeCacheId);
 				}
 			}
 
-			public void Deserialize(identifier1046 reader)
+			public void Deserialize(ProtoReader reader)
 			{
 				int fieldNumber;
-				identifier1026 wireType;
+				WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType))
 				{
 					switch (fieldNumber)
 					{
 					case 1:
-						if (wireType != identifier1026.LengthDelimited)
+						if (wireType != WireType.LengthDelimited)
 						{
-							throw new identifier1041.identifier1042(1, "VaultContents");
+							throw new ProtobufException.InvalidWireType(1, "VaultContents");
 						}
 						identifier394 = reader.ReadMessage(new identifier373());
 						break;
@@ -960,7 +960,7 @@ namespace PlayerIOClient.Internal
 				int num = 0;
 				if (identifier394 != null)
 				{
-					num += identifier1047.GetTagSize(1) + identifier1047.GetMessageSize(identifier394, sizeCacheId);
+					num += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(identifier394, sizeCacheId);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = num;
@@ -1027,7 +1027,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class identifier396 : identifier1022
+		public class identifier396 : IProtoMessage
 		{
 			private object cachedSizeId;
 
@@ -1075,51 +1075,51 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Serialize(identifier1048 writer, object sizeCacheId)
+			public void Serialize(ProtoWriter writer, object sizeCacheId)
 			{
 				if (identifier397 != 0u)
 				{
-					writer.WriteTag(1, identifier1026.Varint);
+					writer.WriteTag(1, WireType.Varint);
 					writer.WriteUInt32(identifier397);
 				}
 				if (identifier398 != null)
 				{
-					writer.WriteTag(2, identifier1026.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(identifier398);
 				}
 				if (identifier399 != null)
 				{
-					writer.WriteTag(3, identifier1026.LengthDelimited);
+					writer.WriteTag(3, WireType.LengthDelimited);
 					writer.WriteString(identifier399);
 				}
 			}
 
-			public void Deserialize(identifier1046 reader)
+			public void Deserialize(ProtoReader reader)
 			{
 				int fieldNumber;
-				identifier1026 wireType;
+				WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType))
 				{
 					switch (fieldNumber)
 					{
 					case 1:
-						if (wireType != identifier1026.Varint)
+						if (wireType != WireType.Varint)
 						{
-							throw new identifier1041.identifier1042(1, "Amount");
+							throw new ProtobufException.InvalidWireType(1, "Amount");
 						}
 						identifier397 = reader.ReadUInt32();
 						break;
 					case 2:
-						if (wireType != identifier1026.LengthDelimited)
+						if (wireType != WireType.LengthDelimited)
 						{
-							throw new identifier1041.identifier1042(2, "Reason");
+							throw new ProtobufException.InvalidWireType(2, "Reason");
 						}
 						identifier398 = reader.ReadString();
 						break;
 					case 3:
-						if (wireType != identifier1026.LengthDelimited)
+						if (wireType != WireType.LengthDelimited)
 						{
-							throw new identifier1041.identifier1042(3, "TargetUserId");
+							throw new ProtobufException.InvalidWireType(3, "TargetUserId");
 						}
 						identifier399 = reader.ReadString();
 						break;
@@ -1139,15 +1139,15 @@ namespace PlayerIOClient.Internal
 				int num = 0;
 				if (identifier397 != 0u)
 				{
-					num += identifier1047.GetTagSize(1) + identifier1047.GetUInt32Size(identifier397);
+					num += ProtoSize.GetTagSize(1) + ProtoSize.GetUInt32Size(identifier397);
 				}
 				if (identifier398 != null)
 				{
-					num += identifier1047.GetTagSize(2) + identifier1047.GetStringSize(identifier398);
+					num += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(identifier398);
 				}
 				if (identifier399 != null)
 				{
-					num += identifier1047.GetTagSize(3) + identifier1047.GetStringSize(identifier399);
+					num += ProtoSize.GetTagSize(3) + ProtoSize.GetStringSize(identifier399);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = num;
@@ -1158,7 +1158,7 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Reply wrapper holding vault contents after request 172.
 		/// </summary>
-		public class identifier400 : identifier1022
+		public class identifier400 : IProtoMessage
 		{
 			private object cachedSizeId;
 
@@ -1178,27 +1178,27 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Serialize(identifier1048 writer, object sizeCacheId)
+			public void Serialize(ProtoWriter writer, object sizeCacheId)
 			{
 				if (identifier401 != null)
 				{
-					writer.WriteTag(1, identifier1026.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteMessage(identifier401, sizeCacheId);
 				}
 			}
 
-			public void Deserialize(identifier1046 reader)
+			public void Deserialize(ProtoReader reader)
 			{
 				int fieldNumber;
-				identifier1026 wireType;
+				WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType))
 				{
 					switch (fieldNumber)
 					{
 					case 1:
-						if (wireType != identifier1026.LengthDelimited)
+						if (wireType != WireType.LengthDelimited)
 						{
-							throw new identifier1041.identifier1042(1, "VaultContents");
+							throw new ProtobufException.InvalidWireType(1, "VaultContents");
 						}
 						identifier401 = reader.ReadMessage(new identifier373());
 						break;
@@ -1218,7 +1218,7 @@ namespace PlayerIOClient.Internal
 				int num = 0;
 				if (identifier401 != null)
 				{
-					num += identifier1047.GetTagSize(1) + identifier1047.GetMessageSize(identifier401, sizeCacheId);
+					num += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(identifier401, sizeCacheId);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = num;
@@ -1289,7 +1289,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public partial class identifier403 : identifier1022
+		public partial class identifier403 : IProtoMessage
 		{
 			private object cachedSizeId;
 
@@ -1337,7 +1337,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public void Serialize(identifier1048 writer, object sizeCacheId)
+			public void Serialize(ProtoWriter writer, object sizeCacheId)
 			{
 				// Null entries are skipped, so the count on the wire can be lower than
 				// identifier404.Count.
@@ -1347,7 +1347,7 @@ namespace PlayerIOClient.Internal
 					{
 						if (current != null)
 						{
-							writer.WriteTag(1, identifier1026.LengthDelimited);
+							writer.WriteTag(1, WireType.LengthDelimited);
 							writer.WriteMessage(current, sizeCacheId);
 						}
 					}
@@ -1355,12 +1355,12 @@ namespace PlayerIOClient.Internal
 				// A bool is written only when true, so false and absent decode the same.
 				if (identifier405)
 				{
-					writer.WriteTag(2, identifier1026.Varint);
+					writer.WriteTag(2, WireType.Varint);
 					writer.WriteBool(identifier405);
 				}
 				if (identifier406 != null)
 				{
-					writer.WriteTag(3, identifier1026.LengthDelimited);
+					writer.WriteTag(3, WireType.LengthDelimited);
 					writer.WriteString(identifier406);
 				}
 			}

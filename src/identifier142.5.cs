@@ -6,7 +6,7 @@ namespace PlayerIOClient.Internal {
   #region Achievement Messages
 	public abstract partial class identifier142 {
 		#region Caller
-		public partial class identifier499 : identifier1022 {
+		public partial class identifier499 : IProtoMessage {
 			#region Non-Inspected Deserialization Garbage
 			/// <summary>
 			/// The result is cached per sizeCacheId, so a second call with the same id returns the
@@ -20,23 +20,23 @@ namespace PlayerIOClient.Internal {
 				// Message Fields:
 				var size = 0;
 				if (null != Id)
-					size += 1 + identifier1047.GetStringSize (Id);
+					size += 1 + ProtoSize.GetStringSize (Id);
 
 				if (null != Type)
-					size += 1 + identifier1047.GetStringSize (Type);
+					size += 1 + ProtoSize.GetStringSize (Type);
 
 				if (null != SenderUserId)
-					size += 1 + identifier1047.GetStringSize (SenderUserId);
+					size += 1 + ProtoSize.GetStringSize (SenderUserId);
 
 				if (0L != Created)
-					size += 1 + identifier1047.GetInt64Size (Created);
+					size += 1 + ProtoSize.GetInt64Size (Created);
 
 				// Null entries in the list are skipped here and also when writing, so the computed
 				// size still matches the bytes that are written.
 				if (null != Data && 0 < Data.Count) {
 					foreach (var value in Data) {
 						if (null != value)
-							size += 1 + identifier1047.GetMessageSize (value, sizeCacheId);
+							size += 1 + ProtoSize.GetMessageSize (value, sizeCacheId);
 					}
 				}
 
@@ -125,7 +125,7 @@ namespace PlayerIOClient.Internal {
 		/// Request for call 247: the list of request ids to send. The list is written as repeated
 		/// field 1, with one tag per string.
 		/// </summary>
-		public class identifier506 : identifier1022 {
+		public class identifier506 : IProtoMessage {
 			#region Attributes
 			private object cachedSizeId;
 			private int cachedSize;
@@ -140,12 +140,12 @@ namespace PlayerIOClient.Internal {
 			/// Nothing is written for a null or empty list, so on the wire it looks the same as an
 			/// omitted field.
 			/// </summary>
-			public void Serialize (identifier1048 writer, object sizeCacheId) {
+			public void Serialize (ProtoWriter writer, object sizeCacheId) {
 				// Message Fields:
 				if (null != identifier507 && 0 < identifier507.Count) {
 					foreach (var value in identifier507) {
 						if (null != value) {
-							writer.WriteTag (1, identifier1026.LengthDelimited);
+							writer.WriteTag (1, WireType.LengthDelimited);
 							writer.WriteString (value);
 						}
 					}
@@ -155,9 +155,9 @@ namespace PlayerIOClient.Internal {
 			/// Unknown field numbers are skipped so that newer replies still decode. A known field
 			/// with the wrong wire type throws instead.
 			/// </summary>
-			public void Deserialize (identifier1046 reader) {
+			public void Deserialize (ProtoReader reader) {
 				int fieldNumber;
-				identifier1026 fieldType;
+				WireType fieldType;
 				while (reader.ReadHeader (out fieldNumber, out fieldType)) {
 					switch (fieldNumber) {
 					default:
@@ -166,8 +166,8 @@ namespace PlayerIOClient.Internal {
 					case 1:
 						switch (fieldType) {
 						default:
-							throw (new identifier1041.identifier1042 (1, "RequestIds"));
-						case identifier1026.LengthDelimited:
+							throw (new ProtobufException.InvalidWireType (1, "RequestIds"));
+						case WireType.LengthDelimited:
 							// The list is created on the first occurrence, so a message without
 							// field 1 leaves the property null rather than an empty list.
 							if (null == this.identifier507)
@@ -192,7 +192,7 @@ namespace PlayerIOClient.Internal {
 				if (null != identifier507 && 0 < identifier507.Count) {
 					foreach (var value in identifier507) {
 						if (null != value)
-							size += identifier1047.GetTagSize (1) + identifier1047.GetStringSize (value);
+							size += ProtoSize.GetTagSize (1) + ProtoSize.GetStringSize (value);
 					}
 				}
 
@@ -207,7 +207,7 @@ namespace PlayerIOClient.Internal {
 		/// Reply for call 247: repeated nested identifier499 messages in field 1, and a boolean in
 		/// field 2.
 		/// </summary>
-		public class identifier508 : identifier1022 {
+		public class identifier508 : IProtoMessage {
 			#region Attributes
 			private object cachedSizeId;
 			private int cachedSize;
@@ -227,12 +227,12 @@ namespace PlayerIOClient.Internal {
 			/// Nested messages are written with the same sizeCacheId, so they can reuse the sizes
 			/// cached while sizing this message.
 			/// </summary>
-			public void Serialize (identifier1048 writer, object sizeCacheId) {
+			public void Serialize (ProtoWriter writer, object sizeCacheId) {
 				// Message Fields:
 				if (null != identifier509 && 0 < identifier509.Count) {
 					foreach (var value in identifier509) {
 						if (null != value) {
-							writer.WriteTag (1, identifier1026.LengthDelimited);
+							writer.WriteTag (1, WireType.LengthDelimited);
 							writer.WriteMessage (value, sizeCacheId);
 						}
 					}
@@ -240,13 +240,13 @@ namespace PlayerIOClient.Internal {
 				// False is not written, and a decoder reading no field 2 leaves the default, which
 				// is also false.
 				if (false != identifier510) {
-					writer.WriteTag (2, identifier1026.Varint);
+					writer.WriteTag (2, WireType.Varint);
 					writer.WriteBool (identifier510);
 				}
 			}
-			public void Deserialize (identifier1046 reader) {
+			public void Deserialize (ProtoReader reader) {
 				int fieldNumber;
-				identifier1026 fieldType;
+				WireType fieldType;
 				while (reader.ReadHeader (out fieldNumber, out fieldType)) {
 					switch (fieldNumber) {
 					default:
@@ -255,8 +255,8 @@ namespace PlayerIOClient.Internal {
 					case 1:
 						switch (fieldType) {
 						default:
-							throw (new identifier1041.identifier1042 (1, "Requests"));
-						case identifier1026.LengthDelimited:
+							throw (new ProtobufException.InvalidWireType (1, "Requests"));
+						case WireType.LengthDelimited:
 							if (null == this.identifier509)
 								this.identifier509 = new List<identifier142.identifier499> ();
 							// Each repeated field 1 entry is decoded into a new identifier499 and
@@ -268,8 +268,8 @@ namespace PlayerIOClient.Internal {
 					case 2:
 						switch (fieldType) {
 						default:
-							throw (new identifier1041.identifier1042 (2, "MoreRequestsWaiting"));
-						case identifier1026.Varint:
+							throw (new ProtobufException.InvalidWireType (2, "MoreRequestsWaiting"));
+						case WireType.Varint:
 							// If field 2 occurs more than once, the last value read wins.
 							identifier510 = reader.ReadBool ();
 							break;
@@ -287,13 +287,13 @@ namespace PlayerIOClient.Internal {
 				if (null != identifier509 && 0 < identifier509.Count) {
 					foreach (var value in identifier509) {
 						if (null != value)
-							size += identifier1047.GetTagSize (1) + identifier1047.GetMessageSize (value, sizeCacheId);
+							size += ProtoSize.GetTagSize (1) + ProtoSize.GetMessageSize (value, sizeCacheId);
 					}
 				}
 				// This matches the write condition in Serialize, so a false value adds nothing to
 				// the size.
 				if (false != identifier510)
-					size += identifier1047.GetTagSize (2) + identifier1047.GetBoolSize (identifier510);
+					size += ProtoSize.GetTagSize (2) + ProtoSize.GetBoolSize (identifier510);
 
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -369,7 +369,7 @@ namespace PlayerIOClient.Internal {
 		/// Request for call 271. It holds one optional string in field 1, and a null string is left
 		/// out of the message.
 		/// </summary>
-		public class identifier512 : identifier1022 {
+		public class identifier512 : IProtoMessage {
 			#region Attributes
 			private object cachedSizeId;
 			private int cachedSize;
@@ -380,16 +380,16 @@ namespace PlayerIOClient.Internal {
 			}
 			#endregion
 			#region Non-Inpected Serialization Garbage
-			public void Serialize (identifier1048 writer, object sizeCacheId) {
+			public void Serialize (ProtoWriter writer, object sizeCacheId) {
 				// Message Fields:
 				if (identifier513 != null) {
-					writer.WriteTag (1, identifier1026.LengthDelimited);
+					writer.WriteTag (1, WireType.LengthDelimited);
 					writer.WriteString (identifier513);
 				}
 			}
-			public void Deserialize (identifier1046 reader) {
+			public void Deserialize (ProtoReader reader) {
 				int fieldNumber;
-				identifier1026 fieldType;
+				WireType fieldType;
 				while (reader.ReadHeader (out fieldNumber, out fieldType)) {
 					switch (fieldNumber) {
 					default:
@@ -398,8 +398,8 @@ namespace PlayerIOClient.Internal {
 					case 1:
 						switch (fieldType) {
 						default:
-							throw (new identifier1041.identifier1042 (1, "LastVersion"));
-						case identifier1026.LengthDelimited:
+							throw (new ProtobufException.InvalidWireType (1, "LastVersion"));
+						case WireType.LengthDelimited:
 							identifier513 = reader.ReadString ();
 							break;
 						}
@@ -418,7 +418,7 @@ namespace PlayerIOClient.Internal {
 				// Message Fields:
 				var size = 0;
 				if (identifier513 != null)
-					size += 1 + identifier1047.GetStringSize (identifier513);
+					size += 1 + ProtoSize.GetStringSize (identifier513);
 
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -430,7 +430,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Reply for call 271: a string in field 1 and repeated identifier517 entries in field 2.
 		/// </summary>
-		public class identifier514 : identifier1022 {
+		public class identifier514 : IProtoMessage {
 			#region Attributes
 			private object cachedSizeId;
 			private int cachedSize;
@@ -446,10 +446,10 @@ namespace PlayerIOClient.Internal {
 			}
 			#endregion
 			#region Non-Inpected Serialization Garbage
-			public void Serialize (identifier1048 writer, object sizeCacheId) {
+			public void Serialize (ProtoWriter writer, object sizeCacheId) {
 				// Message Fields:
 				if (identifier515 != null) {
-					writer.WriteTag (1, identifier1026.LengthDelimited);
+					writer.WriteTag (1, WireType.LengthDelimited);
 					writer.WriteString (identifier515);
 				}
 				// Null list entries are skipped, which matches CalculateSize, so the nested length
@@ -457,15 +457,15 @@ namespace PlayerIOClient.Internal {
 				if (null != identifier516 && 0 < identifier516.Count) {
 					foreach (var value in identifier516) {
 						if (null != value) {
-							writer.WriteTag (2, identifier1026.LengthDelimited);
+							writer.WriteTag (2, WireType.LengthDelimited);
 							writer.WriteMessage (value, sizeCacheId);
 						}
 					}
 				}
 			}
-			public void Deserialize (identifier1046 reader) {
+			public void Deserialize (ProtoReader reader) {
 				int fieldNumber;
-				identifier1026 fieldType;
+				WireType fieldType;
 				while (reader.ReadHeader (out fieldNumber, out fieldType)) {
 					switch (fieldNumber) {
 					default:
@@ -474,8 +474,8 @@ namespace PlayerIOClient.Internal {
 					case 1:
 						switch (fieldType) {
 						default:
-							throw (new identifier1041.identifier1042 (1, "Version"));
-						case identifier1026.LengthDelimited:
+							throw (new ProtobufException.InvalidWireType (1, "Version"));
+						case WireType.LengthDelimited:
 							identifier515 = reader.ReadString ();
 							break;
 						}
@@ -483,8 +483,8 @@ namespace PlayerIOClient.Internal {
 					case 2:
 						switch (fieldType) {
 						default:
-							throw (new identifier1041.identifier1042 (2, "Achievements"));
-						case identifier1026.LengthDelimited:
+							throw (new ProtobufException.InvalidWireType (2, "Achievements"));
+						case WireType.LengthDelimited:
 							if (null == this.identifier516)
 								this.identifier516 = new List<identifier142.identifier517> ();
 							identifier516.Add (reader.ReadMessage <identifier517> (new identifier142.identifier517 ()));
@@ -504,12 +504,12 @@ namespace PlayerIOClient.Internal {
 				// Message Fields:
 				var size = 0;
 				if (identifier515 != null)
-					size += 1 + identifier1047.GetStringSize (identifier515);
+					size += 1 + ProtoSize.GetStringSize (identifier515);
 
 				if (null != identifier516 && 0 < identifier516.Count) {
 					foreach (var value in identifier516) {
 						if (null != value)
-							size += 1 + identifier1047.GetMessageSize (value, sizeCacheId);
+							size += 1 + ProtoSize.GetMessageSize (value, sizeCacheId);
 					}
 				}
 
@@ -524,7 +524,7 @@ namespace PlayerIOClient.Internal {
 		/// One achievement entry, with four optional strings and three numeric fields. The numeric
 		/// fields are varints and are left out when they are zero.
 		/// </summary>
-		public class identifier517 : identifier1022 {
+		public class identifier517 : IProtoMessage {
 			#region Attributes
 			private object cachedSizeId;
 			private int cachedSize;
@@ -565,44 +565,44 @@ namespace PlayerIOClient.Internal {
 			}
 			#endregion
 			#region Non-Inpected Serialization Garbage
-			public void Serialize (identifier1048 writer, object sizeCacheId) {
+			public void Serialize (ProtoWriter writer, object sizeCacheId) {
 				// Message Fields:
 				if (identifier518 != null) {
-					writer.WriteTag (1, identifier1026.LengthDelimited);
+					writer.WriteTag (1, WireType.LengthDelimited);
 					writer.WriteString (identifier518);
 				}
 				if (identifier519 != null) {
-					writer.WriteTag (2, identifier1026.LengthDelimited);
+					writer.WriteTag (2, WireType.LengthDelimited);
 					writer.WriteString (identifier519);
 				}
 				if (null != identifier520) {
-					writer.WriteTag (3, identifier1026.LengthDelimited);
+					writer.WriteTag (3, WireType.LengthDelimited);
 					writer.WriteString (identifier520);
 				}
 				if (null != identifier521) {
-					writer.WriteTag (4, identifier1026.LengthDelimited);
+					writer.WriteTag (4, WireType.LengthDelimited);
 					writer.WriteString (identifier521);
 				}
 				// A zero value is not written, and decoding a message without field 5 leaves it at
 				// 0, so zero survives a round trip.
 				if (0U != identifier522) {
-					writer.WriteTag (5, identifier1026.Varint);
+					writer.WriteTag (5, WireType.Varint);
 					writer.WriteUInt32 (identifier522);
 				}
 				if (0U != identifier523) {
-					writer.WriteTag (6, identifier1026.Varint);
+					writer.WriteTag (6, WireType.Varint);
 					writer.WriteUInt32 (identifier523);
 				}
 				// Field 7 is written as a signed 64-bit varint. A negative value takes the longest
 				// varint form.
 				if (0L != identifier524) {
-					writer.WriteTag (7, identifier1026.Varint);
+					writer.WriteTag (7, WireType.Varint);
 					writer.WriteInt64 (identifier524);
 				}
 			}
-			public void Deserialize (identifier1046 reader) {
+			public void Deserialize (ProtoReader reader) {
 				int fieldNumber;
-				identifier1026 fieldType;
+				WireType fieldType;
 				while (reader.ReadHeader (out fieldNumber, out fieldType)) {
 					switch (fieldNumber) {
 					default:
@@ -611,8 +611,8 @@ namespace PlayerIOClient.Internal {
 					case 1:
 						switch (fieldType) {
 						default:
-							throw (new identifier1041.identifier1042 (1, "Identifier"));
-						case identifier1026.LengthDelimited:
+							throw (new ProtobufException.InvalidWireType (1, "Identifier"));
+						case WireType.LengthDelimited:
 							identifier518 = reader.ReadString ();
 							break;
 						}
@@ -620,8 +620,8 @@ namespace PlayerIOClient.Internal {
 					case 2:
 						switch (fieldType) {
 						default:
-							throw (new identifier1041.identifier1042 (2, "Title"));
-						case identifier1026.LengthDelimited:
+							throw (new ProtobufException.InvalidWireType (2, "Title"));
+						case WireType.LengthDelimited:
 							identifier519 = reader.ReadString ();
 							break;
 						}
@@ -629,8 +629,8 @@ namespace PlayerIOClient.Internal {
 					case 3:
 						switch (fieldType) {
 						default:
-							throw (new identifier1041.identifier1042 (3, "Description"));
-						case identifier1026.LengthDelimited:
+							throw (new ProtobufException.InvalidWireType (3, "Description"));
+						case WireType.LengthDelimited:
 							identifier520 = reader.ReadString ();
 							break;
 						}
@@ -638,8 +638,8 @@ namespace PlayerIOClient.Internal {
 					case 4:
 						switch (fieldType) {
 						default:
-							throw (new identifier1041.identifier1042 (4, "ImageUrl"));
-						case identifier1026.LengthDelimited:
+							throw (new ProtobufException.InvalidWireType (4, "ImageUrl"));
+						case WireType.LengthDelimited:
 							identifier521 = reader.ReadString ();
 							break;
 						}
@@ -647,8 +647,8 @@ namespace PlayerIOClient.Internal {
 					case 5:
 						switch (fieldType) {
 						default:
-							throw (new identifier1041.identifier1042 (5, "ProgressGoal"));
-						case identifier1026.Varint:
+							throw (new ProtobufException.InvalidWireType (5, "ProgressGoal"));
+						case WireType.Varint:
 							identifier522 = reader.ReadUInt32 ();
 							break;
 						}
@@ -656,8 +656,8 @@ namespace PlayerIOClient.Internal {
 					case 6:
 						switch (fieldType) {
 						default:
-							throw (new identifier1041.identifier1042 (6, "Progress"));
-						case identifier1026.Varint:
+							throw (new ProtobufException.InvalidWireType (6, "Progress"));
+						case WireType.Varint:
 							identifier523 = reader.ReadUInt32 ();
 							break;
 						}
@@ -665,8 +665,8 @@ namespace PlayerIOClient.Internal {
 					case 7:
 						switch (fieldType) {
 						default:
-							throw (new identifier1041.identifier1042 (7, "LastUpdated"));
-						case identifier1026.Varint:
+							throw (new ProtobufException.InvalidWireType (7, "LastUpdated"));
+						case WireType.Varint:
 							identifier524 = reader.ReadInt64 ();
 							break;
 						}
@@ -685,25 +685,25 @@ namespace PlayerIOClient.Internal {
 				// Message Fields:
 				var size = 0;
 				if (identifier518 != null)
-					size += 1 + identifier1047.GetStringSize (identifier518);
+					size += 1 + ProtoSize.GetStringSize (identifier518);
 
 				if (identifier519 != null)
-					size += 1 + identifier1047.GetStringSize (identifier519);
+					size += 1 + ProtoSize.GetStringSize (identifier519);
 
 				if (null != identifier520)
-					size += 1 + identifier1047.GetStringSize (identifier520);
+					size += 1 + ProtoSize.GetStringSize (identifier520);
 
 				if (null != identifier521)
-					size += 1 + identifier1047.GetStringSize (identifier521);
+					size += 1 + ProtoSize.GetStringSize (identifier521);
 
 				if (0U != identifier522)
-					size += 1 + identifier1047.GetUInt32Size (identifier522);
+					size += 1 + ProtoSize.GetUInt32Size (identifier522);
 
 				if (0U != identifier523)
-					size += 1 + identifier1047.GetUInt32Size (identifier523);
+					size += 1 + ProtoSize.GetUInt32Size (identifier523);
 
 				if (0L != identifier524)
-					size += 1 + identifier1047.GetInt64Size (identifier524);
+					size += 1 + ProtoSize.GetInt64Size (identifier524);
 
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -778,7 +778,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Request for call 274: the user ids, written as repeated string field 1.
 		/// </summary>
-		public class identifier526 : identifier1022 {
+		public class identifier526 : IProtoMessage {
 			#region Attributes
 			private object cachedSizeId;
 			private int cachedSize;
@@ -789,20 +789,20 @@ namespace PlayerIOClient.Internal {
 			}
 			#endregion
 			#region Non-Inpected Serialization Garbage
-			public void Serialize (identifier1048 writer, object sizeCacheId) {
+			public void Serialize (ProtoWriter writer, object sizeCacheId) {
 				// Message Fields:
 				if (null != identifier527 && 0 < identifier527.Count) {
 					foreach (var value in identifier527) {
 						if (null != value) {
-							writer.WriteTag (1, identifier1026.LengthDelimited);
+							writer.WriteTag (1, WireType.LengthDelimited);
 							writer.WriteString (value);
 						}
 					}
 				}
 			}
-			public void Deserialize (identifier1046 reader) {
+			public void Deserialize (ProtoReader reader) {
 				int fieldNumber;
-				identifier1026 fieldType;
+				WireType fieldType;
 				while (reader.ReadHeader (out fieldNumber, out fieldType)) {
 					switch (fieldNumber) {
 					default:
@@ -811,8 +811,8 @@ namespace PlayerIOClient.Internal {
 					case 1:
 						switch (fieldType) {
 						default:
-							throw (new identifier1041.identifier1042 (1, "UserIds"));
-						case identifier1026.LengthDelimited:
+							throw (new ProtobufException.InvalidWireType (1, "UserIds"));
+						case WireType.LengthDelimited:
 							if (null == this.identifier527)
 								this.identifier527 = new List<String> ();
 							identifier527.Add (reader.ReadString ());
@@ -834,7 +834,7 @@ namespace PlayerIOClient.Internal {
 				if (null != identifier527 && 0 < identifier527.Count) {
 					foreach (var value in identifier527) {
 						if (null != value)
-							size += identifier1047.GetTagSize (1) + identifier1047.GetStringSize (value);
+							size += ProtoSize.GetTagSize (1) + ProtoSize.GetStringSize (value);
 					}
 				}
 
@@ -848,7 +848,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Reply for call 274: one nested identifier530 per entry, in repeated field 1.
 		/// </summary>
-		public class identifier528 : identifier1022 {
+		public class identifier528 : IProtoMessage {
 			#region Attributes
 			private object cachedSizeId;
 			private int cachedSize;
@@ -859,20 +859,20 @@ namespace PlayerIOClient.Internal {
 			}
 			#endregion
 			#region Non-Inpected Serialization Garbage
-			public void Serialize (identifier1048 writer, object sizeCacheId) {
+			public void Serialize (ProtoWriter writer, object sizeCacheId) {
 				// Message Fields:
 				if (null != identifier529 && 0 < identifier529.Count) {
 					foreach (var value in identifier529) {
 						if (null != value) {
-							writer.WriteTag (1, identifier1026.LengthDelimited);
+							writer.WriteTag (1, WireType.LengthDelimited);
 							writer.WriteMessage (value, sizeCacheId);
 						}
 					}
 				}
 			}
-			public void Deserialize (identifier1046 reader) {
+			public void Deserialize (ProtoReader reader) {
 				int fieldNumber;
-				identifier1026 fieldType;
+				WireType fieldType;
 				while (reader.ReadHeader (out fieldNumber, out fieldType)) {
 					switch (fieldNumber) {
 					default:
@@ -881,8 +881,8 @@ namespace PlayerIOClient.Internal {
 					case 1:
 						switch (fieldType) {
 						default:
-							throw (new identifier1041.identifier1042 (1, "UserAchievements"));
-						case identifier1026.LengthDelimited:
+							throw (new ProtobufException.InvalidWireType (1, "UserAchievements"));
+						case WireType.LengthDelimited:
 							if (null == this.identifier529)
 								this.identifier529 = new List<identifier142.identifier530> ();
 							identifier529.Add (reader.ReadMessage <identifier530> (new identifier142.identifier530 ()));
@@ -901,7 +901,7 @@ namespace PlayerIOClient.Internal {
 				if (null != identifier529 && 0 < identifier529.Count) {
 					foreach (var value in identifier529) {
 						if (null != value)
-							size += identifier1047.GetTagSize (1) + identifier1047.GetMessageSize (value, sizeCacheId);
+							size += ProtoSize.GetTagSize (1) + ProtoSize.GetMessageSize (value, sizeCacheId);
 					}
 				}
 
@@ -916,7 +916,7 @@ namespace PlayerIOClient.Internal {
 		/// One user's entry: the user id in field 1 and repeated identifier517 achievements in
 		/// field 2.
 		/// </summary>
-		public class identifier530 : identifier1022 {
+		public class identifier530 : IProtoMessage {
 			#region Attributes
 			private object cachedSizeId;
 			private int cachedSize;
@@ -932,24 +932,24 @@ namespace PlayerIOClient.Internal {
 			}
 			#endregion
 			#region Non-Inpected Serialization Garbage
-			public void Serialize (identifier1048 writer, object sizeCacheId) {
+			public void Serialize (ProtoWriter writer, object sizeCacheId) {
 				// Message Fields:
 				if (identifier531 != null) {
-					writer.WriteTag (1, identifier1026.LengthDelimited);
+					writer.WriteTag (1, WireType.LengthDelimited);
 					writer.WriteString (identifier531);
 				}
 				if (null != identifier532 && 0 < identifier532.Count) {
 					foreach (var value in identifier532) {
 						if (null != value) {
-							writer.WriteTag (2, identifier1026.LengthDelimited);
+							writer.WriteTag (2, WireType.LengthDelimited);
 							writer.WriteMessage (value, sizeCacheId);
 						}
 					}
 				}
 			}
-			public void Deserialize (identifier1046 reader) {
+			public void Deserialize (ProtoReader reader) {
 				int fieldNumber;
-				identifier1026 fieldType;
+				WireType fieldType;
 				while (reader.ReadHeader (out fieldNumber, out fieldType)) {
 					switch (fieldNumber) {
 					default:
@@ -958,8 +958,8 @@ namespace PlayerIOClient.Internal {
 					case 1:
 						switch (fieldType) {
 						default:
-							throw (new identifier1041.identifier1042 (1, "UserId"));
-						case identifier1026.LengthDelimited:
+							throw (new ProtobufException.InvalidWireType (1, "UserId"));
+						case WireType.LengthDelimited:
 							identifier531 = reader.ReadString ();
 							break;
 						}
@@ -967,8 +967,8 @@ namespace PlayerIOClient.Internal {
 					case 2:
 						switch (fieldType) {
 						default:
-							throw (new identifier1041.identifier1042 (2, "Achievements"));
-						case identifier1026.LengthDelimited:
+							throw (new ProtobufException.InvalidWireType (2, "Achievements"));
+						case WireType.LengthDelimited:
 							if (null == this.identifier532)
 								this.identifier532 = new List<identifier142.identifier517> ();
 							identifier532.Add (reader.ReadMessage <identifier517> (new identifier142.identifier517 ()));
@@ -989,12 +989,12 @@ namespace PlayerIOClient.Internal {
 				// Message Fields:
 				var size = 0;
 				if (identifier531 != null)
-					size += 1 + identifier1047.GetStringSize (identifier531);
+					size += 1 + ProtoSize.GetStringSize (identifier531);
 
 				if (null != identifier532 && 0 < identifier532.Count) {
 					foreach (var value in identifier532) {
 						if (null != value)
-							size += 1 + identifier1047.GetMessageSize (value, sizeCacheId);
+							size += 1 + ProtoSize.GetMessageSize (value, sizeCacheId);
 					}
 				}
 
@@ -1072,7 +1072,7 @@ namespace PlayerIOClient.Internal {
 		/// A two-field message: a string in field 1 and a signed 32-bit varint in field 2. Zero
 		/// progress is left out.
 		/// </summary>
-		public class identifier534 : identifier1022 {
+		public class identifier534 : IProtoMessage {
 			#region Attributes
 			private object cachedSizeId;
 			private int cachedSize;
@@ -1088,22 +1088,22 @@ namespace PlayerIOClient.Internal {
 			}
 			#endregion
 			#region Non-Inpected Serialization Garbage
-			public void Serialize (identifier1048 writer, object sizeCacheId) {
+			public void Serialize (ProtoWriter writer, object sizeCacheId) {
 				// Message Fields:
 				if (identifier535 != null) {
-					writer.WriteTag (1, identifier1026.LengthDelimited);
+					writer.WriteTag (1, WireType.LengthDelimited);
 					writer.WriteString (identifier535);
 				}
 				// WriteInt32 is used for a signed value, so a negative value encodes as a
 				// full-width varint.
 				if (0 != identifier536) {
-					writer.WriteTag (2, identifier1026.Varint);
+					writer.WriteTag (2, WireType.Varint);
 					writer.WriteInt32 (identifier536);
 				}
 			}
-			public void Deserialize (identifier1046 reader) {
+			public void Deserialize (ProtoReader reader) {
 				int fieldNumber;
-				identifier1026 fieldType;
+				WireType fieldType;
 				while (reader.ReadHeader (out fieldNumber, out fieldType)) {
 					switch (fieldNumber) {
 					default:
@@ -1112,8 +1112,8 @@ namespace PlayerIOClient.Internal {
 					case 1:
 						switch (fieldType) {
 						default:
-							throw (new identifier1041.identifier1042 (1, "AchievementId"));
-						case identifier1026.LengthDelimited:
+							throw (new ProtobufException.InvalidWireType (1, "AchievementId"));
+						case WireType.LengthDelimited:
 							identifier535 = reader.ReadString ();
 							break;
 						}
@@ -1121,8 +1121,8 @@ namespace PlayerIOClient.Internal {
 					case 2:
 						switch (fieldType) {
 						default:
-							throw (new identifier1041.identifier1042 (2, "Progress"));
-						case identifier1026.Varint:
+							throw (new ProtobufException.InvalidWireType (2, "Progress"));
+						case WireType.Varint:
 							identifier536 = reader.ReadInt32 ();
 							break;
 						}
@@ -1141,10 +1141,10 @@ namespace PlayerIOClient.Internal {
 				// Message Fields:
 				var size = 0;
 				if (identifier535 != null)
-					size += 1 + identifier1047.GetStringSize (identifier535);
+					size += 1 + ProtoSize.GetStringSize (identifier535);
 
 				if (0 != identifier536)
-					size += 1 + identifier1047.GetInt32Size (identifier536);
+					size += 1 + ProtoSize.GetInt32Size (identifier536);
 
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -1153,7 +1153,7 @@ namespace PlayerIOClient.Internal {
 			}
 			#endregion
 		}
-		public partial class identifier537 : identifier1022 {
+		public partial class identifier537 : IProtoMessage {
 			#region Attributes
 			private object cachedSizeId;
 			private int cachedSize;
@@ -1173,15 +1173,15 @@ namespace PlayerIOClient.Internal {
 			/// The nested achievement is written with the same sizeCacheId, so it can reuse a size
 			/// cached earlier under that id.
 			/// </summary>
-			public void Serialize (identifier1048 writer, object sizeCacheId) {
+			public void Serialize (ProtoWriter writer, object sizeCacheId) {
 				// Message Fields:
 				if (identifier538 != null) {
-					writer.WriteTag (1, identifier1026.LengthDelimited);
+					writer.WriteTag (1, WireType.LengthDelimited);
 					writer.WriteMessage (identifier538, sizeCacheId);
 				}
 				// False is left out, just as false is left out in identifier508.
 				if (false != identifier539) {
-					writer.WriteTag (2, identifier1026.Varint);
+					writer.WriteTag (2, WireType.Varint);
 					writer.WriteBool (identifier539);
 				}
 			}

@@ -6,34 +6,34 @@ namespace PlayerIOClient.Internal
 
     public abstract partial class identifier142
     {
-        public partial class identifier537 : identifier1022
+        public partial class identifier537 : IProtoMessage
         {
             /// <summary>
             /// Reads fields until the reader reports no further header. Field 1 must be
-            /// length-delimited and field 2 must be a varint, or an identifier1042 exception naming
+            /// length-delimited and field 2 must be a varint, or an InvalidWireType exception naming
             /// the field is thrown. Unknown field numbers are skipped, so a reply that gains new
             /// fields still decodes.
             /// </summary>
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch (fieldNumber)
                     {
                         case 1:
-                            if (wireType == identifier1026.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 this.identifier538 = reader.ReadMessage<identifier142.identifier517>(new identifier142.identifier517());
                             else
-                                throw new identifier1041.identifier1042(1, "Achievement");
+                                throw new ProtobufException.InvalidWireType(1, "Achievement");
                             break;
                         case 2:
                             // Wire type 0 is the varint type. Any other value cast to uint is
                             // greater than zero, so this one comparison rejects every non-varint
                             // encoding of the flag.
                             if ((uint)wireType > 0U)
-                                throw new identifier1041.identifier1042(2, "CompletedNow");
+                                throw new ProtobufException.InvalidWireType(2, "CompletedNow");
                             else
                                 this.identifier539 = reader.ReadBool();
                             break;
@@ -54,12 +54,12 @@ namespace PlayerIOClient.Internal
                     return this.cachedSize;
                 int size = 0;
                 if (this.identifier538 != null)
-                    size += identifier1047.GetTagSize(1) + identifier1047.GetMessageSize(this.identifier538, sizeCacheId);
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(this.identifier538, sizeCacheId);
                 // A false flag adds nothing because Serialize never writes it. Sizes and written
                 // bytes must stay in step, or a parent's length prefix will not match the bytes
                 // that follow.
                 if (this.identifier539)
-                    size += identifier1047.GetTagSize(2) + identifier1047.GetBoolSize(this.identifier539);
+                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetBoolSize(this.identifier539);
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
                 return size;
@@ -127,7 +127,7 @@ namespace PlayerIOClient.Internal
         /// Request for 280. Field 1 is the achievement id as a string and field 2 is a signed
         /// progress delta as a varint.
         /// </summary>
-        public class identifier541 : identifier1022
+        public class identifier541 : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -162,16 +162,16 @@ namespace PlayerIOClient.Internal
             /// A null id and a zero delta are both left out of the output, so the receiver cannot
             /// tell them apart from fields that were never set.
             /// </summary>
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 if (this.identifier542 != null)
                 {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(this.identifier542);
                 }
                 if (this.identifier543 != 0)
                 {
-                    writer.WriteTag(2, identifier1026.Varint);
+                    writer.WriteTag(2, WireType.Varint);
                     // WriteInt32 on a negative delta usually takes ten bytes, because protobuf
                     // sign-extends negative int32 values to 64 bits. CalculateSize must count the
                     // same way through GetInt32Size.
@@ -179,25 +179,25 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch (fieldNumber)
                     {
                         case 1:
-                            if (wireType == identifier1026.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 this.identifier542 = reader.ReadString();
                             else
-                                throw new identifier1041.identifier1042(1, "AchievementId");
+                                throw new ProtobufException.InvalidWireType(1, "AchievementId");
                             break;
                         case 2:
                             // Only the varint wire type (0) is accepted for the delta. Anything
                             // else throws rather than being skipped.
                             if ((uint)wireType > 0U)
-                                throw new identifier1041.identifier1042(2, "ProgressDelta");
+                                throw new ProtobufException.InvalidWireType(2, "ProgressDelta");
                             else
                                 this.identifier543 = reader.ReadInt32();
                             break;
@@ -218,9 +218,9 @@ namespace PlayerIOClient.Internal
                     return this.cachedSize;
                 int size = 0;
                 if (this.identifier542 != null)
-                    size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(this.identifier542);
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.identifier542);
                 if (this.identifier543 != 0)
-                    size += identifier1047.GetTagSize(2) + identifier1047.GetInt32Size(this.identifier543);
+                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetInt32Size(this.identifier543);
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
                 return size;
@@ -231,7 +231,7 @@ namespace PlayerIOClient.Internal
         /// Reply to 280, with the same layout as identifier537: the achievement as a nested message
         /// in field 1, and field 2 as a flag that is written only when true.
         /// </summary>
-        public class identifier544 : identifier1022
+        public class identifier544 : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -262,39 +262,39 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 if (this.identifier545 != null)
                 {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     // The nested message is written with the same sizeCacheId, so its cached size
                     // from CalculateSize can be reused for the length prefix.
                     writer.WriteMessage(this.identifier545, sizeCacheId);
                 }
                 if (this.identifier546)
                 {
-                    writer.WriteTag(2, identifier1026.Varint);
+                    writer.WriteTag(2, WireType.Varint);
                     writer.WriteBool(this.identifier546);
                 }
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch (fieldNumber)
                     {
                         case 1:
-                            if (wireType == identifier1026.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 this.identifier545 = reader.ReadMessage<identifier142.identifier517>(new identifier142.identifier517());
                             else
-                                throw new identifier1041.identifier1042(1, "Achievement");
+                                throw new ProtobufException.InvalidWireType(1, "Achievement");
                             break;
                         case 2:
                             if ((uint)wireType > 0U)
-                                throw new identifier1041.identifier1042(2, "CompletedNow");
+                                throw new ProtobufException.InvalidWireType(2, "CompletedNow");
                             else
                                 this.identifier546 = reader.ReadBool();
                             break;
@@ -311,9 +311,9 @@ namespace PlayerIOClient.Internal
                     return this.cachedSize;
                 int size = 0;
                 if (this.identifier545 != null)
-                    size += identifier1047.GetTagSize(1) + identifier1047.GetMessageSize(this.identifier545, sizeCacheId);
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(this.identifier545, sizeCacheId);
                 if (this.identifier546)
-                    size += identifier1047.GetTagSize(2) + identifier1047.GetBoolSize(this.identifier546);
+                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetBoolSize(this.identifier546);
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
                 return size;
@@ -370,7 +370,7 @@ namespace PlayerIOClient.Internal
         /// Request for 283. It has the same wire shape as identifier541, but field 2 is an absolute
         /// progress value, not a delta.
         /// </summary>
-        public class identifier548 : identifier1022
+        public class identifier548 : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -401,39 +401,39 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 if (this.identifier549 != null)
                 {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(this.identifier549);
                 }
                 // A progress of zero is not sent at all, so the receiver sees it the same as an
                 // unset field.
                 if (this.identifier550 != 0)
                 {
-                    writer.WriteTag(2, identifier1026.Varint);
+                    writer.WriteTag(2, WireType.Varint);
                     writer.WriteInt32(this.identifier550);
                 }
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch (fieldNumber)
                     {
                         case 1:
-                            if (wireType == identifier1026.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 this.identifier549 = reader.ReadString();
                             else
-                                throw new identifier1041.identifier1042(1, "AchievementId");
+                                throw new ProtobufException.InvalidWireType(1, "AchievementId");
                             break;
                         case 2:
                             if ((uint)wireType > 0U)
-                                throw new identifier1041.identifier1042(2, "Progress");
+                                throw new ProtobufException.InvalidWireType(2, "Progress");
                             else
                                 this.identifier550 = reader.ReadInt32();
                             break;
@@ -450,9 +450,9 @@ namespace PlayerIOClient.Internal
                     return this.cachedSize;
                 int size = 0;
                 if (this.identifier549 != null)
-                    size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(this.identifier549);
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.identifier549);
                 if (this.identifier550 != 0)
-                    size += identifier1047.GetTagSize(2) + identifier1047.GetInt32Size(this.identifier550);
+                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetInt32Size(this.identifier550);
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
                 return size;
@@ -462,7 +462,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Reply to 283, with the same layout as the other achievement replies.
         /// </summary>
-        public class identifier551 : identifier1022
+        public class identifier551 : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -493,37 +493,37 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 if (this.identifier552 != null)
                 {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteMessage(this.identifier552, sizeCacheId);
                 }
                 if (this.identifier553)
                 {
-                    writer.WriteTag(2, identifier1026.Varint);
+                    writer.WriteTag(2, WireType.Varint);
                     writer.WriteBool(this.identifier553);
                 }
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch (fieldNumber)
                     {
                         case 1:
-                            if (wireType == identifier1026.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 this.identifier552 = reader.ReadMessage<identifier142.identifier517>(new identifier142.identifier517());
                             else
-                                throw new identifier1041.identifier1042(1, "Achievement");
+                                throw new ProtobufException.InvalidWireType(1, "Achievement");
                             break;
                         case 2:
                             if ((uint)wireType > 0U)
-                                throw new identifier1041.identifier1042(2, "CompletedNow");
+                                throw new ProtobufException.InvalidWireType(2, "CompletedNow");
                             else
                                 this.identifier553 = reader.ReadBool();
                             break;
@@ -540,9 +540,9 @@ namespace PlayerIOClient.Internal
                     return this.cachedSize;
                 int size = 0;
                 if (this.identifier552 != null)
-                    size += identifier1047.GetTagSize(1) + identifier1047.GetMessageSize(this.identifier552, sizeCacheId);
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(this.identifier552, sizeCacheId);
                 if (this.identifier553)
-                    size += identifier1047.GetTagSize(2) + identifier1047.GetBoolSize(this.identifier553);
+                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetBoolSize(this.identifier553);
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
                 return size;
@@ -596,7 +596,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Request for 286, which carries only the achievement id.
         /// </summary>
-        public class identifier555 : identifier1022
+        public class identifier555 : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -614,30 +614,30 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 // With a null id nothing is written, which gives an empty message body.
                 // CalculateSize returns 0 to match.
                 if (this.identifier556 == null)
                     return;
-                writer.WriteTag(1, identifier1026.LengthDelimited);
+                writer.WriteTag(1, WireType.LengthDelimited);
                 writer.WriteString(this.identifier556);
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     // Field 1 of any non-length-delimited type throws. Every other field number is
                     // skipped.
                     if (fieldNumber == 1)
                     {
-                        if (wireType == identifier1026.LengthDelimited)
+                        if (wireType == WireType.LengthDelimited)
                             this.identifier556 = reader.ReadString();
                         else
-                            throw new identifier1041.identifier1042(1, "AchievementId");
+                            throw new ProtobufException.InvalidWireType(1, "AchievementId");
                     }
                     else
                         reader.Skip(fieldNumber, wireType);
@@ -650,7 +650,7 @@ namespace PlayerIOClient.Internal
                     return this.cachedSize;
                 int size = 0;
                 if (this.identifier556 != null)
-                    size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(this.identifier556);
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.identifier556);
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
                 return size;
@@ -660,7 +660,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Reply to 286, with the same achievement and completed-now layout.
         /// </summary>
-        public class identifier557 : identifier1022
+        public class identifier557 : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -691,37 +691,37 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 if (this.identifier558 != null)
                 {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteMessage(this.identifier558, sizeCacheId);
                 }
                 if (this.identifier559)
                 {
-                    writer.WriteTag(2, identifier1026.Varint);
+                    writer.WriteTag(2, WireType.Varint);
                     writer.WriteBool(this.identifier559);
                 }
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch (fieldNumber)
                     {
                         case 1:
-                            if (wireType == identifier1026.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 this.identifier558 = reader.ReadMessage<identifier142.identifier517>(new identifier142.identifier517());
                             else
-                                throw new identifier1041.identifier1042(1, "Achievement");
+                                throw new ProtobufException.InvalidWireType(1, "Achievement");
                             break;
                         case 2:
                             if ((uint)wireType > 0U)
-                                throw new identifier1041.identifier1042(2, "CompletedNow");
+                                throw new ProtobufException.InvalidWireType(2, "CompletedNow");
                             else
                                 this.identifier559 = reader.ReadBool();
                             break;
@@ -738,9 +738,9 @@ namespace PlayerIOClient.Internal
                     return this.cachedSize;
                 int size = 0;
                 if (this.identifier558 != null)
-                    size += identifier1047.GetTagSize(1) + identifier1047.GetMessageSize(this.identifier558, sizeCacheId);
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(this.identifier558, sizeCacheId);
                 if (this.identifier559)
-                    size += identifier1047.GetTagSize(2) + identifier1047.GetBoolSize(this.identifier559);
+                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetBoolSize(this.identifier559);
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
                 return size;
@@ -791,18 +791,18 @@ namespace PlayerIOClient.Internal
         /// Empty request message. Serialize writes nothing and CalculateSize is always 0, so the
         /// request body is zero bytes.
         /// </summary>
-        public class identifier561 : identifier1022
+        public class identifier561 : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 // Any incoming fields are skipped, so extra data from a peer is tolerated.
                 while (reader.ReadHeader(out fieldNumber, out wireType))
                     reader.Skip(fieldNumber, wireType);
@@ -822,7 +822,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Reply to 301, holding one nested identifier142.PlayerInsightState in field 1.
         /// </summary>
-        public class identifier562 : identifier1022
+        public class identifier562 : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -840,28 +840,28 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 // A null state means an empty reply body. A reader then leaves identifier563 null,
                 // so callers must handle null.
                 if (this.identifier563 == null)
                     return;
-                writer.WriteTag(1, identifier1026.LengthDelimited);
+                writer.WriteTag(1, WireType.LengthDelimited);
                 writer.WriteMessage(this.identifier563, sizeCacheId);
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     if (fieldNumber == 1)
                     {
-                        if (wireType == identifier1026.LengthDelimited)
+                        if (wireType == WireType.LengthDelimited)
                             this.identifier563 = reader.ReadMessage<identifier142.PlayerInsightState>(new identifier142.PlayerInsightState());
                         else
-                            throw new identifier1041.identifier1042(1, "State");
+                            throw new ProtobufException.InvalidWireType(1, "State");
                     }
                     else
                         reader.Skip(fieldNumber, wireType);
@@ -874,7 +874,7 @@ namespace PlayerIOClient.Internal
                     return this.cachedSize;
                 int size = 0;
                 if (this.identifier563 != null)
-                    size += identifier1047.GetTagSize(1) + identifier1047.GetMessageSize(this.identifier563, sizeCacheId);
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(this.identifier563, sizeCacheId);
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
                 return size;
@@ -917,7 +917,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Request for 304. It holds a repeated string in field 1, one tag per element, not packed.
         /// </summary>
-        public class identifier565 : identifier1022
+        public class identifier565 : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -935,7 +935,7 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 // A null or empty list writes nothing. Null elements are dropped one by one, so
                 // the receiver may get fewer items than Count. For example, ["a", null, "b"] goes
@@ -946,21 +946,21 @@ namespace PlayerIOClient.Internal
                 {
                     if (segment != null)
                     {
-                        writer.WriteTag(1, identifier1026.LengthDelimited);
+                        writer.WriteTag(1, WireType.LengthDelimited);
                         writer.WriteString(segment);
                     }
                 }
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     if (fieldNumber == 1)
                     {
-                        if (wireType == identifier1026.LengthDelimited)
+                        if (wireType == WireType.LengthDelimited)
                         {
                             // The list is created lazily, so it stays null when no field 1 is
                             // present instead of becoming an empty list. Decoding into an object
@@ -970,7 +970,7 @@ namespace PlayerIOClient.Internal
                             this.identifier566.Add(reader.ReadString());
                         }
                         else
-                            throw new identifier1041.identifier1042(1, "Segments");
+                            throw new ProtobufException.InvalidWireType(1, "Segments");
                     }
                     else
                         reader.Skip(fieldNumber, wireType);
@@ -989,7 +989,7 @@ namespace PlayerIOClient.Internal
                     foreach (string segment in this.identifier566)
                     {
                         if (segment != null)
-                            size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(segment);
+                            size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(segment);
                     }
                 }
                 this.cachedSizeId = sizeCacheId;
@@ -1002,7 +1002,7 @@ namespace PlayerIOClient.Internal
         /// Reply to 304, holding one nested identifier142.PlayerInsightState in field 1. It is laid out like
         /// identifier562.
         /// </summary>
-        public class identifier567 : identifier1022
+        public class identifier567 : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -1020,26 +1020,26 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 if (this.identifier568 == null)
                     return;
-                writer.WriteTag(1, identifier1026.LengthDelimited);
+                writer.WriteTag(1, WireType.LengthDelimited);
                 writer.WriteMessage(this.identifier568, sizeCacheId);
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     if (fieldNumber == 1)
                     {
-                        if (wireType == identifier1026.LengthDelimited)
+                        if (wireType == WireType.LengthDelimited)
                             this.identifier568 = reader.ReadMessage<identifier142.PlayerInsightState>(new identifier142.PlayerInsightState());
                         else
-                            throw new identifier1041.identifier1042(1, "State");
+                            throw new ProtobufException.InvalidWireType(1, "State");
                     }
                     else
                         reader.Skip(fieldNumber, wireType);
@@ -1052,7 +1052,7 @@ namespace PlayerIOClient.Internal
                     return this.cachedSize;
                 int size = 0;
                 if (this.identifier568 != null)
-                    size += identifier1047.GetTagSize(1) + identifier1047.GetMessageSize(this.identifier568, sizeCacheId);
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(this.identifier568, sizeCacheId);
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
                 return size;
@@ -1104,7 +1104,7 @@ namespace PlayerIOClient.Internal
         /// Request for 307. It holds two optional strings in fields 1 and 2, and each is left out
         /// when null.
         /// </summary>
-        public class identifier570 : identifier1022
+        public class identifier570 : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -1135,40 +1135,40 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 if (this.identifier571 != null)
                 {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(this.identifier571);
                 }
                 // Field 2 is written after field 1 so that fields go out in ascending order.
                 // Returning early here is only safe because field 2 is the last field.
                 if (this.identifier572 == null)
                     return;
-                writer.WriteTag(2, identifier1026.LengthDelimited);
+                writer.WriteTag(2, WireType.LengthDelimited);
                 writer.WriteString(this.identifier572);
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch (fieldNumber)
                     {
                         case 1:
-                            if (wireType == identifier1026.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 this.identifier571 = reader.ReadString();
                             else
-                                throw new identifier1041.identifier1042(1, "InvitingUserId");
+                                throw new ProtobufException.InvalidWireType(1, "InvitingUserId");
                             break;
                         case 2:
-                            if (wireType == identifier1026.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                                 this.identifier572 = reader.ReadString();
                             else
-                                throw new identifier1041.identifier1042(2, "InvitationChannel");
+                                throw new ProtobufException.InvalidWireType(2, "InvitationChannel");
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -1183,9 +1183,9 @@ namespace PlayerIOClient.Internal
                     return this.cachedSize;
                 int size = 0;
                 if (this.identifier571 != null)
-                    size += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(this.identifier571);
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.identifier571);
                 if (this.identifier572 != null)
-                    size += identifier1047.GetTagSize(2) + identifier1047.GetStringSize(this.identifier572);
+                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(this.identifier572);
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
                 return size;
@@ -1195,18 +1195,18 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Empty reply to 307. Any fields received are skipped.
         /// </summary>
-        public class identifier573 : identifier1022
+        public class identifier573 : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType))
                     reader.Skip(fieldNumber, wireType);
             }
@@ -1272,7 +1272,7 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        public partial class identifier575 : identifier1022
+        public partial class identifier575 : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;

@@ -5,16 +5,16 @@ namespace PlayerIOClient.Internal
 {
     public abstract partial class identifier142
     {
-        public partial class identifier717 : identifier1022
+        public partial class identifier717 : IProtoMessage
         {
             /// <summary>
             /// An empty request message: every field on the wire is skipped, so any fields a sender
             /// adds are read past and dropped.
             /// </summary>
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     reader.Skip(fieldNumber, wireType);
@@ -44,7 +44,7 @@ namespace PlayerIOClient.Internal
         /// Reply to call 424 holding a public key and a nonce; either may be absent and is then
         /// left null.
         /// </summary>
-        public class identifier718 : identifier1022
+        public class identifier718 : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -68,26 +68,26 @@ namespace PlayerIOClient.Internal
             /// Field order here is ascending by number; the reader accepts any order, but
             /// CalculateSize must cover exactly these same fields.
             /// </summary>
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 // Null fields are omitted; an empty array is still written as a zero-length field
                 // and reads back as empty, not null.
                 if (identifier719 != null)
                 {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteBytes(identifier719);
                 }
                 if (identifier720 != null)
                 {
-                    writer.WriteTag(2, identifier1026.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(identifier720);
                 }
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch (fieldNumber)
@@ -97,10 +97,10 @@ namespace PlayerIOClient.Internal
                                 // A known field with the wrong wire type throws instead of being
                                 // skipped, so a type change on the sender makes the whole read
                                 // fail.
-                                if (wireType != identifier1026.LengthDelimited)
+                                if (wireType != WireType.LengthDelimited)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             1, "PublicKey");
                                     }
                                 }
@@ -110,10 +110,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 2:
                             {
-                                if (wireType != identifier1026.LengthDelimited)
+                                if (wireType != WireType.LengthDelimited)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             2, "Nonce");
                                     }
                                 }
@@ -145,13 +145,13 @@ namespace PlayerIOClient.Internal
                 // message will not match its bytes.
                 if (identifier719 != null)
                 {
-                    result += identifier1047.GetTagSize(1) +
-                        identifier1047.GetBytesSize(identifier719);
+                    result += ProtoSize.GetTagSize(1) +
+                        ProtoSize.GetBytesSize(identifier719);
                 }
                 if (identifier720 != null)
                 {
-                    result += identifier1047.GetTagSize(2) +
-                        identifier1047.GetStringSize(identifier720);
+                    result += ProtoSize.GetTagSize(2) +
+                        ProtoSize.GetStringSize(identifier720);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = result;
@@ -234,7 +234,7 @@ namespace PlayerIOClient.Internal
         /// A development server's registration: the access key, a dev flag, the ports it listens
         /// on, and machine and hardware figures that are sent only when non-zero.
         /// </summary>
-        public class identifier722 : identifier1022
+        public class identifier722 : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -338,19 +338,19 @@ namespace PlayerIOClient.Internal
                 get { return ramSpeed; }
             }
 
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 // Null is omitted; an empty string is written, so null and empty stay distinct
                 // over the wire.
                 if (identifier723 != null)
                 {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(identifier723);
                 }
                 {
                     // The boolean is written even when false, so this field is always present and
                     // always counts toward the size; keep this in step with CalculateSize.
-                    writer.WriteTag(2, identifier1026.Varint);
+                    writer.WriteTag(2, WireType.Varint);
                     writer.WriteBool(identifier724);
                 }
                 if (identifier725 != null &&
@@ -362,86 +362,86 @@ namespace PlayerIOClient.Internal
                     {
                         // Each value repeats the tag, so a list of 3 ports costs 3 tags plus 3
                         // varints.
-                        writer.WriteTag(3, identifier1026.Varint);
+                        writer.WriteTag(3, WireType.Varint);
                         // Negative ints are written by WriteInt32; what that costs in bytes is
-                        // decided by identifier1048, and CalculateSize must use the matching
+                        // decided by ProtoWriter, and CalculateSize must use the matching
                         // GetInt32Size.
                         writer.WriteInt32(port);
                     }
                 }
                 if (identifier726 != null)
                 {
-                    writer.WriteTag(4, identifier1026.LengthDelimited);
+                    writer.WriteTag(4, WireType.LengthDelimited);
                     writer.WriteString(identifier726);
                 }
                 if (identifier727 != null)
                 {
-                    writer.WriteTag(5, identifier1026.LengthDelimited);
+                    writer.WriteTag(5, WireType.LengthDelimited);
                     writer.WriteString(identifier727);
                 }
                 if (identifier728 != null)
                 {
-                    writer.WriteTag(10, identifier1026.LengthDelimited);
+                    writer.WriteTag(10, WireType.LengthDelimited);
                     writer.WriteString(identifier728);
                 }
                 if (identifier729 != null)
                 {
-                    writer.WriteTag(11, identifier1026.LengthDelimited);
+                    writer.WriteTag(11, WireType.LengthDelimited);
                     writer.WriteString(identifier729);
                 }
                 if (identifier730 != null)
                 {
-                    writer.WriteTag(12, identifier1026.LengthDelimited);
+                    writer.WriteTag(12, WireType.LengthDelimited);
                     writer.WriteString(identifier730);
                 }
                 // Zero counts as absent and is not written; a reader leaves the property at its
                 // default 0, so zero survives a round trip.
                 if (identifier731 != 0)
                 {
-                    writer.WriteTag(13, identifier1026.Varint);
+                    writer.WriteTag(13, WireType.Varint);
                     writer.WriteUInt32(identifier731);
                 }
                 if (identifier732 != 0)
                 {
-                    writer.WriteTag(14, identifier1026.Varint);
+                    writer.WriteTag(14, WireType.Varint);
                     writer.WriteUInt32(identifier732);
                 }
                 if (identifier733 != 0)
                 {
-                    writer.WriteTag(15, identifier1026.Varint);
+                    writer.WriteTag(15, WireType.Varint);
                     writer.WriteUInt32(identifier733);
                 }
                 if (identifier734 != 0)
                 {
-                    writer.WriteTag(16, identifier1026.Varint);
+                    writer.WriteTag(16, WireType.Varint);
                     writer.WriteUInt32(identifier734);
                 }
                 if (identifier735 != 0)
                 {
-                    writer.WriteTag(17, identifier1026.Varint);
+                    writer.WriteTag(17, WireType.Varint);
                     writer.WriteUInt32(identifier735);
                 }
                 if (identifier736 != 0)
                 {
-                    writer.WriteTag(18, identifier1026.Varint);
+                    writer.WriteTag(18, WireType.Varint);
                     writer.WriteUInt32(identifier736);
                 }
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch (fieldNumber)
                     {
                         case 1:
                             {
-                                if (wireType != identifier1026.LengthDelimited)
+                                if (wireType != WireType.LengthDelimited)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             1, "ClusterAccessKey");
                                     }
                                 }
@@ -451,10 +451,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 2:
                             {
-                                if (wireType != identifier1026.Varint)
+                                if (wireType != WireType.Varint)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             2, "IsDevelopmentServer");
                                     }
                                 }
@@ -464,10 +464,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 3:
                             {
-                                if (wireType != identifier1026.Varint)
+                                if (wireType != WireType.Varint)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             3, "Ports");
                                     }
                                 }
@@ -485,10 +485,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 4:
                             {
-                                if (wireType != identifier1026.LengthDelimited)
+                                if (wireType != WireType.LengthDelimited)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             4, "MachineName");
                                     }
                                 }
@@ -498,10 +498,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 5:
                             {
-                                if (wireType != identifier1026.LengthDelimited)
+                                if (wireType != WireType.LengthDelimited)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             5, "Version");
                                     }
                                 }
@@ -511,10 +511,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 10:
                             {
-                                if (wireType != identifier1026.LengthDelimited)
+                                if (wireType != WireType.LengthDelimited)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             10, "MachineId");
                                     }
                                 }
@@ -524,10 +524,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 11:
                             {
-                                if (wireType != identifier1026.LengthDelimited)
+                                if (wireType != WireType.LengthDelimited)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             11, "os");
                                     }
                                 }
@@ -537,10 +537,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 12:
                             {
-                                if (wireType != identifier1026.LengthDelimited)
+                                if (wireType != WireType.LengthDelimited)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             12, "cpu");
                                     }
                                 }
@@ -550,10 +550,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 13:
                             {
-                                if (wireType != identifier1026.Varint)
+                                if (wireType != WireType.Varint)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             13, "cpuCores");
                                     }
                                 }
@@ -563,10 +563,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 14:
                             {
-                                if (wireType != identifier1026.Varint)
+                                if (wireType != WireType.Varint)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             14, "cpuLogicalCores");
                                     }
                                 }
@@ -576,10 +576,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 15:
                             {
-                                if (wireType != identifier1026.Varint)
+                                if (wireType != WireType.Varint)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             15, "cpuAddressWidth");
                                     }
                                 }
@@ -589,10 +589,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 16:
                             {
-                                if (wireType != identifier1026.Varint)
+                                if (wireType != WireType.Varint)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             16, "cpuMaxClockSpeed");
                                     }
                                 }
@@ -602,10 +602,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 17:
                             {
-                                if (wireType != identifier1026.Varint)
+                                if (wireType != WireType.Varint)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             17, "ramMegabytes");
                                     }
                                 }
@@ -615,10 +615,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 18:
                             {
-                                if (wireType != identifier1026.Varint)
+                                if (wireType != WireType.Varint)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             18, "ramSpeed");
                                     }
                                 }
@@ -652,80 +652,80 @@ namespace PlayerIOClient.Internal
                 int result = 0;
                 if (identifier723 != null)
                 {
-                    result += identifier1047.GetTagSize(1) +
-                        identifier1047.GetStringSize(identifier723);
+                    result += ProtoSize.GetTagSize(1) +
+                        ProtoSize.GetStringSize(identifier723);
                 }
                 {
                     // Counted unconditionally to match Serialize, which always writes field 2;
                     // guarding it here alone would make the declared size too small by the tag and
                     // one byte.
-                    result += identifier1047.GetTagSize(2) +
-                        identifier1047.GetBoolSize(identifier724);
+                    result += ProtoSize.GetTagSize(2) +
+                        ProtoSize.GetBoolSize(identifier724);
                 }
                 if (identifier725 != null &&
                     identifier725.Count > 0)
                 {
                     foreach (var port in identifier725)
                     {
-                        result += identifier1047.GetTagSize(3) +
-                            identifier1047.GetInt32Size(port);
+                        result += ProtoSize.GetTagSize(3) +
+                            ProtoSize.GetInt32Size(port);
                     }
                 }
                 if (identifier726 != null)
                 {
-                    result += identifier1047.GetTagSize(4) +
-                        identifier1047.GetStringSize(identifier726);
+                    result += ProtoSize.GetTagSize(4) +
+                        ProtoSize.GetStringSize(identifier726);
                 }
                 if (identifier727 != null)
                 {
-                    result += identifier1047.GetTagSize(5) +
-                        identifier1047.GetStringSize(identifier727);
+                    result += ProtoSize.GetTagSize(5) +
+                        ProtoSize.GetStringSize(identifier727);
                 }
                 if (identifier728 != null)
                 {
-                    result += identifier1047.GetTagSize(10) +
-                        identifier1047.GetStringSize(identifier728);
+                    result += ProtoSize.GetTagSize(10) +
+                        ProtoSize.GetStringSize(identifier728);
                 }
                 if (identifier729 != null)
                 {
-                    result += identifier1047.GetTagSize(11) +
-                        identifier1047.GetStringSize(identifier729);
+                    result += ProtoSize.GetTagSize(11) +
+                        ProtoSize.GetStringSize(identifier729);
                 }
                 if (identifier730 != null)
                 {
-                    result += identifier1047.GetTagSize(12) +
-                        identifier1047.GetStringSize(identifier730);
+                    result += ProtoSize.GetTagSize(12) +
+                        ProtoSize.GetStringSize(identifier730);
                 }
                 // Zero-valued uints add nothing, matching Serialize.
                 if (identifier731 != 0)
                 {
-                    result += identifier1047.GetTagSize(13) +
-                        identifier1047.GetUInt32Size(identifier731);
+                    result += ProtoSize.GetTagSize(13) +
+                        ProtoSize.GetUInt32Size(identifier731);
                 }
                 if (identifier732 != 0)
                 {
-                    result += identifier1047.GetTagSize(14) +
-                        identifier1047.GetUInt32Size(identifier732);
+                    result += ProtoSize.GetTagSize(14) +
+                        ProtoSize.GetUInt32Size(identifier732);
                 }
                 if (identifier733 != 0)
                 {
-                    result += identifier1047.GetTagSize(15) +
-                        identifier1047.GetUInt32Size(identifier733);
+                    result += ProtoSize.GetTagSize(15) +
+                        ProtoSize.GetUInt32Size(identifier733);
                 }
                 if (identifier734 != 0)
                 {
-                    result += identifier1047.GetTagSize(16) +
-                        identifier1047.GetUInt32Size(identifier734);
+                    result += ProtoSize.GetTagSize(16) +
+                        ProtoSize.GetUInt32Size(identifier734);
                 }
                 if (identifier735 != 0)
                 {
-                    result += identifier1047.GetTagSize(17) +
-                        identifier1047.GetUInt32Size(identifier735);
+                    result += ProtoSize.GetTagSize(17) +
+                        ProtoSize.GetUInt32Size(identifier735);
                 }
                 if (identifier736 != 0)
                 {
-                    result += identifier1047.GetTagSize(18) +
-                        identifier1047.GetUInt32Size(identifier736);
+                    result += ProtoSize.GetTagSize(18) +
+                        ProtoSize.GetUInt32Size(identifier736);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = result;
@@ -737,7 +737,7 @@ namespace PlayerIOClient.Internal
         /// Cluster settings returned to the server: room limits, an encryption key, the lists of
         /// valid and API endpoints, required and latest dev server versions, and server identity.
         /// </summary>
-        public class identifier737 : identifier1022
+        public class identifier737 : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -862,44 +862,44 @@ namespace PlayerIOClient.Internal
                 get { return activityLog; }
             }
 
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 if (identifier738 != null)
                 {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(identifier738);
                 }
                 if (identifier739 != null)
                 {
-                    writer.WriteTag(2, identifier1026.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(identifier739);
                 }
                 // Zero is not sent; reading gives back 0 by default, so the value cannot be told
                 // apart from one never set.
                 if (identifier740 != 0)
                 {
-                    writer.WriteTag(3, identifier1026.Varint);
+                    writer.WriteTag(3, WireType.Varint);
                     writer.WriteUInt32(identifier740);
                 }
                 if (identifier741 != 0)
                 {
-                    writer.WriteTag(4, identifier1026.Varint);
+                    writer.WriteTag(4, WireType.Varint);
                     writer.WriteUInt32(identifier741);
                 }
                 if (identifier742 != 0)
                 {
-                    writer.WriteTag(5, identifier1026.Varint);
+                    writer.WriteTag(5, WireType.Varint);
                     writer.WriteUInt32(identifier742);
                 }
                 {
                     // Always written, including false, unlike the uint fields that are dropped at
                     // zero; CalculateSize counts it the same way.
-                    writer.WriteTag(6, identifier1026.Varint);
+                    writer.WriteTag(6, WireType.Varint);
                     writer.WriteBool(identifier743);
                 }
                 if (identifier744 != null)
                 {
-                    writer.WriteTag(7, identifier1026.LengthDelimited);
+                    writer.WriteTag(7, WireType.LengthDelimited);
                     writer.WriteBytes(identifier744);
                 }
                 if (identifier745 != null &&
@@ -911,7 +911,7 @@ namespace PlayerIOClient.Internal
                         // for them, so list positions can shift after a round trip.
                         if (endpoint != null)
                         {
-                            writer.WriteTag(8, identifier1026.LengthDelimited);
+                            writer.WriteTag(8, WireType.LengthDelimited);
                             // The size cache token is passed down so each nested message's length
                             // prefix uses the same pass as this one.
                             writer.WriteMessage(endpoint, sizeCacheId);
@@ -920,22 +920,22 @@ namespace PlayerIOClient.Internal
                 }
                 if (identifier746 != null)
                 {
-                    writer.WriteTag(9, identifier1026.LengthDelimited);
+                    writer.WriteTag(9, WireType.LengthDelimited);
                     writer.WriteString(identifier746);
                 }
                 if (identifier747 != null)
                 {
-                    writer.WriteTag(10, identifier1026.LengthDelimited);
+                    writer.WriteTag(10, WireType.LengthDelimited);
                     writer.WriteString(identifier747);
                 }
                 if (identifier748 != null)
                 {
-                    writer.WriteTag(11, identifier1026.LengthDelimited);
+                    writer.WriteTag(11, WireType.LengthDelimited);
                     writer.WriteString(identifier748);
                 }
                 if (identifier749 != null)
                 {
-                    writer.WriteTag(12, identifier1026.LengthDelimited);
+                    writer.WriteTag(12, WireType.LengthDelimited);
                     writer.WriteString(identifier749);
                 }
                 if (identifier750 != null &&
@@ -945,47 +945,47 @@ namespace PlayerIOClient.Internal
                     {
                         if (apiEndpoint != null)
                         {
-                            writer.WriteTag(13, identifier1026.LengthDelimited);
+                            writer.WriteTag(13, WireType.LengthDelimited);
                             writer.WriteString(apiEndpoint);
                         }
                     }
                 }
                 if (identifier751 != 0)
                 {
-                    writer.WriteTag(14, identifier1026.Varint);
+                    writer.WriteTag(14, WireType.Varint);
                     writer.WriteUInt32(identifier751);
                 }
                 if (identifier752 != null)
                 {
-                    writer.WriteTag(15, identifier1026.LengthDelimited);
+                    writer.WriteTag(15, WireType.LengthDelimited);
                     writer.WriteString(identifier752);
                 }
                 if (identifier753 != null)
                 {
-                    writer.WriteTag(16, identifier1026.LengthDelimited);
+                    writer.WriteTag(16, WireType.LengthDelimited);
                     writer.WriteString(identifier753);
                 }
                 if (identifier754 != null)
                 {
-                    writer.WriteTag(17, identifier1026.LengthDelimited);
+                    writer.WriteTag(17, WireType.LengthDelimited);
                     writer.WriteString(identifier754);
                 }
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch (fieldNumber)
                     {
                         case 1:
                             {
-                                if (wireType != identifier1026.LengthDelimited)
+                                if (wireType != WireType.LengthDelimited)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             1, "InstanceId");
                                     }
                                 }
@@ -995,10 +995,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 2:
                             {
-                                if (wireType != identifier1026.LengthDelimited)
+                                if (wireType != WireType.LengthDelimited)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             2, "JoinedClusterName");
                                     }
                                 }
@@ -1008,10 +1008,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 3:
                             {
-                                if (wireType != identifier1026.Varint)
+                                if (wireType != WireType.Varint)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             3, "MaxPlayersPerRoom");
                                     }
                                 }
@@ -1021,10 +1021,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 4:
                             {
-                                if (wireType != identifier1026.Varint)
+                                if (wireType != WireType.Varint)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             4, "MaxCPUWatchTime");
                                     }
                                 }
@@ -1034,10 +1034,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 5:
                             {
-                                if (wireType != identifier1026.Varint)
+                                if (wireType != WireType.Varint)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             5, "MaxRoomMB");
                                     }
                                 }
@@ -1047,10 +1047,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 6:
                             {
-                                if (wireType != identifier1026.Varint)
+                                if (wireType != WireType.Varint)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             6, "CodescanGameCode");
                                     }
                                 }
@@ -1060,10 +1060,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 7:
                             {
-                                if (wireType != identifier1026.LengthDelimited)
+                                if (wireType != WireType.LengthDelimited)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             7, "EncryptionKey");
                                     }
                                 }
@@ -1073,10 +1073,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 8:
                             {
-                                if (wireType != identifier1026.LengthDelimited)
+                                if (wireType != WireType.LengthDelimited)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             8, "ValidEndpoints");
                                     }
                                 }
@@ -1094,10 +1094,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 9:
                             {
-                                if (wireType != identifier1026.LengthDelimited)
+                                if (wireType != WireType.LengthDelimited)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             9, "DevelopmentServerRequiredVersion");
                                     }
                                 }
@@ -1107,10 +1107,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 10:
                             {
-                                if (wireType != identifier1026.LengthDelimited)
+                                if (wireType != WireType.LengthDelimited)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             10, "DevelopmentServerLatestVersion");
                                     }
                                 }
@@ -1120,10 +1120,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 11:
                             {
-                                if (wireType != identifier1026.LengthDelimited)
+                                if (wireType != WireType.LengthDelimited)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             11, "DevelopmentServerDownloadUrl");
                                     }
                                 }
@@ -1133,10 +1133,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 12:
                             {
-                                if (wireType != identifier1026.LengthDelimited)
+                                if (wireType != WireType.LengthDelimited)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             12, "DevelopmentServerReleaseNotes");
                                     }
                                 }
@@ -1146,10 +1146,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 13:
                             {
-                                if (wireType != identifier1026.LengthDelimited)
+                                if (wireType != WireType.LengthDelimited)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             13, "APIEndpoints");
                                     }
                                 }
@@ -1166,10 +1166,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 14:
                             {
-                                if (wireType != identifier1026.Varint)
+                                if (wireType != WireType.Varint)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             14, "MaxRoomCloseAPIRequests");
                                     }
                                 }
@@ -1179,10 +1179,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 15:
                             {
-                                if (wireType != identifier1026.LengthDelimited)
+                                if (wireType != WireType.LengthDelimited)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             15, "ApiServerName");
                                     }
                                 }
@@ -1192,10 +1192,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 16:
                             {
-                                if (wireType != identifier1026.LengthDelimited)
+                                if (wireType != WireType.LengthDelimited)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             16, "ApiServerVersion");
                                     }
                                 }
@@ -1205,10 +1205,10 @@ namespace PlayerIOClient.Internal
                             }
                         case 17:
                             {
-                                if (wireType != identifier1026.LengthDelimited)
+                                if (wireType != WireType.LengthDelimited)
                                 {
                                     {
-                                        throw new identifier1041.identifier1042(
+                                        throw new ProtobufException.InvalidWireType(
                                             17, "ActivityLog");
                                     }
                                 }
@@ -1242,39 +1242,39 @@ namespace PlayerIOClient.Internal
                 int result = 0;
                 if (identifier738 != null)
                 {
-                    result += identifier1047.GetTagSize(1) +
-                        identifier1047.GetStringSize(identifier738);
+                    result += ProtoSize.GetTagSize(1) +
+                        ProtoSize.GetStringSize(identifier738);
                 }
                 if (identifier739 != null)
                 {
-                    result += identifier1047.GetTagSize(2) +
-                        identifier1047.GetStringSize(identifier739);
+                    result += ProtoSize.GetTagSize(2) +
+                        ProtoSize.GetStringSize(identifier739);
                 }
                 if (identifier740 != 0)
                 {
-                    result += identifier1047.GetTagSize(3) +
-                        identifier1047.GetUInt32Size(identifier740);
+                    result += ProtoSize.GetTagSize(3) +
+                        ProtoSize.GetUInt32Size(identifier740);
                 }
                 if (identifier741 != 0)
                 {
-                    result += identifier1047.GetTagSize(4) +
-                        identifier1047.GetUInt32Size(identifier741);
+                    result += ProtoSize.GetTagSize(4) +
+                        ProtoSize.GetUInt32Size(identifier741);
                 }
                 if (identifier742 != 0)
                 {
-                    result += identifier1047.GetTagSize(5) +
-                        identifier1047.GetUInt32Size(identifier742);
+                    result += ProtoSize.GetTagSize(5) +
+                        ProtoSize.GetUInt32Size(identifier742);
                 }
                 {
                     // Field 6 is always written by Serialize, so it must always be counted here or
                     // the length prefix would disagree with the bytes written.
-                    result += identifier1047.GetTagSize(6) +
-                        identifier1047.GetBoolSize(identifier743);
+                    result += ProtoSize.GetTagSize(6) +
+                        ProtoSize.GetBoolSize(identifier743);
                 }
                 if (identifier744 != null)
                 {
-                    result += identifier1047.GetTagSize(7) +
-                        identifier1047.GetBytesSize(identifier744);
+                    result += ProtoSize.GetTagSize(7) +
+                        ProtoSize.GetBytesSize(identifier744);
                 }
                 if (identifier745 != null &&
                     identifier745.Count > 0)
@@ -1287,30 +1287,30 @@ namespace PlayerIOClient.Internal
                         {
                             // Each nested endpoint counts its tag, its length prefix and its own
                             // cached body size.
-                            result += identifier1047.GetTagSize(8) +
-                                identifier1047.GetMessageSize(endpoint, sizeCacheId);
+                            result += ProtoSize.GetTagSize(8) +
+                                ProtoSize.GetMessageSize(endpoint, sizeCacheId);
                         }
                     }
                 }
                 if (identifier746 != null)
                 {
-                    result += identifier1047.GetTagSize(9) +
-                        identifier1047.GetStringSize(identifier746);
+                    result += ProtoSize.GetTagSize(9) +
+                        ProtoSize.GetStringSize(identifier746);
                 }
                 if (identifier747 != null)
                 {
-                    result += identifier1047.GetTagSize(10) +
-                        identifier1047.GetStringSize(identifier747);
+                    result += ProtoSize.GetTagSize(10) +
+                        ProtoSize.GetStringSize(identifier747);
                 }
                 if (identifier748 != null)
                 {
-                    result += identifier1047.GetTagSize(11) +
-                        identifier1047.GetStringSize(identifier748);
+                    result += ProtoSize.GetTagSize(11) +
+                        ProtoSize.GetStringSize(identifier748);
                 }
                 if (identifier749 != null)
                 {
-                    result += identifier1047.GetTagSize(12) +
-                        identifier1047.GetStringSize(identifier749);
+                    result += ProtoSize.GetTagSize(12) +
+                        ProtoSize.GetStringSize(identifier749);
                 }
                 if (identifier750 != null &&
                     identifier750.Count > 0)
@@ -1321,30 +1321,30 @@ namespace PlayerIOClient.Internal
                     {
                         if (apiEndpoint != null)
                         {
-                            result += identifier1047.GetTagSize(13) +
-                                identifier1047.GetStringSize(apiEndpoint);
+                            result += ProtoSize.GetTagSize(13) +
+                                ProtoSize.GetStringSize(apiEndpoint);
                         }
                     }
                 }
                 if (identifier751 != 0)
                 {
-                    result += identifier1047.GetTagSize(14) +
-                        identifier1047.GetUInt32Size(identifier751);
+                    result += ProtoSize.GetTagSize(14) +
+                        ProtoSize.GetUInt32Size(identifier751);
                 }
                 if (identifier752 != null)
                 {
-                    result += identifier1047.GetTagSize(15) +
-                        identifier1047.GetStringSize(identifier752);
+                    result += ProtoSize.GetTagSize(15) +
+                        ProtoSize.GetStringSize(identifier752);
                 }
                 if (identifier753 != null)
                 {
-                    result += identifier1047.GetTagSize(16) +
-                        identifier1047.GetStringSize(identifier753);
+                    result += ProtoSize.GetTagSize(16) +
+                        ProtoSize.GetStringSize(identifier753);
                 }
                 if (identifier754 != null)
                 {
-                    result += identifier1047.GetTagSize(17) +
-                        identifier1047.GetStringSize(identifier754);
+                    result += ProtoSize.GetTagSize(17) +
+                        ProtoSize.GetStringSize(identifier754);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = result;

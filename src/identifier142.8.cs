@@ -5,7 +5,7 @@ namespace PlayerIOClient.Internal
     
     public abstract partial class identifier142
     {
-        public partial class identifier780 : identifier1022
+        public partial class identifier780 : IProtoMessage
         {
             /// <summary>
             /// Fields can arrive in any order and may repeat. A repeated scalar field overwrites
@@ -13,10 +13,10 @@ namespace PlayerIOClient.Internal
             /// field list rather than the field numbers, so 10 and 11 come between 4 and 5. Cases
             /// can be reordered freely, but a field number must never be reused for another field.
             /// </summary>
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 // Reads until the reader reports no more headers. Fields that never arrive keep
                 // their current values, so reading into a used instance mixes old and new data.
                 while(reader.ReadHeader(out fieldNumber, out wireType))
@@ -28,19 +28,19 @@ namespace PlayerIOClient.Internal
                             // A known field number with the wrong wire type is treated as a hard
                             // error, not skipped. The exception names the field number and field
                             // so the mismatch can be traced.
-                            if (wireType == identifier1026.Varint)
+                            if (wireType == WireType.Varint)
                             {
                                 identifier781 = reader.ReadUInt32();
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(1, "GameId");
+                                throw new ProtobufException.InvalidWireType(1, "GameId");
                             }
                             break;
                         }
                         case 2:
                         {
-                            if (wireType == identifier1026.Varint)
+                            if (wireType == WireType.Varint)
                             {
                                 // This is the only 64-bit field in this message. Its size in
                                 // CalculateSize must use the Int64 helper so it stays in step with
@@ -49,175 +49,175 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(2, "CodeTicks");
+                                throw new ProtobufException.InvalidWireType(2, "CodeTicks");
                             }
                             break;
                         }
                         case 3:
                         {
-                            if (wireType == identifier1026.Varint)
+                            if (wireType == WireType.Varint)
                             {
                                 identifier783 = reader.ReadUInt32();
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(3, "ServerToClientBytesSent");
+                                throw new ProtobufException.InvalidWireType(3, "ServerToClientBytesSent");
                             }
                             break;
                         }
                         case 4:
                         {
-                            if (wireType == identifier1026.Varint)
+                            if (wireType == WireType.Varint)
                             {
                                 identifier784 = reader.ReadUInt32();
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(4, "ServerToClientBytesReceived");
+                                throw new ProtobufException.InvalidWireType(4, "ServerToClientBytesReceived");
                             }
                             break;
                         }
                         case 10:
                         {
-                            if (wireType == identifier1026.Varint)
+                            if (wireType == WireType.Varint)
                             {
                                 identifier785 = reader.ReadUInt32();
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(10, "ServerToClientMessagesSent");
+                                throw new ProtobufException.InvalidWireType(10, "ServerToClientMessagesSent");
                             }
                             break;
                         }
                         case 11:
                         {
-                            if (wireType == identifier1026.Varint)
+                            if (wireType == WireType.Varint)
                             {
                                 identifier786 = reader.ReadUInt32();
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(11, "ServerToClientMessagesReceived");
+                                throw new ProtobufException.InvalidWireType(11, "ServerToClientMessagesReceived");
                             }
                             break;
                         }
                         case 5:
                         {
-                            if (wireType == identifier1026.Varint)
+                            if (wireType == WireType.Varint)
                             {
                                 identifier787 = reader.ReadUInt32();
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(5, "ServerToWebserviceBytesSent");
+                                throw new ProtobufException.InvalidWireType(5, "ServerToWebserviceBytesSent");
                             }
                             break;
                         }
                         case 6:
                         {
-                            if (wireType == identifier1026.Varint)
+                            if (wireType == WireType.Varint)
                             {
                                 identifier788 = reader.ReadUInt32();
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(6, "ServerToWebserviceBytesReceived");
+                                throw new ProtobufException.InvalidWireType(6, "ServerToWebserviceBytesReceived");
                             }
                             break;
                         }
                         case 14:
                         {
-                            if (wireType == identifier1026.Varint)
+                            if (wireType == WireType.Varint)
                             {
                                 identifier789 = reader.ReadUInt32();
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(14, "ServerToWebserviceRequests");
+                                throw new ProtobufException.InvalidWireType(14, "ServerToWebserviceRequests");
                             }
                             break;
                         }
                         case 15:
                         {
-                            if (wireType == identifier1026.Varint)
+                            if (wireType == WireType.Varint)
                             {
                                 identifier790 = reader.ReadUInt32();
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(15, "ServerToWebserviceRequestsError");
+                                throw new ProtobufException.InvalidWireType(15, "ServerToWebserviceRequestsError");
                             }
                             break;
                         }
                         case 16:
                         {
-                            if (wireType == identifier1026.Varint)
+                            if (wireType == WireType.Varint)
                             {
                                 identifier791 = reader.ReadUInt32();
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(16, "ServerToWebserviceRequestsFailed");
+                                throw new ProtobufException.InvalidWireType(16, "ServerToWebserviceRequestsFailed");
                             }
                             break;
                         }
                         case 17:
                         {
-                            if (wireType == identifier1026.Varint)
+                            if (wireType == WireType.Varint)
                             {
                                 identifier792 = reader.ReadUInt32();
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(17, "ServerToWebserviceRequestsTime");
+                                throw new ProtobufException.InvalidWireType(17, "ServerToWebserviceRequestsTime");
                             }
                             break;
                         }
                         case 7:
                         {
-                            if (wireType == identifier1026.Varint)
+                            if (wireType == WireType.Varint)
                             {
                                 identifier793 = reader.ReadUInt32();
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(7, "ServerToExternalSiteBytesSent");
+                                throw new ProtobufException.InvalidWireType(7, "ServerToExternalSiteBytesSent");
                             }
                             break;
                         }
                         case 8:
                         {
-                            if (wireType == identifier1026.Varint)
+                            if (wireType == WireType.Varint)
                             {
                                 identifier794 = reader.ReadUInt32();
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(8, "ServerToExternalSiteBytesReceived");
+                                throw new ProtobufException.InvalidWireType(8, "ServerToExternalSiteBytesReceived");
                             }
                             break;
                         }
                         case 12:
                         {
-                            if (wireType == identifier1026.Varint)
+                            if (wireType == WireType.Varint)
                             {
                                 identifier795 = reader.ReadUInt32();
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(12, "ServerToExternalSiteRequests");
+                                throw new ProtobufException.InvalidWireType(12, "ServerToExternalSiteRequests");
                             }
                             break;
                         }
                         case 9:
                         {
-                            if (wireType == identifier1026.Varint)
+                            if (wireType == WireType.Varint)
                             {
                                 identifier796 = reader.ReadUInt32();
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(9, "ServerCPUAborts");
+                                throw new ProtobufException.InvalidWireType(9, "ServerCPUAborts");
                             }
                             break;
                         }
@@ -247,67 +247,67 @@ namespace PlayerIOClient.Internal
                 {
                     // Each set field adds its tag size plus its value size. The tag number must
                     // match the number used when reading and writing that field.
-                    result += identifier1047.GetTagSize(1) + identifier1047.GetUInt32Size(this.identifier781);
+                    result += ProtoSize.GetTagSize(1) + ProtoSize.GetUInt32Size(this.identifier781);
                 }
                 if (this.identifier782 != 0)
                 {
-                    result += identifier1047.GetTagSize(2) + identifier1047.GetInt64Size(this.identifier782);
+                    result += ProtoSize.GetTagSize(2) + ProtoSize.GetInt64Size(this.identifier782);
                 }
                 if (this.identifier783 != 0)
                 {
-                    result += identifier1047.GetTagSize(3) + identifier1047.GetUInt32Size(this.identifier783);
+                    result += ProtoSize.GetTagSize(3) + ProtoSize.GetUInt32Size(this.identifier783);
                 }
                 if (this.identifier784 != 0)
                 {
-                    result += identifier1047.GetTagSize(4) + identifier1047.GetUInt32Size(this.identifier784);
+                    result += ProtoSize.GetTagSize(4) + ProtoSize.GetUInt32Size(this.identifier784);
                 }
                 if (this.identifier785 != 0)
                 {
-                    result += identifier1047.GetTagSize(10) + identifier1047.GetUInt32Size(this.identifier785);
+                    result += ProtoSize.GetTagSize(10) + ProtoSize.GetUInt32Size(this.identifier785);
                 }
                 if (this.identifier786 != 0)
                 {
-                    result += identifier1047.GetTagSize(11) + identifier1047.GetUInt32Size(this.identifier786);
+                    result += ProtoSize.GetTagSize(11) + ProtoSize.GetUInt32Size(this.identifier786);
                 }
                 if (this.identifier787 != 0)
                 {
-                    result += identifier1047.GetTagSize(5) + identifier1047.GetUInt32Size(this.identifier787);
+                    result += ProtoSize.GetTagSize(5) + ProtoSize.GetUInt32Size(this.identifier787);
                 }
                 if (this.identifier788 != 0)
                 {
-                    result += identifier1047.GetTagSize(6) + identifier1047.GetUInt32Size(this.identifier788);
+                    result += ProtoSize.GetTagSize(6) + ProtoSize.GetUInt32Size(this.identifier788);
                 }
                 if (this.identifier789 != 0)
                 {
-                    result += identifier1047.GetTagSize(14) + identifier1047.GetUInt32Size(this.identifier789);
+                    result += ProtoSize.GetTagSize(14) + ProtoSize.GetUInt32Size(this.identifier789);
                 }
                 if (this.identifier790 != 0)
                 {
-                    result += identifier1047.GetTagSize(15) + identifier1047.GetUInt32Size(this.identifier790);
+                    result += ProtoSize.GetTagSize(15) + ProtoSize.GetUInt32Size(this.identifier790);
                 }
                 if (this.identifier791 != 0)
                 {
-                    result += identifier1047.GetTagSize(16) + identifier1047.GetUInt32Size(this.identifier791);
+                    result += ProtoSize.GetTagSize(16) + ProtoSize.GetUInt32Size(this.identifier791);
                 }
                 if (this.identifier792 != 0)
                 {
-                    result += identifier1047.GetTagSize(17) + identifier1047.GetUInt32Size(this.identifier792);
+                    result += ProtoSize.GetTagSize(17) + ProtoSize.GetUInt32Size(this.identifier792);
                 }
                 if (this.identifier793 != 0)
                 {
-                    result += identifier1047.GetTagSize(7) + identifier1047.GetUInt32Size(this.identifier793);
+                    result += ProtoSize.GetTagSize(7) + ProtoSize.GetUInt32Size(this.identifier793);
                 }
                 if (this.identifier794 != 0)
                 {
-                    result += identifier1047.GetTagSize(8) + identifier1047.GetUInt32Size(this.identifier794);
+                    result += ProtoSize.GetTagSize(8) + ProtoSize.GetUInt32Size(this.identifier794);
                 }
                 if (this.identifier795 != 0)
                 {
-                    result += identifier1047.GetTagSize(12) + identifier1047.GetUInt32Size(this.identifier795);
+                    result += ProtoSize.GetTagSize(12) + ProtoSize.GetUInt32Size(this.identifier795);
                 }
                 if (this.identifier796 != 0)
                 {
-                    result += identifier1047.GetTagSize(9) + identifier1047.GetUInt32Size(this.identifier796);
+                    result += ProtoSize.GetTagSize(9) + ProtoSize.GetUInt32Size(this.identifier796);
                 }
                 // The cache is stored only after a full computation. The early return above never
                 // updates it.
@@ -320,7 +320,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Reply message with a single "State" string and a repeated "APIEndpoints" string list.
         /// </summary>
-        public class identifier797 : identifier1022
+        public class identifier797 : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -351,13 +351,13 @@ namespace PlayerIOClient.Internal
             /// The sizeCacheId parameter is not used here. It only keeps the signature in line with
             /// CalculateSize.
             /// </summary>
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 // A null string is not written, while an empty string is written as a present
                 // field. A reader can therefore tell the two apart only as set versus unset.
                 if (this.identifier798 != null)
                 {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(this.identifier798);
                 }
                 // Each list entry becomes its own tag-2 field. Null entries are dropped, so the
@@ -370,36 +370,36 @@ namespace PlayerIOClient.Internal
                         // size will differ from the bytes written.
                         if (item != null)
                         {
-                            writer.WriteTag(2, identifier1026.LengthDelimited);
+                            writer.WriteTag(2, WireType.LengthDelimited);
                             writer.WriteString(item);
                         }
                     }
                 }
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch (fieldNumber)
                     {
                         case 1:
                         {
-                            if (wireType == identifier1026.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 identifier798 = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(1, "State");
+                                throw new ProtobufException.InvalidWireType(1, "State");
                             }
                             break;
                         }
                         case 2:
                         {
-                            if (wireType == identifier1026.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 // The list is created only when the first entry arrives. With no
                                 // entries it stays null rather than empty, so callers must check
@@ -411,7 +411,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(2, "APIEndpoints");
+                                throw new ProtobufException.InvalidWireType(2, "APIEndpoints");
                             }
                             break;
                         }
@@ -429,7 +429,7 @@ namespace PlayerIOClient.Internal
                 int result = 0;
                 if (this.identifier798 != null)
                 {
-                    result += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(this.identifier798);
+                    result += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.identifier798);
                 }
                 // Counts the entries exactly as Serialize writes them: one tag plus one string per
                 // non-null item. For example, two non-null URLs and one null add two tags plus the
@@ -440,7 +440,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (item != null)
                         {
-                            result += identifier1047.GetTagSize(2) + identifier1047.GetStringSize(item);
+                            result += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(item);
                         }
                     }
                 }
@@ -576,7 +576,7 @@ namespace PlayerIOClient.Internal
         /// Request message with three optional strings: "ClusterAccessKey", "GameCodeId" and
         /// "MachineId".
         /// </summary>
-        public class identifier801 : identifier1022
+        public class identifier801 : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -618,66 +618,66 @@ namespace PlayerIOClient.Internal
             /// Fields are written in ascending tag order. Null fields are left out, and
             /// CalculateSize leaves out the same fields.
             /// </summary>
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 if (this.identifier802 != null)
                 {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(this.identifier802);
                 }
                 if(this.identifier803 != null)
                 {
-                    writer.WriteTag(2, identifier1026.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(this.identifier803);
                 }
                 if(this.identifier804 != null)
                 {
-                    writer.WriteTag(3, identifier1026.LengthDelimited);
+                    writer.WriteTag(3, WireType.LengthDelimited);
                     writer.WriteString(this.identifier804);
                 }
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch (fieldNumber)
                     {
                         case 1:
                         {
-                            if (wireType == identifier1026.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 identifier802 = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(1, "ClusterAccessKey");
+                                throw new ProtobufException.InvalidWireType(1, "ClusterAccessKey");
                             }
                             break;
                         }
                         case 2:
                         {
-                            if (wireType == identifier1026.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 identifier803 = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(2, "GameCodeId");
+                                throw new ProtobufException.InvalidWireType(2, "GameCodeId");
                             }
                             break;
                         }
                         case 3:
                         {
-                            if (wireType == identifier1026.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 identifier804 = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(3, "MachineId");
+                                throw new ProtobufException.InvalidWireType(3, "MachineId");
                             }
                             break;
                         }
@@ -699,15 +699,15 @@ namespace PlayerIOClient.Internal
                 int result = 0;
                 if (this.identifier802 != null)
                 {
-                    result += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(this.identifier802);
+                    result += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.identifier802);
                 }
                 if(this.identifier803 != null)
                 {
-                    result += identifier1047.GetTagSize(2) + identifier1047.GetStringSize(this.identifier803);
+                    result += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(this.identifier803);
                 }
                 if(this.identifier804 != null)
                 {
-                    result += identifier1047.GetTagSize(3) + identifier1047.GetStringSize(this.identifier804);
+                    result += ProtoSize.GetTagSize(3) + ProtoSize.GetStringSize(this.identifier804);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = result;
@@ -718,7 +718,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Reply message holding a repeated "FileUrls" string list.
         /// </summary>
-        public class identifier805 : identifier1022
+        public class identifier805 : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -734,7 +734,7 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 // Both a null list and an empty list write nothing, so the receiver cannot tell
                 // them apart.
@@ -744,24 +744,24 @@ namespace PlayerIOClient.Internal
                     {
                         if (item != null)
                         {
-                            writer.WriteTag(1, identifier1026.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteString(item);
                         }
                     }
                 }
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch (fieldNumber)
                     {
                         case 1:
                         {
-                            if (wireType == identifier1026.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 // A reply with no URLs leaves this list null, not empty.
                                 if(identifier806 == null) identifier806 = new System.Collections.Generic.List<string>();
@@ -769,7 +769,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(1, "FileUrls");
+                                throw new ProtobufException.InvalidWireType(1, "FileUrls");
                             }
                             break;
                         }
@@ -791,7 +791,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (item != null)
                         {
-                            result += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(item);
+                            result += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(item);
                         }
                     }
                 }
@@ -865,7 +865,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Login request message carrying "Username" and "Password" strings.
         /// </summary>
-        public class identifier808 : identifier1022
+        public class identifier808 : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -895,49 +895,49 @@ namespace PlayerIOClient.Internal
             /// <summary>
             /// The password is written as a plain length-delimited string, just like the user name.
             /// </summary>
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 if (this.identifier809 != null)
                 {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(this.identifier809);
                 }
                 if(this.identifier810 != null)
                 {
-                    writer.WriteTag(2, identifier1026.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(this.identifier810);
                 }
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch (fieldNumber)
                     {
                         case 1:
                         {
-                            if (wireType == identifier1026.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 identifier809 = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(1, "Username");
+                                throw new ProtobufException.InvalidWireType(1, "Username");
                             }
                             break;
                         }
                         case 2:
                         {
-                            if (wireType == identifier1026.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 identifier810 = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(2, "Password");
+                                throw new ProtobufException.InvalidWireType(2, "Password");
                             }
                             break;
                         }
@@ -955,11 +955,11 @@ namespace PlayerIOClient.Internal
                 int result = 0;
                 if (this.identifier809 != null)
                 {
-                    result += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(this.identifier809);
+                    result += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.identifier809);
                 }
                 if(this.identifier810 != null)
                 {
-                    result += identifier1047.GetTagSize(2) + identifier1047.GetStringSize(this.identifier810);
+                    result += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(this.identifier810);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = result;
@@ -970,7 +970,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Login reply message with "ClusterAccessKey" and "Username" strings.
         /// </summary>
-        public class identifier811 : identifier1022
+        public class identifier811 : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -997,49 +997,49 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 if (this.identifier812 != null)
                 {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(this.identifier812);
                 }
                 if(this.identifier813 != null)
                 {
-                    writer.WriteTag(2, identifier1026.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(this.identifier813);
                 }
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch (fieldNumber)
                     {
                         case 1:
                         {
-                            if (wireType == identifier1026.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 identifier812 = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(1, "ClusterAccessKey");
+                                throw new ProtobufException.InvalidWireType(1, "ClusterAccessKey");
                             }
                             break;
                         }
                         case 2:
                         {
-                            if (wireType == identifier1026.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 identifier813 = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(2, "Username");
+                                throw new ProtobufException.InvalidWireType(2, "Username");
                             }
                             break;
                         }
@@ -1057,11 +1057,11 @@ namespace PlayerIOClient.Internal
                 int result = 0;
                 if (this.identifier812 != null)
                 {
-                    result += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(this.identifier812);
+                    result += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.identifier812);
                 }
                 if(this.identifier813 != null)
                 {
-                    result += identifier1047.GetTagSize(2) + identifier1047.GetStringSize(this.identifier813);
+                    result += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(this.identifier813);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = result;
@@ -1129,21 +1129,21 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Empty request message: it writes no bytes and its size is always 0.
         /// </summary>
-        public class identifier815 : identifier1022
+        public class identifier815 : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
             /// <summary>
             /// Nothing is written, which fits a message with no fields.
             /// </summary>
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch (fieldNumber)
@@ -1172,7 +1172,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Reply message with a single "Message" string.
         /// </summary>
-        public class identifier816 : identifier1022
+        public class identifier816 : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -1188,32 +1188,32 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 if (this.identifier817 != null)
                 {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(this.identifier817);
                 }
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch (fieldNumber)
                     {
                         case 1:
                         {
-                            if (wireType == identifier1026.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 identifier817 = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(1, "Message");
+                                throw new ProtobufException.InvalidWireType(1, "Message");
                             }
                             break;
                         }
@@ -1231,7 +1231,7 @@ namespace PlayerIOClient.Internal
                 int result = 0;
                 if (this.identifier817 != null)
                 {
-                    result += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(this.identifier817);
+                    result += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.identifier817);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = result;
@@ -1294,7 +1294,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Request message with a single "MachineId" string.
         /// </summary>
-        public class identifier819 : identifier1022
+        public class identifier819 : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -1310,32 +1310,32 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 if (this.identifier820 != null)
                 {
-                    writer.WriteTag(1, identifier1026.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(this.identifier820);
                 }
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch (fieldNumber)
                     {
                         case 1:
                         {
-                            if (wireType == identifier1026.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 identifier820 = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(1, "MachineId");
+                                throw new ProtobufException.InvalidWireType(1, "MachineId");
                             }
                             break;
                         }
@@ -1353,7 +1353,7 @@ namespace PlayerIOClient.Internal
                 int result = 0;
                 if (this.identifier820 != null)
                 {
-                    result += identifier1047.GetTagSize(1) + identifier1047.GetStringSize(this.identifier820);
+                    result += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.identifier820);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = result;
@@ -1364,7 +1364,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Reply message holding a repeated "ListenPorts" integer list.
         /// </summary>
-        public class identifier821 : identifier1022
+        public class identifier821 : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -1380,7 +1380,7 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 // Each port is written as its own tag-1 varint, not as one length-delimited block.
                 if (this.identifier822 != null && this.identifier822.Count > 0)
@@ -1388,16 +1388,16 @@ namespace PlayerIOClient.Internal
                     foreach (var item in this.identifier822)
                     {
                         // No null check is needed here, because the list holds value-type ints.
-                        writer.WriteTag(1, identifier1026.Varint);
+                        writer.WriteTag(1, WireType.Varint);
                         writer.WriteInt32(item);
                     }
                 }
             }
 
-            public void Deserialize(identifier1046 reader)
+            public void Deserialize(ProtoReader reader)
             {
                 int fieldNumber;
-                identifier1026 wireType;
+                WireType wireType;
                 while(reader.ReadHeader(out fieldNumber, out wireType))
                 {
                     switch (fieldNumber)
@@ -1406,7 +1406,7 @@ namespace PlayerIOClient.Internal
                         {
                             // Only unpacked varint entries are accepted. A length-delimited
                             // (packed) block for field 1 throws instead of being read.
-                            if (wireType == identifier1026.Varint)
+                            if (wireType == WireType.Varint)
                             {
                                 // With no ports in the reply, this list stays null.
                                 if(identifier822 == null) identifier822 = new System.Collections.Generic.List<int>();
@@ -1415,7 +1415,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new identifier1041.identifier1042(1, "ListenPorts");
+                                throw new ProtobufException.InvalidWireType(1, "ListenPorts");
                             }
                             break;
                         }
@@ -1437,7 +1437,7 @@ namespace PlayerIOClient.Internal
                     {
                         // Each entry costs one tag plus the size of its varint. This must match
                         // the per-item writes in Serialize.
-                        result += identifier1047.GetTagSize(1) + identifier1047.GetInt32Size(item);
+                        result += ProtoSize.GetTagSize(1) + ProtoSize.GetInt32Size(item);
                     }
                 }
                 this.cachedSizeId = sizeCacheId;
@@ -1499,7 +1499,7 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        public partial class identifier824 : identifier1022
+        public partial class identifier824 : IProtoMessage
         {
             /// <summary>
             /// These cache fields are kept for the size calculation, which follows the same
@@ -1510,7 +1510,7 @@ namespace PlayerIOClient.Internal
             /// <summary>
             /// The empty body writes no bytes, and the sizeCacheId parameter is ignored.
             /// </summary>
-            public void Serialize(identifier1048 writer, object sizeCacheId)
+            public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
             }
         }

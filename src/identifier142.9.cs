@@ -11,15 +11,15 @@ namespace PlayerIOClient.Internal
 {
 	public abstract partial class identifier142
 	{
-		public partial class identifier824 : global::PlayerIOClient.Internal.identifier1022
+		public partial class identifier824 : global::PlayerIOClient.Internal.IProtoMessage
 		{
 			/// <summary>
 			/// Every incoming field is skipped, so any content deserializes to an empty message.
 			/// </summary>
-			public void Deserialize(global::PlayerIOClient.Internal.identifier1046 reader)
+			public void Deserialize(global::PlayerIOClient.Internal.ProtoReader reader)
 			{
 				int fieldNumber;
-				global::PlayerIOClient.Internal.identifier1026 wireType;
+				global::PlayerIOClient.Internal.WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType)) {
 					reader.Skip(fieldNumber, wireType);
 				}
@@ -41,7 +41,7 @@ namespace PlayerIOClient.Internal
 				return size;
 			}
 		}
-		public class identifier825 : global::PlayerIOClient.Internal.identifier1022
+		public class identifier825 : global::PlayerIOClient.Internal.IProtoMessage
 		{
 			private global::PlayerIOClient.Internal.identifier142.identifier829 myProfile;
 			public global::PlayerIOClient.Internal.identifier142.identifier829 identifier826 {
@@ -77,16 +77,16 @@ namespace PlayerIOClient.Internal
 			/// Null fields are left out, and null elements inside the lists are skipped, so they do
 			/// not round-trip.
 			/// </summary>
-			public void Serialize(global::PlayerIOClient.Internal.identifier1048 writer, object sizeCacheId)
+			public void Serialize(global::PlayerIOClient.Internal.ProtoWriter writer, object sizeCacheId)
 			{
 				if (identifier826 != null) {
-					writer.WriteTag(1, identifier1026.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteMessage(identifier826, sizeCacheId);
 				}
 				if (identifier827 != null && identifier827.Count > 0) {
 					foreach (global::PlayerIOClient.Internal.identifier142.identifier829 field in identifier827) {
 						if (field != null) {
-							writer.WriteTag(2, identifier1026.LengthDelimited);
+							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(field, sizeCacheId);
 						}
 					}
@@ -94,7 +94,7 @@ namespace PlayerIOClient.Internal
 				if (identifier828 != null && identifier828.Count > 0) {
 					foreach (string field in identifier828) {
 						if (field != null) {
-							writer.WriteTag(3, identifier1026.LengthDelimited);
+							writer.WriteTag(3, WireType.LengthDelimited);
 							writer.WriteString(field);
 						}
 					}
@@ -106,38 +106,38 @@ namespace PlayerIOClient.Internal
 			/// Repeated fields append, so the lists are created only when a first element arrives
 			/// and stay null if none do.
 			/// </summary>
-			public void Deserialize(global::PlayerIOClient.Internal.identifier1046 reader)
+			public void Deserialize(global::PlayerIOClient.Internal.ProtoReader reader)
 			{
 				int fieldNumber;
-				global::PlayerIOClient.Internal.identifier1026 wireType;
+				global::PlayerIOClient.Internal.WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType)) {
 					int field = fieldNumber;
 					switch (field) {
 						case 1:
-							if (wireType == identifier1026.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								identifier826 = reader.ReadMessage<global::PlayerIOClient.Internal.identifier142.identifier829>(new global::PlayerIOClient.Internal.identifier142.identifier829());
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1041.identifier1042(1, "MyProfile");
+								throw new global::PlayerIOClient.Internal.ProtobufException.InvalidWireType(1, "MyProfile");
 							}
 							break;
 						case 2:
-							if (wireType == identifier1026.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								if (identifier827 == null) {
 									identifier827 = new global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier142.identifier829>();
 								}
 								identifier827.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier142.identifier829>(new global::PlayerIOClient.Internal.identifier142.identifier829()));
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1041.identifier1042(2, "Friends");
+								throw new global::PlayerIOClient.Internal.ProtobufException.InvalidWireType(2, "Friends");
 							}
 							break;
 						case 3:
-							if (wireType == identifier1026.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								if (identifier828 == null) {
 									identifier828 = new global::System.Collections.Generic.List<string>();
 								}
 								identifier828.Add(reader.ReadString());
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1041.identifier1042(3, "Blocked");
+								throw new global::PlayerIOClient.Internal.ProtobufException.InvalidWireType(3, "Blocked");
 							}
 							break;
 						default:
@@ -164,19 +164,19 @@ namespace PlayerIOClient.Internal
 				if (identifier826 != null) {
 					// The same token is passed down, so nested messages cache their sizes under
 					// the same token during one encoding pass.
-					size += global::PlayerIOClient.Internal.identifier1047.GetTagSize(1) + global::PlayerIOClient.Internal.identifier1047.GetMessageSize(identifier826, sizeCacheId);
+					size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(1) + global::PlayerIOClient.Internal.ProtoSize.GetMessageSize(identifier826, sizeCacheId);
 				}
 				if (identifier827 != null && identifier827.Count > 0) {
 					foreach (global::PlayerIOClient.Internal.identifier142.identifier829 field in identifier827) {
 						if (field != null) {
-							size += global::PlayerIOClient.Internal.identifier1047.GetTagSize(2) + global::PlayerIOClient.Internal.identifier1047.GetMessageSize(field, sizeCacheId);
+							size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(2) + global::PlayerIOClient.Internal.ProtoSize.GetMessageSize(field, sizeCacheId);
 						}
 					}
 				}
 				if (identifier828 != null && identifier828.Count > 0) {
 					foreach (string field in identifier828) {
 						if (field != null) {
-							size += global::PlayerIOClient.Internal.identifier1047.GetTagSize(3) + global::PlayerIOClient.Internal.identifier1047.GetStringSize(field);
+							size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(3) + global::PlayerIOClient.Internal.ProtoSize.GetStringSize(field);
 						}
 					}
 				}
@@ -186,7 +186,7 @@ namespace PlayerIOClient.Internal
 				return size;
 			}
 		}
-		public class identifier829 : global::PlayerIOClient.Internal.identifier1022
+		public class identifier829 : global::PlayerIOClient.Internal.IProtoMessage
 		{
 			private string userId;
 			public string identifier830 {
@@ -248,83 +248,83 @@ namespace PlayerIOClient.Internal
 				}
 			}
 			
-			public void Serialize(global::PlayerIOClient.Internal.identifier1048 writer, object sizeCacheId)
+			public void Serialize(global::PlayerIOClient.Internal.ProtoWriter writer, object sizeCacheId)
 			{
 				if (identifier830 != null) {
-					writer.WriteTag(1, identifier1026.LengthDelimited);
+					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(identifier830);
 				}
 				if (identifier831 != null) {
-					writer.WriteTag(2, identifier1026.LengthDelimited);
+					writer.WriteTag(2, WireType.LengthDelimited);
 					writer.WriteString(identifier831);
 				}
 				if (identifier832 != null) {
-					writer.WriteTag(3, identifier1026.LengthDelimited);
+					writer.WriteTag(3, WireType.LengthDelimited);
 					writer.WriteString(identifier832);
 				}
 				// Zero is not written. A zero value reads back as the default 0, so nothing is
 				// lost.
 				if (identifier833 != 0) {
-					writer.WriteTag(4, identifier1026.Varint);
+					writer.WriteTag(4, WireType.Varint);
 					writer.WriteInt64(identifier833);
 				}
 				if (identifier834 != null) {
-					writer.WriteTag(5, identifier1026.LengthDelimited);
+					writer.WriteTag(5, WireType.LengthDelimited);
 					writer.WriteString(identifier834);
 				}
 				if (identifier835 != null) {
-					writer.WriteTag(6, identifier1026.LengthDelimited);
+					writer.WriteTag(6, WireType.LengthDelimited);
 					writer.WriteString(identifier835);
 				}
 			}
 			
-			public void Deserialize(global::PlayerIOClient.Internal.identifier1046 reader)
+			public void Deserialize(global::PlayerIOClient.Internal.ProtoReader reader)
 			{
 				int fieldNumber;
-				global::PlayerIOClient.Internal.identifier1026 wireType;
+				global::PlayerIOClient.Internal.WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType)) {
 					int field = fieldNumber;
 					switch (field) {
 						case 1:
-							if (wireType == identifier1026.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								identifier830 = reader.ReadString();
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1041.identifier1042(1, "UserId");
+								throw new global::PlayerIOClient.Internal.ProtobufException.InvalidWireType(1, "UserId");
 							}
 							break;
 						case 2:
-							if (wireType == identifier1026.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								identifier831 = reader.ReadString();
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1041.identifier1042(2, "DisplayName");
+								throw new global::PlayerIOClient.Internal.ProtobufException.InvalidWireType(2, "DisplayName");
 							}
 							break;
 						case 3:
-							if (wireType == identifier1026.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								identifier832 = reader.ReadString();
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1041.identifier1042(3, "AvatarUrl");
+								throw new global::PlayerIOClient.Internal.ProtobufException.InvalidWireType(3, "AvatarUrl");
 							}
 							break;
 						case 4:
-							if (wireType == identifier1026.Varint) {
+							if (wireType == WireType.Varint) {
 								identifier833 = reader.ReadInt64();
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1041.identifier1042(4, "LastOnline");
+								throw new global::PlayerIOClient.Internal.ProtobufException.InvalidWireType(4, "LastOnline");
 							}
 							break;
 						case 5:
-							if (wireType == identifier1026.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								identifier834 = reader.ReadString();
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1041.identifier1042(5, "CountryCode");
+								throw new global::PlayerIOClient.Internal.ProtobufException.InvalidWireType(5, "CountryCode");
 							}
 							break;
 						case 6:
-							if (wireType == identifier1026.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								identifier835 = reader.ReadString();
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1041.identifier1042(6, "UserToken");
+								throw new global::PlayerIOClient.Internal.ProtobufException.InvalidWireType(6, "UserToken");
 							}
 							break;
 						default:
@@ -345,23 +345,23 @@ namespace PlayerIOClient.Internal
 				
 				int size = 0;
 				if (identifier830 != null) {
-					size += global::PlayerIOClient.Internal.identifier1047.GetTagSize(1) + global::PlayerIOClient.Internal.identifier1047.GetStringSize(identifier830);
+					size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(1) + global::PlayerIOClient.Internal.ProtoSize.GetStringSize(identifier830);
 				}
 				if (identifier831 != null) {
-					size += global::PlayerIOClient.Internal.identifier1047.GetTagSize(2) + global::PlayerIOClient.Internal.identifier1047.GetStringSize(identifier831);
+					size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(2) + global::PlayerIOClient.Internal.ProtoSize.GetStringSize(identifier831);
 				}
 				if (identifier832 != null) {
-					size += global::PlayerIOClient.Internal.identifier1047.GetTagSize(3) + global::PlayerIOClient.Internal.identifier1047.GetStringSize(identifier832);
+					size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(3) + global::PlayerIOClient.Internal.ProtoSize.GetStringSize(identifier832);
 				}
 				// This uses the same zero test as Serialize, so both agree.
 				if (identifier833 != 0) {
-					size += global::PlayerIOClient.Internal.identifier1047.GetTagSize(4) + global::PlayerIOClient.Internal.identifier1047.GetInt64Size(identifier833);
+					size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(4) + global::PlayerIOClient.Internal.ProtoSize.GetInt64Size(identifier833);
 				}
 				if (identifier834 != null) {
-					size += global::PlayerIOClient.Internal.identifier1047.GetTagSize(5) + global::PlayerIOClient.Internal.identifier1047.GetStringSize(identifier834);
+					size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(5) + global::PlayerIOClient.Internal.ProtoSize.GetStringSize(identifier834);
 				}
 				if (identifier835 != null) {
-					size += global::PlayerIOClient.Internal.identifier1047.GetTagSize(6) + global::PlayerIOClient.Internal.identifier1047.GetStringSize(identifier835);
+					size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(6) + global::PlayerIOClient.Internal.ProtoSize.GetStringSize(identifier835);
 				}
 				
 				cachedSizeId = sizeCacheId;
@@ -401,7 +401,7 @@ namespace PlayerIOClient.Internal
 				if (onSuccess != null) onSuccess(returnValue);
 			}
 		}
-		public class identifier837 : global::PlayerIOClient.Internal.identifier1022
+		public class identifier837 : global::PlayerIOClient.Internal.IProtoMessage
 		{
 			private global::System.Collections.Generic.List<string> userIds;
 			public global::System.Collections.Generic.List<string> identifier838 {
@@ -413,33 +413,33 @@ namespace PlayerIOClient.Internal
 				}
 			}
 			
-			public void Serialize(global::PlayerIOClient.Internal.identifier1048 writer, object sizeCacheId)
+			public void Serialize(global::PlayerIOClient.Internal.ProtoWriter writer, object sizeCacheId)
 			{
 				if (identifier838 != null && identifier838.Count > 0) {
 					foreach (string field in identifier838) {
 						if (field != null) {
-							writer.WriteTag(1, identifier1026.LengthDelimited);
+							writer.WriteTag(1, WireType.LengthDelimited);
 							writer.WriteString(field);
 						}
 					}
 				}
 			}
 			
-			public void Deserialize(global::PlayerIOClient.Internal.identifier1046 reader)
+			public void Deserialize(global::PlayerIOClient.Internal.ProtoReader reader)
 			{
 				int fieldNumber;
-				global::PlayerIOClient.Internal.identifier1026 wireType;
+				global::PlayerIOClient.Internal.WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType)) {
 					int field = fieldNumber;
 					switch (field) {
 						case 1:
-							if (wireType == identifier1026.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								if (identifier838 == null) {
 									identifier838 = new global::System.Collections.Generic.List<string>();
 								}
 								identifier838.Add(reader.ReadString());
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1041.identifier1042(1, "UserIds");
+								throw new global::PlayerIOClient.Internal.ProtobufException.InvalidWireType(1, "UserIds");
 							}
 							break;
 						default:
@@ -462,7 +462,7 @@ namespace PlayerIOClient.Internal
 				if (identifier838 != null && identifier838.Count > 0) {
 					foreach (string field in identifier838) {
 						if (field != null) {
-							size += global::PlayerIOClient.Internal.identifier1047.GetTagSize(1) + global::PlayerIOClient.Internal.identifier1047.GetStringSize(field);
+							size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(1) + global::PlayerIOClient.Internal.ProtoSize.GetStringSize(field);
 						}
 					}
 				}
@@ -472,7 +472,7 @@ namespace PlayerIOClient.Internal
 				return size;
 			}
 		}
-		public class identifier839 : global::PlayerIOClient.Internal.identifier1022
+		public class identifier839 : global::PlayerIOClient.Internal.IProtoMessage
 		{
 			private global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier142.identifier829> profiles;
 			public global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier142.identifier829> identifier840 {
@@ -484,33 +484,33 @@ namespace PlayerIOClient.Internal
 				}
 			}
 			
-			public void Serialize(global::PlayerIOClient.Internal.identifier1048 writer, object sizeCacheId)
+			public void Serialize(global::PlayerIOClient.Internal.ProtoWriter writer, object sizeCacheId)
 			{
 				if (identifier840 != null && identifier840.Count > 0) {
 					foreach (global::PlayerIOClient.Internal.identifier142.identifier829 field in identifier840) {
 						if (field != null) {
-							writer.WriteTag(1, identifier1026.LengthDelimited);
+							writer.WriteTag(1, WireType.LengthDelimited);
 							writer.WriteMessage(field, sizeCacheId);
 						}
 					}
 				}
 			}
 			
-			public void Deserialize(global::PlayerIOClient.Internal.identifier1046 reader)
+			public void Deserialize(global::PlayerIOClient.Internal.ProtoReader reader)
 			{
 				int fieldNumber;
-				global::PlayerIOClient.Internal.identifier1026 wireType;
+				global::PlayerIOClient.Internal.WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType)) {
 					int field = fieldNumber;
 					switch (field) {
 						case 1:
-							if (wireType == identifier1026.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								if (identifier840 == null) {
 									identifier840 = new global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier142.identifier829>();
 								}
 								identifier840.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier142.identifier829>(new global::PlayerIOClient.Internal.identifier142.identifier829()));
 							} else {
-								throw new global::PlayerIOClient.Internal.identifier1041.identifier1042(1, "Profiles");
+								throw new global::PlayerIOClient.Internal.ProtobufException.InvalidWireType(1, "Profiles");
 							}
 							break;
 						default:
@@ -533,7 +533,7 @@ namespace PlayerIOClient.Internal
 				if (identifier840 != null && identifier840.Count > 0) {
 					foreach (global::PlayerIOClient.Internal.identifier142.identifier829 field in identifier840) {
 						if (field != null) {
-							size += global::PlayerIOClient.Internal.identifier1047.GetTagSize(1) + global::PlayerIOClient.Internal.identifier1047.GetMessageSize(field, sizeCacheId);
+							size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(1) + global::PlayerIOClient.Internal.ProtoSize.GetMessageSize(field, sizeCacheId);
 						}
 					}
 				}
@@ -646,8 +646,8 @@ namespace PlayerIOClient.Internal
 			}
 		
 			private O Call_<A, O, E>(int method, A args)
-				where A : global::PlayerIOClient.Internal.identifier1022, new()
-				where O : global::PlayerIOClient.Internal.identifier1022, new()
+				where A : global::PlayerIOClient.Internal.IProtoMessage, new()
+				where O : global::PlayerIOClient.Internal.IProtoMessage, new()
 				where E : Exception
 			{
 				int requestId = 0;
@@ -664,7 +664,7 @@ namespace PlayerIOClient.Internal
 					// The request stream is disposed before GetResponse. This completes the body
 					// before the reply is awaited.
 					using (Stream requestStream = request.GetRequestStream())
-						identifier1049.Serialize(requestStream, args);
+						ProtoSerializer.Serialize(requestStream, args);
 				
 					countBandwidth(request);
 				
@@ -678,7 +678,7 @@ namespace PlayerIOClient.Internal
 							logDebug(string.Concat("Got http response for request #", requestId, " to method #", method, ". Executing length is: ", Interlocked.Decrement(ref executingRequests), ", Waiting to start: ", waitingToStart, ", Elapsed=", elapsed(startTime)));
 						}
 						countBandwidth(response);
-						if (readHeader(responseStream)) return identifier1049.Deserialize<O>(responseStream);
+						if (readHeader(responseStream)) return ProtoSerializer.Deserialize<O>(responseStream);
 						else throw identifier142.GetError<E>(responseStream);
 					}
 				}
@@ -700,8 +700,8 @@ namespace PlayerIOClient.Internal
 			}
 		
 			private void Call_<A, O, E>(int method, A args, Callback<O> success, Callback<E> error)
-				where A : global::PlayerIOClient.Internal.identifier1022, new()
-				where O : global::PlayerIOClient.Internal.identifier1022, new()
+				where A : global::PlayerIOClient.Internal.IProtoMessage, new()
+				where O : global::PlayerIOClient.Internal.IProtoMessage, new()
 				where E : Exception
 			{
 				int startTime = Environment.TickCount;
@@ -715,7 +715,7 @@ namespace PlayerIOClient.Internal
 					DebugLog = null;
 					debug.AppendLine("Request:");
 					using (MemoryStream ms = new MemoryStream()) {
-						identifier1049.Serialize(ms, args);
+						ProtoSerializer.Serialize(ms, args);
 						debug.AppendLine(Convert.ToBase64String(ms.ToArray()));
 					}
 				}
@@ -735,7 +735,7 @@ namespace PlayerIOClient.Internal
 								logDebug(string.Concat("Writing request stream for request #", requestId, " to method #", method, ". Executing length is: ", identifier142.identifier842.executingRequests, ", Waiting to start: ", Interlocked.Decrement(ref identifier142.identifier842.waitingToStart), ", Elapsed=", elapsed(startTime)));
 							}
 							using (Stream requestStream = request.EndGetRequestStream(res))
-								identifier1049.Serialize(requestStream, args);
+								ProtoSerializer.Serialize(requestStream, args);
 						
 							countBandwidth(request);
 
@@ -752,7 +752,7 @@ namespace PlayerIOClient.Internal
 										if (readHeader(responseStream)) {
 											// A null callback means the result, or the error, is
 											// silently dropped.
-											if (success != null) success(identifier1049.Deserialize<O>(responseStream));
+											if (success != null) success(ProtoSerializer.Deserialize<O>(responseStream));
 										} else {
 											if (error != null) error(identifier142.GetError<E>(responseStream));
 										}

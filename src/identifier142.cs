@@ -66,8 +66,8 @@ namespace PlayerIOClient.Internal
         /// callbacks. E names the exception type a failure is reported as.
         /// </summary>
         public abstract O Call<A, O, E>(int methodId, A args)
-            where A : identifier1022, new()
-            where O : identifier1022, new()
+            where A : IProtoMessage, new()
+            where O : IProtoMessage, new()
             where E : Exception;
 
         /// <summary>
@@ -76,8 +76,8 @@ namespace PlayerIOClient.Internal
         /// unchanged.
         /// </summary>
         public abstract void Call<A, O, E>(int methodId, A args, Callback<O> success, Callback<E> error)
-            where A : identifier1022, new()
-            where O : identifier1022, new()
+            where A : IProtoMessage, new()
+            where O : IProtoMessage, new()
             where E : Exception;
 
         /// <summary>
@@ -92,14 +92,14 @@ namespace PlayerIOClient.Internal
             // exception below.
             if (typeof(E) == typeof(PlayerIOError))
             {
-                identifier167 error = identifier1049.Deserialize<identifier167>(errorStream);
+                identifier167 error = ProtoSerializer.Deserialize<identifier167>(errorStream);
                 // The integer code is cast to ErrorCode without a range check. A code the enum
                 // does not define still casts and keeps its numeric value.
                 return new PlayerIOError((ErrorCode)error.ErrorCode, error.Message) as E;
             }
             else if (typeof(E) == typeof(PlayerIORegistrationError))
             {
-                identifier651 registrationError = identifier1049.Deserialize<identifier651>(errorStream);
+                identifier651 registrationError = ProtoSerializer.Deserialize<identifier651>(errorStream);
                 // The six fields are passed by position, so their order must match the
                 // PlayerIORegistrationError constructor parameter for parameter.
                 return new PlayerIORegistrationError((ErrorCode)registrationError.ErrorCode, registrationError.Message, registrationError.UsernameError, registrationError.PasswordError, registrationError.EmailError, registrationError.CaptchaError) as E;

@@ -37,7 +37,7 @@ namespace PlayerIOStandIn
         public const int GeneralError = 0;
 
         private readonly HttpListener listener = new HttpListener();
-        private readonly Dictionary<int, Func<string, Stream, identifier1022>> operations = new Dictionary<int, Func<string, Stream, identifier1022>>();
+        private readonly Dictionary<int, Func<string, Stream, IProtoMessage>> operations = new Dictionary<int, Func<string, Stream, IProtoMessage>>();
         private readonly object state = new object();
 
         [ThreadStatic]
@@ -80,9 +80,9 @@ namespace PlayerIOStandIn
         /// Registers the answer to one operation id. The handler gets the id of the user whose
         /// token came with the request (null without one) and the request message.
         /// </summary>
-        private void on<A, O>(int op, Func<string, A, O> handler) where A : identifier1022, new() where O : identifier1022
+        private void on<A, O>(int op, Func<string, A, O> handler) where A : IProtoMessage, new() where O : IProtoMessage
         {
-            operations[op] = (userId, body) => handler(userId, identifier1049.Deserialize<A>(body));
+            operations[op] = (userId, body) => handler(userId, ProtoSerializer.Deserialize<A>(body));
         }
 
         private void serve()
@@ -113,16 +113,16 @@ namespace PlayerIOStandIn
             int op;
             int.TryParse(name, out op);
             try {
-                identifier1022 output;
+                IProtoMessage output;
                 replyToken = null;
                 lock (state) {
-                    Func<string, Stream, identifier1022> operation;
+                    Func<string, Stream, IProtoMessage> operation;
                     if (!operations.TryGetValue(op, out operation)) throw new StandInError(GeneralError, "Unknown operation: " + name);
                     output = operation(userOf(context.Request.Headers["playertoken"]), context.Request.InputStream);
                 }
                 writeToken(reply, replyToken);
                 reply.WriteByte(1);
-                identifier1049.Serialize(reply, output);
+                ProtoSerializer.Serialize(reply, output);
             } catch (Exception e) {
                 // A request the stand-in cannot read is answered with the general error.
                 int code = e is StandInError ? ((StandInError)e).Code : GeneralError;
@@ -131,9 +131,9 @@ namespace PlayerIOStandIn
                 reply.WriteByte(0);
                 RegistrationError registration = e as RegistrationError;
                 if (op == 403) {
-                    identifier1049.Serialize(reply, new TestClient.RegisterError { ErrorCode = code, Message = e.Message, UsernameError = registration?.UsernameError, PasswordError = registration?.PasswordError, EmailError = registration?.EmailError, CaptchaError = registration?.CaptchaError });
+                    ProtoSerializer.Serialize(reply, new TestClient.RegisterError { ErrorCode = code, Message = e.Message, UsernameError = registration?.UsernameError, PasswordError = registration?.PasswordError, EmailError = registration?.EmailError, CaptchaError = registration?.CaptchaError });
                 } else {
-                    identifier1049.Serialize(reply, new identifier142.CodeMessage { ErrorCode = code, Message = e.Message });
+                    ProtoSerializer.Serialize(reply, new identifier142.CodeMessage { ErrorCode = code, Message = e.Message });
                 }
             }
             context.Response.ContentLength64 = reply.Length;

@@ -6,9 +6,9 @@ public class GeneratorTests {
     [Fact]
     public void EmitsClassForOptionalRequiredAndRepeatedFields() {
         var message = new ProtobufMessageDefinition("Player")
-            .Add(new ProtobufScalarField("Name", identifier1023.String, 1, identifier1024.Required))
-            .Add(new ProtobufScalarField("Score", identifier1023.Int32, 2, identifier1024.Optional))
-            .Add(new ProtobufMessageField("Friends", "Player", 3, identifier1024.Repeated));
+            .Add(new ProtobufScalarField("Name", ProtobufScalarType.String, 1, ProtobufFieldOption.Required))
+            .Add(new ProtobufScalarField("Score", ProtobufScalarType.Int32, 2, ProtobufFieldOption.Optional))
+            .Add(new ProtobufMessageField("Friends", "Player", 3, ProtobufFieldOption.Repeated));
 
         string source = new ProtobufClassGenerator().GetComplete("Game", message, "");
 
@@ -25,7 +25,7 @@ public class GeneratorTests {
 
     [Fact]
     public void RefusesReservedFieldNumbers() {
-        Assert.Throws<ArgumentOutOfRangeException>(() => new ProtobufScalarField("Bad", identifier1023.Int32, 19000, identifier1024.Optional));
-        Assert.Throws<ArgumentOutOfRangeException>(() => new ProtobufScalarField("Bad", identifier1023.Int32, 0, identifier1024.Optional));
+        Assert.Throws<ArgumentOutOfRangeException>(() => new ProtobufScalarField("Bad", ProtobufScalarType.Int32, 19000, ProtobufFieldOption.Optional));
+        Assert.Throws<ArgumentOutOfRangeException>(() => new ProtobufScalarField("Bad", ProtobufScalarType.Int32, 0, ProtobufFieldOption.Optional));
     }
 }

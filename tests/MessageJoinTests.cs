@@ -7,7 +7,7 @@ using PlayerIOClient.Internal;
 using Xunit;
 
 /// <summary>
-/// One request and one reply of each container, every field filled, through identifier1049 and
+/// One request and one reply of each container, every field filled, through ProtoSerializer and
 /// back: a join that lost or misnumbered a field comes back different.
 /// </summary>
 public class MessageJoinTests {
@@ -35,9 +35,9 @@ public class MessageJoinTests {
     public void EveryFieldSurvivesTheWire(Type type) {
         object message = Fill(type, 0);
         var stream = new MemoryStream();
-        identifier1049.Serialize(stream, (identifier1022)message);
+        ProtoSerializer.Serialize(stream, (IProtoMessage)message);
         stream.Position = 0;
-        object read = typeof(identifier1049).GetMethod("Deserialize").MakeGenericMethod(type).Invoke(null, new object[] { stream });
+        object read = typeof(ProtoSerializer).GetMethod("Deserialize").MakeGenericMethod(type).Invoke(null, new object[] { stream });
 
         AssertSame(message, read, type.Name);
     }

@@ -4,14 +4,14 @@ using PlayerIOClient.Internal;
 using Xunit;
 
 public class RuntimeTests {
-    static byte[] Bytes(identifier1022 message) {
+    static byte[] Bytes(IProtoMessage message) {
         var stream = new MemoryStream();
-        identifier1049.Serialize(stream, message);
+        ProtoSerializer.Serialize(stream, message);
         return stream.ToArray();
     }
 
     static identifier142.identifier825 Read(byte[] bytes) {
-        return identifier1049.Deserialize<identifier142.identifier825>(new MemoryStream(bytes));
+        return ProtoSerializer.Deserialize<identifier142.identifier825>(new MemoryStream(bytes));
     }
 
     [Fact]
@@ -34,6 +34,6 @@ public class RuntimeTests {
     [Fact]
     public void KnownFieldWithWrongWireTypeThrows() {
         // Field 1 (a nested message) sent as a varint.
-        Assert.Throws<identifier1041.identifier1042>(() => Read(new byte[] { (1 << 3) | 0, 1 }));
+        Assert.Throws<ProtobufException.InvalidWireType>(() => Read(new byte[] { (1 << 3) | 0, 1 }));
     }
 }

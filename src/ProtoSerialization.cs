@@ -10,17 +10,17 @@ namespace PlayerIOClient.Internal
 	/// varints for integers and bools, little-endian fixed values for float and double, and a
 	/// varint length before strings, bytes and nested messages.
 	/// </summary>
-	public interface identifier1022
+	public interface IProtoMessage
 	{
-		void Serialize(identifier1048 writer, object sizeCacheId);
-		void Deserialize(identifier1046 reader);
+		void Serialize(ProtoWriter writer, object sizeCacheId);
+		void Deserialize(ProtoReader reader);
 		int CalculateSize(object sizeCacheId);
 	}
 
 	/// <summary>
 	/// The wire types, with the numbers they carry in a tag.
 	/// </summary>
-	public enum identifier1026
+	public enum WireType
 	{
 		Varint = 0,
 		Fixed64 = 1,
@@ -31,7 +31,7 @@ namespace PlayerIOClient.Internal
 	/// <summary>
 	/// The scalar types a field definition of the class generator can have.
 	/// </summary>
-	public enum identifier1023
+	public enum ProtobufScalarType
 	{
 		Double, Float, Int32, Int64, UInt32, UInt64, SInt32, SInt64, Fixed32, Fixed64, SFixed32, SFixed64, Bool, String, Bytes
 	}
@@ -39,37 +39,37 @@ namespace PlayerIOClient.Internal
 	/// <summary>
 	/// How often a field of the class generator may occur.
 	/// </summary>
-	public enum identifier1024
+	public enum ProtobufFieldOption
 	{
 		Optional, Required, Repeated
 	}
 
-	public class identifier1041 : Exception
+	public class ProtobufException : Exception
 	{
-		public identifier1041(string message) : base(message) { }
+		public ProtobufException(string message) : base(message) { }
 
 		/// <summary>
 		/// A known field arrived with another wire type than its definition.
 		/// </summary>
-		public class identifier1042 : identifier1041
+		public class InvalidWireType : ProtobufException
 		{
-			public identifier1042(int fieldNumber, string fieldName) : base("Invalid wire type for field " + fieldNumber + " (" + fieldName + ")") { }
+			public InvalidWireType(int fieldNumber, string fieldName) : base("Invalid wire type for field " + fieldNumber + " (" + fieldName + ")") { }
 		}
 	}
 
 	/// <summary>
 	/// Writes values to a stream.
 	/// </summary>
-	public class identifier1048
+	public class ProtoWriter
 	{
 		private readonly Stream stream;
 
-		public identifier1048(Stream stream)
+		public ProtoWriter(Stream stream)
 		{
 			this.stream = stream;
 		}
 
-		public void WriteTag(int fieldNumber, identifier1026 wireType)
+		public void WriteTag(int fieldNumber, WireType wireType)
 		{
 			writeVarint(((ulong)(uint)fieldNumber << 3) | (uint)wireType);
 		}
@@ -116,7 +116,7 @@ namespace PlayerIOClient.Internal
 			stream.Write(value, 0, value.Length);
 		}
 
-		public void WriteMessage<T>(T message, object sizeCacheId) where T : identifier1022
+		public void WriteMessage<T>(T message, object sizeCacheId) where T : IProtoMessage
 		{
 			writeVarint((ulong)message.CalculateSize(sizeCacheId));
 			message.Serialize(this, sizeCacheId);
@@ -142,44 +142,44 @@ namespace PlayerIOClient.Internal
 	/// Reads values from a stream. The outermost message ends where the stream ends; a nested
 	/// message ends after the length that precedes it.
 	/// </summary>
-	public class identifier1046
+	public class ProtoReader
 	{
 		private readonly Stream stream;
 		private long position;
 		private long limit = long.MaxValue;
 
-		public identifier1046(Stream stream)
+		public ProtoReader(Stream stream)
 		{
 			this.stream = stream;
 		}
 
-		public bool ReadHeader(out int fieldNumber, out identifier1026 wireType)
+		public bool ReadHeader(out int fieldNumber, out WireType wireType)
 		{
 			fieldNumber = 0;
-			wireType = identifier1026.Varint;
+			wireType = WireType.Varint;
 			if (position >= limit) return false;
 			int first = stream.ReadByte();
 			if (first < 0) {
-				if (limit != long.MaxValue) throw new identifier1041("Unexpected end of message");
+				if (limit != long.MaxValue) throw new ProtobufException("Unexpected end of message");
 				return false;
 			}
 			position++;
 			ulong tag = (ulong)first;
 			if (first >= 0x80) tag = readVarintRest(tag & 0x7F);
 			fieldNumber = (int)(tag >> 3);
-			wireType = (identifier1026)(tag & 7);
-			if (fieldNumber < 1) throw new identifier1041("Invalid field number: " + fieldNumber);
+			wireType = (WireType)(tag & 7);
+			if (fieldNumber < 1) throw new ProtobufException("Invalid field number: " + fieldNumber);
 			return true;
 		}
 
-		public void Skip(int fieldNumber, identifier1026 wireType)
+		public void Skip(int fieldNumber, WireType wireType)
 		{
 			switch (wireType) {
-				case identifier1026.Varint: readVarint(); break;
-				case identifier1026.Fixed64: readExactly(8); break;
-				case identifier1026.Fixed32: readExactly(4); break;
-				case identifier1026.LengthDelimited: readExactly(readLength()); break;
-				default: throw new identifier1041("Cannot skip field " + fieldNumber + " of wire type " + (int)wireType);
+				case WireType.Varint: readVarint(); break;
+				case WireType.Fixed64: readExactly(8); break;
+				case WireType.Fixed32: readExactly(4); break;
+				case WireType.LengthDelimited: readExactly(readLength()); break;
+				default: throw new ProtobufException("Cannot skip field " + fieldNumber + " of wire type " + (int)wireType);
 			}
 		}
 
@@ -223,14 +223,14 @@ namespace PlayerIOClient.Internal
 			return BitConverter.ToDouble(readFixed(8), 0);
 		}
 
-		public T ReadMessage<T>(T message) where T : identifier1022
+		public T ReadMessage<T>(T message) where T : IProtoMessage
 		{
 			int length = readLength();
 			long outerLimit = limit;
 			limit = position + length;
-			if (limit > outerLimit) throw new identifier1041("Nested message is longer than its container");
+			if (limit > outerLimit) throw new ProtobufException("Nested message is longer than its container");
 			message.Deserialize(this);
-			if (position != limit) throw new identifier1041("Nested message did not end at its length");
+			if (position != limit) throw new ProtobufException("Nested message did not end at its length");
 			limit = outerLimit;
 			return message;
 		}
@@ -238,7 +238,7 @@ namespace PlayerIOClient.Internal
 		private int readLength()
 		{
 			ulong length = readVarint();
-			if (length > int.MaxValue || position + (long)length > limit) throw new identifier1041("Invalid length: " + length);
+			if (length > int.MaxValue || position + (long)length > limit) throw new ProtobufException("Invalid length: " + length);
 			return (int)length;
 		}
 
@@ -251,12 +251,12 @@ namespace PlayerIOClient.Internal
 
 		private byte[] readExactly(int count)
 		{
-			if (position + count > limit) throw new identifier1041("Value runs past the end of its message");
+			if (position + count > limit) throw new ProtobufException("Value runs past the end of its message");
 			byte[] bytes = new byte[count];
 			int read = 0;
 			while (read < count) {
 				int n = stream.Read(bytes, read, count - read);
-				if (n <= 0) throw new identifier1041("Unexpected end of stream");
+				if (n <= 0) throw new ProtobufException("Unexpected end of stream");
 				read += n;
 			}
 			position += count;
@@ -265,9 +265,9 @@ namespace PlayerIOClient.Internal
 
 		private int readByte()
 		{
-			if (position >= limit) throw new identifier1041("Value runs past the end of its message");
+			if (position >= limit) throw new ProtobufException("Value runs past the end of its message");
 			int b = stream.ReadByte();
-			if (b < 0) throw new identifier1041("Unexpected end of stream");
+			if (b < 0) throw new ProtobufException("Unexpected end of stream");
 			position++;
 			return b;
 		}
@@ -285,14 +285,14 @@ namespace PlayerIOClient.Internal
 				value |= (ulong)(b & 0x7F) << shift;
 				if (b < 0x80) return value;
 			}
-			throw new identifier1041("Malformed varint");
+			throw new ProtobufException("Malformed varint");
 		}
 	}
 
 	/// <summary>
 	/// The number of bytes each value takes on the wire.
 	/// </summary>
-	public static class identifier1047
+	public static class ProtoSize
 	{
 		public static int GetTagSize(int fieldNumber)
 		{
@@ -340,7 +340,7 @@ namespace PlayerIOClient.Internal
 			return getVarintSize((ulong)value.Length) + value.Length;
 		}
 
-		public static int GetMessageSize<T>(T message, object sizeCacheId) where T : identifier1022
+		public static int GetMessageSize<T>(T message, object sizeCacheId) where T : IProtoMessage
 		{
 			int size = message.CalculateSize(sizeCacheId);
 			return getVarintSize((ulong)size) + size;
@@ -360,18 +360,18 @@ namespace PlayerIOClient.Internal
 	/// <summary>
 	/// Writes a whole message to a stream, and reads one that fills the rest of a stream.
 	/// </summary>
-	public static class identifier1049
+	public static class ProtoSerializer
 	{
-		public static void Serialize<T>(Stream stream, T message) where T : identifier1022
+		public static void Serialize<T>(Stream stream, T message) where T : IProtoMessage
 		{
 			// A new size cache id for each message, so no size cached by an earlier call is used.
-			message.Serialize(new identifier1048(stream), new object());
+			message.Serialize(new ProtoWriter(stream), new object());
 		}
 
-		public static T Deserialize<T>(Stream stream) where T : identifier1022, new()
+		public static T Deserialize<T>(Stream stream) where T : IProtoMessage, new()
 		{
 			T message = new T();
-			message.Deserialize(new identifier1046(stream));
+			message.Deserialize(new ProtoReader(stream));
 			return message;
 		}
 	}
