@@ -29,8 +29,8 @@ namespace PlayerIOClient.Internal {
 							// Property to the list. The list is created only when the first entry
 							// arrives, so it stays null when the message has no criteria.
 							if (_FieldType == WireType.LengthDelimited) {
-								if (SearchCriteria == null) SearchCriteria = new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
-								SearchCriteria.Add(reader.ReadMessage(new identifier142.ClientInfoKVPair()));
+								if (SearchCriteria == null) SearchCriteria = new System.Collections.Generic.List<BackendChannel.ClientInfoKVPair>();
+								SearchCriteria.Add(reader.ReadMessage(new BackendChannel.ClientInfoKVPair()));
 							} else throw new ProtobufException.InvalidWireType(2, "SearchCriteria");
 							break;
 						case 3:
@@ -196,7 +196,7 @@ namespace PlayerIOClient.Internal {
 			private string _Id;
 			private string _RoomType;
 			private int _OnlineUsers = (int)0;
-			private List<identifier142.ClientInfoKVPair> _RoomData = null;
+			private List<BackendChannel.ClientInfoKVPair> _RoomData = null;
 
 			/// <summary>
 			/// Id of the room
@@ -225,7 +225,7 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// Visable room data (optional)
 			/// </summary>
-			public List<identifier142.ClientInfoKVPair> RoomData {
+			public List<BackendChannel.ClientInfoKVPair> RoomData {
 				get { return this._RoomData; }
 				set { this._RoomData = value; }
 			}
@@ -289,8 +289,8 @@ namespace PlayerIOClient.Internal {
 							if (_FieldType == WireType.LengthDelimited) {
 								// RoomData is created on the first field-4 entry, so it remains
 								// null for rooms that carry no data.
-								if (this.RoomData == null) this.RoomData = new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
-								this.RoomData.Add(reader.ReadMessage(new identifier142.ClientInfoKVPair()));
+								if (this.RoomData == null) this.RoomData = new System.Collections.Generic.List<BackendChannel.ClientInfoKVPair>();
+								this.RoomData.Add(reader.ReadMessage(new BackendChannel.ClientInfoKVPair()));
 							} else throw new ProtobufException.InvalidWireType(4, "RoomData");
 							break;
 						default:
@@ -340,7 +340,7 @@ namespace PlayerIOClient.Internal {
 		/// GetRoomsOutput into the caller's result type T.
 		/// </summary>
 		public abstract class GetRoomsCall<T> {
-			public identifier142 Channel;
+			public BackendChannel Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public string RoomType;
@@ -556,7 +556,7 @@ namespace PlayerIOClient.Internal {
 		/// output carries no data.
 		/// </summary>
 		public class joinRoomCall {
-			public identifier142 Channel;
+			public BackendChannel Channel;
 			private bool inUse;
 			private Callback onSuccess;
 			public string ExtendedRoomId;
@@ -606,7 +606,7 @@ namespace PlayerIOClient.Internal {
 			private string _Error;
 			private string _Details;
 			private string _Stacktrace;
-			private List<identifier142.ClientInfoKVPair> _ExtraData;
+			private List<BackendChannel.ClientInfoKVPair> _ExtraData;
 
 			/// <summary>
 			/// Source of the error
@@ -643,7 +643,7 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// Extra data (optional)
 			/// </summary>
-			public List<identifier142.ClientInfoKVPair> ExtraData {
+			public List<BackendChannel.ClientInfoKVPair> ExtraData {
 				get { return this._ExtraData; }
 				set { this._ExtraData = value; }
 			}
@@ -713,8 +713,8 @@ namespace PlayerIOClient.Internal {
 							if (_FieldType == WireType.LengthDelimited) {
 								// ExtraData is created on the first field-5 entry, so it stays
 								// null when no extra data was sent.
-								if (ExtraData == null) this.ExtraData = new List<identifier142.ClientInfoKVPair>();
-								this.ExtraData.Add(reader.ReadMessage(new identifier142.ClientInfoKVPair()));
+								if (ExtraData == null) this.ExtraData = new List<BackendChannel.ClientInfoKVPair>();
+								this.ExtraData.Add(reader.ReadMessage(new BackendChannel.ClientInfoKVPair()));
 							} else throw new ProtobufException.InvalidWireType(5, "ExtraData");
 							break;
 						default:
@@ -751,7 +751,7 @@ namespace PlayerIOClient.Internal {
 				}
 
 				if (this.ExtraData != null && this.ExtraData.Count > 0) {
-					foreach (identifier142.ClientInfoKVPair resource in this.ExtraData) {
+					foreach (BackendChannel.ClientInfoKVPair resource in this.ExtraData) {
 						if (resource != null) {
 							size += ProtoSize.GetTagSize(5) + ProtoSize.GetMessageSize(resource, sizeCacheId);
 						}
@@ -805,7 +805,7 @@ namespace PlayerIOClient.Internal {
 		/// Property entries when the request is built.
 		/// </summary>
 		public class PlayerInsightEventCall {
-			public identifier142 Channel;
+			public BackendChannel Channel;
 			private bool inUse;
 			private Callback onSuccess;
 			public string Source;
@@ -859,7 +859,7 @@ namespace PlayerIOClient.Internal {
 			private int _CachedSize;
 			private string _ExtendedRoomId;
 			private int _Visible;
-			private List<identifier142.ClientInfoKVPair> _RoomData;
+			private List<BackendChannel.ClientInfoKVPair> _RoomData;
 
 			/// <summary>
 			/// The ExtendedRoomId of the room
@@ -880,7 +880,7 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// Room data
 			/// </summary>
-			public List<identifier142.ClientInfoKVPair> RoomData {
+			public List<BackendChannel.ClientInfoKVPair> RoomData {
 				get { return this._RoomData; }
 				set { this._RoomData = value; }
 			}
@@ -928,8 +928,8 @@ namespace PlayerIOClient.Internal {
 							break;
 						case 3:
 							if (_FieldType == WireType.LengthDelimited) {
-								if (this.RoomData == null) this.RoomData = new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
-								this.RoomData.Add(reader.ReadMessage(new identifier142.ClientInfoKVPair()));
+								if (this.RoomData == null) this.RoomData = new System.Collections.Generic.List<BackendChannel.ClientInfoKVPair>();
+								this.RoomData.Add(reader.ReadMessage(new BackendChannel.ClientInfoKVPair()));
 							} else throw new ProtobufException.InvalidWireType(3, "RoomData");
 							break;
 						default:
@@ -1011,7 +1011,7 @@ namespace PlayerIOClient.Internal {
 		/// entries for the wire.
 		/// </summary>
 		public class updateRoomCall {
-			public identifier142 Channel;
+			public BackendChannel Channel;
 			private bool inUse;
 			private Callback onSuccess;
 			public string ExtendedRoomId;

@@ -5,9 +5,9 @@ using ISerializable = PlayerIOClient.Internal.IProtoMessage;
 using ICodedOutputStream = PlayerIOClient.Internal.ProtoWriter;
 using ICodedInputStream = PlayerIOClient.Internal.ProtoReader;
 using Sizer = PlayerIOClient.Internal.ProtoSize;
-using RoomDataEntry = PlayerIOClient.Internal.identifier142.ClientInfoKVPair;
-using ControlChannelVirtual_RegisterServerCall = PlayerIOClient.Internal.identifier142.identifier722;
-using ControlChannelVirtual_RegisterServerReturn = PlayerIOClient.Internal.identifier142.identifier737;
+using RoomDataEntry = PlayerIOClient.Internal.BackendChannel.ClientInfoKVPair;
+using ControlChannelVirtual_RegisterServerCall = PlayerIOClient.Internal.BackendChannel.JoinClusterArgs;
+using ControlChannelVirtual_RegisterServerReturn = PlayerIOClient.Internal.BackendChannel.JoinClusterOutput;
 namespace PlayerIOClient.Internal {
 	public abstract partial class ControlChannel {
 		#region VirtualMethods, VirtualMethodCallers
@@ -18,7 +18,7 @@ namespace PlayerIOClient.Internal {
 		/// fields before calling.
 		/// </summary>
 		public abstract class VirtualMethodCallers<T> {
-			public identifier142 Channel;
+			public BackendChannel Channel;
 			private volatile bool inUse = false;
 			private PlayerIOClient.Callback<T> onSuccess;
 			
@@ -43,7 +43,7 @@ namespace PlayerIOClient.Internal {
 			/// </summary>
 			public T Call() {
 				return Convert(Channel.Call<ControlChannelVirtual_RegisterServerCall, ControlChannelVirtual_RegisterServerReturn, PlayerIOError>(504, new ControlChannelVirtual_RegisterServerCall {
-					identifier723 = this.ClusterAccessKey, identifier724 = this.IsDevelopmentServer, identifier725 = this.Ports, identifier726 = this.MachineName, identifier727 = this.Version, identifier728 = this.MachineId, identifier729 = os, identifier730 = cpu, identifier731 = cpuCores, identifier732 = cpuLogicalCores, identifier733 = cpuAddressWidth, identifier734 = cpuMaxClockSpeed, identifier735 = ramMegabytes, identifier736 = ramSpeed
+					ClusterAccessKey = this.ClusterAccessKey, IsDevelopmentServer = this.IsDevelopmentServer, Ports = this.Ports, MachineName = this.MachineName, Version = this.Version, MachineId = this.MachineId, Os = os, Cpu = cpu, CpuCores = cpuCores, CpuLogicalCores = cpuLogicalCores, CpuAddressWidth = cpuAddressWidth, CpuMaxClockSpeed = cpuMaxClockSpeed, RamMegabytes = ramMegabytes, RamSpeed = ramSpeed
 				}));				
 			}
 			/// <summary>
@@ -60,7 +60,7 @@ namespace PlayerIOClient.Internal {
 					// with only the return message.
 					this.onSuccess = onSuccess;
 					this.Channel.Call<ControlChannelVirtual_RegisterServerCall, ControlChannelVirtual_RegisterServerReturn, PlayerIOError>(504, new ControlChannelVirtual_RegisterServerCall {
-						identifier723 = this.ClusterAccessKey, identifier724 = this.IsDevelopmentServer, identifier725 = this.Ports, identifier726 = this.MachineName, identifier727 = this.Version, identifier728 = this.MachineId, identifier729 = os, identifier730 = cpu, identifier731 = cpuCores, identifier732 = cpuLogicalCores, identifier733 = cpuAddressWidth, identifier734 = cpuMaxClockSpeed, identifier735 = ramMegabytes, identifier736 = ramSpeed
+						ClusterAccessKey = this.ClusterAccessKey, IsDevelopmentServer = this.IsDevelopmentServer, Ports = this.Ports, MachineName = this.MachineName, Version = this.Version, MachineId = this.MachineId, Os = os, Cpu = cpu, CpuCores = cpuCores, CpuLogicalCores = cpuLogicalCores, CpuAddressWidth = cpuAddressWidth, CpuMaxClockSpeed = cpuMaxClockSpeed, RamMegabytes = ramMegabytes, RamSpeed = ramSpeed
 					}, success, onError);					
 					return;
 				}
@@ -101,7 +101,7 @@ namespace PlayerIOClient.Internal {
 			private int avaliableMemory = default(int);
 			private int freeMemory = default(int);
 			private List<RunningRooms> runningRooms = null;
-			private List<identifier142.identifier780> usedResources = null;
+			private List<BackendChannel.UsedResource> usedResources = null;
 			private uint apiRequests = default(uint);
 			private uint apiRequestsError = default(uint);
 			private uint apiRequestsFailed = default(uint);
@@ -182,7 +182,7 @@ namespace PlayerIOClient.Internal {
 					this.runningRooms = value;
 				}
 			}
-			public List<identifier142.identifier780> UsedResources {
+			public List<BackendChannel.UsedResource> UsedResources {
 				get {
 					return this.usedResources;
 				}
@@ -417,9 +417,9 @@ namespace PlayerIOClient.Internal {
 						case 12: 
 							if (wireType == WireType.LengthDelimited) {
 								if (this.usedResources == null) {
-									this.usedResources = new List<identifier142.identifier780>();
+									this.usedResources = new List<BackendChannel.UsedResource>();
 								}
-								this.usedResources.Add(reader.ReadMessage<identifier142.identifier780>(new identifier142.identifier780()));
+								this.usedResources.Add(reader.ReadMessage<BackendChannel.UsedResource>(new BackendChannel.UsedResource()));
 							} else {
 								throw new ProtobufException.InvalidWireType(12, "UsedResources");
 							}
@@ -753,8 +753,8 @@ namespace PlayerIOClient.Internal {
 		#region Object: UsedResource
 	}
 
-	public abstract partial class identifier142 {
-		public partial class identifier780 : ISerializable {
+	public abstract partial class BackendChannel {
+		public partial class UsedResource : ISerializable {
 			private object cachedSizeId;
 			private int cachedSize;
 			private uint type = default(uint);
@@ -774,7 +774,7 @@ namespace PlayerIOClient.Internal {
 			private uint largestDatabaseSize = default(uint);
 			private uint databaseCount = default(uint);
 			
-			public uint identifier781 {
+			public uint Type {
 				get {
 					return this.type;
 				}
@@ -782,7 +782,7 @@ namespace PlayerIOClient.Internal {
 					this.type = value;
 				}
 			}
-			public long identifier782 {
+			public long AvailableBytes {
 				get {
 					return this.availableBytes;
 				}
@@ -790,7 +790,7 @@ namespace PlayerIOClient.Internal {
 					this.availableBytes = value;
 				}
 			}
-			public uint identifier783 {
+			public uint Available {
 				get {
 					return this.available;
 				}
@@ -798,7 +798,7 @@ namespace PlayerIOClient.Internal {
 					this.available = value;
 				}
 			}
-			public uint identifier784 {
+			public uint Used {
 				get {
 					return this.used;
 				}
@@ -806,7 +806,7 @@ namespace PlayerIOClient.Internal {
 					this.used = value;
 				}
 			}
-			public uint identifier785 {
+			public uint AvailableBytesMax {
 				get {
 					return this.availableBytesMax;
 				}
@@ -814,7 +814,7 @@ namespace PlayerIOClient.Internal {
 					this.availableBytesMax = value;
 				}
 			}
-			public uint identifier786 {
+			public uint AvailableMax {
 				get {
 					return this.availableMax;
 				}
@@ -822,7 +822,7 @@ namespace PlayerIOClient.Internal {
 					this.availableMax = value;
 				}
 			}
-			public uint identifier787 {
+			public uint UsedMax {
 				get {
 					return this.usedMax;
 				}
@@ -830,7 +830,7 @@ namespace PlayerIOClient.Internal {
 					this.usedMax = value;
 				}
 			}
-			public uint identifier788 {
+			public uint AvailableBytesRecorded {
 				get {
 					return this.availableBytesRecorded;
 				}
@@ -838,7 +838,7 @@ namespace PlayerIOClient.Internal {
 					this.availableBytesRecorded = value;
 				}
 			}
-			public uint identifier789 {
+			public uint AvailableRecorded {
 				get {
 					return this.availableRecorded;
 				}
@@ -846,7 +846,7 @@ namespace PlayerIOClient.Internal {
 					this.availableRecorded = value;
 				}
 			}
-			public uint identifier790 {
+			public uint UsedRecorded {
 				get {
 					return this.usedRecorded;
 				}
@@ -854,7 +854,7 @@ namespace PlayerIOClient.Internal {
 					this.usedRecorded = value;
 				}
 			}
-			public uint identifier791 {
+			public uint AvailableBytesMaxRecorded {
 				get {
 					return this.availableBytesMaxRecorded;
 				}
@@ -862,7 +862,7 @@ namespace PlayerIOClient.Internal {
 					this.availableBytesMaxRecorded = value;
 				}
 			}
-			public uint identifier792 {
+			public uint AvailableMaxRecorded {
 				get {
 					return this.availableMaxRecorded;
 				}
@@ -870,7 +870,7 @@ namespace PlayerIOClient.Internal {
 					this.availableMaxRecorded = value;
 				}
 			}
-			public uint identifier793 {
+			public uint UsedMaxRecorded {
 				get {
 					return this.usedMaxRecorded;
 				}
@@ -878,7 +878,7 @@ namespace PlayerIOClient.Internal {
 					this.usedMaxRecorded = value;
 				}
 			}
-			public uint identifier794 {
+			public uint TotalDatabaseSize {
 				get {
 					return this.totalDatabaseSize;
 				}
@@ -886,7 +886,7 @@ namespace PlayerIOClient.Internal {
 					this.totalDatabaseSize = value;
 				}
 			}
-			public uint identifier795 {
+			public uint LargestDatabaseSize {
 				get {
 					return this.largestDatabaseSize;
 				}
@@ -894,7 +894,7 @@ namespace PlayerIOClient.Internal {
 					this.largestDatabaseSize = value;
 				}
 			}
-			public uint identifier796 {
+			public uint DatabaseCount {
 				get {
 					return this.databaseCount;
 				}
@@ -909,71 +909,71 @@ namespace PlayerIOClient.Internal {
 			/// matter to them, but each number must stay tied to its property.
 			/// </summary>
 			public void Serialize(ICodedOutputStream writer, object sizeCacheId) {
-				if (identifier781 != default(uint)) {
+				if (Type != default(uint)) {
 					writer.WriteTag(1, WireType.Varint);
-					writer.WriteUInt32(identifier781);
+					writer.WriteUInt32(Type);
 				}
 				// AvailableBytes is the only 64-bit field in this message. It uses WriteInt64, and
 				// the rest use WriteUInt32.
-				if (identifier782 != default(long)) {
+				if (AvailableBytes != default(long)) {
 					writer.WriteTag(2, WireType.Varint);
-					writer.WriteInt64(identifier782);
+					writer.WriteInt64(AvailableBytes);
 				}
-				if (identifier783 != default(uint)) {
+				if (Available != default(uint)) {
 					writer.WriteTag(3, WireType.Varint);
-					writer.WriteUInt32(identifier783);
+					writer.WriteUInt32(Available);
 				}
-				if (identifier784 != default(uint)) {
+				if (Used != default(uint)) {
 					writer.WriteTag(4, WireType.Varint);
-					writer.WriteUInt32(identifier784);
+					writer.WriteUInt32(Used);
 				}
-				if (identifier785 != default(uint)) {
+				if (AvailableBytesMax != default(uint)) {
 					writer.WriteTag(10, WireType.Varint);
-					writer.WriteUInt32(identifier785);
+					writer.WriteUInt32(AvailableBytesMax);
 				}
-				if (identifier786 != default(uint)) {
+				if (AvailableMax != default(uint)) {
 					writer.WriteTag(11, WireType.Varint);
-					writer.WriteUInt32(identifier786);
+					writer.WriteUInt32(AvailableMax);
 				}
-				if (identifier787 != default(uint)) {
+				if (UsedMax != default(uint)) {
 					writer.WriteTag(5, WireType.Varint);
-					writer.WriteUInt32(identifier787);
+					writer.WriteUInt32(UsedMax);
 				}
-				if (identifier788 != default(uint)) {
+				if (AvailableBytesRecorded != default(uint)) {
 					writer.WriteTag(6, WireType.Varint);
-					writer.WriteUInt32(identifier788);
+					writer.WriteUInt32(AvailableBytesRecorded);
 				}
-				if (identifier789 != default(uint)) {
+				if (AvailableRecorded != default(uint)) {
 					writer.WriteTag(14, WireType.Varint);
-					writer.WriteUInt32(identifier789);
+					writer.WriteUInt32(AvailableRecorded);
 				}
-				if (identifier790 != default(uint)) {
+				if (UsedRecorded != default(uint)) {
 					writer.WriteTag(15, WireType.Varint);
-					writer.WriteUInt32(identifier790);
+					writer.WriteUInt32(UsedRecorded);
 				}
-				if (identifier791 != default(uint)) {
+				if (AvailableBytesMaxRecorded != default(uint)) {
 					writer.WriteTag(16, WireType.Varint);
-					writer.WriteUInt32(identifier791);
+					writer.WriteUInt32(AvailableBytesMaxRecorded);
 				}
-				if (identifier792 != default(uint)) {
+				if (AvailableMaxRecorded != default(uint)) {
 					writer.WriteTag(17, WireType.Varint);
-					writer.WriteUInt32(identifier792);
+					writer.WriteUInt32(AvailableMaxRecorded);
 				}
-				if (identifier793 != default(uint)) {
+				if (UsedMaxRecorded != default(uint)) {
 					writer.WriteTag(7, WireType.Varint);
-					writer.WriteUInt32(identifier793);
+					writer.WriteUInt32(UsedMaxRecorded);
 				}
-				if (identifier794 != default(uint)) {
+				if (TotalDatabaseSize != default(uint)) {
 					writer.WriteTag(8, WireType.Varint);
-					writer.WriteUInt32(identifier794);
+					writer.WriteUInt32(TotalDatabaseSize);
 				}
-				if (identifier795 != default(uint)) {
+				if (LargestDatabaseSize != default(uint)) {
 					writer.WriteTag(12, WireType.Varint);
-					writer.WriteUInt32(identifier795);
+					writer.WriteUInt32(LargestDatabaseSize);
 				}
-				if (identifier796 != default(uint)) {
+				if (DatabaseCount != default(uint)) {
 					writer.WriteTag(9, WireType.Varint);
-					writer.WriteUInt32(identifier796);
+					writer.WriteUInt32(DatabaseCount);
 				}
 			}
 		}

@@ -131,7 +131,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class LoadObjectSetWriter<T>
         {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             bool inUse;
             private Callback<T> onSuccess;
             public List<PlayerIOChannel.BigDBObjectId> ObjectIds;
@@ -528,7 +528,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class LockObjectSetWriter<T>
         {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             bool inUse;
             private Callback<T> onSuccess;
             public PlayerIOChannel.LockType LockType;
@@ -663,7 +663,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public class UnlockObjectSetWriter
         {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             bool inUse;
             private Callback onSuccess;
             public List<PlayerIOChannel.BigDBObjectId> ObjectIds;
@@ -896,7 +896,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class LoadObjectsWriter<T>
         {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             bool inUse;
             private Callback<T> onSuccess;
             public string Table;
@@ -927,9 +927,9 @@ namespace PlayerIOClient.Internal
 
     }
 
-    public abstract partial class identifier142
+    public abstract partial class BackendChannel
     {
-        public partial class identifier333 : IProtoMessage
+        public partial class LoadIndexRangePartsInputs : IProtoMessage
         {
             private object cachedSizeId;
             int cachedSize;
@@ -938,43 +938,43 @@ namespace PlayerIOClient.Internal
             List<PlayerIOChannel.ValueObject> startIndexValueField;
             List<PlayerIOChannel.ValueObject> stopIndexValueField;
             private int limitField;
-            public string identifier334 {
+            public string Table {
                 get { return tableField; }
                 set { tableField = value; }
             }
-            public string identifier335 {
+            public string Index {
                 get { return indexField; }
                 set { indexField = value; }
             }
-            public List<PlayerIOChannel.ValueObject> identifier336 {
+            public List<PlayerIOChannel.ValueObject> StartIndexValue {
                 get { return startIndexValueField; }
                 set { startIndexValueField = value; }
             }
-            public List<PlayerIOChannel.ValueObject> identifier337 {
+            public List<PlayerIOChannel.ValueObject> StopIndexValue {
                 get { return stopIndexValueField; }
                 set { stopIndexValueField = value; }
             }
-            public int identifier338 {
+            public int Limit {
                 get { return limitField; }
                 set { limitField = value; }
             }
             public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
-                if (identifier334 != null)
+                if (Table != null)
                 {
                     writer.WriteTag(1, WireType.LengthDelimited);
-                    writer.WriteString(identifier334);
+                    writer.WriteString(Table);
                 }
-                if (identifier335 != null)
+                if (Index != null)
                 {
                     writer.WriteTag(2, WireType.LengthDelimited);
-                    writer.WriteString(identifier335);
+                    writer.WriteString(Index);
                 }
                 // Start and stop are written as two separate tag groups, so the receiver
                 // distinguishes them by tag only; reordering the tags would swap the bounds.
-                if ((identifier336 != null) && (identifier336.Count > 0))
+                if ((StartIndexValue != null) && (StartIndexValue.Count > 0))
                 {
-                    foreach (var element in identifier336)
+                    foreach (var element in StartIndexValue)
                     {
                         if (element != null)
                         {
@@ -983,9 +983,9 @@ namespace PlayerIOClient.Internal
                         }
                     }
                 }
-                if ((identifier337 != null) && (identifier337.Count > 0))
+                if ((StopIndexValue != null) && (StopIndexValue.Count > 0))
                 {
-                    foreach (var element in identifier337)
+                    foreach (var element in StopIndexValue)
                     {
                         if (element != null)
                         {
@@ -995,10 +995,10 @@ namespace PlayerIOClient.Internal
                     }
                 }
                 // As in the equality lookup, a zero limit is omitted from the message.
-                if (identifier338 != 0)
+                if (Limit != 0)
                 {
                     writer.WriteTag(5, WireType.Varint);
-                    writer.WriteInt32(identifier338);
+                    writer.WriteInt32(Limit);
                 }
             }
         }

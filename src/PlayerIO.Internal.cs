@@ -3,7 +3,7 @@ using IWriter = PlayerIOClient.Internal.ProtoWriter;
 using IReader = PlayerIOClient.Internal.ProtoReader;
 using WireSize = PlayerIOClient.Internal.ProtoSize;
 using Converter = PlayerIOClient.Internal.identifier29;
-using PlayerInsightState = PlayerIOClient.Internal.identifier142.PlayerInsightState;
+using PlayerInsightState = PlayerIOClient.Internal.BackendChannel.PlayerInsightState;
 using RegisterRequest = PlayerIOClient.Internal.Protocol.UserRegisterInput;
 namespace PlayerIOClient.Internal
 {
@@ -319,7 +319,7 @@ namespace PlayerIOClient.Internal
 				public abstract class StandardRegisterCaller<T>
 
 				{
-						public identifier142 Channel;
+						public BackendChannel Channel;
 						private bool inUse;
 						private Callback<T> onSuccess;
 
@@ -546,7 +546,7 @@ namespace PlayerIOClient.Internal
 				public class PingCaller
 
 				{
-						public identifier142 Channel;
+						public BackendChannel Channel;
 						private bool inUse;
 						private Callback onSuccess;
 
@@ -607,7 +607,7 @@ namespace PlayerIOClient.Internal
 						private string gameAuthToken;
 						private System.Collections.Generic.List<string> playerInsightSegments;
 						private string clientAPI;
-						private System.Collections.Generic.List<identifier142.ClientInfoKVPair> clientInfo;
+						private System.Collections.Generic.List<BackendChannel.ClientInfoKVPair> clientInfo;
 
 						public string GameId  {
 								get { return gameId; }
@@ -634,7 +634,7 @@ namespace PlayerIOClient.Internal
 								set { clientAPI = value; }
 						}
 
-						public System.Collections.Generic.List<identifier142.ClientInfoKVPair> ClientInfo  {
+						public System.Collections.Generic.List<BackendChannel.ClientInfoKVPair> ClientInfo  {
 								get { return clientInfo; }
 								set { clientInfo = value; }
 						}
@@ -742,8 +742,8 @@ namespace PlayerIOClient.Internal
 												if (wt == WireType.LengthDelimited) {
 														// Same rule as above: decoded pairs are appended to
 														// any list already present.
-														ClientInfo = ClientInfo ?? new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
-														ClientInfo.Add(reader.ReadMessage(new identifier142.ClientInfoKVPair()));
+														ClientInfo = ClientInfo ?? new System.Collections.Generic.List<BackendChannel.ClientInfoKVPair>();
+														ClientInfo.Add(reader.ReadMessage(new BackendChannel.ClientInfoKVPair()));
 												} else {
 														throw new ProtobufException.InvalidWireType(6, "ClientInfo");
 												}
@@ -957,7 +957,7 @@ namespace PlayerIOClient.Internal
 				public abstract class StandardLoginCaller<T>
 
 				{
-						public identifier142 Channel;
+						public BackendChannel Channel;
 						private bool inUse;
 						private Callback<T> onSuccess;
 

@@ -8,7 +8,7 @@ namespace PlayerIOClient.Internal
     public abstract partial class PlayerIO
     {
         private static string apiEndpoint;
-        private static identifier142 channel;
+        private static BackendChannel channel;
 
         /// <summary>
         /// The address of the backend's HTTP API, e.g. "http://127.0.0.1:8080/api". Nothing is
@@ -20,13 +20,13 @@ namespace PlayerIOClient.Internal
             set
             {
                 apiEndpoint = value;
-                if (channel != null) channel.identifier144 = value;
+                if (channel != null) channel.EndpointUrl = value;
             }
         }
 
-        internal static identifier142 GetChannel()
+        internal static BackendChannel GetChannel()
         {
-            return channel ?? (channel = new identifier142.identifier842(apiEndpoint, new Dictionary<string, string>()));
+            return channel ?? (channel = new BackendChannel.HttpChannel(apiEndpoint, new Dictionary<string, string>()));
         }
 
         internal static string GetClientAPI()
@@ -50,10 +50,10 @@ namespace PlayerIOClient.Internal
             return createClient(gameId, r.GameFSRedirectMap, r.Token, r.UserId, r.ShowBranding, null, r.PlayerInsightState);
         }
 
-        private static Client createClient(string gameId, string gameFSRedirectMap, string token, string userId, bool showBranding, string partnerId, identifier142.PlayerInsightState playerInsightState)
+        private static Client createClient(string gameId, string gameFSRedirectMap, string token, string userId, bool showBranding, string partnerId, BackendChannel.PlayerInsightState playerInsightState)
         {
-            identifier142 channel = new identifier142.identifier842(apiEndpoint);
-            channel.identifier143 = token;
+            BackendChannel channel = new BackendChannel.HttpChannel(apiEndpoint);
+            channel.Token = token;
             return new ChannelClient(channel, userId, showBranding);
         }
 
@@ -62,11 +62,11 @@ namespace PlayerIOClient.Internal
         /// </summary>
         private class ChannelClient : Client
         {
-            private identifier142 channel;
+            private BackendChannel channel;
             private string userId;
             private bool showBranding;
 
-            public ChannelClient(identifier142 channel, string userId, bool showBranding)
+            public ChannelClient(BackendChannel channel, string userId, bool showBranding)
             {
                 this.channel = channel;
                 this.userId = userId;
@@ -78,7 +78,7 @@ namespace PlayerIOClient.Internal
 
             public override void Logout()
             {
-                channel.identifier143 = null;
+                channel.Token = null;
             }
 
             protected override Multiplayer CreateMultiplayer() { return new identifier940(channel); }
@@ -98,7 +98,7 @@ namespace PlayerIOClient.Internal
     /// <summary>
     /// Makes the Client for a login's result.
     /// </summary>
-    internal delegate Client identifier946(string gameId, string gameFSRedirectMap, string token, string userId, bool showBranding, string partnerId, identifier142.PlayerInsightState playerInsightState);
+    internal delegate Client identifier946(string gameId, string gameFSRedirectMap, string token, string userId, bool showBranding, string partnerId, BackendChannel.PlayerInsightState playerInsightState);
 
     internal static class identifier73
     {

@@ -1,9 +1,9 @@
 using KeyValueConverter = PlayerIOClient.Internal.identifier29;
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class identifier142
+    public abstract partial class BackendChannel
     {
-        public partial class identifier403 : IProtoMessage
+        public partial class AddToStoreMessage : IProtoMessage
         {
             /// <summary>
             /// Reads fields until the reader reports no more headers. Repeated tag 1 entries are
@@ -21,10 +21,10 @@ namespace PlayerIOClient.Internal
                                 if (wireType == WireType.LengthDelimited) {
                                     // The list is created lazily on the first item, so a message
                                     // with no tag 1 leaves Items null rather than empty.
-                                    if (identifier404 == null) {
-                                        identifier404 = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIO.IncStoreItem>();
+                                    if (Items == null) {
+                                        Items = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIO.IncStoreItem>();
                                     }
-                                    identifier404.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIO.IncStoreItem>(new PlayerIOClient.Internal.PlayerIO.IncStoreItem()));
+                                    Items.Add(reader.ReadMessage<PlayerIOClient.Internal.PlayerIO.IncStoreItem>(new PlayerIOClient.Internal.PlayerIO.IncStoreItem()));
                                 } else {
                                     throw new ProtobufException.InvalidWireType(1, "Items");
                                 }
@@ -34,7 +34,7 @@ namespace PlayerIOClient.Internal
                         // for every scalar field here.
                         case 2: {
                                 if (wireType == WireType.Varint) {
-                                    identifier405 = reader.ReadBool();
+                                    StoreItems = reader.ReadBool();
                                 } else {
                                     throw new ProtobufException.InvalidWireType(2, "StoreItems");
                                 }
@@ -42,7 +42,7 @@ namespace PlayerIOClient.Internal
                             }
                         case 3: {
                                 if (wireType == WireType.LengthDelimited) {
-                                    identifier406 = reader.ReadString();
+                                    TargetUserId = reader.ReadString();
                                 } else {
                                     throw new ProtobufException.InvalidWireType(3, "TargetUserId");
                                 }
@@ -70,8 +70,8 @@ namespace PlayerIOClient.Internal
                 // Null entries in Items are left out of the size, matching the serializer, which
                 // also skips them; counting them would make the length prefix larger than the
                 // bytes written.
-                if (identifier404 != null && identifier404.Count > 0) {
-                    foreach (PlayerIOClient.Internal.PlayerIO.IncStoreItem i in identifier404) {
+                if (Items != null && Items.Count > 0) {
+                    foreach (PlayerIOClient.Internal.PlayerIO.IncStoreItem i in Items) {
                         if (i != null) {
                             size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize<PlayerIOClient.Internal.PlayerIO.IncStoreItem>(i, sizeCacheId);
                         }
@@ -79,13 +79,13 @@ namespace PlayerIOClient.Internal
                 }
                 // False is the default and is not written, so it adds nothing to the size. A false
                 // that was sent explicitly and one that was omitted read back the same.
-                if (identifier405) {
-                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetBoolSize(identifier405);
+                if (StoreItems) {
+                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetBoolSize(StoreItems);
                 }
                 // Null omits the field entirely, while an empty string is still written with its
                 // tag and a zero length, so the two are distinguishable on the wire.
-                if (identifier406 != null) {
-                    size += ProtoSize.GetTagSize(3) + ProtoSize.GetStringSize(identifier406);
+                if (TargetUserId != null) {
+                    size += ProtoSize.GetTagSize(3) + ProtoSize.GetStringSize(TargetUserId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -207,8 +207,8 @@ namespace PlayerIOClient.Internal
         {
             private object cachedSizeId;
             private int cachedSize;
-            private identifier142.identifier373 _VaultContents;
-            public identifier142.identifier373 VaultContents {
+            private BackendChannel.VaultContents _VaultContents;
+            public BackendChannel.VaultContents VaultContents {
                 get {
                     return _VaultContents;
                 }
@@ -235,7 +235,7 @@ namespace PlayerIOClient.Internal
                     switch (num) {
                         case 1: {
                                 if (wireType == WireType.LengthDelimited) {
-                                    VaultContents = reader.ReadMessage<identifier142.identifier373>(new identifier142.identifier373());
+                                    VaultContents = reader.ReadMessage<BackendChannel.VaultContents>(new BackendChannel.VaultContents());
                                 } else {
                                     throw new ProtobufException.InvalidWireType(1, "VaultContents");
                                 }
@@ -255,7 +255,7 @@ namespace PlayerIOClient.Internal
                 }
                 int size = 0;
                 if (VaultContents != null) {
-                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize<identifier142.identifier373>(VaultContents, sizeCacheId);
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize<BackendChannel.VaultContents>(VaultContents, sizeCacheId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -269,7 +269,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class AddToStoreCaller<T>
         {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIO.IncStoreItem> Items;
@@ -285,10 +285,10 @@ namespace PlayerIOClient.Internal
             {
                 // The Items list is passed by reference into the message, not copied, so mutating
                 // it before serialization finishes changes what is sent.
-                return Convert(Channel.Call<identifier142.identifier403, PlayerIOClient.Internal.PlayerIO.AddToStoreOutput, PlayerIOError>(175, new identifier142.identifier403 {
-                    identifier404 = Items,
-                    identifier405 = StoreItems,
-                    identifier406 = TargetUserId,
+                return Convert(Channel.Call<BackendChannel.AddToStoreMessage, PlayerIOClient.Internal.PlayerIO.AddToStoreOutput, PlayerIOError>(175, new BackendChannel.AddToStoreMessage {
+                    Items = Items,
+                    StoreItems = StoreItems,
+                    TargetUserId = TargetUserId,
                 }));
             }
             public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -302,10 +302,10 @@ namespace PlayerIOClient.Internal
                     this.onSuccess = onSuccess;
                     // Fields are captured into the message now; later changes to the caller's
                     // fields do not alter this request.
-                    Channel.Call<identifier142.identifier403, PlayerIOClient.Internal.PlayerIO.AddToStoreOutput, PlayerIOError>(175, new identifier142.identifier403 {
-                        identifier404 = Items,
-                        identifier405 = StoreItems,
-                        identifier406 = TargetUserId,
+                    Channel.Call<BackendChannel.AddToStoreMessage, PlayerIOClient.Internal.PlayerIO.AddToStoreOutput, PlayerIOError>(175, new BackendChannel.AddToStoreMessage {
+                        Items = Items,
+                        StoreItems = StoreItems,
+                        TargetUserId = TargetUserId,
                     }, new Callback<PlayerIOClient.Internal.PlayerIO.AddToStoreOutput>(success), onError);
                 } else {
                     throw new System.Exception("Caller already in use");
@@ -432,8 +432,8 @@ namespace PlayerIOClient.Internal
         {
             private object cachedSizeId;
             private int cachedSize;
-            private identifier142.identifier373 _VaultContents;
-            public identifier142.identifier373 VaultContents {
+            private BackendChannel.VaultContents _VaultContents;
+            public BackendChannel.VaultContents VaultContents {
                 get {
                     return _VaultContents;
                 }
@@ -456,7 +456,7 @@ namespace PlayerIOClient.Internal
                     switch (num) {
                         case 1: {
                                 if (wireType == WireType.LengthDelimited) {
-                                    VaultContents = reader.ReadMessage<identifier142.identifier373>(new identifier142.identifier373());
+                                    VaultContents = reader.ReadMessage<BackendChannel.VaultContents>(new BackendChannel.VaultContents());
                                 } else {
                                     throw new ProtobufException.InvalidWireType(1, "VaultContents");
                                 }
@@ -476,7 +476,7 @@ namespace PlayerIOClient.Internal
                 }
                 int size = 0;
                 if (VaultContents != null) {
-                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize<identifier142.identifier373>(VaultContents, sizeCacheId);
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize<BackendChannel.VaultContents>(VaultContents, sizeCacheId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -489,7 +489,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class AddToVaultCaller<T>
         {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIO.IncStoreItem> Items;
@@ -538,7 +538,7 @@ namespace PlayerIOClient.Internal
             private object cachedSizeId;
             private int cachedSize;
             private string _Provider;
-            private System.Collections.Generic.List<identifier142.ClientInfoKVPair> _PurchaseArguments;
+            private System.Collections.Generic.List<BackendChannel.ClientInfoKVPair> _PurchaseArguments;
             private System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIO.IncStoreItem> _Items;
             public string Provider {
                 get {
@@ -548,7 +548,7 @@ namespace PlayerIOClient.Internal
                     _Provider = value;
                 }
             }
-            public System.Collections.Generic.List<identifier142.ClientInfoKVPair> PurchaseArguments {
+            public System.Collections.Generic.List<BackendChannel.ClientInfoKVPair> PurchaseArguments {
                 get {
                     return _PurchaseArguments;
                 }
@@ -575,7 +575,7 @@ namespace PlayerIOClient.Internal
                     writer.WriteString(Provider);
                 }
                 if (PurchaseArguments != null && PurchaseArguments.Count > 0) {
-                    foreach (identifier142.ClientInfoKVPair i in PurchaseArguments) {
+                    foreach (BackendChannel.ClientInfoKVPair i in PurchaseArguments) {
                         if (i != null) {
                             writer.WriteTag(2, WireType.LengthDelimited);
                             writer.WriteMessage(i, sizeCacheId);
@@ -608,9 +608,9 @@ namespace PlayerIOClient.Internal
                         case 2: {
                                 if (wireType == WireType.LengthDelimited) {
                                     if (PurchaseArguments == null) {
-                                        PurchaseArguments = new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
+                                        PurchaseArguments = new System.Collections.Generic.List<BackendChannel.ClientInfoKVPair>();
                                     }
-                                    PurchaseArguments.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
+                                    PurchaseArguments.Add(reader.ReadMessage<BackendChannel.ClientInfoKVPair>(new BackendChannel.ClientInfoKVPair()));
                                 } else {
                                     throw new ProtobufException.InvalidWireType(2, "PurchaseArguments");
                                 }
@@ -646,9 +646,9 @@ namespace PlayerIOClient.Internal
                     size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(Provider);
                 }
                 if (PurchaseArguments != null && PurchaseArguments.Count > 0) {
-                    foreach (identifier142.ClientInfoKVPair i in PurchaseArguments) {
+                    foreach (BackendChannel.ClientInfoKVPair i in PurchaseArguments) {
                         if (i != null) {
-                            size += ProtoSize.GetTagSize(2) + ProtoSize.GetMessageSize<identifier142.ClientInfoKVPair>(i, sizeCacheId);
+                            size += ProtoSize.GetTagSize(2) + ProtoSize.GetMessageSize<BackendChannel.ClientInfoKVPair>(i, sizeCacheId);
                         }
                     }
                 }
@@ -672,8 +672,8 @@ namespace PlayerIOClient.Internal
         {
             private object cachedSizeId;
             private int cachedSize;
-            private System.Collections.Generic.List<identifier142.ClientInfoKVPair> _ProviderArguments;
-            public System.Collections.Generic.List<identifier142.ClientInfoKVPair> ProviderArguments {
+            private System.Collections.Generic.List<BackendChannel.ClientInfoKVPair> _ProviderArguments;
+            public System.Collections.Generic.List<BackendChannel.ClientInfoKVPair> ProviderArguments {
                 get {
                     return _ProviderArguments;
                 }
@@ -684,7 +684,7 @@ namespace PlayerIOClient.Internal
             public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 if (ProviderArguments != null && ProviderArguments.Count > 0) {
-                    foreach (identifier142.ClientInfoKVPair i in ProviderArguments) {
+                    foreach (BackendChannel.ClientInfoKVPair i in ProviderArguments) {
                         if (i != null) {
                             writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(i, sizeCacheId);
@@ -701,9 +701,9 @@ namespace PlayerIOClient.Internal
                         case 1: {
                                 if (wireType == WireType.LengthDelimited) {
                                     if (ProviderArguments == null) {
-                                        ProviderArguments = new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
+                                        ProviderArguments = new System.Collections.Generic.List<BackendChannel.ClientInfoKVPair>();
                                     }
-                                    ProviderArguments.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
+                                    ProviderArguments.Add(reader.ReadMessage<BackendChannel.ClientInfoKVPair>(new BackendChannel.ClientInfoKVPair()));
                                 } else {
                                     throw new ProtobufException.InvalidWireType(1, "ProviderArguments");
                                 }
@@ -723,9 +723,9 @@ namespace PlayerIOClient.Internal
                 }
                 int size = 0;
                 if (ProviderArguments != null && ProviderArguments.Count > 0) {
-                    foreach (identifier142.ClientInfoKVPair i in ProviderArguments) {
+                    foreach (BackendChannel.ClientInfoKVPair i in ProviderArguments) {
                         if (i != null) {
-                            size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize<identifier142.ClientInfoKVPair>(i, sizeCacheId);
+                            size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize<BackendChannel.ClientInfoKVPair>(i, sizeCacheId);
                         }
                     }
                 }
@@ -741,7 +741,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class BeginPurchaseCaller<T>
         {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public string Provider;
@@ -793,7 +793,7 @@ namespace PlayerIOClient.Internal
             private object cachedSizeId;
             private int cachedSize;
             private string _Provider;
-            private System.Collections.Generic.List<identifier142.ClientInfoKVPair> _ProviderArguments;
+            private System.Collections.Generic.List<BackendChannel.ClientInfoKVPair> _ProviderArguments;
             public string Provider {
                 get {
                     return _Provider;
@@ -802,7 +802,7 @@ namespace PlayerIOClient.Internal
                     _Provider = value;
                 }
             }
-            public System.Collections.Generic.List<identifier142.ClientInfoKVPair> ProviderArguments {
+            public System.Collections.Generic.List<BackendChannel.ClientInfoKVPair> ProviderArguments {
                 get {
                     return _ProviderArguments;
                 }
@@ -817,7 +817,7 @@ namespace PlayerIOClient.Internal
                     writer.WriteString(Provider);
                 }
                 if (ProviderArguments != null && ProviderArguments.Count > 0) {
-                    foreach (identifier142.ClientInfoKVPair i in ProviderArguments) {
+                    foreach (BackendChannel.ClientInfoKVPair i in ProviderArguments) {
                         if (i != null) {
                             writer.WriteTag(2, WireType.LengthDelimited);
                             writer.WriteMessage(i, sizeCacheId);
@@ -842,9 +842,9 @@ namespace PlayerIOClient.Internal
                         case 2: {
                                 if (wireType == WireType.LengthDelimited) {
                                     if (ProviderArguments == null) {
-                                        ProviderArguments = new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
+                                        ProviderArguments = new System.Collections.Generic.List<BackendChannel.ClientInfoKVPair>();
                                     }
-                                    ProviderArguments.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
+                                    ProviderArguments.Add(reader.ReadMessage<BackendChannel.ClientInfoKVPair>(new BackendChannel.ClientInfoKVPair()));
                                 } else {
                                     throw new ProtobufException.InvalidWireType(2, "ProviderArguments");
                                 }
@@ -867,9 +867,9 @@ namespace PlayerIOClient.Internal
                     size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(Provider);
                 }
                 if (ProviderArguments != null && ProviderArguments.Count > 0) {
-                    foreach (identifier142.ClientInfoKVPair i in ProviderArguments) {
+                    foreach (BackendChannel.ClientInfoKVPair i in ProviderArguments) {
                         if (i != null) {
-                            size += ProtoSize.GetTagSize(2) + ProtoSize.GetMessageSize<identifier142.ClientInfoKVPair>(i, sizeCacheId);
+                            size += ProtoSize.GetTagSize(2) + ProtoSize.GetMessageSize<BackendChannel.ClientInfoKVPair>(i, sizeCacheId);
                         }
                     }
                 }
@@ -886,9 +886,9 @@ namespace PlayerIOClient.Internal
         {
             private object cachedSizeId;
             private int cachedSize;
-            private System.Collections.Generic.List<identifier142.ClientInfoKVPair> _ProviderResults;
-            private identifier142.identifier373 _VaultContents;
-            public System.Collections.Generic.List<identifier142.ClientInfoKVPair> ProviderResults {
+            private System.Collections.Generic.List<BackendChannel.ClientInfoKVPair> _ProviderResults;
+            private BackendChannel.VaultContents _VaultContents;
+            public System.Collections.Generic.List<BackendChannel.ClientInfoKVPair> ProviderResults {
                 get {
                     return _ProviderResults;
                 }
@@ -896,7 +896,7 @@ namespace PlayerIOClient.Internal
                     _ProviderResults = value;
                 }
             }
-            public identifier142.identifier373 VaultContents {
+            public BackendChannel.VaultContents VaultContents {
                 get {
                     return _VaultContents;
                 }
@@ -910,7 +910,7 @@ namespace PlayerIOClient.Internal
             public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 if (ProviderResults != null && ProviderResults.Count > 0) {
-                    foreach (identifier142.ClientInfoKVPair i in ProviderResults) {
+                    foreach (BackendChannel.ClientInfoKVPair i in ProviderResults) {
                         if (i != null) {
                             writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(i, sizeCacheId);
@@ -931,9 +931,9 @@ namespace PlayerIOClient.Internal
                         case 1: {
                                 if (wireType == WireType.LengthDelimited) {
                                     if (ProviderResults == null) {
-                                        ProviderResults = new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
+                                        ProviderResults = new System.Collections.Generic.List<BackendChannel.ClientInfoKVPair>();
                                     }
-                                    ProviderResults.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
+                                    ProviderResults.Add(reader.ReadMessage<BackendChannel.ClientInfoKVPair>(new BackendChannel.ClientInfoKVPair()));
                                 } else {
                                     throw new ProtobufException.InvalidWireType(1, "ProviderResults");
                                 }
@@ -941,7 +941,7 @@ namespace PlayerIOClient.Internal
                             }
                         case 2: {
                                 if (wireType == WireType.LengthDelimited) {
-                                    VaultContents = reader.ReadMessage<identifier142.identifier373>(new identifier142.identifier373());
+                                    VaultContents = reader.ReadMessage<BackendChannel.VaultContents>(new BackendChannel.VaultContents());
                                 } else {
                                     throw new ProtobufException.InvalidWireType(2, "VaultContents");
                                 }
@@ -961,14 +961,14 @@ namespace PlayerIOClient.Internal
                 }
                 int size = 0;
                 if (ProviderResults != null && ProviderResults.Count > 0) {
-                    foreach (identifier142.ClientInfoKVPair i in ProviderResults) {
+                    foreach (BackendChannel.ClientInfoKVPair i in ProviderResults) {
                         if (i != null) {
-                            size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize<identifier142.ClientInfoKVPair>(i, sizeCacheId);
+                            size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize<BackendChannel.ClientInfoKVPair>(i, sizeCacheId);
                         }
                     }
                 }
                 if (VaultContents != null) {
-                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetMessageSize<identifier142.identifier373>(VaultContents, sizeCacheId);
+                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetMessageSize<BackendChannel.VaultContents>(VaultContents, sizeCacheId);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
@@ -981,7 +981,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class FinishPurchaseCaller<T>
         {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public string Provider;
@@ -1141,7 +1141,7 @@ namespace PlayerIOClient.Internal
         }
         public partial class UseCoinCaller
         {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback onSuccess;
             public string Key;

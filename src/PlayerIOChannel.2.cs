@@ -883,7 +883,7 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public abstract class CreateObjectsCaller<T>
 		{
-			public identifier142 Channel;
+			public BackendChannel Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public List<NewBigDBObject> Objects;

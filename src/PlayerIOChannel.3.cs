@@ -153,7 +153,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public class CreatePlayServicesAccountCaller
         {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback onSuccess;
             public string PartnerId;
@@ -375,7 +375,7 @@ namespace PlayerIOClient.Internal
             private int cachedSize;
             private string type;
             private string identifier;
-            private List<identifier142.ClientInfoKVPair> configuration;
+            private List<BackendChannel.ClientInfoKVPair> configuration;
             private bool enabled;
             public string Type
             {
@@ -393,7 +393,7 @@ namespace PlayerIOClient.Internal
                     identifier = value;
                 }
             }
-            public List<identifier142.ClientInfoKVPair> Configuration
+            public List<BackendChannel.ClientInfoKVPair> Configuration
             {
                 get { return configuration; }
                 set
@@ -426,7 +426,7 @@ namespace PlayerIOClient.Internal
                 // Configuration entries are written in list order, and null entries are left out.
                 if(Configuration!=null && Configuration.Count>0)
                 {
-                    foreach(identifier142.ClientInfoKVPair i in Configuration)
+                    foreach(BackendChannel.ClientInfoKVPair i in Configuration)
                     {
                         if(i!=null)
                         {
@@ -471,8 +471,8 @@ namespace PlayerIOClient.Internal
                         {
                             // Repeated configuration entries accumulate in arrival order into a
                             // list created on first use.
-                            if(Configuration==null) Configuration = new List<identifier142.ClientInfoKVPair>();
-                            Configuration.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
+                            if(Configuration==null) Configuration = new List<BackendChannel.ClientInfoKVPair>();
+                            Configuration.Add(reader.ReadMessage<BackendChannel.ClientInfoKVPair>(new BackendChannel.ClientInfoKVPair()));
                             break;
                         }
                         throw new ProtobufException.InvalidWireType(3, "Configuration");
@@ -504,7 +504,7 @@ namespace PlayerIOClient.Internal
                 }
                 if(Configuration!=null && Configuration.Count>0)
                 {
-                    foreach(identifier142.ClientInfoKVPair i in Configuration)
+                    foreach(BackendChannel.ClientInfoKVPair i in Configuration)
                     {
                         if(i!=null)
                         {
@@ -532,7 +532,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class CheckForUpdateAndGetEndpointsCaller<T>
         {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public string LastVersion;
@@ -785,7 +785,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public abstract class CreateJoinTokenCaller<T>
         {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public string LastVersion;
@@ -905,7 +905,7 @@ namespace PlayerIOClient.Internal
             private int cachedSize;
             private string recipient;
             private string endpointType;
-            private List<identifier142.ClientInfoKVPair> oldKeyValueData;
+            private List<BackendChannel.ClientInfoKVPair> oldKeyValueData;
             private List<PlayerIOChannel.ObjectProperty> data;
             public string Recipient
             {
@@ -923,7 +923,7 @@ namespace PlayerIOClient.Internal
                     endpointType = value;
                 }
             }
-            public List<identifier142.ClientInfoKVPair> OldKeyValueData
+            public List<BackendChannel.ClientInfoKVPair> OldKeyValueData
             {
                 get { return oldKeyValueData; }
                 set
@@ -957,7 +957,7 @@ namespace PlayerIOClient.Internal
                 // reader accepts them interleaved as well.
                 if(OldKeyValueData!=null && OldKeyValueData.Count>0)
                 {
-                    foreach(identifier142.ClientInfoKVPair i in OldKeyValueData)
+                    foreach(BackendChannel.ClientInfoKVPair i in OldKeyValueData)
                     {
                         if(i!=null)
                         {
@@ -1002,8 +1002,8 @@ namespace PlayerIOClient.Internal
                     case 3:
                         if(wireType==WireType.LengthDelimited)
                         {
-                            if(OldKeyValueData==null) OldKeyValueData = new List<identifier142.ClientInfoKVPair>();
-                            OldKeyValueData.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
+                            if(OldKeyValueData==null) OldKeyValueData = new List<BackendChannel.ClientInfoKVPair>();
+                            OldKeyValueData.Add(reader.ReadMessage<BackendChannel.ClientInfoKVPair>(new BackendChannel.ClientInfoKVPair()));
                             break;
                         }
                         throw new ProtobufException.InvalidWireType(3, "OldKeyValueData");
@@ -1039,7 +1039,7 @@ namespace PlayerIOClient.Internal
                 }
                 if(OldKeyValueData!=null && OldKeyValueData.Count>0)
                 {
-                    foreach(identifier142.ClientInfoKVPair i in OldKeyValueData)
+                    foreach(BackendChannel.ClientInfoKVPair i in OldKeyValueData)
                     {
                         if(i!=null)
                         {
@@ -1105,7 +1105,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public class SendServiceNotificationsCaller
         {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback onSuccess;
             public List<NotificationInstruction> Notifications;
@@ -1138,9 +1138,9 @@ namespace PlayerIOClient.Internal
         #region CreatePayVault
     }
 
-    public abstract partial class identifier142
+    public abstract partial class BackendChannel
     {
-        public partial class identifier469 : IProtoMessage
+        public partial class NotificationsToggleEndpointsInput : IProtoMessage
         {
             /// <summary>
             /// Per-instance size cache. It is used by the CalculateSize defined in the other half
@@ -1149,7 +1149,7 @@ namespace PlayerIOClient.Internal
             private object cachedSizeId;
             private int cachedSize;
             private string key;
-            private List<identifier142.identifier473> items;
+            private List<BackendChannel.PushNotificationEndpointRef> items;
             /// <summary>
             /// Flag is sent as field 3 only when true, so false and absent read the same.
             /// </summary>
@@ -1162,7 +1162,7 @@ namespace PlayerIOClient.Internal
                     key = value;
                 }
             }
-            public List<identifier142.identifier473> Endpoints
+            public List<BackendChannel.PushNotificationEndpointRef> Endpoints
             {
                 get { return items; }
                 set
@@ -1195,7 +1195,7 @@ namespace PlayerIOClient.Internal
                 // by one.
                 if(Endpoints!=null && Endpoints.Count>0)
                 {
-                    foreach(identifier142.identifier473 i in Endpoints)
+                    foreach(BackendChannel.PushNotificationEndpointRef i in Endpoints)
                     {
                         if(i!=null)
                         {

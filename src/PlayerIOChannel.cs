@@ -10,7 +10,7 @@ using ProtocolReader = PlayerIOClient.Internal.ProtoReader;
 using ProtocolSize = PlayerIOClient.Internal.ProtoSize;
 using KeyValueConverter = PlayerIOClient.Internal.identifier29;
 namespace PlayerIOClient.Internal {
-    public abstract partial class identifier142 {
+    public abstract partial class BackendChannel {
         public partial class CodeMessage : IMessage {
             /// <summary>
             /// Reads fields until the reader reports no more headers. Unknown tags are skipped so
@@ -85,7 +85,7 @@ namespace PlayerIOClient.Internal {
         /// ConnectOutput into the caller's result type T.
         /// </summary>
         public abstract class ConnectMethod<T> {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             /// <summary>
             /// Set on the first CallAsync and never cleared here, so each instance supports exactly
             /// one asynchronous call. Call does not check or set it.
@@ -105,7 +105,7 @@ namespace PlayerIOClient.Internal {
             /// Runs on both the synchronous and asynchronous paths, so any exception it throws
             /// reaches the caller of Call, or escapes from the success callback.
             /// </summary>
-            public abstract T Convert(identifier142.UserInfoMessage output);
+            public abstract T Convert(BackendChannel.UserInfoMessage output);
 
             /// <summary>
             /// Blocks until the channel returns. Errors from the channel propagate as exceptions
@@ -115,7 +115,7 @@ namespace PlayerIOClient.Internal {
                 // The 10 selects the connect method on the server and must stay paired with
                 // ConnectArgs and ConnectOutput. ClientInfo is converted from the dictionary into
                 // KeyValue records on every call.
-                return Convert(this.Channel.Call<identifier142.PublicKeyMessage, identifier142.UserInfoMessage, PlayerIOError>(10, new identifier142.PublicKeyMessage {
+                return Convert(this.Channel.Call<BackendChannel.PublicKeyMessage, BackendChannel.UserInfoMessage, PlayerIOError>(10, new BackendChannel.PublicKeyMessage {
                     GameId = this.GameId,
                     ConnectionId = this.ConnectionId,
                     UserId = this.UserId,
@@ -137,7 +137,7 @@ namespace PlayerIOClient.Internal {
                 if (!this.inUse) {
                     this.inUse = true;
                     this.onSuccess = onSuccess;
-                    this.Channel.Call<identifier142.PublicKeyMessage, identifier142.UserInfoMessage, PlayerIOError>(10, new identifier142.PublicKeyMessage {
+                    this.Channel.Call<BackendChannel.PublicKeyMessage, BackendChannel.UserInfoMessage, PlayerIOError>(10, new BackendChannel.PublicKeyMessage {
                     GameId = this.GameId,
                     ConnectionId = this.ConnectionId,
                     UserId = this.UserId,
@@ -146,7 +146,7 @@ namespace PlayerIOClient.Internal {
                     PlayerInsightSegments = this.PlayerInsightSegments,
                     ClientAPI = this.ClientAPI,
                     ClientInfo = KeyValueConverter.Convert(this.ClientInfo)
-                }, new Callback<identifier142.UserInfoMessage>(this.success), onError);
+                }, new Callback<BackendChannel.UserInfoMessage>(this.success), onError);
                 // The early return is what keeps a first call from falling through to the "already
                 // in use" exception below.
                 return;
@@ -159,7 +159,7 @@ namespace PlayerIOClient.Internal {
             /// Convert always runs, even when no success callback was given. onSuccess may be null,
             /// and then the result is dropped.
             /// </summary>
-            private void success(identifier142.UserInfoMessage output) {
+            private void success(BackendChannel.UserInfoMessage output) {
                 var result = this.Convert(output);
                 if (onSuccess != null)
                     onSuccess(result);
@@ -171,7 +171,7 @@ namespace PlayerIOClient.Internal {
         /// rule and the same Convert hook as ConnectMethod.
         /// </summary>
         public abstract class AuthenticateMethod<T> {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public string GameId;
@@ -242,7 +242,7 @@ namespace PlayerIOClient.Internal {
             private string userId;
             private bool showBranding;
             private string gameFSRedirectMap;
-            private identifier142.PlayerInsightState playerInsightState;
+            private BackendChannel.PlayerInsightState playerInsightState;
             private List<PlayerIOChannel.AuthenticateStartDialog> startDialogs;
             private bool isSocialNetworkUser;
             private List<string> newPlayCodes;
@@ -255,7 +255,7 @@ namespace PlayerIOClient.Internal {
             public string UserId { get { return this.userId; } set { this.userId = value; } }
             public bool ShowBranding { get { return this.showBranding; } set { this.showBranding = value; } }
             public string GameFSRedirectMap { get { return this.gameFSRedirectMap; } set { this.gameFSRedirectMap = value; } }
-            public identifier142.PlayerInsightState PlayerInsightState { get { return this.playerInsightState; } set { this.playerInsightState = value; } }
+            public BackendChannel.PlayerInsightState PlayerInsightState { get { return this.playerInsightState; } set { this.playerInsightState = value; } }
             public List<PlayerIOChannel.AuthenticateStartDialog> StartDialogs { get { return this.startDialogs; } set { this.startDialogs = value; } }
             public bool IsSocialNetworkUser { get { return this.isSocialNetworkUser; } set { this.isSocialNetworkUser = value; } }
             public List<string> NewPlayCodes { get { return this.newPlayCodes; } set { this.newPlayCodes = value; } }
@@ -387,7 +387,7 @@ namespace PlayerIOClient.Internal {
                             break;
                         case 5:
                             if (wire == WireType.LengthDelimited) {
-                                PlayerInsightState = reader.ReadMessage<identifier142.PlayerInsightState>(new identifier142.PlayerInsightState());
+                                PlayerInsightState = reader.ReadMessage<BackendChannel.PlayerInsightState>(new BackendChannel.PlayerInsightState());
                             } else {
                                 throw new ProtobufException.InvalidWireType(5, "PlayerInsightState");
                             }
@@ -561,9 +561,9 @@ namespace PlayerIOClient.Internal {
             private object cachedSizeId;
             private int cachedSize;
             private string name;
-            private List<identifier142.ClientInfoKVPair> arguments;
+            private List<BackendChannel.ClientInfoKVPair> arguments;
             public string Name { get { return this.name; } set { this.name = value; } }
-            public List<identifier142.ClientInfoKVPair> Arguments { get { return this.arguments; } set { this.arguments = value; } }
+            public List<BackendChannel.ClientInfoKVPair> Arguments { get { return this.arguments; } set { this.arguments = value; } }
 
             public void Serialize(ProtocolWriter writer, object sizeCacheId) {
                 if (Name != null) {
@@ -597,11 +597,11 @@ namespace PlayerIOClient.Internal {
                         case 2:
                             if (wire == WireType.LengthDelimited) {
                                 if (Arguments == null) {
-                                    Arguments = new List<identifier142.ClientInfoKVPair>();
+                                    Arguments = new List<BackendChannel.ClientInfoKVPair>();
                                 }
                                 // Each KeyValue is read into a fresh instance, so elements never
                                 // share state.
-                                Arguments.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
+                                Arguments.Add(reader.ReadMessage<BackendChannel.ClientInfoKVPair>(new BackendChannel.ClientInfoKVPair()));
                             } else {
                                 throw new ProtobufException.InvalidWireType(2, "Arguments");
                             }
@@ -647,17 +647,17 @@ namespace PlayerIOClient.Internal {
             private int cachedSize;
             private string _gameId;
             private string connectionId;
-            private List<identifier142.ClientInfoKVPair> authenticationArguments;
+            private List<BackendChannel.ClientInfoKVPair> authenticationArguments;
             private List<string> playerInsightSegments;
             private string clientAPI;
-            private List<identifier142.ClientInfoKVPair> clientInfo;
+            private List<BackendChannel.ClientInfoKVPair> clientInfo;
             private List<string> playCodes;
             public string GameId { get { return this._gameId; } set { this._gameId = value; } }
             public string ConnectionId { get { return this.connectionId; } set { this.connectionId = value; } }
-            public List<identifier142.ClientInfoKVPair> AuthenticationArguments { get { return this.authenticationArguments; } set { this.authenticationArguments = value; } }
+            public List<BackendChannel.ClientInfoKVPair> AuthenticationArguments { get { return this.authenticationArguments; } set { this.authenticationArguments = value; } }
             public List<string> PlayerInsightSegments { get { return this.playerInsightSegments; } set { this.playerInsightSegments = value; } }
             public string ClientAPI { get { return this.clientAPI; } set { this.clientAPI = value; } }
-            public List<identifier142.ClientInfoKVPair> ClientInfo { get { return this.clientInfo; } set { this.clientInfo = value; } }
+            public List<BackendChannel.ClientInfoKVPair> ClientInfo { get { return this.clientInfo; } set { this.clientInfo = value; } }
             public List<string> PlayCodes { get { return this.playCodes; } set { this.playCodes = value; } }
 
             /// <summary>
@@ -743,9 +743,9 @@ namespace PlayerIOClient.Internal {
                                 // The list is allocated only when the first element arrives, so an
                                 // absent field stays null.
                                 if (AuthenticationArguments == null) {
-                                    AuthenticationArguments = new List<identifier142.ClientInfoKVPair>();
+                                    AuthenticationArguments = new List<BackendChannel.ClientInfoKVPair>();
                                 }
-                                AuthenticationArguments.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
+                                AuthenticationArguments.Add(reader.ReadMessage<BackendChannel.ClientInfoKVPair>(new BackendChannel.ClientInfoKVPair()));
                             } else {
                                 throw new ProtobufException.InvalidWireType(3, "AuthenticationArguments");
                             }
@@ -770,9 +770,9 @@ namespace PlayerIOClient.Internal {
                         case 6:
                             if (wire == WireType.LengthDelimited) {
                                 if (ClientInfo == null) {
-                                    ClientInfo = new List<identifier142.ClientInfoKVPair>();
+                                    ClientInfo = new List<BackendChannel.ClientInfoKVPair>();
                                 }
-                                ClientInfo.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
+                                ClientInfo.Add(reader.ReadMessage<BackendChannel.ClientInfoKVPair>(new BackendChannel.ClientInfoKVPair()));
                             } else {
                                 throw new ProtobufException.InvalidWireType(6, "ClientInfo");
                             }
@@ -866,12 +866,12 @@ namespace PlayerIOClient.Internal {
             /// false would not appear on the wire.
             /// </summary>
             private bool visible;
-            private List<identifier142.ClientInfoKVPair> roomData;
+            private List<BackendChannel.ClientInfoKVPair> roomData;
             private bool isDevRoom;
             public string RoomId { get { return this.roomId; } set { this.roomId = value; } }
             public string RoomType { get { return this.roomType; } set { this.roomType = value; } }
             public bool Visible { get { return this.visible; } set { this.visible = value; } }
-            public List<identifier142.ClientInfoKVPair> RoomData { get { return this.roomData; } set { this.roomData = value; } }
+            public List<BackendChannel.ClientInfoKVPair> RoomData { get { return this.roomData; } set { this.roomData = value; } }
             public bool IsDevRoom { get { return this.isDevRoom; } set { this.isDevRoom = value; } }
         }
     }

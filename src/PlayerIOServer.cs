@@ -2,17 +2,17 @@ using System;
 using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal {
-    public abstract partial class identifier142 {
+    public abstract partial class BackendChannel {
 
-        public partial class identifier575 : IProtoMessage {
+        public partial class SendEventRequest : IProtoMessage {
 
             /// <summary>
             /// Each non-null element goes out as its own field-1 record with its own tag. Null
             /// entries are skipped here and in CalculateSize alike, so the sizes stay in step.
             /// </summary>
             public void Serialize(ProtoWriter writer, object sizeCacheId) {
-                if (identifier576 != null && identifier576.Count > 0) {
-                    foreach (PlayerIOServer.Event o in identifier576) {
+                if (Events != null && Events.Count > 0) {
+                    foreach (PlayerIOServer.Event o in Events) {
                         if (o != null) {
                             writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(o, sizeCacheId);
@@ -31,12 +31,12 @@ namespace PlayerIOClient.Internal {
                     switch (field) {
                         case 1: //Events
                             if (wireType == WireType.LengthDelimited) {
-                                if (this.identifier576 == null) {
+                                if (this.Events == null) {
                                     // The list is created lazily, so an empty list sent out comes
                                     // back as null rather than as an empty list.
-                                    this.identifier576 = new List<PlayerIOServer.Event>();
+                                    this.Events = new List<PlayerIOServer.Event>();
                                 }
-                                this.identifier576.Add(reader.ReadMessage<PlayerIOServer.Event>(new PlayerIOServer.Event()));
+                                this.Events.Add(reader.ReadMessage<PlayerIOServer.Event>(new PlayerIOServer.Event()));
                             } else { throw new ProtobufException.InvalidWireType(1, "Events"); }
                             break;
                         // Unknown field numbers are skipped rather than rejected, so replies that
@@ -55,8 +55,8 @@ namespace PlayerIOClient.Internal {
                 // field changed after sizing under the same id gives a stale size.
                 if (cachedSizeId == sizeCacheId) { return cachedSize; }
                 int size = 0;
-                if (identifier576 != null && identifier576.Count > 0) {
-                    foreach (PlayerIOServer.Event o in identifier576) {
+                if (Events != null && Events.Count > 0) {
+                    foreach (PlayerIOServer.Event o in Events) {
                         if (o != null) {
                             size += ProtoSize.GetTagSize(1);
                             // The same sizeCacheId is passed down so each nested Event is sized
@@ -171,7 +171,7 @@ namespace PlayerIOClient.Internal {
         /// the moment Call or CallAsync runs.
         /// </summary>
         public class SendEventCaller {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback onSuccess;
 
@@ -182,7 +182,7 @@ namespace PlayerIOClient.Internal {
             /// uses the same number, 311, which must match in both places.
             /// </summary>
             public void Call() {
-                Channel.Call<identifier142.identifier575, PlayerIOServer.SendEventResponse, PlayerIOError>(311, new identifier142.identifier575() {identifier576 = Events});
+                Channel.Call<BackendChannel.SendEventRequest, PlayerIOServer.SendEventResponse, PlayerIOError>(311, new BackendChannel.SendEventRequest() {Events = Events});
             }
             /// <summary>
             /// Only one async call is allowed per instance. A second call throws, including one
@@ -194,8 +194,8 @@ namespace PlayerIOClient.Internal {
                     // the channel also sees it in use.
                     inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<identifier142.identifier575,
-                    PlayerIOServer.SendEventResponse, PlayerIOError>(311, new identifier142.identifier575() {identifier576 = Events}, success, onError);
+                    Channel.Call<BackendChannel.SendEventRequest,
+                    PlayerIOServer.SendEventResponse, PlayerIOError>(311, new BackendChannel.SendEventRequest() {Events = Events}, success, onError);
                 } else { throw new Exception("Caller already in use"); }
             }
             
@@ -300,7 +300,7 @@ namespace PlayerIOClient.Internal {
         /// Call and CallAsync both send 314. Currency and Amount are read at call time.
         /// </summary>
         public class AddPayVaultCurrencyCaller {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback onSuccess;
 
@@ -381,7 +381,7 @@ namespace PlayerIOClient.Internal {
         /// Both forms send 317 with an empty request. There are no fields to set before calling.
         /// </summary>
         public class ClearPayVaultCaller {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback onSuccess;
 
@@ -460,7 +460,7 @@ namespace PlayerIOClient.Internal {
         /// Both forms send 320. Success carries no data to the callback.
         /// </summary>
         public class EmptyCallCaller {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback onSuccess;
 
@@ -699,7 +699,7 @@ namespace PlayerIOClient.Internal {
         /// that result directly, and CallAsync hands it to onSuccess.
         /// </summary>
         public abstract class LeaderboardGetByUsersCaller<O> {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback<O> onSuccess;
 
@@ -824,7 +824,7 @@ namespace PlayerIOClient.Internal {
         /// Sends 354 in both forms. Score is read when the call is made.
         /// </summary>
         public abstract class LeaderboardGetScoreCaller<O> {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback<O> onSuccess;
 
@@ -943,7 +943,7 @@ namespace PlayerIOClient.Internal {
         /// Sends 357 in both forms. Score is read when the call is made.
         /// </summary>
         public abstract class LeaderboardRankForScoreCaller<O> {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback<O> onSuccess;
 

@@ -3,8 +3,8 @@ using ProtocolWriter = PlayerIOClient.Internal.ProtoWriter;
 using ProtocolReader = PlayerIOClient.Internal.ProtoReader;
 using ProtocolSize = PlayerIOClient.Internal.ProtoSize;
 using TypeConvert = PlayerIOClient.Internal.identifier29;
-using PlayerInsightState = PlayerIOClient.Internal.identifier142.PlayerInsightState;
-using EntryPair = PlayerIOClient.Internal.identifier142.ClientInfoKVPair;
+using PlayerInsightState = PlayerIOClient.Internal.BackendChannel.PlayerInsightState;
+using EntryPair = PlayerIOClient.Internal.BackendChannel.ClientInfoKVPair;
 using OneScoreValue = PlayerIOClient.Internal.PlayerIOServer.LeaderboardOneScore;
 using OneScoreRefreshInput = PlayerIOClient.Internal.PlayerIOServer.EmptyMessage;
 namespace PlayerIOClient.Internal {
@@ -61,7 +61,7 @@ namespace PlayerIOClient.Internal {
 			}
 		}
 		public abstract class OneScoreRefresh<T> {
-			public identifier142 Channel;
+			public BackendChannel Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public abstract T Convert(OneScoreRefreshOutput output);
@@ -426,7 +426,7 @@ namespace PlayerIOClient.Internal {
 			}
 		}
 		public abstract class AccountRegister<T> {
-			public identifier142 Channel;
+			public BackendChannel Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public string GameId;

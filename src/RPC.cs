@@ -39,7 +39,7 @@ namespace PlayerIOClient.Internal
 				// without trace, so the received list can be shorter than the sent one.
 				if (RoomData != null && RoomData.Count > 0)
 				{
-					foreach (identifier142.ClientInfoKVPair value in RoomData)
+					foreach (BackendChannel.ClientInfoKVPair value in RoomData)
 					{
 						if (value != null)
 						{
@@ -104,9 +104,9 @@ namespace PlayerIOClient.Internal
 								// leaves RoomData null rather than empty.
 								if (RoomData == null)
 								{
-									RoomData = new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
+									RoomData = new System.Collections.Generic.List<BackendChannel.ClientInfoKVPair>();
 								}
-								RoomData.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
+								RoomData.Add(reader.ReadMessage<BackendChannel.ClientInfoKVPair>(new BackendChannel.ClientInfoKVPair()));
 							}
 							else
 							{
@@ -160,7 +160,7 @@ namespace PlayerIOClient.Internal
 				}
 				if (RoomData != null && RoomData.Count > 0)
 				{
-					foreach (identifier142.ClientInfoKVPair value in RoomData)
+					foreach (BackendChannel.ClientInfoKVPair value in RoomData)
 					{
 						if (value != null)
 						{
@@ -246,7 +246,7 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public abstract class CallRoomFunctionCaller<T>
 		{
-			public identifier142 Channel;
+			public BackendChannel Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public string RoomId;
@@ -313,7 +313,7 @@ namespace PlayerIOClient.Internal
 			private int cachedSize;
 
 			public string RoomId { get; set; }
-			public System.Collections.Generic.List<identifier142.ClientInfoKVPair> JoinData { get; set; }
+			public System.Collections.Generic.List<BackendChannel.ClientInfoKVPair> JoinData { get; set; }
 			public bool IsDevRoom { get; set; }
 
 			public void Serialize(Writer writer, object sizeCacheId)
@@ -327,7 +327,7 @@ namespace PlayerIOClient.Internal
 				// numbers are per message and must not be copied between types.
 				if (JoinData != null && JoinData.Count > 0)
 				{
-					foreach (identifier142.ClientInfoKVPair value in JoinData)
+					foreach (BackendChannel.ClientInfoKVPair value in JoinData)
 					{
 						if (value != null)
 						{
@@ -366,9 +366,9 @@ namespace PlayerIOClient.Internal
 							{
 								if (JoinData == null)
 								{
-									JoinData = new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
+									JoinData = new System.Collections.Generic.List<BackendChannel.ClientInfoKVPair>();
 								}
-								JoinData.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
+								JoinData.Add(reader.ReadMessage<BackendChannel.ClientInfoKVPair>(new BackendChannel.ClientInfoKVPair()));
 							}
 							else
 							{
@@ -405,7 +405,7 @@ namespace PlayerIOClient.Internal
 				}
 				if (JoinData != null && JoinData.Count > 0)
 				{
-					foreach (identifier142.ClientInfoKVPair value in JoinData)
+					foreach (BackendChannel.ClientInfoKVPair value in JoinData)
 					{
 						if (value != null)
 						{
@@ -608,7 +608,7 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public abstract class GetRoomJoinDataCaller<T>
 		{
-			public identifier142 Channel;
+			public BackendChannel Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public string RoomId;
@@ -659,7 +659,7 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public abstract class CreateJoinRoomCaller<T>
 		{
-			public identifier142 Channel;
+			public BackendChannel Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public string RoomId;
@@ -708,7 +708,7 @@ namespace PlayerIOClient.Internal
 		}
 		/// <summary>
 		/// Field numbers 1 to 6 are fixed by this layout; RoomData and JoinData are both repeated
-		/// identifier142.ClientInfoKVPair fields told apart only by tag 4 versus tag 5.
+		/// BackendChannel.ClientInfoKVPair fields told apart only by tag 4 versus tag 5.
 		/// </summary>
 		public class CreateJoinRoomMessage : IBufferMessage 
 		{
@@ -718,8 +718,8 @@ namespace PlayerIOClient.Internal
 			public string RoomId { get; set; }
 			public string RoomType { get; set; }
 			public bool Visible { get; set; }
-			public System.Collections.Generic.List<identifier142.ClientInfoKVPair> RoomData { get; set; }
-			public System.Collections.Generic.List<identifier142.ClientInfoKVPair> JoinData { get; set; }
+			public System.Collections.Generic.List<BackendChannel.ClientInfoKVPair> RoomData { get; set; }
+			public System.Collections.Generic.List<BackendChannel.ClientInfoKVPair> JoinData { get; set; }
 			public bool IsDevRoom { get; set; }
 
 			public void Serialize(Writer writer, object sizeCacheId)
@@ -741,7 +741,7 @@ namespace PlayerIOClient.Internal
 				}
 				if (RoomData != null && RoomData.Count > 0)
 				{
-					foreach (identifier142.ClientInfoKVPair value in RoomData)
+					foreach (BackendChannel.ClientInfoKVPair value in RoomData)
 					{
 						if (value != null)
 						{
@@ -752,7 +752,7 @@ namespace PlayerIOClient.Internal
 				}
 				if (JoinData != null && JoinData.Count > 0)
 				{
-					foreach (identifier142.ClientInfoKVPair value in JoinData)
+					foreach (BackendChannel.ClientInfoKVPair value in JoinData)
 					{
 						if (value != null)
 						{
@@ -811,9 +811,9 @@ namespace PlayerIOClient.Internal
 							{
 								if (RoomData == null)
 								{
-									RoomData = new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
+									RoomData = new System.Collections.Generic.List<BackendChannel.ClientInfoKVPair>();
 								}
-								RoomData.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
+								RoomData.Add(reader.ReadMessage<BackendChannel.ClientInfoKVPair>(new BackendChannel.ClientInfoKVPair()));
 							}
 							else
 							{
@@ -825,9 +825,9 @@ namespace PlayerIOClient.Internal
 							{
 								if (JoinData == null)
 								{
-									JoinData = new System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
+									JoinData = new System.Collections.Generic.List<BackendChannel.ClientInfoKVPair>();
 								}
-								JoinData.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
+								JoinData.Add(reader.ReadMessage<BackendChannel.ClientInfoKVPair>(new BackendChannel.ClientInfoKVPair()));
 							}
 							else
 							{
@@ -872,7 +872,7 @@ namespace PlayerIOClient.Internal
 				}
 				if (RoomData != null && RoomData.Count > 0)
 				{
-					foreach (identifier142.ClientInfoKVPair value in RoomData)
+					foreach (BackendChannel.ClientInfoKVPair value in RoomData)
 					{
 						if (value != null)
 						{
@@ -882,7 +882,7 @@ namespace PlayerIOClient.Internal
 				}
 				if (JoinData != null && JoinData.Count > 0)
 				{
-					foreach (identifier142.ClientInfoKVPair value in JoinData)
+					foreach (BackendChannel.ClientInfoKVPair value in JoinData)
 					{
 						if (value != null)
 						{
@@ -1028,7 +1028,7 @@ namespace PlayerIOClient.Internal
 			private int cachedSize;
 
 			public string RoomType { get; set; }
-			public System.Collections.Generic.List<identifier142.ClientInfoKVPair> SearchCriteria { get; set; }
+			public System.Collections.Generic.List<BackendChannel.ClientInfoKVPair> SearchCriteria { get; set; }
 			public int ResultLimit { get; set; }
 			public int ResultOffset { get; set; }
 			public bool OnlyDevRooms { get; set; }
@@ -1045,7 +1045,7 @@ namespace PlayerIOClient.Internal
 				}
 				if (SearchCriteria != null && SearchCriteria.Count > 0)
 				{
-					foreach (identifier142.ClientInfoKVPair value in SearchCriteria)
+					foreach (BackendChannel.ClientInfoKVPair value in SearchCriteria)
 					{
 						if (value != null)
 						{

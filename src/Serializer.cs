@@ -1,6 +1,6 @@
 using Converter = PlayerIOClient.Internal.identifier29;
-using PlayerInsightState = PlayerIOClient.Internal.identifier142.PlayerInsightState;
-using KeyValuePair = PlayerIOClient.Internal.identifier142.ClientInfoKVPair;
+using PlayerInsightState = PlayerIOClient.Internal.BackendChannel.PlayerInsightState;
+using KeyValuePair = PlayerIOClient.Internal.BackendChannel.ClientInfoKVPair;
 using CaptchaInput = PlayerIOClient.Internal.TestClient.LoadMatchmakingStatsRequest;
 namespace PlayerIOClient.Internal {
     public abstract partial class Serializer {
@@ -71,7 +71,7 @@ namespace PlayerIOClient.Internal {
         /// Call or CallAsync runs.
         /// </summary>
         public abstract class CaptchaBuilder<T> {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             
             private bool inUse;
             private Callback<T> onSuccess;
@@ -369,7 +369,7 @@ namespace PlayerIOClient.Internal {
         /// the same single-use async rule.
         /// </summary>
         public abstract class FacebookOAuthConnectBuilder<T> {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             
             private bool inUse;
             private Callback<T> onSuccess;
@@ -657,7 +657,7 @@ namespace PlayerIOClient.Internal {
         /// as the other callers.
         /// </summary>
         public abstract class SteamConnectBuilder<T> {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             
             private bool inUse;
             private Callback<T> onSuccess;
@@ -723,8 +723,8 @@ namespace PlayerIOClient.Internal {
 
     }
 
-    public abstract partial class identifier142 {
-        public partial class identifier717 : IProtoMessage {
+    public abstract partial class BackendChannel {
+        public partial class SimpleUserGetSecureLoginInfoArgs : IProtoMessage {
             private object cachedSizeId;
             private int cachedSize;
             

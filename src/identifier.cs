@@ -8,10 +8,10 @@ namespace PlayerIOClient.Internal {
   /// until one accepts the connection.
   /// </summary>
   internal class identifier940 : Multiplayer {
-    private identifier142 channel;
+    private BackendChannel channel;
     private Action<string> debugChannel;
 
-    public identifier940(identifier142 channel) : base() {
+    public identifier940(BackendChannel channel) : base() {
       this.channel = channel;
     }
     /// <summary>

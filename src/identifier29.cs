@@ -5,19 +5,19 @@ namespace PlayerIOClient.Internal {
     /// Turns the public types into the message types and back.
     /// </summary>
     internal static class identifier29 {
-        public static List<identifier142.ClientInfoKVPair> Convert(Dictionary<string, string> values) {
+        public static List<BackendChannel.ClientInfoKVPair> Convert(Dictionary<string, string> values) {
             if (values == null) return null;
-            List<identifier142.ClientInfoKVPair> pairs = new List<identifier142.ClientInfoKVPair>();
+            List<BackendChannel.ClientInfoKVPair> pairs = new List<BackendChannel.ClientInfoKVPair>();
             foreach (KeyValuePair<string, string> value in values) {
-                pairs.Add(new identifier142.ClientInfoKVPair { Key = value.Key, Value = value.Value });
+                pairs.Add(new BackendChannel.ClientInfoKVPair { Key = value.Key, Value = value.Value });
             }
             return pairs;
         }
 
-        public static Dictionary<string, string> Convert(List<identifier142.ClientInfoKVPair> pairs) {
+        public static Dictionary<string, string> Convert(List<BackendChannel.ClientInfoKVPair> pairs) {
             Dictionary<string, string> values = new Dictionary<string, string>();
             if (pairs != null) {
-                foreach (identifier142.ClientInfoKVPair pair in pairs) {
+                foreach (BackendChannel.ClientInfoKVPair pair in pairs) {
                     values[pair.Key] = pair.Value;
                 }
             }

@@ -8,10 +8,10 @@ namespace PlayerIOClient.Internal
     /// </summary>
     class identifier947 : QuickConnect
     {
-        identifier142 channel;
+        BackendChannel channel;
         identifier946 createClient;
 
-        public identifier947(identifier142 channel, identifier946 createClient)
+        public identifier947(BackendChannel channel, identifier946 createClient)
         {
             this.channel = channel;
             this.createClient = createClient;

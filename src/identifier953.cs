@@ -98,11 +98,11 @@ namespace PlayerIOClient.Internal
 
             try
             {
-                AsyncCallback getResponse = delegate(IAsyncResult res2)
+                AsyncCallback getResponse = delegate(IAsyncResult responseResult)
                 {
                     try
                     {
-                        WebResponse response = request.EndGetResponse(res2);
+                        WebResponse response = request.EndGetResponse(responseResult);
                         using (Stream stream = response.GetResponseStream())
                         {
                             countBandwidth(response, isHttps);

@@ -23,10 +23,10 @@ namespace PlayerIOStandIn
 
         private void AddAccounts()
         {
-            on<identifier142.PublicKeyMessage, identifier142.UserInfoMessage>(10, (me, r) => {
+            on<BackendChannel.PublicKeyMessage, BackendChannel.UserInfoMessage>(10, (me, r) => {
                 string userId = signIn("connect", r.UserId, r.Auth);
                 // Field 1 carries the token and field 2 the user id.
-                return new identifier142.UserInfoMessage { UserId = replyToken, ConnectionId = userId, PartnerId = r.PartnerId };
+                return new BackendChannel.UserInfoMessage { UserId = replyToken, ConnectionId = userId, PartnerId = r.PartnerId };
             });
             on<PlayerIOChannel.AuthenticateArgs, PlayerIOChannel.AuthenticateOutput>(13, (me, r) => {
                 Dictionary<string, string> args = new Dictionary<string, string>();

@@ -8,7 +8,7 @@
 using System;
 using System.Collections.Generic;
 using PlayerIOClient.Internal;
-using static PlayerIOClient.Internal.identifier142;
+using static PlayerIOClient.Internal.BackendChannel;
 
 namespace PlayerIOStandIn
 {
@@ -21,36 +21,36 @@ namespace PlayerIOStandIn
         private void addCluster()
         {
             // 524 DevServerLogin
-            on<identifier808, identifier811>(524, (me, r) => {
-                User user = find(r.identifier809);
-                if (user == null || user.Password != r.identifier810) throw new StandInError(GeneralError, "Wrong development-server login");
-                return new identifier811 { identifier812 = clusterAccessKey, identifier813 = user.Username };
+            on<DevServerLoginArgs, DevServerLoginOutput>(524, (me, r) => {
+                User user = find(r.Username);
+                if (user == null || user.Password != r.Password) throw new StandInError(GeneralError, "Wrong development-server login");
+                return new DevServerLoginOutput { ClusterAccessKey = clusterAccessKey, Username = user.Username };
             });
             // 504 JoinCluster
-            on<identifier722, identifier737>(504, (me, r) => {
-                checkClusterAccessKey(r.identifier723);
+            on<JoinClusterArgs, JoinClusterOutput>(504, (me, r) => {
+                checkClusterAccessKey(r.ClusterAccessKey);
                 string serverId = Guid.NewGuid().ToString("N");
                 clusterServers.Add(serverId);
-                machinePorts[r.identifier728 ?? ""] = r.identifier725 ?? new List<int>();
-                return new identifier737 { identifier738 = serverId, identifier750 = new List<string> { ApiEndpoint } };
+                machinePorts[r.MachineId ?? ""] = r.Ports ?? new List<int>();
+                return new JoinClusterOutput { InstanceId = serverId, APIEndpoints = new List<string> { ApiEndpoint } };
             });
             // 510 ServerHeartbeat
-            on<ControlChannel.ServerStatus, identifier797>(510, (me, r) => {
+            on<ControlChannel.ServerStatus, ServerHeartbeatOutput>(510, (me, r) => {
                 if (r.ServerId == null || !clusterServers.Contains(r.ServerId)) throw new StandInError(GeneralError, "Unknown server: " + r.ServerId);
-                return new identifier797 { identifier799 = new List<string> { ApiEndpoint } };
+                return new ServerHeartbeatOutput { APIEndpoints = new List<string> { ApiEndpoint } };
             });
             // 513 GetGameAssemblyUrl
-            on<identifier801, identifier805>(513, (me, r) => {
-                checkClusterAccessKey(r.identifier802);
-                return new identifier805 { identifier806 = new List<string> { ApiEndpoint + "/gamecode/" + r.identifier803 } };
+            on<GetGameAssemblyUrlArgs, GetGameAssemblyUrlOutput>(513, (me, r) => {
+                checkClusterAccessKey(r.ClusterAccessKey);
+                return new GetGameAssemblyUrlOutput { FileUrls = new List<string> { ApiEndpoint + "/gamecode/" + r.GameCodeId } };
             });
             // 533 WebserviceOnlineTest
-            on<identifier815, identifier816>(533, (me, r) => new identifier816 { identifier817 = "Online, " + clusterServers.Count + " servers joined" });
+            on<WebserviceOnlineTestArgs, WebserviceOnlineTestOutput>(533, (me, r) => new WebserviceOnlineTestOutput { Message = "Online, " + clusterServers.Count + " servers joined" });
             // 540 GetServerInfo
-            on<identifier819, identifier821>(540, (me, r) => {
+            on<GetServerInfoArgs, GetServerInfoOutput>(540, (me, r) => {
                 List<int> ports;
-                if (r.identifier820 == null || !machinePorts.TryGetValue(r.identifier820, out ports)) throw new StandInError(GeneralError, "Unknown machine: " + r.identifier820);
-                return new identifier821 { identifier822 = ports };
+                if (r.MachineId == null || !machinePorts.TryGetValue(r.MachineId, out ports)) throw new StandInError(GeneralError, "Unknown machine: " + r.MachineId);
+                return new GetServerInfoOutput { ListenPorts = ports };
             });
         }
 

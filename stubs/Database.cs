@@ -79,18 +79,18 @@ namespace PlayerIOStandIn
                 require(me);
                 return new Messages.LoadObjectsPartsOutputs { Objects = indexRange(r.Table, r.Index, r.IndexValue, r.IndexValue, r.Limit) };
             });
-            on<identifier142.identifier333, identifier142.identifier339>(97, (me, r) => {
+            on<BackendChannel.LoadIndexRangePartsInputs, BackendChannel.LoadIndexRangeOutput>(97, (me, r) => {
                 require(me);
-                return new identifier142.identifier339 { identifier340 = indexRange(r.identifier334, r.identifier335, r.identifier336, r.identifier337, r.identifier338) };
+                return new BackendChannel.LoadIndexRangeOutput { Objects = indexRange(r.Table, r.Index, r.StartIndexValue, r.StopIndexValue, r.Limit) };
             });
-            on<identifier142.identifier342, identifier142.identifier347>(100, (me, r) => {
+            on<BackendChannel.DeleteIndexRangeArgs, BackendChannel.DeleteIndexRangeOutput>(100, (me, r) => {
                 require(me);
-                foreach (BigDBObject o in indexRange(r.identifier343, r.identifier344, r.identifier345, r.identifier346, 0)) table(r.identifier343).Remove(o.Key);
-                return new identifier142.identifier347();
+                foreach (BigDBObject o in indexRange(r.Table, r.Index, r.StartIndexValue, r.StopIndexValue, 0)) table(r.Table).Remove(o.Key);
+                return new BackendChannel.DeleteIndexRangeOutput();
             });
-            on<identifier142.identifier349, identifier142.identifier350>(103, (me, r) => {
+            on<BackendChannel.LoadMyPlayerObjectArgs, BackendChannel.LoadMyPlayerObjectOutput>(103, (me, r) => {
                 BigDBObject o = find(PlayerObjects, require(me)) ?? store(PlayerObjects, me, new List<ObjectProperty>(), creatorOf(me));
-                return new identifier142.identifier350 { identifier351 = o };
+                return new BackendChannel.LoadMyPlayerObjectOutput { PlayerObject = o };
             });
         }
 

@@ -99,7 +99,7 @@ namespace PlayerIOStandIn
                 player.Room.Players.Remove(player);
                 playerCount = player.Room.Players.Count;
             }
-            new identifier142.identifier842(ApiEndpoint, new Dictionary<string, string>()).UserLeftRoom(player.Room.Id, playerCount, playerCount == 0);
+            new BackendChannel.HttpChannel(ApiEndpoint, new Dictionary<string, string>()).UserLeftRoom(player.Room.Id, playerCount, playerCount == 0);
         }
     }
 }

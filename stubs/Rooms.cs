@@ -66,7 +66,7 @@ namespace PlayerIOStandIn
             });
         }
 
-        private Room createRoom(string roomId, string roomType, bool visible, List<identifier142.ClientInfoKVPair> roomData, bool isDevRoom)
+        private Room createRoom(string roomId, string roomType, bool visible, List<BackendChannel.ClientInfoKVPair> roomData, bool isDevRoom)
         {
             roomId = roomId ?? Guid.NewGuid().ToString("N");
             if (rooms.ContainsKey(roomId)) throw new StandInError(GeneralError, "The room already exists: " + roomId);

@@ -13,7 +13,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using PlayerIOClient.Internal;
-using static PlayerIOClient.Internal.identifier142;
+using static PlayerIOClient.Internal.BackendChannel;
 using static PlayerIOClient.Internal.PlayerIOChannel;
 using static PlayerIOClient.Internal.PlayerIOServer;
 
@@ -25,7 +25,7 @@ namespace PlayerIOStandIn
         {
             public List<PlayerIOChannel.Endpoint> Endpoints = new List<PlayerIOChannel.Endpoint>();
             public int EndpointsVersion;
-            public Dictionary<string, identifier517> Achievements = new Dictionary<string, identifier517>();
+            public Dictionary<string, Achievement> Achievements = new Dictionary<string, Achievement>();
             public int AchievementsVersion;
             public Dictionary<string, string> Segments = new Dictionary<string, string>();
             public HashSet<string> Friends = new HashSet<string>();
@@ -35,7 +35,7 @@ namespace PlayerIOStandIn
         private class GameRequest
         {
             public string Recipient;
-            public identifier499 Request;
+            public GameRequestMessage Request;
         }
 
         private static readonly Dictionary<string, uint> achievementGoals = new Dictionary<string, uint> { { "firstwin", 1 }, { "collector", 10 } };
@@ -53,12 +53,12 @@ namespace PlayerIOStandIn
             addScores();
             addCluster();
             // 424 SimpleUserGetSecureLoginInfo
-            on<identifier717, identifier718>(424, (me, r) => new identifier718 { identifier719 = secureLoginKey, identifier720 = Guid.NewGuid().ToString("N") });
+            on<SimpleUserGetSecureLoginInfoArgs, SimpleUserGetSecureLoginInfoOutput>(424, (me, r) => new SimpleUserGetSecureLoginInfoOutput { PublicKey = secureLoginKey, Nonce = Guid.NewGuid().ToString("N") });
             // 601 SocialRefresh, 604 SocialLoadProfiles
-            on<identifier824, identifier825>(601, (me, r) => new identifier825 { identifier826 = profile(me), identifier827 = player(me).Friends.Select(profile).ToList() });
-            on<identifier837, identifier839>(604, (me, r) => {
+            on<SocialRefreshArgs, SocialRefreshOutput>(601, (me, r) => new SocialRefreshOutput { MyProfile = profile(me), Friends = player(me).Friends.Select(profile).ToList() });
+            on<SocialLoadProfilesArgs, SocialLoadProfilesOutput>(604, (me, r) => {
                 require(me);
-                return new identifier839 { identifier840 = (r.identifier838 ?? new List<string>()).ConvertAll(profile) };
+                return new SocialLoadProfilesOutput { Profiles = (r.UserIds ?? new List<string>()).ConvertAll(profile) };
             });
         }
 
@@ -69,11 +69,11 @@ namespace PlayerIOStandIn
             return p;
         }
 
-        private identifier829 profile(string userId)
+        private SocialProfile profile(string userId)
         {
             if (userId == null || !tokens.ContainsValue(userId)) throw new StandInError(GeneralError, "Unknown user: " + userId);
             User user = usersByName.Values.FirstOrDefault(u => u.UserId == userId);
-            return new identifier829 { identifier830 = userId, identifier831 = user == null ? userId : user.Username };
+            return new SocialProfile { UserId = userId, DisplayName = user == null ? userId : user.Username };
         }
 
         private static long now()
@@ -107,27 +107,27 @@ namespace PlayerIOStandIn
                 return new SendServiceNotificationsOutput();
             });
             // 222 NotificationsToggleEndpoints
-            on<identifier469, identifier476>(222, (me, r) => {
+            on<NotificationsToggleEndpointsInput, NotificationsToggleEndpointsOutput>(222, (me, r) => {
                 Player p = player(me);
                 foreach (PlayerIOChannel.Endpoint e in endpoints(p, r.Endpoints)) e.Enabled = r.Enabled;
                 p.EndpointsVersion++;
-                return new identifier476 { Version = p.EndpointsVersion.ToString(), Endpoints = endpointsSince(p, r.LastVersion) };
+                return new NotificationsToggleEndpointsOutput { Version = p.EndpointsVersion.ToString(), Endpoints = endpointsSince(p, r.LastVersion) };
             });
             // 225 NotificationsDeleteEndpoints
-            on<identifier480, identifier483>(225, (me, r) => {
+            on<NotificationsDeleteEndpointsInput, NotificationsDeleteEndpointsOutput>(225, (me, r) => {
                 Player p = player(me);
                 foreach (PlayerIOChannel.Endpoint e in endpoints(p, r.Endpoints)) p.Endpoints.Remove(e);
                 p.EndpointsVersion++;
-                return new identifier483 { Version = p.EndpointsVersion.ToString(), Endpoints = endpointsSince(p, r.LastVersion) };
+                return new NotificationsDeleteEndpointsOutput { Version = p.EndpointsVersion.ToString(), Endpoints = endpointsSince(p, r.LastVersion) };
             });
         }
 
         /// <summary>
         /// The user's endpoints named by the references; an unknown one is refused.
         /// </summary>
-        private static List<PlayerIOChannel.Endpoint> endpoints(Player p, List<identifier473> references)
+        private static List<PlayerIOChannel.Endpoint> endpoints(Player p, List<PushNotificationEndpointRef> references)
         {
-            return (references ?? new List<identifier473>()).ConvertAll(reference => {
+            return (references ?? new List<PushNotificationEndpointRef>()).ConvertAll(reference => {
                 PlayerIOChannel.Endpoint e = p.Endpoints.Find(old => old.Type == reference.Type && old.Identifier == reference.Identifier);
                 if (e == null) throw new StandInError(GeneralError, "Unknown endpoint: " + reference.Type + " " + reference.Identifier);
                 return e;
@@ -146,15 +146,15 @@ namespace PlayerIOStandIn
         private void addGameRequests()
         {
             // 241 GameRequestsSend: one request for each recipient.
-            on<identifier487, identifier491>(241, (me, r) => {
+            on<GameRequestsSendInput, GameRequestsSendOutput>(241, (me, r) => {
                 require(me);
                 foreach (string recipient in r.RequestRecipients ?? new List<string>()) {
-                    gameRequests.Add(new GameRequest { Recipient = recipient, Request = new identifier499 { Id = Guid.NewGuid().ToString("N"), Type = r.RequestType, SenderUserId = me, Created = now(), Data = r.RequestData } });
+                    gameRequests.Add(new GameRequest { Recipient = recipient, Request = new GameRequestMessage { Id = Guid.NewGuid().ToString("N"), Type = r.RequestType, SenderUserId = me, Created = now(), Data = r.RequestData } });
                 }
-                return new identifier491();
+                return new GameRequestsSendOutput();
             });
             // 244 GameRequestsRefresh
-            on<identifier493, identifier495>(244, (me, r) => {
+            on<GameRequestsRefreshInput, GameRequestsRefreshOutput>(244, (me, r) => {
                 require(me);
                 List<string> used = new List<string>();
                 foreach (GameRequest q in gameRequests) {
@@ -162,21 +162,21 @@ namespace PlayerIOStandIn
                     if (!used.Contains(q.Recipient)) used.Add(q.Recipient);
                     q.Recipient = me;
                 }
-                return new identifier495 { Requests = requestsOf(me), NewPlayCodes = used };
+                return new GameRequestsRefreshOutput { Requests = requestsOf(me), NewPlayCodes = used };
             });
             // 247 GameRequestsDelete: only the user's own requests.
-            on<identifier506, identifier508>(247, (me, r) => {
+            on<GameRequestsDeleteInput, GameRequestsDeleteOutput>(247, (me, r) => {
                 require(me);
-                List<string> ids = r.identifier507 ?? new List<string>();
+                List<string> ids = r.RequestIds ?? new List<string>();
                 foreach (string id in ids) {
                     if (!gameRequests.Exists(q => q.Request.Id == id && q.Recipient == me)) throw new StandInError(GeneralError, "No request " + id + " for " + me);
                 }
                 gameRequests.RemoveAll(q => ids.Contains(q.Request.Id));
-                return new identifier508 { identifier509 = requestsOf(me) };
+                return new GameRequestsDeleteOutput { Requests = requestsOf(me) };
             });
         }
 
-        private List<identifier499> requestsOf(string userId)
+        private List<GameRequestMessage> requestsOf(string userId)
         {
             return gameRequests.Where(q => q.Recipient == userId).Select(q => q.Request).ToList();
         }
@@ -184,32 +184,32 @@ namespace PlayerIOStandIn
         private void addAchievements()
         {
             // 271 AchievementsRefresh: all achievements, or none when the caller has the current version.
-            on<identifier512, identifier514>(271, (me, r) => {
+            on<AchievementsRefreshInput, AchievementsRefreshOutput>(271, (me, r) => {
                 Player p = player(me);
                 string version = p.AchievementsVersion.ToString();
-                return new identifier514 { identifier515 = version, identifier516 = r.identifier513 == version ? null : achievementsOf(p) };
+                return new AchievementsRefreshOutput { Version = version, Achievements = r.LastVersion == version ? null : achievementsOf(p) };
             });
             // 274 AchievementsLoad
-            on<identifier526, identifier528>(274, (me, r) => {
+            on<AchievementsLoadInput, AchievementsLoadOutput>(274, (me, r) => {
                 require(me);
-                return new identifier528 { identifier529 = (r.identifier527 ?? new List<string>()).ConvertAll(u => new identifier530 { identifier531 = u, identifier532 = achievementsOf(player(u)) }) };
+                return new AchievementsLoadOutput { UserAchievements = (r.UserIds ?? new List<string>()).ConvertAll(u => new PlayerAchievement { UserId = u, Achievements = achievementsOf(player(u)) }) };
             });
             // 277 AchievementsProgressSet, 280 AchievementsProgressAdd, 283 AchievementsProgressMax, 286 AchievementsProgressComplete
-            on<identifier534, identifier537>(277, (me, r) => new identifier537 { identifier538 = progress(me, r.identifier535, old => r.identifier536, out bool done), identifier539 = done });
-            on<identifier541, identifier544>(280, (me, r) => new identifier544 { identifier545 = progress(me, r.identifier542, old => old + r.identifier543, out bool done), identifier546 = done });
-            on<identifier548, identifier551>(283, (me, r) => new identifier551 { identifier552 = progress(me, r.identifier549, old => Math.Max(old, r.identifier550), out bool done), identifier553 = done });
-            on<identifier555, identifier557>(286, (me, r) => new identifier557 { identifier558 = progress(me, r.identifier556, old => long.MaxValue, out bool done), identifier559 = done });
+            on<AchievementsProgressSetInput, AchievementsProgressSetOutput>(277, (me, r) => new AchievementsProgressSetOutput { Achievement = progress(me, r.AchievementId, old => r.Progress, out bool done), CompletedNow = done });
+            on<AchievementsProgressAddInput, AchievementsProgressAddOutput>(280, (me, r) => new AchievementsProgressAddOutput { Achievement = progress(me, r.AchievementId, old => old + r.ProgressDelta, out bool done), CompletedNow = done });
+            on<AchievementsProgressMaxInput, AchievementsProgressMaxOutput>(283, (me, r) => new AchievementsProgressMaxOutput { Achievement = progress(me, r.AchievementId, old => Math.Max(old, r.Progress), out bool done), CompletedNow = done });
+            on<AchievementsProgressCompleteInput, AchievementsProgressCompleteOutput>(286, (me, r) => new AchievementsProgressCompleteOutput { Achievement = progress(me, r.AchievementId, old => long.MaxValue, out bool done), CompletedNow = done });
         }
 
-        private static identifier517 achievement(Player p, string achievementId)
+        private static Achievement achievement(Player p, string achievementId)
         {
             uint goal;
             if (achievementId == null || !achievementGoals.TryGetValue(achievementId, out goal)) throw new StandInError(GeneralError, "Unknown achievement: " + achievementId);
-            identifier517 a;
-            return p.Achievements.TryGetValue(achievementId, out a) ? a : new identifier517 { identifier518 = achievementId, identifier522 = goal };
+            Achievement a;
+            return p.Achievements.TryGetValue(achievementId, out a) ? a : new Achievement { Identifier = achievementId, ProgressGoal = goal };
         }
 
-        private static List<identifier517> achievementsOf(Player p)
+        private static List<Achievement> achievementsOf(Player p)
         {
             return achievementGoals.Keys.Select(id => achievement(p, id)).ToList();
         }
@@ -218,41 +218,41 @@ namespace PlayerIOStandIn
         /// Changes the user's progress, kept between 0 and the goal; completedNow tells whether
         /// this change reached the goal.
         /// </summary>
-        private identifier517 progress(string me, string achievementId, Func<long, long> change, out bool completedNow)
+        private Achievement progress(string me, string achievementId, Func<long, long> change, out bool completedNow)
         {
             Player p = player(me);
-            identifier517 old = achievement(p, achievementId);
-            uint value = (uint)Math.Max(0, Math.Min(old.identifier522, change(old.identifier523)));
-            identifier517 a = new identifier517 { identifier518 = achievementId, identifier522 = old.identifier522, identifier523 = value, identifier524 = now() };
+            Achievement old = achievement(p, achievementId);
+            uint value = (uint)Math.Max(0, Math.Min(old.ProgressGoal, change(old.Progress)));
+            Achievement a = new Achievement { Identifier = achievementId, ProgressGoal = old.ProgressGoal, Progress = value, LastUpdated = now() };
             p.Achievements[achievementId] = a;
             p.AchievementsVersion++;
-            completedNow = value == a.identifier522 && old.identifier523 < old.identifier522;
+            completedNow = value == a.ProgressGoal && old.Progress < old.ProgressGoal;
             return a;
         }
 
         private void addPlayerInsight()
         {
             // 301 PlayerInsightRefresh
-            on<identifier561, identifier562>(301, (me, r) => new identifier562 { identifier563 = insightState(me) });
+            on<PlayerInsightRefreshInput, PlayerInsightRefreshOutput>(301, (me, r) => new PlayerInsightRefreshOutput { State = insightState(me) });
             // 304 PlayerInsightSetSegments
-            on<identifier565, identifier567>(304, (me, r) => {
+            on<PlayerInsightSetSegmentsInput, PlayerInsightSetSegmentsOutput>(304, (me, r) => {
                 Player p = player(me);
-                foreach (string segment in r.identifier566 ?? new List<string>()) {
+                foreach (string segment in r.Segments ?? new List<string>()) {
                     string[] pair = segment.Split(new[] { ':' }, 2);
                     p.Segments[pair[0]] = pair.Length > 1 ? pair[1] : "";
                 }
-                return new identifier567 { identifier568 = insightState(me) };
+                return new PlayerInsightSetSegmentsOutput { State = insightState(me) };
             });
             // 307 PlayerInsightTrackInvitedBy: the inviting user must be known.
-            on<identifier570, identifier573>(307, (me, r) => {
+            on<PlayerInsightTrackInvitedByInput, PlayerInsightTrackInvitedByOutput>(307, (me, r) => {
                 Player p = insight(me);
-                if (r.identifier571 == null || !tokens.ContainsValue(r.identifier571)) throw new StandInError(GeneralError, "Unknown user: " + r.identifier571);
-                p.Friends.Add(r.identifier571);
-                player(r.identifier571).Friends.Add(me);
-                return new identifier573();
+                if (r.InvitingUserId == null || !tokens.ContainsValue(r.InvitingUserId)) throw new StandInError(GeneralError, "Unknown user: " + r.InvitingUserId);
+                p.Friends.Add(r.InvitingUserId);
+                player(r.InvitingUserId).Friends.Add(me);
+                return new PlayerInsightTrackInvitedByOutput();
             });
             // 311 PlayerInsightTrackEvents, 314 PlayerInsightTrackExternalPayment, 317 PlayerInsightSessionKeepAlive, 320 PlayerInsightSessionStop
-            on<identifier575, SendEventResponse>(311, (me, r) => { insight(me); return new SendEventResponse(); });
+            on<SendEventRequest, SendEventResponse>(311, (me, r) => { insight(me); return new SendEventResponse(); });
             on<AddPayVaultCurrencyRequest, AddPayVaultCurrencyResponse>(314, (me, r) => { insight(me); return new AddPayVaultCurrencyResponse(); });
             on<ClearPayVaultRequest, ClearPayVaultResponse>(317, (me, r) => { insight(me); return new ClearPayVaultResponse(); });
             on<EmptyCallRequest, EmptyCallResponse>(320, (me, r) => { insightSessions.Remove(require(me)); return new EmptyCallResponse(); });

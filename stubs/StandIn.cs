@@ -1,4 +1,4 @@
-// Stand-in for the game backend: the HTTP API that the library's channel (identifier142.identifier842)
+// Stand-in for the game backend: the HTTP API that the library's channel (BackendChannel.HttpChannel)
 // calls. Each request is read and each reply written with the library's own message classes; all
 // state is kept in memory, in this process.
 using System;
@@ -133,7 +133,7 @@ namespace PlayerIOStandIn
                 if (op == 403) {
                     ProtoSerializer.Serialize(reply, new TestClient.RegisterError { ErrorCode = code, Message = e.Message, UsernameError = registration?.UsernameError, PasswordError = registration?.PasswordError, EmailError = registration?.EmailError, CaptchaError = registration?.CaptchaError });
                 } else {
-                    ProtoSerializer.Serialize(reply, new identifier142.CodeMessage { ErrorCode = code, Message = e.Message });
+                    ProtoSerializer.Serialize(reply, new BackendChannel.CodeMessage { ErrorCode = code, Message = e.Message });
                 }
             }
             context.Response.ContentLength64 = reply.Length;

@@ -10,9 +10,9 @@ using System.Collections.Generic;
 using System.Linq;
 using PlayerIOClient.Internal;
 using BigDBObject = PlayerIOClient.Internal.PlayerIOChannel.BigDBObject;
-using Contents = PlayerIOClient.Internal.identifier142.identifier373;
-using HistoryEntry = PlayerIOClient.Internal.identifier142.identifier359;
-using Item = PlayerIOClient.Internal.identifier142.identifier377;
+using Contents = PlayerIOClient.Internal.BackendChannel.VaultContents;
+using HistoryEntry = PlayerIOClient.Internal.BackendChannel.PayVaultHistoryEntry;
+using Item = PlayerIOClient.Internal.BackendChannel.VaultItem;
 using ObjectProperty = PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty;
 
 namespace PlayerIOStandIn
@@ -42,43 +42,43 @@ namespace PlayerIOStandIn
 
         partial void addVault()
         {
-            on<identifier142.identifier353, identifier142.identifier357>(160, (me, r) => {
-                List<HistoryEntry> history = vaultOf(me, r.identifier356).History.AsEnumerable().Reverse().ToList();
-                if (r.identifier355 > 0) history = history.Skip((int)(r.identifier354 * r.identifier355)).Take((int)r.identifier355).ToList();
-                return new identifier142.identifier357 { identifier358 = history };
+            on<BackendChannel.PayVaultReadHistoryArgs, BackendChannel.PayVaultReadHistoryOutput>(160, (me, r) => {
+                List<HistoryEntry> history = vaultOf(me, r.TargetUserId).History.AsEnumerable().Reverse().ToList();
+                if (r.PageSize > 0) history = history.Skip((int)(r.Page * r.PageSize)).Take((int)r.PageSize).ToList();
+                return new BackendChannel.PayVaultReadHistoryOutput { Entries = history };
             });
-            on<identifier142.identifier368, identifier142.identifier371>(163, (me, r) => {
-                return new identifier142.identifier371 { identifier372 = contents(vaultOf(me, r.identifier370)) };
+            on<BackendChannel.PayVaultRefreshArgs, BackendChannel.PayVaultRefreshOutput>(163, (me, r) => {
+                return new BackendChannel.PayVaultRefreshOutput { VaultContents = contents(vaultOf(me, r.TargetUserId)) };
             });
-            on<identifier142.identifier383, identifier142.identifier386>(166, (me, r) => {
-                Vault vault = vaultOf(me, r.identifier385);
+            on<BackendChannel.PayVaultConsumeArgs, BackendChannel.PayVaultConsumeOutput>(166, (me, r) => {
+                Vault vault = vaultOf(me, r.TargetUserId);
                 List<Item> consumed = new List<Item>();
-                foreach (string id in r.identifier384 ?? new List<string>()) {
-                    Item item = vault.Items.Find(i => i.identifier378 == id);
+                foreach (string id in r.Ids ?? new List<string>()) {
+                    Item item = vault.Items.Find(i => i.Id == id);
                     if (item == null) throw new StandInError(GeneralError, "No such item in the vault: " + id);
                     consumed.Add(item);
                 }
                 vault.Items.RemoveAll(consumed.Contains);
-                return new identifier142.identifier386 { identifier387 = change(vault, "consume", 0, null, consumed.ConvertAll(i => i.identifier379)) };
+                return new BackendChannel.PayVaultConsumeOutput { VaultContents = change(vault, "consume", 0, null, consumed.ConvertAll(i => i.ItemKey)) };
             });
-            on<identifier142.identifier389, identifier142.identifier393>(169, (me, r) => {
-                Vault vault = vaultOf(me, r.identifier392);
-                vault.Coins += (int)r.identifier390;
-                return new identifier142.identifier393 { identifier394 = change(vault, "credit", (int)r.identifier390, r.identifier391, null) };
+            on<BackendChannel.PayVaultCreditArgs, BackendChannel.PayVaultCreditOutput>(169, (me, r) => {
+                Vault vault = vaultOf(me, r.TargetUserId);
+                vault.Coins += (int)r.Amount;
+                return new BackendChannel.PayVaultCreditOutput { VaultContents = change(vault, "credit", (int)r.Amount, r.Reason, null) };
             });
-            on<identifier142.identifier396, identifier142.identifier400>(172, (me, r) => {
-                Vault vault = vaultOf(me, r.identifier399);
-                if (r.identifier397 > vault.Coins) throw new StandInError(GeneralError, "Not enough coins: " + vault.Coins);
-                vault.Coins -= (int)r.identifier397;
-                return new identifier142.identifier400 { identifier401 = change(vault, "debit", (int)r.identifier397, r.identifier398, null) };
+            on<BackendChannel.PayVaultDebitArgs, BackendChannel.PayVaultDebitOutput>(172, (me, r) => {
+                Vault vault = vaultOf(me, r.TargetUserId);
+                if (r.Amount > vault.Coins) throw new StandInError(GeneralError, "Not enough coins: " + vault.Coins);
+                vault.Coins -= (int)r.Amount;
+                return new BackendChannel.PayVaultDebitOutput { VaultContents = change(vault, "debit", (int)r.Amount, r.Reason, null) };
             });
-            on<identifier142.identifier403, PlayerIO.AddToStoreOutput>(175, (me, r) => {
-                Vault vault = vaultOf(me, r.identifier406);
-                List<PlayerIO.IncStoreItem> items = r.identifier404 ?? new List<PlayerIO.IncStoreItem>();
+            on<BackendChannel.AddToStoreMessage, PlayerIO.AddToStoreOutput>(175, (me, r) => {
+                Vault vault = vaultOf(me, r.TargetUserId);
+                List<PlayerIO.IncStoreItem> items = r.Items ?? new List<PlayerIO.IncStoreItem>();
                 int price = items.Sum(i => priceOf(i.ItemKey));
                 if (price > vault.Coins) throw new StandInError(GeneralError, "Not enough coins: " + vault.Coins + " for " + price);
                 vault.Coins -= price;
-                if (r.identifier405) addItems(vault, items);
+                if (r.StoreItems) addItems(vault, items);
                 return new PlayerIO.AddToStoreOutput { VaultContents = change(vault, "buy", price, null, items.ConvertAll(i => i.ItemKey)) };
             });
             on<PlayerIO.AddToVaultInput, PlayerIO.AddToVaultOutput>(178, (me, r) => {
@@ -90,13 +90,13 @@ namespace PlayerIOStandIn
             on<PlayerIO.BeginPurchaseMessage, PlayerIO.BeginPurchaseOutput>(181, (me, r) => {
                 string paymentId = Guid.NewGuid().ToString("N");
                 payments[paymentId] = new Payment { UserId = require(me), Items = r.Items ?? new List<PlayerIO.IncStoreItem>() };
-                return new PlayerIO.BeginPurchaseOutput { ProviderArguments = new List<identifier142.ClientInfoKVPair> {
-                    new identifier142.ClientInfoKVPair { Key = "provider", Value = r.Provider },
-                    new identifier142.ClientInfoKVPair { Key = "paymentId", Value = paymentId } } };
+                return new PlayerIO.BeginPurchaseOutput { ProviderArguments = new List<BackendChannel.ClientInfoKVPair> {
+                    new BackendChannel.ClientInfoKVPair { Key = "provider", Value = r.Provider },
+                    new BackendChannel.ClientInfoKVPair { Key = "paymentId", Value = paymentId } } };
             });
             on<PlayerIO.FinishPurchaseMessage, PlayerIO.FinishPurchaseOutput>(184, (me, r) => {
                 require(me);
-                identifier142.ClientInfoKVPair argument = (r.ProviderArguments ?? new List<identifier142.ClientInfoKVPair>()).Find(a => a.Key == "paymentId");
+                BackendChannel.ClientInfoKVPair argument = (r.ProviderArguments ?? new List<BackendChannel.ClientInfoKVPair>()).Find(a => a.Key == "paymentId");
                 Payment payment;
                 if (argument == null || !payments.TryGetValue(argument.Value ?? "", out payment) || payment.UserId != me) throw new StandInError(GeneralError, "Unknown payment");
                 if (!payment.Paid || payment.Used) throw new StandInError(GeneralError, payment.Used ? "The payment is used" : "The payment is not paid");
@@ -158,10 +158,10 @@ namespace PlayerIOStandIn
         {
             foreach (PlayerIO.IncStoreItem i in items) {
                 vault.Items.Add(new Item {
-                    identifier378 = "item" + ++vault.LastItem,
-                    identifier379 = i.ItemKey,
-                    identifier380 = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(),
-                    identifier381 = (i.Payload ?? new List<BigDBObject>()).SelectMany(p => p.Properties ?? new List<ObjectProperty>()).ToList(),
+                    Id = "item" + ++vault.LastItem,
+                    ItemKey = i.ItemKey,
+                    PurchaseDate = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(),
+                    Properties = (i.Payload ?? new List<BigDBObject>()).SelectMany(p => p.Properties ?? new List<ObjectProperty>()).ToList(),
                 });
             }
         }
@@ -172,13 +172,13 @@ namespace PlayerIOStandIn
         private static Contents change(Vault vault, string type, int amount, string reason, List<string> itemKeys)
         {
             vault.Version++;
-            vault.History.Add(new HistoryEntry { identifier360 = amount, identifier361 = type, identifier362 = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), identifier363 = itemKeys, identifier364 = reason });
+            vault.History.Add(new HistoryEntry { Amount = amount, Type = type, Timestamp = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), ItemKeys = itemKeys, Reason = reason });
             return contents(vault);
         }
 
         private static Contents contents(Vault vault)
         {
-            return new Contents { identifier374 = vault.Version.ToString(), identifier375 = vault.Coins, identifier376 = new List<Item>(vault.Items) };
+            return new Contents { Version = vault.Version.ToString(), Coins = vault.Coins, Items = new List<Item>(vault.Items) };
         }
     }
 }

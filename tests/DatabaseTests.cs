@@ -10,7 +10,7 @@ using V = PlayerIOClient.Internal.PlayerIOChannel.ValueObject;
 
 [Collection("stand-in")]
 public class DatabaseTests {
-    readonly identifier142 channel = PlayerIO.GetChannel();
+    readonly BackendChannel channel = PlayerIO.GetChannel();
     readonly string table = "T" + Guid.NewGuid().ToString("N");
     readonly string userId;
 

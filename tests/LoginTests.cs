@@ -38,8 +38,8 @@ public class LoginTests {
         Assert.Equal("Not logged in", Assert.Throws<PlayerIOError>(() => connected.Multiplayer.ListRooms("none", null, 0, 0)).Message);
 
         // A game's own channel, made with the one-argument constructor, logs in and keeps the token.
-        var channel = new identifier142.identifier842(PlayerIO.ApiEndpoint);
-        Assert.Equal(channel.SimpleConnect(Game, name, "secret", null, "csharp", null).Token, channel.identifier143);
+        var channel = new BackendChannel.HttpChannel(PlayerIO.ApiEndpoint);
+        Assert.Equal(channel.SimpleConnect(Game, name, "secret", null, "csharp", null).Token, channel.Token);
     }
 
     [Fact]

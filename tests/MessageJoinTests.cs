@@ -13,18 +13,18 @@ using Xunit;
 public class MessageJoinTests {
     public static IEnumerable<object[]> Messages() {
         Type[] types = {
-            typeof(identifier142.identifier333), typeof(identifier142.identifier495),
-            typeof(identifier142.PublicKeyMessage), typeof(identifier142.UserInfoMessage), typeof(identifier142.CodeMessage),
+            typeof(BackendChannel.LoadIndexRangePartsInputs), typeof(BackendChannel.GameRequestsRefreshOutput),
+            typeof(BackendChannel.PublicKeyMessage), typeof(BackendChannel.UserInfoMessage), typeof(BackendChannel.CodeMessage),
             typeof(PlayerIOChannel.AuthenticateArgs), typeof(PlayerIOChannel.AuthenticateOutput),
-            typeof(identifier142.identifier469), typeof(PlayerIOChannel.LoadObjectsArgs),
+            typeof(BackendChannel.NotificationsToggleEndpointsInput), typeof(PlayerIOChannel.LoadObjectsArgs),
             typeof(Messages.LockObjectSetPartsInputs), typeof(Messages.LoadObjectSetPartsOutputs),
-            typeof(identifier142.identifier403), typeof(PlayerIO.AddToStoreOutput),
+            typeof(BackendChannel.AddToStoreMessage), typeof(PlayerIO.AddToStoreOutput),
             typeof(TestClient.LoginRequest), typeof(TestClient.RegisterResponse),
             typeof(Protocol.UserRegisterInput), typeof(Protocol.OneScoreRefreshOutput),
             typeof(RPC.CallRoomFunctionMessage), typeof(RPC.CreateJoinRoomOutputMessage),
             typeof(Serializer.FacebookOAuthConnectArgs), typeof(Serializer.CaptchaOutput),
-            typeof(identifier142.identifier575), typeof(PlayerIOServer.LeaderboardGetByUsersResponse),
-            typeof(ControlChannel.ServerStatus), typeof(identifier142.identifier737),
+            typeof(BackendChannel.SendEventRequest), typeof(PlayerIOServer.LeaderboardGetByUsersResponse),
+            typeof(ControlChannel.ServerStatus), typeof(BackendChannel.JoinClusterOutput),
             typeof(Channel.GetRoomsArgs), typeof(Channel.GetRoomsOutput),
         };
         foreach (Type type in types) yield return new object[] { type };

@@ -114,7 +114,7 @@ public class RoomTests {
         for (int i = 0; i < 50 && (room = Assert.Single(multiplayer.ListRooms(id, null, 0, 0))).OnlineUsers != 1; i++) Thread.Sleep(100);
         Assert.Equal(1, room.OnlineUsers);
 
-        new identifier142.identifier842(fixture.StandIn.ApiEndpoint, new Dictionary<string, string>()).UpdateRoom(id, 0, new Dictionary<string, string> { { "map", "desert" } });
+        new BackendChannel.HttpChannel(fixture.StandIn.ApiEndpoint, new Dictionary<string, string>()).UpdateRoom(id, 0, new Dictionary<string, string> { { "map", "desert" } });
         Assert.Equal("desert", Assert.Single(multiplayer.ListRooms(id, null, 0, 0)).RoomData["map"]);
     }
 }

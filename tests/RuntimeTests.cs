@@ -10,13 +10,13 @@ public class RuntimeTests {
         return stream.ToArray();
     }
 
-    static identifier142.identifier825 Read(byte[] bytes) {
-        return ProtoSerializer.Deserialize<identifier142.identifier825>(new MemoryStream(bytes));
+    static BackendChannel.SocialRefreshOutput Read(byte[] bytes) {
+        return ProtoSerializer.Deserialize<BackendChannel.SocialRefreshOutput>(new MemoryStream(bytes));
     }
 
     [Fact]
     public void UnknownFieldsOfEveryWireTypeAreSkipped() {
-        var known = Bytes(new identifier142.identifier825 { identifier828 = new List<string> { "x" } });
+        var known = Bytes(new BackendChannel.SocialRefreshOutput { Blocked = new List<string> { "x" } });
         var unknown = new byte[] {
             (10 << 3) | 0, 0xAC, 0x02,              // varint
             (11 << 3) | 1, 1, 2, 3, 4, 5, 6, 7, 8,  // fixed64
@@ -28,7 +28,7 @@ public class RuntimeTests {
         unknown.CopyTo(bytes, 0);
         known.CopyTo(bytes, unknown.Length);
 
-        Assert.Equal(new[] { "x" }, Read(bytes).identifier828);
+        Assert.Equal(new[] { "x" }, Read(bytes).Blocked);
     }
 
     [Fact]

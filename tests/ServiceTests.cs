@@ -4,7 +4,7 @@ using System.Linq;
 using PlayerIOClient;
 using PlayerIOClient.Internal;
 using Xunit;
-using static PlayerIOClient.Internal.identifier142;
+using static PlayerIOClient.Internal.BackendChannel;
 
 [Collection("stand-in")]
 public class ServiceTests {
@@ -15,7 +15,7 @@ public class ServiceTests {
         apiEndpoint = fixture.StandIn.ApiEndpoint;
     }
 
-    static identifier142 Channel { get { return PlayerIO.GetChannel(); } }
+    static BackendChannel Channel { get { return PlayerIO.GetChannel(); } }
 
     // Registers a new user, which logs it in; its name is also its password.
     static string NewUser() {
@@ -31,7 +31,7 @@ public class ServiceTests {
     [Fact]
     public void NotificationEndpointsAreRegisteredToggledAndDeleted() {
         string me = LogIn(NewUser());
-        var email = new List<identifier473> { new identifier473 { Type = "email", Identifier = "me@example.com" } };
+        var email = new List<PushNotificationEndpointRef> { new PushNotificationEndpointRef { Type = "email", Identifier = "me@example.com" } };
         var send = new List<PlayerIOChannel.NotificationInstruction> { new PlayerIOChannel.NotificationInstruction { Recipient = me, EndpointType = "email" } };
 
         var registered = Channel.NotificationsRegisterEndpoints(null, new List<PlayerIOChannel.Endpoint> { new PlayerIOChannel.Endpoint { Type = "email", Identifier = "me@example.com", Enabled = true } });
@@ -61,25 +61,25 @@ public class ServiceTests {
         Assert.Equal("3", Assert.Single(refreshed.Requests[0].Data).Value);
 
         var left = Channel.GameRequestsDelete(new List<string> { refreshed.Requests[0].Id });
-        Assert.Equal(refreshed.Requests[1].Id, Assert.Single(left.identifier509).Id);
+        Assert.Equal(refreshed.Requests[1].Id, Assert.Single(left.Requests).Id);
     }
 
     [Fact]
     public void AchievementProgressIsSetAddedMaxedAndCompleted() {
         string me = LogIn(NewUser());
 
-        Assert.Equal(4u, Channel.AchievementsProgressSet("collector", 4).identifier538.identifier523);
-        Assert.Equal(7u, Channel.AchievementsProgressAdd("collector", 3).identifier545.identifier523);
-        Assert.Equal(7u, Channel.AchievementsProgressMax("collector", 5).identifier552.identifier523);
+        Assert.Equal(4u, Channel.AchievementsProgressSet("collector", 4).Achievement.Progress);
+        Assert.Equal(7u, Channel.AchievementsProgressAdd("collector", 3).Achievement.Progress);
+        Assert.Equal(7u, Channel.AchievementsProgressMax("collector", 5).Achievement.Progress);
         var completed = Channel.AchievementsProgressComplete("collector");
-        Assert.True(completed.identifier559);
-        Assert.Equal(10u, completed.identifier558.identifier523);
+        Assert.True(completed.CompletedNow);
+        Assert.Equal(10u, completed.Achievement.Progress);
 
         var refreshed = Channel.AchievementsRefresh(null);
-        Assert.Equal(10u, refreshed.identifier516.Single(a => a.identifier518 == "collector").identifier523);
-        Assert.Null(Channel.AchievementsRefresh(refreshed.identifier515).identifier516);
+        Assert.Equal(10u, refreshed.Achievements.Single(a => a.Identifier == "collector").Progress);
+        Assert.Null(Channel.AchievementsRefresh(refreshed.Version).Achievements);
         var loaded = Assert.Single(Channel.AchievementsLoad(new List<string> { me }));
-        Assert.Equal(10u, loaded.identifier532.Single(a => a.identifier518 == "collector").identifier523);
+        Assert.Equal(10u, loaded.Achievements.Single(a => a.Identifier == "collector").Progress);
     }
 
     [Fact]
@@ -122,21 +122,21 @@ public class ServiceTests {
         Assert.Equal("steamticket1", Channel.SteamConnect(Game, "app", "ticket1", null, "csharp", null).UserId);
         var first = Channel.SimpleUserGetSecureLoginInfo();
         var second = Channel.SimpleUserGetSecureLoginInfo();
-        Assert.Equal(first.identifier719, second.identifier719);
-        Assert.NotEqual(first.identifier720, second.identifier720);
+        Assert.Equal(first.PublicKey, second.PublicKey);
+        Assert.NotEqual(first.Nonce, second.Nonce);
     }
 
     [Fact]
     public void DevelopmentServerJoinsTheClusterWithTheKeyOfItsLogin() {
         string name = NewUser();
         var login = Channel.DevServerLogin(name, name);
-        Assert.Equal(name, login.identifier813);
+        Assert.Equal(name, login.Username);
 
-        var joined = Channel.JoinCluster(login.identifier812, true, new List<int> { 8184 }, "machine", "1.0", "machine1", "os", "cpu", 4, 8, 64, 3000, 8192, 2400);
-        Assert.Equal(new[] { apiEndpoint }, joined.identifier750);
-        Assert.Equal(new[] { apiEndpoint }, Channel.ServerHeartbeat(joined.identifier738, 1, 1, 10, 5, 100, 1000, 900, null, null, 0, 0, 0, 0, 0, 0, 0).identifier799);
+        var joined = Channel.JoinCluster(login.ClusterAccessKey, true, new List<int> { 8184 }, "machine", "1.0", "machine1", "os", "cpu", 4, 8, 64, 3000, 8192, 2400);
+        Assert.Equal(new[] { apiEndpoint }, joined.APIEndpoints);
+        Assert.Equal(new[] { apiEndpoint }, Channel.ServerHeartbeat(joined.InstanceId, 1, 1, 10, 5, 100, 1000, 900, null, null, 0, 0, 0, 0, 0, 0, 0).APIEndpoints);
         Assert.Equal(new[] { 8184 }, Channel.GetServerInfo("machine1"));
-        Assert.Equal(new[] { apiEndpoint + "/gamecode/code1" }, Channel.GetGameAssemblyUrl(login.identifier812, "code1", "machine1"));
+        Assert.Equal(new[] { apiEndpoint + "/gamecode/code1" }, Channel.GetGameAssemblyUrl(login.ClusterAccessKey, "code1", "machine1"));
         Assert.StartsWith("Online", Channel.WebserviceOnlineTest());
     }
 
@@ -148,8 +148,8 @@ public class ServiceTests {
         Channel.PlayerInsightTrackInvitedBy(friend, null);
 
         var social = Channel.SocialRefresh();
-        Assert.Equal(me, social.identifier826.identifier830);
-        Assert.Equal(friend, Assert.Single(social.identifier827).identifier830);
-        Assert.Equal(new[] { friendName }, Channel.SocialLoadProfiles(new List<string> { friend }).Select(p => p.identifier831));
+        Assert.Equal(me, social.MyProfile.UserId);
+        Assert.Equal(friend, Assert.Single(social.Friends).UserId);
+        Assert.Equal(new[] { friendName }, Channel.SocialLoadProfiles(new List<string> { friend }).Select(p => p.DisplayName));
     }
 }

@@ -11,7 +11,7 @@ using V = PlayerIOClient.Internal.PlayerIOChannel.ValueObject;
 [Collection("stand-in")]
 public class VaultTests {
     readonly StandIn standIn;
-    readonly identifier142 channel = PlayerIO.GetChannel();
+    readonly BackendChannel channel = PlayerIO.GetChannel();
     readonly string userId;
 
     public VaultTests(StandInFixture fixture) {
@@ -24,8 +24,8 @@ public class VaultTests {
         return new List<Item> { new Item { ItemKey = key, Payload = new List<PlayerIOChannel.BigDBObject> { payload } } };
     }
 
-    static string Color(identifier142.identifier377 item) {
-        return DBStructure<string>.GetCore(new ServerDatabaseObject(null, null, null, null, item.identifier381, false)).DeepGet("color", true).GetString();
+    static string Color(BackendChannel.VaultItem item) {
+        return DBStructure<string>.GetCore(new ServerDatabaseObject(null, null, null, null, item.Properties, false)).DeepGet("color", true).GetString();
     }
 
     [Fact]
@@ -35,25 +35,25 @@ public class VaultTests {
             Properties = new List<Prop> { new Prop { Name = "PriceCoins", Value = new V { ValueType = PlayerIOChannel.ObjectValueType.Int, Int = 50 } } } } }, false);
 
         channel.PayVaultCredit(100, "start", null);
-        Assert.Equal(100, channel.PayVaultRefresh(null, null).identifier375);
-        Assert.Equal(90, channel.PayVaultDebit(10, "fee", null).identifier375);
+        Assert.Equal(100, channel.PayVaultRefresh(null, null).Coins);
+        Assert.Equal(90, channel.PayVaultDebit(10, "fee", null).Coins);
 
         var bought = channel.PayVaultBuy(Items(sword, "red"), true, null);
-        Assert.Equal(40, bought.identifier375);
-        Assert.Equal(sword, bought.identifier376[0].identifier379);
-        Assert.Equal("red", Color(bought.identifier376[0]));
+        Assert.Equal(40, bought.Coins);
+        Assert.Equal(sword, bought.Items[0].ItemKey);
+        Assert.Equal("red", Color(bought.Items[0]));
 
         var given = channel.PayVaultGive(Items("shield", "blue"), null);
-        Assert.Equal(new[] { sword, "shield" }, given.identifier376.ConvertAll(i => i.identifier379));
-        Assert.Equal("blue", Color(given.identifier376[1]));
-        var left = channel.PayVaultConsume(new List<string> { given.identifier376[0].identifier378 }, null);
-        Assert.Equal("shield", Assert.Single(left.identifier376).identifier379);
+        Assert.Equal(new[] { sword, "shield" }, given.Items.ConvertAll(i => i.ItemKey));
+        Assert.Equal("blue", Color(given.Items[1]));
+        var left = channel.PayVaultConsume(new List<string> { given.Items[0].Id }, null);
+        Assert.Equal("shield", Assert.Single(left.Items).ItemKey);
 
         var history = channel.PayVaultReadHistory(0, 0, null);
-        Assert.Equal(new[] { "consume", "give", "buy", "debit", "credit" }, history.ConvertAll(h => h.identifier361));
-        Assert.Equal(new[] { 50, 10, 100 }, history.GetRange(2, 3).ConvertAll(h => h.identifier360));
-        Assert.Equal("fee", history[3].identifier364);
-        Assert.Equal(new[] { "buy", "debit" }, channel.PayVaultReadHistory(1, 2, null).ConvertAll(h => h.identifier361));
+        Assert.Equal(new[] { "consume", "give", "buy", "debit", "credit" }, history.ConvertAll(h => h.Type));
+        Assert.Equal(new[] { 50, 10, 100 }, history.GetRange(2, 3).ConvertAll(h => h.Amount));
+        Assert.Equal("fee", history[3].Reason);
+        Assert.Equal(new[] { "buy", "debit" }, channel.PayVaultReadHistory(1, 2, null).ConvertAll(h => h.Type));
     }
 
     [Fact]
@@ -63,7 +63,7 @@ public class VaultTests {
         Assert.Equal("The payment is not paid", Assert.Throws<PlayerIOError>(() => channel.PayVaultUsePaymentInfo("paypal", use)).Message);
 
         standIn.MarkPaymentPaid(info["paymentId"]);
-        Assert.Equal("gem", channel.PayVaultUsePaymentInfo("paypal", use).VaultContents.identifier376[0].identifier379);
+        Assert.Equal("gem", channel.PayVaultUsePaymentInfo("paypal", use).VaultContents.Items[0].ItemKey);
     }
 
     [Fact]

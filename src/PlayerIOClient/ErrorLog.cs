@@ -37,9 +37,9 @@ namespace PlayerIOClient.Internal {
 
     class ErrorLogFromChannel : ErrorLog {
         private string source;
-        private identifier142 channel;
+        private BackendChannel channel;
 
-        public ErrorLogFromChannel(identifier142 channel, string source) {
+        public ErrorLogFromChannel(BackendChannel channel, string source) {
             this.channel = channel;
             this.source = source;
         }

@@ -5,8 +5,8 @@ using System.Text;
 using PlayerIOClient.Internal;
 
 namespace PlayerIOClient.Internal {
-  public abstract partial class identifier142 {
-    public partial class identifier333 : IProtoMessage {
+  public abstract partial class BackendChannel {
+    public partial class LoadIndexRangePartsInputs : IProtoMessage {
       /// <summary>
       /// Method for deserializing the message.
       /// </summary>
@@ -22,14 +22,14 @@ namespace PlayerIOClient.Internal {
             // A known field number with an unexpected wire type throws rather than being skipped,
             // so a mismatch aborts the whole message.
             if (type == WireType.LengthDelimited) {
-              this.identifier334 = reader.ReadString();
+              this.Table = reader.ReadString();
             } else {
               throw new ProtobufException.InvalidWireType(1, "Table");
             }
             break;
             case 2:
             if (type == WireType.LengthDelimited) {
-              this.identifier335 = reader.ReadString();
+              this.Index = reader.ReadString();
             } else {
               throw new ProtobufException.InvalidWireType(2, "Index");
             }
@@ -38,29 +38,29 @@ namespace PlayerIOClient.Internal {
             if (type == WireType.LengthDelimited) {
               // The list is created on the first element only. When no start values arrive the
               // property stays null, not an empty list.
-              if (this.identifier336 == null) {
-                this.identifier336 = new List<PlayerIOChannel.ValueObject>();
+              if (this.StartIndexValue == null) {
+                this.StartIndexValue = new List<PlayerIOChannel.ValueObject>();
               }
               // Repeated tags append, so calling Deserialize twice on the same instance
               // accumulates elements from both inputs.
-              this.identifier336.Add(reader.ReadMessage(new PlayerIOChannel.ValueObject()));
+              this.StartIndexValue.Add(reader.ReadMessage(new PlayerIOChannel.ValueObject()));
             } else {
               throw new ProtobufException.InvalidWireType(3, "StartIndexValue");
             }
             break;
             case 4:
             if (type == WireType.LengthDelimited) {
-              if (this.identifier337 == null) {
-                this.identifier337 = new List<PlayerIOChannel.ValueObject>();
+              if (this.StopIndexValue == null) {
+                this.StopIndexValue = new List<PlayerIOChannel.ValueObject>();
               }
-              this.identifier337.Add(reader.ReadMessage(new PlayerIOChannel.ValueObject()));
+              this.StopIndexValue.Add(reader.ReadMessage(new PlayerIOChannel.ValueObject()));
             } else {
               throw new ProtobufException.InvalidWireType(4, "StopIndexValue");
             }
             break;
             case 5:
             if (type == WireType.Varint) {
-              this.identifier338 = reader.ReadInt32();
+              this.Limit = reader.ReadInt32();
             } else {
               throw new ProtobufException.InvalidWireType(5, "Limit");
             }
@@ -86,16 +86,16 @@ namespace PlayerIOClient.Internal {
           return this.cachedSize;
         }
         int result = 0;
-        if(this.identifier334 != null) {
-          result += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.identifier334);
+        if(this.Table != null) {
+          result += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.Table);
         }
-        if(this.identifier335 != null) {
-          result += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(this.identifier335);
+        if(this.Index != null) {
+          result += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(this.Index);
         }
         // Null entries inside the list are skipped here. The size therefore only matches the
         // written bytes if serialization skips the same entries.
-        if(this.identifier336 != null && this.identifier336.Count > 0) {
-          foreach(PlayerIOChannel.ValueObject message in this.identifier336) {
+        if(this.StartIndexValue != null && this.StartIndexValue.Count > 0) {
+          foreach(PlayerIOChannel.ValueObject message in this.StartIndexValue) {
             if(message != null) {
               // Each list element carries its own tag, so three elements add three tags plus three
               // message sizes.
@@ -103,8 +103,8 @@ namespace PlayerIOClient.Internal {
             }
           }
         }
-        if(this.identifier337 != null && this.identifier337.Count > 0) {
-          foreach(PlayerIOChannel.ValueObject message in this.identifier337) {
+        if(this.StopIndexValue != null && this.StopIndexValue.Count > 0) {
+          foreach(PlayerIOChannel.ValueObject message in this.StopIndexValue) {
             if(message != null) {
               result += ProtoSize.GetTagSize(4) + ProtoSize.GetMessageSize(message, sizeCacheId);
             }
@@ -112,8 +112,8 @@ namespace PlayerIOClient.Internal {
         }
         // A Limit of zero adds nothing to the size. A zero limit and an unset limit therefore look
         // the same on the wire.
-        if(this.identifier338 != 0) {
-          result += ProtoSize.GetTagSize(5) + ProtoSize.GetInt32Size(this.identifier338);
+        if(this.Limit != 0) {
+          result += ProtoSize.GetTagSize(5) + ProtoSize.GetInt32Size(this.Limit);
         }
         // The cache is stored only after the full sum, so an exception thrown part way leaves the
         // previous cache in place.
@@ -121,18 +121,18 @@ namespace PlayerIOClient.Internal {
         this.cachedSize = result;
         return result;
       }
-    } public class identifier339 : IProtoMessage {
+    } public class LoadIndexRangeOutput : IProtoMessage {
       private object cachedSizeId;
       private int cachedSize;
-      public List<PlayerIOChannel.BigDBObject> identifier340 { get; set; }
+      public List<PlayerIOChannel.BigDBObject> Objects { get; set; }
       /// <summary>
       /// Method for serializing the message.
       /// </summary>
       /// <param name="writer">Writer stream to write to.</param>
       public void Serialize(ProtoWriter writer, object sizeCacheId) {
         // An empty or null list writes nothing. A reader then sees a null list, not an empty one.
-        if(this.identifier340 != null && this.identifier340.Count > 0) {
-          foreach(PlayerIOChannel.BigDBObject message in this.identifier340) {
+        if(this.Objects != null && this.Objects.Count > 0) {
+          foreach(PlayerIOChannel.BigDBObject message in this.Objects) {
             // Null elements are dropped silently, so the reader may receive fewer elements than
             // the list held.
             if(message != null) {
@@ -153,12 +153,12 @@ namespace PlayerIOClient.Internal {
           switch(number) {
             case 1:
             if (type == WireType.LengthDelimited) {
-              if(this.identifier340 == null) {
-                this.identifier340 = new List<PlayerIOChannel.BigDBObject>();
+              if(this.Objects == null) {
+                this.Objects = new List<PlayerIOChannel.BigDBObject>();
               }
               // Elements are appended in wire order, which preserves the order the sender wrote
               // them.
-              this.identifier340.Add(reader.ReadMessage(new PlayerIOChannel.BigDBObject()));
+              this.Objects.Add(reader.ReadMessage(new PlayerIOChannel.BigDBObject()));
             } else {
               throw new ProtobufException.InvalidWireType(1, "Objects");
             }
@@ -181,8 +181,8 @@ namespace PlayerIOClient.Internal {
           return this.cachedSize;
         }
         int result = 0;
-        if(this.identifier340 != null && this.identifier340.Count > 0) {
-          foreach(PlayerIOChannel.BigDBObject message in this.identifier340) {
+        if(this.Objects != null && this.Objects.Count > 0) {
+          foreach(PlayerIOChannel.BigDBObject message in this.Objects) {
             if(message != null) {
               result += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(message, sizeCacheId);
             }
@@ -192,11 +192,11 @@ namespace PlayerIOClient.Internal {
         this.cachedSize = result;
         return result;
       }
-    } public abstract class identifier341<T> {
+    } public abstract class LoadIndexRangeCaller<T> {
       /// <summary>
       /// Reference to instance of the message channel this caller sends on.
       /// </summary>
-      public identifier142 Channel;
+      public BackendChannel Channel;
       /// <summary>
       /// Once set, this flag is not cleared anywhere in this class, so each instance accepts a
       /// single async call and a second one throws.
@@ -216,7 +216,7 @@ namespace PlayerIOClient.Internal {
       /// limit.
       /// </summary>
       public int Limit;
-      public abstract T Convert(identifier142.identifier339 output);
+      public abstract T Convert(BackendChannel.LoadIndexRangeOutput output);
       /// <summary>
       /// Call the server function on the current channel.
       /// </summary>
@@ -224,7 +224,7 @@ namespace PlayerIOClient.Internal {
       public T Call() {
         // Blocking form. Convert runs on the response before returning, and any exception from the
         // channel or from Convert reaches the caller.
-        return Convert(Channel.Call<identifier333, identifier339, PlayerIOError>(97, new identifier333 { identifier334 = Table, identifier335 = Index, identifier336 = StartIndexValue, identifier337 = StopIndexValue, identifier338 = Limit }));
+        return Convert(Channel.Call<LoadIndexRangePartsInputs, LoadIndexRangeOutput, PlayerIOError>(97, new LoadIndexRangePartsInputs { Table = Table, Index = Index, StartIndexValue = StartIndexValue, StopIndexValue = StopIndexValue, Limit = Limit }));
       }
       /// <summary>
       /// Call the server function asynchronously on the current channel.
@@ -239,7 +239,7 @@ namespace PlayerIOClient.Internal {
           // Stored before the request is issued so the callback is already in place if the
           // response arrives quickly.
           this.onSuccess = onSuccess;
-          Channel.Call<identifier333, identifier339, PlayerIOError>(97, new identifier333 { identifier334 = Table, identifier335 = Index, identifier336 = StartIndexValue, identifier337 = StopIndexValue, identifier338 = Limit }, success, onError);
+          Channel.Call<LoadIndexRangePartsInputs, LoadIndexRangeOutput, PlayerIOError>(97, new LoadIndexRangePartsInputs { Table = Table, Index = Index, StartIndexValue = StartIndexValue, StopIndexValue = StopIndexValue, Limit = Limit }, success, onError);
         } else {
           // Reuse of a caller that already started an async call is refused. Create a new caller
           // for each async request.
@@ -250,7 +250,7 @@ namespace PlayerIOClient.Internal {
       /// Handler for callback after a successful call to the server function on the current channel.
       /// </summary>
       /// <param name="output">Response message returned from the server.</param>
-      private void success(identifier339 output) {
+      private void success(LoadIndexRangeOutput output) {
         // Convert runs even when no success callback was supplied, so its side effects and
         // exceptions happen either way.
         T outputAsType = this.Convert(output);
@@ -258,38 +258,38 @@ namespace PlayerIOClient.Internal {
           this.onSuccess(outputAsType);
         }
       }
-    } public class identifier342 : IProtoMessage {
+    } public class DeleteIndexRangeArgs : IProtoMessage {
       private object cachedSizeId;
       private int cachedSize;
-      public string identifier343 { get; set; }
-      public string identifier344 { get; set; }
-      public List<PlayerIOChannel.ValueObject> identifier345 { get; set; }
-      public List<PlayerIOChannel.ValueObject> identifier346 { get; set; }
+      public string Table { get; set; }
+      public string Index { get; set; }
+      public List<PlayerIOChannel.ValueObject> StartIndexValue { get; set; }
+      public List<PlayerIOChannel.ValueObject> StopIndexValue { get; set; }
       /// <summary>
       /// Method for serializing the message.
       /// </summary>
       /// <param name="writer">Writer stream to write to.</param>
       public void Serialize(ProtoWriter writer, object sizeCacheId) {
-        if(this.identifier343 != null) {
+        if(this.Table != null) {
           writer.WriteTag(1, WireType.LengthDelimited);
-          writer.WriteString(this.identifier343);
+          writer.WriteString(this.Table);
         }
-        if(this.identifier344 != null) {
+        if(this.Index != null) {
           writer.WriteTag(2, WireType.LengthDelimited);
-          writer.WriteString(this.identifier344);
+          writer.WriteString(this.Index);
         }
         // Both start and stop values are repeated messages. Each non-null element is written with
         // its own tag, in list order.
-        if(this.identifier345 != null && this.identifier345.Count > 0) {
-          foreach(PlayerIOChannel.ValueObject message in this.identifier345) {
+        if(this.StartIndexValue != null && this.StartIndexValue.Count > 0) {
+          foreach(PlayerIOChannel.ValueObject message in this.StartIndexValue) {
             if(message != null) {
               writer.WriteTag(3, WireType.LengthDelimited);
               writer.WriteMessage(message, sizeCacheId);
             }
           }
         }
-        if(this.identifier346 != null && this.identifier346.Count > 0) {
-          foreach(PlayerIOChannel.ValueObject message in this.identifier346) {
+        if(this.StopIndexValue != null && this.StopIndexValue.Count > 0) {
+          foreach(PlayerIOChannel.ValueObject message in this.StopIndexValue) {
             if(message != null) {
               writer.WriteTag(4, WireType.LengthDelimited);
               writer.WriteMessage(message, sizeCacheId);
@@ -308,14 +308,14 @@ namespace PlayerIOClient.Internal {
           switch(number) {
             case 1:
             if (type == WireType.LengthDelimited) {
-              this.identifier343 = reader.ReadString();
+              this.Table = reader.ReadString();
             } else {
               throw new ProtobufException.InvalidWireType(1, "Table");
             }
             break;
             case 2:
             if (type == WireType.LengthDelimited) {
-              this.identifier344 = reader.ReadString();
+              this.Index = reader.ReadString();
             } else {
               throw new ProtobufException.InvalidWireType(2, "Index");
             }
@@ -323,20 +323,20 @@ namespace PlayerIOClient.Internal {
             case 3:
             if (type == WireType.LengthDelimited) {
               // Created lazily, so a message read with no start values leaves this property null.
-              if (this.identifier345 == null) {
-                this.identifier345 = new List<PlayerIOChannel.ValueObject>();
+              if (this.StartIndexValue == null) {
+                this.StartIndexValue = new List<PlayerIOChannel.ValueObject>();
               }
-              this.identifier345.Add(reader.ReadMessage(new PlayerIOChannel.ValueObject()));
+              this.StartIndexValue.Add(reader.ReadMessage(new PlayerIOChannel.ValueObject()));
             } else {
               throw new ProtobufException.InvalidWireType(3, "StartIndexValue");
             }
             break;
             case 4:
             if (type == WireType.LengthDelimited) {
-              if (this.identifier346 == null) {
-                this.identifier346 = new List<PlayerIOChannel.ValueObject>();
+              if (this.StopIndexValue == null) {
+                this.StopIndexValue = new List<PlayerIOChannel.ValueObject>();
               }
-              this.identifier346.Add(reader.ReadMessage(new PlayerIOChannel.ValueObject()));
+              this.StopIndexValue.Add(reader.ReadMessage(new PlayerIOChannel.ValueObject()));
             } else {
               throw new ProtobufException.InvalidWireType(4, "StopIndexValue");
             }
@@ -359,21 +359,21 @@ namespace PlayerIOClient.Internal {
           return this.cachedSize;
         }
         int result = 0;
-        if(this.identifier343 != null) {
-          result += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.identifier343);
+        if(this.Table != null) {
+          result += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.Table);
         }
-        if(this.identifier344 != null) {
-          result += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(this.identifier344);
+        if(this.Index != null) {
+          result += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(this.Index);
         }
-        if(this.identifier345 != null && this.identifier345.Count > 0) {
-          foreach(PlayerIOChannel.ValueObject message in this.identifier345) {
+        if(this.StartIndexValue != null && this.StartIndexValue.Count > 0) {
+          foreach(PlayerIOChannel.ValueObject message in this.StartIndexValue) {
             if(message != null) {
               result += ProtoSize.GetTagSize(3) + ProtoSize.GetMessageSize(message, sizeCacheId);
             }
           }
         }
-        if(this.identifier346 != null && this.identifier346.Count > 0) {
-          foreach(PlayerIOChannel.ValueObject message in this.identifier346) {
+        if(this.StopIndexValue != null && this.StopIndexValue.Count > 0) {
+          foreach(PlayerIOChannel.ValueObject message in this.StopIndexValue) {
             if(message != null) {
               result += ProtoSize.GetTagSize(4) + ProtoSize.GetMessageSize(message, sizeCacheId);
             }
@@ -383,7 +383,7 @@ namespace PlayerIOClient.Internal {
         this.cachedSize = result;
         return result;
       }
-    } public class identifier347 : IProtoMessage {
+    } public class DeleteIndexRangeOutput : IProtoMessage {
       private object cachedSizeId;
       private int cachedSize;
     /// <summary>
@@ -425,11 +425,11 @@ namespace PlayerIOClient.Internal {
         this.cachedSize = result;
         return result;
       }
-    } public class identifier348 {
+    } public class DeleteIndexRangeCaller {
       /// <summary>
       /// Reference to instance of the message channel this caller sends on.
       /// </summary>
-      public identifier142 Channel;
+      public BackendChannel Channel;
       /// <summary>
       /// Set on the first async call and not cleared in this class, so each instance allows one
       /// async call.
@@ -446,7 +446,7 @@ namespace PlayerIOClient.Internal {
       public void Call() {
         // The response is discarded. Only an exception from the channel signals failure to the
         // caller.
-        Channel.Call<identifier342, identifier347, PlayerIOError>(100, new identifier342 { identifier343 = Table, identifier344 = Index, identifier345 = StartIndexValue, identifier346 = StopIndexValue });
+        Channel.Call<DeleteIndexRangeArgs, DeleteIndexRangeOutput, PlayerIOError>(100, new DeleteIndexRangeArgs { Table = Table, Index = Index, StartIndexValue = StartIndexValue, StopIndexValue = StopIndexValue });
       }
       /// <summary>
       /// Call the server function asynchronously on the current channel.
@@ -458,7 +458,7 @@ namespace PlayerIOClient.Internal {
           this.inUse = true;
           // Kept so the response handler can reach it after the channel calls back.
           this.onSuccess = onSuccess;
-          Channel.Call<identifier342, identifier347, PlayerIOError>(100, new identifier342 { identifier343 = Table, identifier344 = Index, identifier345 = StartIndexValue, identifier346 = StopIndexValue }, success, onError);
+          Channel.Call<DeleteIndexRangeArgs, DeleteIndexRangeOutput, PlayerIOError>(100, new DeleteIndexRangeArgs { Table = Table, Index = Index, StartIndexValue = StartIndexValue, StopIndexValue = StopIndexValue }, success, onError);
         } else {
           throw new Exception("Caller already in use");
         }
@@ -467,14 +467,14 @@ namespace PlayerIOClient.Internal {
       /// Handler for callback after a successful call to the server function on the current channel.
       /// </summary>
       /// <param name="output">Response message returned from the server.</param>
-      private void success(identifier347 output) {
+      private void success(DeleteIndexRangeOutput output) {
         // The empty response is ignored, and only the notification matters. A null callback is
         // allowed.
         if (this.onSuccess != null) {
           this.onSuccess();
         }
       }
-    } public class identifier349 : IProtoMessage {
+    } public class LoadMyPlayerObjectArgs : IProtoMessage {
       private object cachedSizeId;
       private int cachedSize;
     /// <summary>
@@ -512,19 +512,19 @@ namespace PlayerIOClient.Internal {
         this.cachedSize = result;
         return result;
       }
-    } public class identifier350 : IProtoMessage {
+    } public class LoadMyPlayerObjectOutput : IProtoMessage {
       private object cachedSizeId;
       private int cachedSize;
-      public PlayerIOChannel.BigDBObject identifier351 { get; set; }
+      public PlayerIOChannel.BigDBObject PlayerObject { get; set; }
       /// <summary>
       /// Method for serializing the message.
       /// </summary>
       /// <param name="writer">Writer stream to write to.</param>
       public void Serialize(ProtoWriter writer, object sizeCacheId) {
-        // When the record is null the field is omitted, and a reader leaves identifier351 null.
-        if(this.identifier351 != null) {
+        // When the record is null the field is omitted, and a reader leaves PlayerObject null.
+        if(this.PlayerObject != null) {
           writer.WriteTag(1, WireType.LengthDelimited);
-          writer.WriteMessage(this.identifier351, sizeCacheId);
+          writer.WriteMessage(this.PlayerObject, sizeCacheId);
         }
       }
       /// <summary>
@@ -539,7 +539,7 @@ namespace PlayerIOClient.Internal {
             case 1:
             if (type == WireType.LengthDelimited) {
               // A second occurrence of field 1 replaces the first and does not merge with it.
-              this.identifier351 = reader.ReadMessage(new PlayerIOChannel.BigDBObject());
+              this.PlayerObject = reader.ReadMessage(new PlayerIOChannel.BigDBObject());
             } else {
               throw new ProtobufException.InvalidWireType(1, "PlayerObject");
             }
@@ -560,28 +560,28 @@ namespace PlayerIOClient.Internal {
           return this.cachedSize;
         }
         int result = 0;
-        if(this.identifier351 != null) {
-          result += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(this.identifier351, sizeCacheId);
+        if(this.PlayerObject != null) {
+          result += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(this.PlayerObject, sizeCacheId);
         }
         this.cachedSizeId = sizeCacheId;
         this.cachedSize = result;
         return result;
       }
-    } public abstract class identifier352<T> {
+    } public abstract class LoadMyPlayerObjectCaller<T> {
       /// <summary>
       /// Reference to instance of the message channel this caller sends on.
       /// </summary>
-      public identifier142 Channel;
+      public BackendChannel Channel;
       private Boolean inUse;
       private Callback<T> onSuccess;
-      public abstract T Convert(identifier142.identifier350 output);
+      public abstract T Convert(BackendChannel.LoadMyPlayerObjectOutput output);
       /// <summary>
       /// Call the server function on the current channel.
       /// </summary>
       /// <returns>An instance of the deserialized message.</returns>
       public T Call() {
         // A new empty request is built on every call. No request state is kept between calls.
-        return Convert(Channel.Call<identifier349, identifier350, PlayerIOError>(103, new identifier349 {  }));
+        return Convert(Channel.Call<LoadMyPlayerObjectArgs, LoadMyPlayerObjectOutput, PlayerIOError>(103, new LoadMyPlayerObjectArgs {  }));
       }
       /// <summary>
       /// Call the server function asynchronously on the current channel.
@@ -592,7 +592,7 @@ namespace PlayerIOClient.Internal {
         if(!this.inUse) {
           this.inUse = true;
           this.onSuccess = onSuccess;
-          Channel.Call<identifier349, identifier350, PlayerIOError>(103, new identifier349 {  }, success, onError);
+          Channel.Call<LoadMyPlayerObjectArgs, LoadMyPlayerObjectOutput, PlayerIOError>(103, new LoadMyPlayerObjectArgs {  }, success, onError);
         } else {
           throw new Exception("Caller already in use");
         }
@@ -601,20 +601,20 @@ namespace PlayerIOClient.Internal {
       /// Handler for callback after a successful call to the server function on the current channel.
       /// </summary>
       /// <param name="output">Response message returned from the server.</param>
-      private void success(identifier350 output) {
-        // Convert receives the response even if identifier351 is null, so implementations must
+      private void success(LoadMyPlayerObjectOutput output) {
+        // Convert receives the response even if PlayerObject is null, so implementations must
         // handle a missing record.
         T outputAsType = this.Convert(output);
         if (this.onSuccess != null) {
           this.onSuccess(outputAsType);
         }
       }
-    } public class identifier353 : IProtoMessage {
+    } public class PayVaultReadHistoryArgs : IProtoMessage {
       private object cachedSizeId;
       private int cachedSize;
-      public uint identifier354 { get; set; }
-      public uint identifier355 { get; set; }
-      public string identifier356 { get; set; }
+      public uint Page { get; set; }
+      public uint PageSize { get; set; }
+      public string TargetUserId { get; set; }
       /// <summary>
       /// Method for serializing the message.
       /// </summary>
@@ -622,20 +622,20 @@ namespace PlayerIOClient.Internal {
       public void Serialize(ProtoWriter writer, object sizeCacheId) {
         // Zero values are omitted, so page 0 and page size 0 are sent as absent and the server
         // applies its own handling for a missing value.
-        if(this.identifier354 != 0) {
+        if(this.Page != 0) {
           writer.WriteTag(1, WireType.Varint);
           // Unsigned varint. Values up to 127 take one byte and 128 takes two.
-          writer.WriteUInt32(this.identifier354);
+          writer.WriteUInt32(this.Page);
         }
-        if(this.identifier355 != 0) {
+        if(this.PageSize != 0) {
           writer.WriteTag(2, WireType.Varint);
-          writer.WriteUInt32(this.identifier355);
+          writer.WriteUInt32(this.PageSize);
         }
         // A null target user is omitted. An empty string is still written as a field with length
         // zero.
-        if(this.identifier356 != null) {
+        if(this.TargetUserId != null) {
           writer.WriteTag(3, WireType.LengthDelimited);
-          writer.WriteString(this.identifier356);
+          writer.WriteString(this.TargetUserId);
         }
       }
       /// <summary>
@@ -649,21 +649,21 @@ namespace PlayerIOClient.Internal {
           switch(number) {
             case 1:
             if (type == WireType.Varint) {
-              this.identifier354 = reader.ReadUInt32();
+              this.Page = reader.ReadUInt32();
             } else {
               throw new ProtobufException.InvalidWireType(1, "Page");
             }
             break;
             case 2:
             if (type == WireType.Varint) {
-              this.identifier355 = reader.ReadUInt32();
+              this.PageSize = reader.ReadUInt32();
             } else {
               throw new ProtobufException.InvalidWireType(2, "PageSize");
             }
             break;
             case 3:
             if (type == WireType.LengthDelimited) {
-              this.identifier356 = reader.ReadString();
+              this.TargetUserId = reader.ReadString();
             } else {
               throw new ProtobufException.InvalidWireType(3, "TargetUserId");
             }
@@ -687,31 +687,31 @@ namespace PlayerIOClient.Internal {
         }
         int result = 0;
         // Mirrors the serializer's zero check, so the computed size equals the bytes written.
-        if(this.identifier354 != 0) {
-          result += ProtoSize.GetTagSize(1) + ProtoSize.GetUInt32Size(this.identifier354);
+        if(this.Page != 0) {
+          result += ProtoSize.GetTagSize(1) + ProtoSize.GetUInt32Size(this.Page);
         }
-        if(this.identifier355 != 0) {
-          result += ProtoSize.GetTagSize(2) + ProtoSize.GetUInt32Size(this.identifier355);
+        if(this.PageSize != 0) {
+          result += ProtoSize.GetTagSize(2) + ProtoSize.GetUInt32Size(this.PageSize);
         }
-        if(this.identifier356 != null) {
-          result += ProtoSize.GetTagSize(3) + ProtoSize.GetStringSize(this.identifier356);
+        if(this.TargetUserId != null) {
+          result += ProtoSize.GetTagSize(3) + ProtoSize.GetStringSize(this.TargetUserId);
         }
         this.cachedSizeId = sizeCacheId;
         this.cachedSize = result;
         return result;
       }
-    } public class identifier357 : IProtoMessage {
+    } public class PayVaultReadHistoryOutput : IProtoMessage {
       private object cachedSizeId;
       private int cachedSize;
-      public List<identifier142.identifier359> identifier358 { get; set; }
+      public List<BackendChannel.PayVaultHistoryEntry> Entries { get; set; }
       /// <summary>
       /// Method for serializing the message.
       /// </summary>
       /// <param name="writer">Writer stream to write to.</param>
       public void Serialize(ProtoWriter writer, object sizeCacheId) {
         // Null and empty lists both write nothing, and null entries are skipped.
-        if(this.identifier358 != null && this.identifier358.Count > 0) {
-          foreach(identifier142.identifier359 message in this.identifier358) {
+        if(this.Entries != null && this.Entries.Count > 0) {
+          foreach(BackendChannel.PayVaultHistoryEntry message in this.Entries) {
             if(message != null) {
               writer.WriteTag(1, WireType.LengthDelimited);
               writer.WriteMessage(message, sizeCacheId);
@@ -730,11 +730,11 @@ namespace PlayerIOClient.Internal {
           switch(number) {
             case 1:
             if (type == WireType.LengthDelimited) {
-              if(this.identifier358 == null) {
-                this.identifier358 = new List<identifier142.identifier359>();
+              if(this.Entries == null) {
+                this.Entries = new List<BackendChannel.PayVaultHistoryEntry>();
               }
               // Entries are appended in wire order, which keeps the order the server sent.
-              this.identifier358.Add(reader.ReadMessage(new identifier142.identifier359()));
+              this.Entries.Add(reader.ReadMessage(new BackendChannel.PayVaultHistoryEntry()));
             } else {
               throw new ProtobufException.InvalidWireType(1, "Entries");
             }
@@ -755,8 +755,8 @@ namespace PlayerIOClient.Internal {
           return this.cachedSize;
         }
         int result = 0;
-        if(this.identifier358 != null && this.identifier358.Count > 0) {
-          foreach(identifier142.identifier359 message in this.identifier358) {
+        if(this.Entries != null && this.Entries.Count > 0) {
+          foreach(BackendChannel.PayVaultHistoryEntry message in this.Entries) {
             if(message != null) {
               result += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(message, sizeCacheId);
             }
@@ -766,58 +766,58 @@ namespace PlayerIOClient.Internal {
         this.cachedSize = result;
         return result;
       }
-    } public class identifier359 : IProtoMessage {
+    } public class PayVaultHistoryEntry : IProtoMessage {
       private object cachedSizeId;
       private int cachedSize;
-      public int identifier360 { get; set; }
-      public string identifier361 { get; set; }
-      public long identifier362 { get; set; }
-      public List<string> identifier363 { get; set; }
-      public string identifier364 { get; set; }
-      public string identifier365 { get; set; }
-      public string identifier366 { get; set; }
+      public int Amount { get; set; }
+      public string Type { get; set; }
+      public long Timestamp { get; set; }
+      public List<string> ItemKeys { get; set; }
+      public string Reason { get; set; }
+      public string ProviderTransactionId { get; set; }
+      public string ProviderPrice { get; set; }
       /// <summary>
       /// Method for serializing the message.
       /// </summary>
       /// <param name="writer">Writer stream to write to.</param>
       public void Serialize(ProtoWriter writer, object sizeCacheId) {
         // Zero is omitted, so an amount of zero reads back as the default, which is also zero.
-        if(this.identifier360 != 0) {
+        if(this.Amount != 0) {
           writer.WriteTag(1, WireType.Varint);
           // A negative Int32 written as a varint is sign-extended to 64 bits and takes ten bytes.
-          writer.WriteInt32(this.identifier360);
+          writer.WriteInt32(this.Amount);
         }
-        if(this.identifier361 != null) {
+        if(this.Type != null) {
           writer.WriteTag(2, WireType.LengthDelimited);
-          writer.WriteString(this.identifier361);
+          writer.WriteString(this.Type);
         }
         // Written as a plain Int64 varint, with no zigzag. Negative values take ten bytes and a
         // value of 0 is not written.
-        if(this.identifier362 != 0L) {
+        if(this.Timestamp != 0L) {
           writer.WriteTag(3, WireType.Varint);
-          writer.WriteInt64(this.identifier362);
+          writer.WriteInt64(this.Timestamp);
         }
         // Each key string gets its own tag. Null keys are dropped, so the list read back may be
         // shorter.
-        if(this.identifier363 != null && this.identifier363.Count > 0) {
-          foreach(string value in this.identifier363) {
+        if(this.ItemKeys != null && this.ItemKeys.Count > 0) {
+          foreach(string value in this.ItemKeys) {
             if(value != null) {
               writer.WriteTag(4, WireType.LengthDelimited);
               writer.WriteString(value);
             }
           }
         }
-        if(this.identifier364 != null) {
+        if(this.Reason != null) {
           writer.WriteTag(5, WireType.LengthDelimited);
-          writer.WriteString(this.identifier364);
+          writer.WriteString(this.Reason);
         }
-        if(this.identifier365 != null) {
+        if(this.ProviderTransactionId != null) {
           writer.WriteTag(6, WireType.LengthDelimited);
-          writer.WriteString(this.identifier365);
+          writer.WriteString(this.ProviderTransactionId);
         }
-        if(this.identifier366 != null) {
+        if(this.ProviderPrice != null) {
           writer.WriteTag(7, WireType.LengthDelimited);
-          writer.WriteString(this.identifier366);
+          writer.WriteString(this.ProviderPrice);
         }
       }
       /// <summary>
@@ -832,21 +832,21 @@ namespace PlayerIOClient.Internal {
             case 1:
             if (type == WireType.Varint) {
               // A repeated field 1 overwrites the earlier value and does not add to it.
-              this.identifier360 = reader.ReadInt32();
+              this.Amount = reader.ReadInt32();
             } else {
               throw new ProtobufException.InvalidWireType(1, "Amount");
             }
             break;
             case 2:
             if (type == WireType.LengthDelimited) {
-              this.identifier361 = reader.ReadString();
+              this.Type = reader.ReadString();
             } else {
               throw new ProtobufException.InvalidWireType(2, "Type");
             }
             break;
             case 3:
             if (type == WireType.Varint) {
-              this.identifier362 = reader.ReadInt64();
+              this.Timestamp = reader.ReadInt64();
             } else {
               throw new ProtobufException.InvalidWireType(3, "Timestamp");
             }
@@ -854,31 +854,31 @@ namespace PlayerIOClient.Internal {
             case 4:
             if (type == WireType.LengthDelimited) {
               // Created on the first key only, so an entry with no keys leaves this list null.
-              if(this.identifier363 == null) {
-                this.identifier363 = new List<string>();
+              if(this.ItemKeys == null) {
+                this.ItemKeys = new List<string>();
               }
-              this.identifier363.Add(reader.ReadString());
+              this.ItemKeys.Add(reader.ReadString());
             } else {
               throw new ProtobufException.InvalidWireType(4, "ItemKeys");
             }
             break;
             case 5:
             if (type == WireType.LengthDelimited) {
-              this.identifier364 = reader.ReadString();
+              this.Reason = reader.ReadString();
             } else {
               throw new ProtobufException.InvalidWireType(5, "Reason");
             }
             break;
             case 6:
             if (type == WireType.LengthDelimited) {
-              this.identifier365 = reader.ReadString();
+              this.ProviderTransactionId = reader.ReadString();
             } else {
               throw new ProtobufException.InvalidWireType(6, "ProviderTransactionId");
             }
             break;
             case 7:
             if (type == WireType.LengthDelimited) {
-              this.identifier366 = reader.ReadString();
+              this.ProviderPrice = reader.ReadString();
             } else {
               throw new ProtobufException.InvalidWireType(7, "ProviderPrice");
             }
@@ -902,43 +902,43 @@ namespace PlayerIOClient.Internal {
         int result = 0;
         // Every check below matches a guard in Serialize. Adding a field in one place only makes
         // the length prefix wrong.
-        if(this.identifier360 != 0) {
-          result += ProtoSize.GetTagSize(1) + ProtoSize.GetInt32Size(this.identifier360);
+        if(this.Amount != 0) {
+          result += ProtoSize.GetTagSize(1) + ProtoSize.GetInt32Size(this.Amount);
         }
-        if(this.identifier361 != null) {
-          result += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(this.identifier361);
+        if(this.Type != null) {
+          result += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(this.Type);
         }
-        if(this.identifier362 != 0L) {
+        if(this.Timestamp != 0L) {
           // The size depends on the magnitude. A value below 128 takes one byte and a negative
           // value takes ten.
-          result += ProtoSize.GetTagSize(3) + ProtoSize.GetInt64Size(this.identifier362);
+          result += ProtoSize.GetTagSize(3) + ProtoSize.GetInt64Size(this.Timestamp);
         }
         // Two keys of three characters each add 2 × (tag + 1 length byte + 3) bytes.
-        if(this.identifier363 != null && this.identifier363.Count > 0) {
-          foreach(string value in this.identifier363) {
+        if(this.ItemKeys != null && this.ItemKeys.Count > 0) {
+          foreach(string value in this.ItemKeys) {
             if(value != null) {
               result += ProtoSize.GetTagSize(4) + ProtoSize.GetStringSize(value);
             }
           }
         }
-        if(this.identifier364 != null) {
-          result += ProtoSize.GetTagSize(5) + ProtoSize.GetStringSize(this.identifier364);
+        if(this.Reason != null) {
+          result += ProtoSize.GetTagSize(5) + ProtoSize.GetStringSize(this.Reason);
         }
-        if(this.identifier365 != null) {
-          result += ProtoSize.GetTagSize(6) + ProtoSize.GetStringSize(this.identifier365);
+        if(this.ProviderTransactionId != null) {
+          result += ProtoSize.GetTagSize(6) + ProtoSize.GetStringSize(this.ProviderTransactionId);
         }
-        if(this.identifier366 != null) {
-          result += ProtoSize.GetTagSize(7) + ProtoSize.GetStringSize(this.identifier366);
+        if(this.ProviderPrice != null) {
+          result += ProtoSize.GetTagSize(7) + ProtoSize.GetStringSize(this.ProviderPrice);
         }
         this.cachedSizeId = sizeCacheId;
         this.cachedSize = result;
         return result;
       }
-    } public abstract class identifier367<T> {
+    } public abstract class PayVaultReadHistoryCaller<T> {
       /// <summary>
       /// Reference to instance of the message channel this caller sends on.
       /// </summary>
-      public identifier142 Channel;
+      public BackendChannel Channel;
       /// <summary>
       /// Single use for async. This class sets the flag and never clears it, so a second CallAsync
       /// throws.
@@ -951,14 +951,14 @@ namespace PlayerIOClient.Internal {
       /// A null value leaves the field out of the request.
       /// </summary>
       public string TargetUserId;
-      public abstract T Convert(identifier142.identifier357 output);
+      public abstract T Convert(BackendChannel.PayVaultReadHistoryOutput output);
       /// <summary>
       /// Call the server function on the current channel.
       /// </summary>
       /// <returns>An instance of the deserialized message.</returns>
       public T Call() {
         // Page and PageSize of zero are not sent, as the request serializer omits zeros.
-        return Convert(Channel.Call<identifier353, identifier357, PlayerIOError>(160, new identifier353 { identifier354 = Page, identifier355 = PageSize, identifier356 = TargetUserId }));
+        return Convert(Channel.Call<PayVaultReadHistoryArgs, PayVaultReadHistoryOutput, PlayerIOError>(160, new PayVaultReadHistoryArgs { Page = Page, PageSize = PageSize, TargetUserId = TargetUserId }));
       }
       /// <summary>
       /// Call the server function asynchronously on the current channel.
@@ -971,7 +971,7 @@ namespace PlayerIOClient.Internal {
           this.onSuccess = onSuccess;
           // Values are copied into the request now, so changing Page after this line does not
           // affect the call in flight.
-          Channel.Call<identifier353, identifier357, PlayerIOError>(160, new identifier353 { identifier354 = Page, identifier355 = PageSize, identifier356 = TargetUserId }, success, onError);
+          Channel.Call<PayVaultReadHistoryArgs, PayVaultReadHistoryOutput, PlayerIOError>(160, new PayVaultReadHistoryArgs { Page = Page, PageSize = PageSize, TargetUserId = TargetUserId }, success, onError);
         } else {
           throw new Exception("Caller already in use");
         }
@@ -980,7 +980,7 @@ namespace PlayerIOClient.Internal {
       /// Handler for callback after a successful call to the server function on the current channel.
       /// </summary>
       /// <param name="output">Response message returned from the server.</param>
-      private void success(identifier357 output) {
+      private void success(PayVaultReadHistoryOutput output) {
         // Convert runs even without a success callback and may see a null entry list when the page
         // is empty.
         T outputAsType = this.Convert(output);
@@ -988,24 +988,24 @@ namespace PlayerIOClient.Internal {
           this.onSuccess(outputAsType);
         }
       }
-    } public partial class identifier368 : IProtoMessage {
+    } public partial class PayVaultRefreshArgs : IProtoMessage {
       private object cachedSizeId;
       private int cachedSize;
-      public string identifier369 { get; set; }
-      public string identifier370 { get; set; }
+      public string LastVersion { get; set; }
+      public string TargetUserId { get; set; }
       /// <summary>
       /// Method for serializing the message.
       /// </summary>
       /// <param name="writer">Writer stream to write to.</param>
       public void Serialize(ProtoWriter writer, object sizeCacheId) {
         // A null value is omitted, while an empty string is written with a zero length.
-        if(this.identifier369 != null) {
+        if(this.LastVersion != null) {
           writer.WriteTag(1, WireType.LengthDelimited);
-          writer.WriteString(this.identifier369);
+          writer.WriteString(this.LastVersion);
         }
-        if(this.identifier370 != null) {
+        if(this.TargetUserId != null) {
           writer.WriteTag(2, WireType.LengthDelimited);
-          writer.WriteString(this.identifier370);
+          writer.WriteString(this.TargetUserId);
         }
       }
       /// <summary>
@@ -1020,14 +1020,14 @@ namespace PlayerIOClient.Internal {
           switch(number) {
             case 1:
             if (type == WireType.LengthDelimited) {
-              this.identifier369 = reader.ReadString();
+              this.LastVersion = reader.ReadString();
             } else {
               throw new ProtobufException.InvalidWireType(1, "LastVersion");
             }
             break;
             case 2:
             if (type == WireType.LengthDelimited) {
-              this.identifier370 = reader.ReadString();
+              this.TargetUserId = reader.ReadString();
             } else {
               throw new ProtobufException.InvalidWireType(2, "TargetUserId");
             }

@@ -4,9 +4,9 @@ using System.ComponentModel;
 
 namespace PlayerIOClient.Internal {
   #region Achievement Messages
-	public abstract partial class identifier142 {
+	public abstract partial class BackendChannel {
 		#region Caller
-		public partial class identifier499 : IProtoMessage {
+		public partial class GameRequestMessage : IProtoMessage {
 			#region Non-Inspected Deserialization Garbage
 			/// <summary>
 			/// The result is cached per sizeCacheId, so a second call with the same id returns the
@@ -50,13 +50,13 @@ namespace PlayerIOClient.Internal {
 			#endregion
 		}
 		/// <summary>
-		/// Wraps remote call 244. It sends PlayCodes in an identifier493 request and passes the
-		/// identifier495 reply to Convert, which each subclass supplies.
+		/// Wraps remote call 244. It sends PlayCodes in an GameRequestsRefreshInput request and passes the
+		/// GameRequestsRefreshOutput reply to Convert, which each subclass supplies.
 		/// </summary>
-		public abstract class identifier505<T> {
+		public abstract class GameRequestsRefreshCaller<T> {
 			#region Support Methods and Data for Generic Code
 			// Channel information:
-			public global::PlayerIOClient.Internal.identifier142 Channel;
+			public global::PlayerIOClient.Internal.BackendChannel Channel;
 
 			// State and temporaries being used to simulate the call context:
 			private Boolean inUse;
@@ -70,7 +70,7 @@ namespace PlayerIOClient.Internal {
 
 			#region Support Methods for Native Generated Code
 			// Return the value of the message:
-			public abstract T Convert (global::PlayerIOClient.Internal.identifier142.identifier495 output);
+			public abstract T Convert (global::PlayerIOClient.Internal.BackendChannel.GameRequestsRefreshOutput output);
 
 			#endregion
 
@@ -81,7 +81,7 @@ namespace PlayerIOClient.Internal {
 			public T Call () {
 				// The synchronous path runs the channel call and converts the reply in one step,
 				// and it does not check or set inUse.
-				return (Convert (this.Channel.Call <identifier142.identifier493, identifier142.identifier495, PlayerIOError> (244, new identifier142.identifier493 {
+				return (Convert (this.Channel.Call <BackendChannel.GameRequestsRefreshInput, BackendChannel.GameRequestsRefreshOutput, PlayerIOError> (244, new BackendChannel.GameRequestsRefreshInput {
 					  PlayCodes = PlayCodes
 					})));
 			}
@@ -89,7 +89,7 @@ namespace PlayerIOClient.Internal {
 
 			#region Support Methods for Asynchronous Call
 			// onSuccess handler
-			private void success (global::PlayerIOClient.Internal.identifier142.identifier495 output) {
+			private void success (global::PlayerIOClient.Internal.BackendChannel.GameRequestsRefreshOutput output) {
 				var result = Convert (output);
 
 				// Call-back to the application:
@@ -108,7 +108,7 @@ namespace PlayerIOClient.Internal {
 					this.onSuccess = onSuccess;
 					// The private success method is passed instead of onSuccess so that the reply
 					// goes through Convert first. onError goes straight to the channel.
-					this.Channel.Call <identifier142.identifier493, identifier142.identifier495, PlayerIOError> (244, new identifier142.identifier493 {
+					this.Channel.Call <BackendChannel.GameRequestsRefreshInput, BackendChannel.GameRequestsRefreshOutput, PlayerIOError> (244, new BackendChannel.GameRequestsRefreshInput {
 					  PlayCodes = PlayCodes
 					}, success, onError);
 				} else {
@@ -119,18 +119,18 @@ namespace PlayerIOClient.Internal {
 			#endregion
 
 			// Protected constructor prevents this from begin used:
-			protected identifier505 () {}
+			protected GameRequestsRefreshCaller () {}
 		}
 		/// <summary>
 		/// Request for call 247: the list of request ids to send. The list is written as repeated
 		/// field 1, with one tag per string.
 		/// </summary>
-		public class identifier506 : IProtoMessage {
+		public class GameRequestsDeleteInput : IProtoMessage {
 			#region Attributes
 			private object cachedSizeId;
 			private int cachedSize;
 			private List<String> _RequestIds;
-			public List<String> identifier507 {
+			public List<String> RequestIds {
 				get {return (this._RequestIds); }
 				set {this._RequestIds = value; }
 			}
@@ -142,8 +142,8 @@ namespace PlayerIOClient.Internal {
 			/// </summary>
 			public void Serialize (ProtoWriter writer, object sizeCacheId) {
 				// Message Fields:
-				if (null != identifier507 && 0 < identifier507.Count) {
-					foreach (var value in identifier507) {
+				if (null != RequestIds && 0 < RequestIds.Count) {
+					foreach (var value in RequestIds) {
 						if (null != value) {
 							writer.WriteTag (1, WireType.LengthDelimited);
 							writer.WriteString (value);
@@ -170,9 +170,9 @@ namespace PlayerIOClient.Internal {
 						case WireType.LengthDelimited:
 							// The list is created on the first occurrence, so a message without
 							// field 1 leaves the property null rather than an empty list.
-							if (null == this.identifier507)
-								this.identifier507 = new List<String> ();
-							identifier507.Add (reader.ReadString ());
+							if (null == this.RequestIds)
+								this.RequestIds = new List<String> ();
+							RequestIds.Add (reader.ReadString ());
 							break;
 						}
 						break;
@@ -189,8 +189,8 @@ namespace PlayerIOClient.Internal {
 
 				// Message Fields:
 				var size = 0;
-				if (null != identifier507 && 0 < identifier507.Count) {
-					foreach (var value in identifier507) {
+				if (null != RequestIds && 0 < RequestIds.Count) {
+					foreach (var value in RequestIds) {
 						if (null != value)
 							size += ProtoSize.GetTagSize (1) + ProtoSize.GetStringSize (value);
 					}
@@ -204,20 +204,20 @@ namespace PlayerIOClient.Internal {
 			#endregion
 		}
 		/// <summary>
-		/// Reply for call 247: repeated nested identifier499 messages in field 1, and a boolean in
+		/// Reply for call 247: repeated nested GameRequestMessage messages in field 1, and a boolean in
 		/// field 2.
 		/// </summary>
-		public class identifier508 : IProtoMessage {
+		public class GameRequestsDeleteOutput : IProtoMessage {
 			#region Attributes
 			private object cachedSizeId;
 			private int cachedSize;
-			private List<identifier142.identifier499> _Requests;
+			private List<BackendChannel.GameRequestMessage> _Requests;
 			private Boolean _MoreRequestsWaiting;
-			public List<identifier142.identifier499> identifier509 {
+			public List<BackendChannel.GameRequestMessage> Requests {
 				get {return (this._Requests); }
 				set {this._Requests = value; }
 			}
-			public Boolean identifier510 {
+			public Boolean MoreRequestsWaiting {
 				get {return (this._MoreRequestsWaiting); }
 				set {this._MoreRequestsWaiting = value; }
 			}
@@ -229,8 +229,8 @@ namespace PlayerIOClient.Internal {
 			/// </summary>
 			public void Serialize (ProtoWriter writer, object sizeCacheId) {
 				// Message Fields:
-				if (null != identifier509 && 0 < identifier509.Count) {
-					foreach (var value in identifier509) {
+				if (null != Requests && 0 < Requests.Count) {
+					foreach (var value in Requests) {
 						if (null != value) {
 							writer.WriteTag (1, WireType.LengthDelimited);
 							writer.WriteMessage (value, sizeCacheId);
@@ -239,9 +239,9 @@ namespace PlayerIOClient.Internal {
 				}
 				// False is not written, and a decoder reading no field 2 leaves the default, which
 				// is also false.
-				if (false != identifier510) {
+				if (false != MoreRequestsWaiting) {
 					writer.WriteTag (2, WireType.Varint);
-					writer.WriteBool (identifier510);
+					writer.WriteBool (MoreRequestsWaiting);
 				}
 			}
 			public void Deserialize (ProtoReader reader) {
@@ -257,11 +257,11 @@ namespace PlayerIOClient.Internal {
 						default:
 							throw (new ProtobufException.InvalidWireType (1, "Requests"));
 						case WireType.LengthDelimited:
-							if (null == this.identifier509)
-								this.identifier509 = new List<identifier142.identifier499> ();
-							// Each repeated field 1 entry is decoded into a new identifier499 and
+							if (null == this.Requests)
+								this.Requests = new List<BackendChannel.GameRequestMessage> ();
+							// Each repeated field 1 entry is decoded into a new GameRequestMessage and
 							// appended, so entries keep their wire order.
-							identifier509.Add (reader.ReadMessage <identifier499> (new identifier142.identifier499 ()));
+							Requests.Add (reader.ReadMessage <GameRequestMessage> (new BackendChannel.GameRequestMessage ()));
 							break;
 						}
 						break;
@@ -271,7 +271,7 @@ namespace PlayerIOClient.Internal {
 							throw (new ProtobufException.InvalidWireType (2, "MoreRequestsWaiting"));
 						case WireType.Varint:
 							// If field 2 occurs more than once, the last value read wins.
-							identifier510 = reader.ReadBool ();
+							MoreRequestsWaiting = reader.ReadBool ();
 							break;
 						}
 						break;
@@ -284,16 +284,16 @@ namespace PlayerIOClient.Internal {
 
 				// Message Fields:
 				var size = 0;
-				if (null != identifier509 && 0 < identifier509.Count) {
-					foreach (var value in identifier509) {
+				if (null != Requests && 0 < Requests.Count) {
+					foreach (var value in Requests) {
 						if (null != value)
 							size += ProtoSize.GetTagSize (1) + ProtoSize.GetMessageSize (value, sizeCacheId);
 					}
 				}
 				// This matches the write condition in Serialize, so a false value adds nothing to
 				// the size.
-				if (false != identifier510)
-					size += ProtoSize.GetTagSize (2) + ProtoSize.GetBoolSize (identifier510);
+				if (false != MoreRequestsWaiting)
+					size += ProtoSize.GetTagSize (2) + ProtoSize.GetBoolSize (MoreRequestsWaiting);
 
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -303,13 +303,13 @@ namespace PlayerIOClient.Internal {
 			#endregion
 		}
 		/// <summary>
-		/// Wraps remote call 247. It sends RequestIds in an identifier506 request and converts the
-		/// identifier508 reply.
+		/// Wraps remote call 247. It sends RequestIds in an GameRequestsDeleteInput request and converts the
+		/// GameRequestsDeleteOutput reply.
 		/// </summary>
-		public abstract class identifier511<T> {
+		public abstract class GameRequestsDeleteCaller<T> {
 			#region Support Methods and Data for Generic Code
 			// Channel information:
-			public global::PlayerIOClient.Internal.identifier142 Channel;
+			public global::PlayerIOClient.Internal.BackendChannel Channel;
 
 			// State and temporaries being used to simulate the call context:
 			private Boolean inUse;
@@ -319,7 +319,7 @@ namespace PlayerIOClient.Internal {
 
 			#region Support Methods for Native Generated Code
 			// Return the value of the message:
-			public abstract T Convert (global::PlayerIOClient.Internal.identifier142.identifier508 output);
+			public abstract T Convert (global::PlayerIOClient.Internal.BackendChannel.GameRequestsDeleteOutput output);
 
 			#endregion
 
@@ -328,15 +328,15 @@ namespace PlayerIOClient.Internal {
 
 			// Execution method:
 			public T Call () {
-				return (Convert (this.Channel.Call <identifier142.identifier506, identifier142.identifier508, PlayerIOError> (247, new identifier142.identifier506 {
-					  identifier507 = RequestIds
+				return (Convert (this.Channel.Call <BackendChannel.GameRequestsDeleteInput, BackendChannel.GameRequestsDeleteOutput, PlayerIOError> (247, new BackendChannel.GameRequestsDeleteInput {
+					  RequestIds = RequestIds
 					})));
 			}
 			#endregion
 
 			#region Support Methods for Asynchronous Call
 			// onSuccess handler
-			private void success (global::PlayerIOClient.Internal.identifier142.identifier508 output) {
+			private void success (global::PlayerIOClient.Internal.BackendChannel.GameRequestsDeleteOutput output) {
 				var result = Convert (output);
 
 				// Call-back to the application:
@@ -353,8 +353,8 @@ namespace PlayerIOClient.Internal {
 				if (!this.inUse) {
 					this.inUse = true;
 					this.onSuccess = onSuccess;
-					this.Channel.Call <identifier142.identifier506, identifier142.identifier508, PlayerIOError> (247, new identifier142.identifier506 {
-					  identifier507 = RequestIds
+					this.Channel.Call <BackendChannel.GameRequestsDeleteInput, BackendChannel.GameRequestsDeleteOutput, PlayerIOError> (247, new BackendChannel.GameRequestsDeleteInput {
+					  RequestIds = RequestIds
 					}, success, onError);
 				} else {
 					throw (new System.Exception ("Caller already in use"));
@@ -363,18 +363,18 @@ namespace PlayerIOClient.Internal {
 			#endregion
 
 			// Protected constructor prevents this from begin used:
-			protected identifier511 () {}
+			protected GameRequestsDeleteCaller () {}
 		}
 		/// <summary>
 		/// Request for call 271. It holds one optional string in field 1, and a null string is left
 		/// out of the message.
 		/// </summary>
-		public class identifier512 : IProtoMessage {
+		public class AchievementsRefreshInput : IProtoMessage {
 			#region Attributes
 			private object cachedSizeId;
 			private int cachedSize;
 			private String _LastVersion;
-			public String identifier513 {
+			public String LastVersion {
 				get {return (this._LastVersion); }
 				set {this._LastVersion = value; }
 			}
@@ -382,9 +382,9 @@ namespace PlayerIOClient.Internal {
 			#region Non-Inpected Serialization Garbage
 			public void Serialize (ProtoWriter writer, object sizeCacheId) {
 				// Message Fields:
-				if (identifier513 != null) {
+				if (LastVersion != null) {
 					writer.WriteTag (1, WireType.LengthDelimited);
-					writer.WriteString (identifier513);
+					writer.WriteString (LastVersion);
 				}
 			}
 			public void Deserialize (ProtoReader reader) {
@@ -400,7 +400,7 @@ namespace PlayerIOClient.Internal {
 						default:
 							throw (new ProtobufException.InvalidWireType (1, "LastVersion"));
 						case WireType.LengthDelimited:
-							identifier513 = reader.ReadString ();
+							LastVersion = reader.ReadString ();
 							break;
 						}
 						break;
@@ -417,8 +417,8 @@ namespace PlayerIOClient.Internal {
 
 				// Message Fields:
 				var size = 0;
-				if (identifier513 != null)
-					size += 1 + ProtoSize.GetStringSize (identifier513);
+				if (LastVersion != null)
+					size += 1 + ProtoSize.GetStringSize (LastVersion);
 
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -428,19 +428,19 @@ namespace PlayerIOClient.Internal {
 			#endregion
 		}
 		/// <summary>
-		/// Reply for call 271: a string in field 1 and repeated identifier517 entries in field 2.
+		/// Reply for call 271: a string in field 1 and repeated Achievement entries in field 2.
 		/// </summary>
-		public class identifier514 : IProtoMessage {
+		public class AchievementsRefreshOutput : IProtoMessage {
 			#region Attributes
 			private object cachedSizeId;
 			private int cachedSize;
 			private String _Version;
-			private List<identifier142.identifier517> _Achievements;
-			public String identifier515 {
+			private List<BackendChannel.Achievement> _Achievements;
+			public String Version {
 				get {return (this._Version); }
 				set {this._Version = value; }
 			}
-			public List<identifier142.identifier517> identifier516 {
+			public List<BackendChannel.Achievement> Achievements {
 				get {return (this._Achievements); }
 				set {this._Achievements = value; }
 			}
@@ -448,14 +448,14 @@ namespace PlayerIOClient.Internal {
 			#region Non-Inpected Serialization Garbage
 			public void Serialize (ProtoWriter writer, object sizeCacheId) {
 				// Message Fields:
-				if (identifier515 != null) {
+				if (Version != null) {
 					writer.WriteTag (1, WireType.LengthDelimited);
-					writer.WriteString (identifier515);
+					writer.WriteString (Version);
 				}
 				// Null list entries are skipped, which matches CalculateSize, so the nested length
 				// prefixes stay consistent.
-				if (null != identifier516 && 0 < identifier516.Count) {
-					foreach (var value in identifier516) {
+				if (null != Achievements && 0 < Achievements.Count) {
+					foreach (var value in Achievements) {
 						if (null != value) {
 							writer.WriteTag (2, WireType.LengthDelimited);
 							writer.WriteMessage (value, sizeCacheId);
@@ -476,7 +476,7 @@ namespace PlayerIOClient.Internal {
 						default:
 							throw (new ProtobufException.InvalidWireType (1, "Version"));
 						case WireType.LengthDelimited:
-							identifier515 = reader.ReadString ();
+							Version = reader.ReadString ();
 							break;
 						}
 						break;
@@ -485,9 +485,9 @@ namespace PlayerIOClient.Internal {
 						default:
 							throw (new ProtobufException.InvalidWireType (2, "Achievements"));
 						case WireType.LengthDelimited:
-							if (null == this.identifier516)
-								this.identifier516 = new List<identifier142.identifier517> ();
-							identifier516.Add (reader.ReadMessage <identifier517> (new identifier142.identifier517 ()));
+							if (null == this.Achievements)
+								this.Achievements = new List<BackendChannel.Achievement> ();
+							Achievements.Add (reader.ReadMessage <Achievement> (new BackendChannel.Achievement ()));
 							break;
 						}
 						break;
@@ -503,11 +503,11 @@ namespace PlayerIOClient.Internal {
 
 				// Message Fields:
 				var size = 0;
-				if (identifier515 != null)
-					size += 1 + ProtoSize.GetStringSize (identifier515);
+				if (Version != null)
+					size += 1 + ProtoSize.GetStringSize (Version);
 
-				if (null != identifier516 && 0 < identifier516.Count) {
-					foreach (var value in identifier516) {
+				if (null != Achievements && 0 < Achievements.Count) {
+					foreach (var value in Achievements) {
 						if (null != value)
 							size += 1 + ProtoSize.GetMessageSize (value, sizeCacheId);
 					}
@@ -524,7 +524,7 @@ namespace PlayerIOClient.Internal {
 		/// One achievement entry, with four optional strings and three numeric fields. The numeric
 		/// fields are varints and are left out when they are zero.
 		/// </summary>
-		public class identifier517 : IProtoMessage {
+		public class Achievement : IProtoMessage {
 			#region Attributes
 			private object cachedSizeId;
 			private int cachedSize;
@@ -535,31 +535,31 @@ namespace PlayerIOClient.Internal {
 			private UInt32 _ProgressGoal;
 			private UInt32 _Progress;
 			private Int64 _LastUpdated;
-			public String identifier518 {
+			public String Identifier {
 				get {return (this._Identifier); }
 				set {this._Identifier = value; }
 			}
-			public String identifier519 {
+			public String Title {
 				get {return (this._Title); }
 				set {this._Title = value; }
 			}
-			public String identifier520 {
+			public String Description {
 				get {return (this._Description); }
 				set {this._Description = value; }
 			}
-			public String identifier521 {
+			public String ImageUrl {
 				get {return (this._ImageUrl); }
 				set {this._ImageUrl = value; }
 			}
-			public UInt32 identifier522 {
+			public UInt32 ProgressGoal {
 				get {return (this._ProgressGoal); }
 				set {this._ProgressGoal = value; }
 			}
-			public UInt32 identifier523 {
+			public UInt32 Progress {
 				get {return (this._Progress); }
 				set {this._Progress = value; }
 			}
-			public Int64 identifier524 {
+			public Int64 LastUpdated {
 				get {return (this._LastUpdated); }
 				set {this._LastUpdated = value; }
 			}
@@ -567,37 +567,37 @@ namespace PlayerIOClient.Internal {
 			#region Non-Inpected Serialization Garbage
 			public void Serialize (ProtoWriter writer, object sizeCacheId) {
 				// Message Fields:
-				if (identifier518 != null) {
+				if (Identifier != null) {
 					writer.WriteTag (1, WireType.LengthDelimited);
-					writer.WriteString (identifier518);
+					writer.WriteString (Identifier);
 				}
-				if (identifier519 != null) {
+				if (Title != null) {
 					writer.WriteTag (2, WireType.LengthDelimited);
-					writer.WriteString (identifier519);
+					writer.WriteString (Title);
 				}
-				if (null != identifier520) {
+				if (null != Description) {
 					writer.WriteTag (3, WireType.LengthDelimited);
-					writer.WriteString (identifier520);
+					writer.WriteString (Description);
 				}
-				if (null != identifier521) {
+				if (null != ImageUrl) {
 					writer.WriteTag (4, WireType.LengthDelimited);
-					writer.WriteString (identifier521);
+					writer.WriteString (ImageUrl);
 				}
 				// A zero value is not written, and decoding a message without field 5 leaves it at
 				// 0, so zero survives a round trip.
-				if (0U != identifier522) {
+				if (0U != ProgressGoal) {
 					writer.WriteTag (5, WireType.Varint);
-					writer.WriteUInt32 (identifier522);
+					writer.WriteUInt32 (ProgressGoal);
 				}
-				if (0U != identifier523) {
+				if (0U != Progress) {
 					writer.WriteTag (6, WireType.Varint);
-					writer.WriteUInt32 (identifier523);
+					writer.WriteUInt32 (Progress);
 				}
 				// Field 7 is written as a signed 64-bit varint. A negative value takes the longest
 				// varint form.
-				if (0L != identifier524) {
+				if (0L != LastUpdated) {
 					writer.WriteTag (7, WireType.Varint);
-					writer.WriteInt64 (identifier524);
+					writer.WriteInt64 (LastUpdated);
 				}
 			}
 			public void Deserialize (ProtoReader reader) {
@@ -613,7 +613,7 @@ namespace PlayerIOClient.Internal {
 						default:
 							throw (new ProtobufException.InvalidWireType (1, "Identifier"));
 						case WireType.LengthDelimited:
-							identifier518 = reader.ReadString ();
+							Identifier = reader.ReadString ();
 							break;
 						}
 						break;
@@ -622,7 +622,7 @@ namespace PlayerIOClient.Internal {
 						default:
 							throw (new ProtobufException.InvalidWireType (2, "Title"));
 						case WireType.LengthDelimited:
-							identifier519 = reader.ReadString ();
+							Title = reader.ReadString ();
 							break;
 						}
 						break;
@@ -631,7 +631,7 @@ namespace PlayerIOClient.Internal {
 						default:
 							throw (new ProtobufException.InvalidWireType (3, "Description"));
 						case WireType.LengthDelimited:
-							identifier520 = reader.ReadString ();
+							Description = reader.ReadString ();
 							break;
 						}
 						break;
@@ -640,7 +640,7 @@ namespace PlayerIOClient.Internal {
 						default:
 							throw (new ProtobufException.InvalidWireType (4, "ImageUrl"));
 						case WireType.LengthDelimited:
-							identifier521 = reader.ReadString ();
+							ImageUrl = reader.ReadString ();
 							break;
 						}
 						break;
@@ -649,7 +649,7 @@ namespace PlayerIOClient.Internal {
 						default:
 							throw (new ProtobufException.InvalidWireType (5, "ProgressGoal"));
 						case WireType.Varint:
-							identifier522 = reader.ReadUInt32 ();
+							ProgressGoal = reader.ReadUInt32 ();
 							break;
 						}
 						break;
@@ -658,7 +658,7 @@ namespace PlayerIOClient.Internal {
 						default:
 							throw (new ProtobufException.InvalidWireType (6, "Progress"));
 						case WireType.Varint:
-							identifier523 = reader.ReadUInt32 ();
+							Progress = reader.ReadUInt32 ();
 							break;
 						}
 						break;
@@ -667,7 +667,7 @@ namespace PlayerIOClient.Internal {
 						default:
 							throw (new ProtobufException.InvalidWireType (7, "LastUpdated"));
 						case WireType.Varint:
-							identifier524 = reader.ReadInt64 ();
+							LastUpdated = reader.ReadInt64 ();
 							break;
 						}
 						break;
@@ -684,26 +684,26 @@ namespace PlayerIOClient.Internal {
 
 				// Message Fields:
 				var size = 0;
-				if (identifier518 != null)
-					size += 1 + ProtoSize.GetStringSize (identifier518);
+				if (Identifier != null)
+					size += 1 + ProtoSize.GetStringSize (Identifier);
 
-				if (identifier519 != null)
-					size += 1 + ProtoSize.GetStringSize (identifier519);
+				if (Title != null)
+					size += 1 + ProtoSize.GetStringSize (Title);
 
-				if (null != identifier520)
-					size += 1 + ProtoSize.GetStringSize (identifier520);
+				if (null != Description)
+					size += 1 + ProtoSize.GetStringSize (Description);
 
-				if (null != identifier521)
-					size += 1 + ProtoSize.GetStringSize (identifier521);
+				if (null != ImageUrl)
+					size += 1 + ProtoSize.GetStringSize (ImageUrl);
 
-				if (0U != identifier522)
-					size += 1 + ProtoSize.GetUInt32Size (identifier522);
+				if (0U != ProgressGoal)
+					size += 1 + ProtoSize.GetUInt32Size (ProgressGoal);
 
-				if (0U != identifier523)
-					size += 1 + ProtoSize.GetUInt32Size (identifier523);
+				if (0U != Progress)
+					size += 1 + ProtoSize.GetUInt32Size (Progress);
 
-				if (0L != identifier524)
-					size += 1 + ProtoSize.GetInt64Size (identifier524);
+				if (0L != LastUpdated)
+					size += 1 + ProtoSize.GetInt64Size (LastUpdated);
 
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -713,13 +713,13 @@ namespace PlayerIOClient.Internal {
 			#endregion
 		}
 		/// <summary>
-		/// Wraps remote call 271. It sends LastVersion in an identifier512 request and converts the
-		/// identifier514 reply.
+		/// Wraps remote call 271. It sends LastVersion in an AchievementsRefreshInput request and converts the
+		/// AchievementsRefreshOutput reply.
 		/// </summary>
-		public abstract class identifier525<T> {
+		public abstract class AchievementsRefreshCaller<T> {
 			#region Support Methods and Data for Generic Code
 			// Channel information:
-			public global::PlayerIOClient.Internal.identifier142 Channel;
+			public global::PlayerIOClient.Internal.BackendChannel Channel;
 
 			// State and temporaries being used to simulate the call context:
 			private Boolean inUse;
@@ -729,7 +729,7 @@ namespace PlayerIOClient.Internal {
 
 			#region Support Methods for Native Generated Code
 			// Return the value of the message:
-			public abstract T Convert (global::PlayerIOClient.Internal.identifier142.identifier514 output);
+			public abstract T Convert (global::PlayerIOClient.Internal.BackendChannel.AchievementsRefreshOutput output);
 
 			#endregion
 
@@ -738,15 +738,15 @@ namespace PlayerIOClient.Internal {
 
 			// Execution method:
 			public T Call () {
-				return (Convert (this.Channel.Call <identifier142.identifier512, identifier142.identifier514, PlayerIOError> (271, new identifier142.identifier512 {
-					  identifier513 = LastVersion
+				return (Convert (this.Channel.Call <BackendChannel.AchievementsRefreshInput, BackendChannel.AchievementsRefreshOutput, PlayerIOError> (271, new BackendChannel.AchievementsRefreshInput {
+					  LastVersion = LastVersion
 					})));
 			}
 			#endregion
 
 			#region Support Methods for Asynchronous Call
 			// onSuccess handler
-			private void success (global::PlayerIOClient.Internal.identifier142.identifier514 output) {
+			private void success (global::PlayerIOClient.Internal.BackendChannel.AchievementsRefreshOutput output) {
 				var result = Convert (output);
 
 				// Call-back to the application:
@@ -763,8 +763,8 @@ namespace PlayerIOClient.Internal {
 				if (!this.inUse) {
 					this.inUse = true;
 					this.onSuccess = onSuccess;
-					this.Channel.Call <identifier142.identifier512, identifier142.identifier514, PlayerIOError> (271, new identifier142.identifier512 {
-					  identifier513 = LastVersion
+					this.Channel.Call <BackendChannel.AchievementsRefreshInput, BackendChannel.AchievementsRefreshOutput, PlayerIOError> (271, new BackendChannel.AchievementsRefreshInput {
+					  LastVersion = LastVersion
 					}, success, onError);
 				} else {
 					throw (new System.Exception ("Caller already in use"));
@@ -773,17 +773,17 @@ namespace PlayerIOClient.Internal {
 			#endregion
 
 			// Protected constructor prevents this from begin used:
-			protected identifier525 () {}
+			protected AchievementsRefreshCaller () {}
 		}
 		/// <summary>
 		/// Request for call 274: the user ids, written as repeated string field 1.
 		/// </summary>
-		public class identifier526 : IProtoMessage {
+		public class AchievementsLoadInput : IProtoMessage {
 			#region Attributes
 			private object cachedSizeId;
 			private int cachedSize;
 			private List<String> _UserIds;
-			public List<String> identifier527 {
+			public List<String> UserIds {
 				get {return (this._UserIds); }
 				set {this._UserIds = value; }
 			}
@@ -791,8 +791,8 @@ namespace PlayerIOClient.Internal {
 			#region Non-Inpected Serialization Garbage
 			public void Serialize (ProtoWriter writer, object sizeCacheId) {
 				// Message Fields:
-				if (null != identifier527 && 0 < identifier527.Count) {
-					foreach (var value in identifier527) {
+				if (null != UserIds && 0 < UserIds.Count) {
+					foreach (var value in UserIds) {
 						if (null != value) {
 							writer.WriteTag (1, WireType.LengthDelimited);
 							writer.WriteString (value);
@@ -813,9 +813,9 @@ namespace PlayerIOClient.Internal {
 						default:
 							throw (new ProtobufException.InvalidWireType (1, "UserIds"));
 						case WireType.LengthDelimited:
-							if (null == this.identifier527)
-								this.identifier527 = new List<String> ();
-							identifier527.Add (reader.ReadString ());
+							if (null == this.UserIds)
+								this.UserIds = new List<String> ();
+							UserIds.Add (reader.ReadString ());
 							break;
 						}
 						break;
@@ -831,8 +831,8 @@ namespace PlayerIOClient.Internal {
 
 				// Message Fields:
 				var size = 0;
-				if (null != identifier527 && 0 < identifier527.Count) {
-					foreach (var value in identifier527) {
+				if (null != UserIds && 0 < UserIds.Count) {
+					foreach (var value in UserIds) {
 						if (null != value)
 							size += ProtoSize.GetTagSize (1) + ProtoSize.GetStringSize (value);
 					}
@@ -846,14 +846,14 @@ namespace PlayerIOClient.Internal {
 			#endregion
 		}
 		/// <summary>
-		/// Reply for call 274: one nested identifier530 per entry, in repeated field 1.
+		/// Reply for call 274: one nested PlayerAchievement per entry, in repeated field 1.
 		/// </summary>
-		public class identifier528 : IProtoMessage {
+		public class AchievementsLoadOutput : IProtoMessage {
 			#region Attributes
 			private object cachedSizeId;
 			private int cachedSize;
-			private List<identifier142.identifier530> _UserAchievements;
-			public List<identifier142.identifier530> identifier529 {
+			private List<BackendChannel.PlayerAchievement> _UserAchievements;
+			public List<BackendChannel.PlayerAchievement> UserAchievements {
 				get {return (this._UserAchievements); }
 				set {this._UserAchievements = value; }
 			}
@@ -861,8 +861,8 @@ namespace PlayerIOClient.Internal {
 			#region Non-Inpected Serialization Garbage
 			public void Serialize (ProtoWriter writer, object sizeCacheId) {
 				// Message Fields:
-				if (null != identifier529 && 0 < identifier529.Count) {
-					foreach (var value in identifier529) {
+				if (null != UserAchievements && 0 < UserAchievements.Count) {
+					foreach (var value in UserAchievements) {
 						if (null != value) {
 							writer.WriteTag (1, WireType.LengthDelimited);
 							writer.WriteMessage (value, sizeCacheId);
@@ -883,9 +883,9 @@ namespace PlayerIOClient.Internal {
 						default:
 							throw (new ProtobufException.InvalidWireType (1, "UserAchievements"));
 						case WireType.LengthDelimited:
-							if (null == this.identifier529)
-								this.identifier529 = new List<identifier142.identifier530> ();
-							identifier529.Add (reader.ReadMessage <identifier530> (new identifier142.identifier530 ()));
+							if (null == this.UserAchievements)
+								this.UserAchievements = new List<BackendChannel.PlayerAchievement> ();
+							UserAchievements.Add (reader.ReadMessage <PlayerAchievement> (new BackendChannel.PlayerAchievement ()));
 							break;
 						}
 						break;
@@ -898,8 +898,8 @@ namespace PlayerIOClient.Internal {
 
 				// Message Fields:
 				var size = 0;
-				if (null != identifier529 && 0 < identifier529.Count) {
-					foreach (var value in identifier529) {
+				if (null != UserAchievements && 0 < UserAchievements.Count) {
+					foreach (var value in UserAchievements) {
 						if (null != value)
 							size += ProtoSize.GetTagSize (1) + ProtoSize.GetMessageSize (value, sizeCacheId);
 					}
@@ -913,20 +913,20 @@ namespace PlayerIOClient.Internal {
 			#endregion
 		}
 		/// <summary>
-		/// One user's entry: the user id in field 1 and repeated identifier517 achievements in
+		/// One user's entry: the user id in field 1 and repeated Achievement achievements in
 		/// field 2.
 		/// </summary>
-		public class identifier530 : IProtoMessage {
+		public class PlayerAchievement : IProtoMessage {
 			#region Attributes
 			private object cachedSizeId;
 			private int cachedSize;
 			private String _UserId;
-			private List<identifier142.identifier517> _Achievements;
-			public String identifier531 {
+			private List<BackendChannel.Achievement> _Achievements;
+			public String UserId {
 				get {return (this._UserId); }
 				set {this._UserId = value; }
 			}
-			public List<identifier142.identifier517> identifier532 {
+			public List<BackendChannel.Achievement> Achievements {
 				get {return (this._Achievements); }
 				set {this._Achievements = value; }
 			}
@@ -934,12 +934,12 @@ namespace PlayerIOClient.Internal {
 			#region Non-Inpected Serialization Garbage
 			public void Serialize (ProtoWriter writer, object sizeCacheId) {
 				// Message Fields:
-				if (identifier531 != null) {
+				if (UserId != null) {
 					writer.WriteTag (1, WireType.LengthDelimited);
-					writer.WriteString (identifier531);
+					writer.WriteString (UserId);
 				}
-				if (null != identifier532 && 0 < identifier532.Count) {
-					foreach (var value in identifier532) {
+				if (null != Achievements && 0 < Achievements.Count) {
+					foreach (var value in Achievements) {
 						if (null != value) {
 							writer.WriteTag (2, WireType.LengthDelimited);
 							writer.WriteMessage (value, sizeCacheId);
@@ -960,7 +960,7 @@ namespace PlayerIOClient.Internal {
 						default:
 							throw (new ProtobufException.InvalidWireType (1, "UserId"));
 						case WireType.LengthDelimited:
-							identifier531 = reader.ReadString ();
+							UserId = reader.ReadString ();
 							break;
 						}
 						break;
@@ -969,9 +969,9 @@ namespace PlayerIOClient.Internal {
 						default:
 							throw (new ProtobufException.InvalidWireType (2, "Achievements"));
 						case WireType.LengthDelimited:
-							if (null == this.identifier532)
-								this.identifier532 = new List<identifier142.identifier517> ();
-							identifier532.Add (reader.ReadMessage <identifier517> (new identifier142.identifier517 ()));
+							if (null == this.Achievements)
+								this.Achievements = new List<BackendChannel.Achievement> ();
+							Achievements.Add (reader.ReadMessage <Achievement> (new BackendChannel.Achievement ()));
 							break;
 						}
 						break;
@@ -979,7 +979,7 @@ namespace PlayerIOClient.Internal {
 				}
 			}
 			/// <summary>
-			/// Nested sizes use the same sizeCacheId, so each identifier517 is measured only once
+			/// Nested sizes use the same sizeCacheId, so each Achievement is measured only once
 			/// for each id.
 			/// </summary>
 			public int CalculateSize (object sizeCacheId) {
@@ -988,11 +988,11 @@ namespace PlayerIOClient.Internal {
 
 				// Message Fields:
 				var size = 0;
-				if (identifier531 != null)
-					size += 1 + ProtoSize.GetStringSize (identifier531);
+				if (UserId != null)
+					size += 1 + ProtoSize.GetStringSize (UserId);
 
-				if (null != identifier532 && 0 < identifier532.Count) {
-					foreach (var value in identifier532) {
+				if (null != Achievements && 0 < Achievements.Count) {
+					foreach (var value in Achievements) {
 						if (null != value)
 							size += 1 + ProtoSize.GetMessageSize (value, sizeCacheId);
 					}
@@ -1006,13 +1006,13 @@ namespace PlayerIOClient.Internal {
 			#endregion
 		}
 		/// <summary>
-		/// Wraps remote call 274. It sends UserIds in an identifier526 request and converts the
-		/// identifier528 reply.
+		/// Wraps remote call 274. It sends UserIds in an AchievementsLoadInput request and converts the
+		/// AchievementsLoadOutput reply.
 		/// </summary>
-		public abstract class identifier533<T> {
+		public abstract class AchievementsLoadCaller<T> {
 			#region Support Methods and Data for Generic Code
 			// Channel information:
-			public global::PlayerIOClient.Internal.identifier142 Channel;
+			public global::PlayerIOClient.Internal.BackendChannel Channel;
 
 			// State and temporaries being used to simulate the call context:
 			private Boolean inUse;
@@ -1022,7 +1022,7 @@ namespace PlayerIOClient.Internal {
 
 			#region Support Methods for Native Generated Code
 			// Return the value of the message:
-			public abstract T Convert (global::PlayerIOClient.Internal.identifier142.identifier528 output);
+			public abstract T Convert (global::PlayerIOClient.Internal.BackendChannel.AchievementsLoadOutput output);
 
 			#endregion
 
@@ -1031,15 +1031,15 @@ namespace PlayerIOClient.Internal {
 
 			// Execution method:
 			public T Call () {
-				return (Convert (this.Channel.Call <identifier142.identifier526, identifier142.identifier528, PlayerIOError> (274, new identifier142.identifier526 {
-					  identifier527 = UserIds
+				return (Convert (this.Channel.Call <BackendChannel.AchievementsLoadInput, BackendChannel.AchievementsLoadOutput, PlayerIOError> (274, new BackendChannel.AchievementsLoadInput {
+					  UserIds = UserIds
 					})));
 			}
 			#endregion
 
 			#region Support Methods for Asynchronous Call
 			// onSuccess handler
-			private void success (global::PlayerIOClient.Internal.identifier142.identifier528 output) {
+			private void success (global::PlayerIOClient.Internal.BackendChannel.AchievementsLoadOutput output) {
 				var result = Convert (output);
 
 				// Call-back to the application:
@@ -1056,8 +1056,8 @@ namespace PlayerIOClient.Internal {
 				if (!this.inUse) {
 					this.inUse = true;
 					this.onSuccess = onSuccess;
-					this.Channel.Call <identifier142.identifier526, identifier142.identifier528, PlayerIOError> (274, new identifier142.identifier526 {
-					  identifier527 = UserIds
+					this.Channel.Call <BackendChannel.AchievementsLoadInput, BackendChannel.AchievementsLoadOutput, PlayerIOError> (274, new BackendChannel.AchievementsLoadInput {
+					  UserIds = UserIds
 					}, success, onError);
 				} else {
 					throw (new System.Exception ("Caller already in use"));
@@ -1066,23 +1066,23 @@ namespace PlayerIOClient.Internal {
 			#endregion
 
 			// Protected constructor prevents this from begin used:
-			protected identifier533 () {}
+			protected AchievementsLoadCaller () {}
 		}
 		/// <summary>
 		/// A two-field message: a string in field 1 and a signed 32-bit varint in field 2. Zero
 		/// progress is left out.
 		/// </summary>
-		public class identifier534 : IProtoMessage {
+		public class AchievementsProgressSetInput : IProtoMessage {
 			#region Attributes
 			private object cachedSizeId;
 			private int cachedSize;
 			private String _AchievementId;
 			private Int32 _Progress;
-			public String identifier535 {
+			public String AchievementId {
 				get {return (this._AchievementId); }
 				set {this._AchievementId = value; }
 			}
-			public Int32 identifier536 {
+			public Int32 Progress {
 				get {return (this._Progress); }
 				set {this._Progress = value; }
 			}
@@ -1090,15 +1090,15 @@ namespace PlayerIOClient.Internal {
 			#region Non-Inpected Serialization Garbage
 			public void Serialize (ProtoWriter writer, object sizeCacheId) {
 				// Message Fields:
-				if (identifier535 != null) {
+				if (AchievementId != null) {
 					writer.WriteTag (1, WireType.LengthDelimited);
-					writer.WriteString (identifier535);
+					writer.WriteString (AchievementId);
 				}
 				// WriteInt32 is used for a signed value, so a negative value encodes as a
 				// full-width varint.
-				if (0 != identifier536) {
+				if (0 != Progress) {
 					writer.WriteTag (2, WireType.Varint);
-					writer.WriteInt32 (identifier536);
+					writer.WriteInt32 (Progress);
 				}
 			}
 			public void Deserialize (ProtoReader reader) {
@@ -1114,7 +1114,7 @@ namespace PlayerIOClient.Internal {
 						default:
 							throw (new ProtobufException.InvalidWireType (1, "AchievementId"));
 						case WireType.LengthDelimited:
-							identifier535 = reader.ReadString ();
+							AchievementId = reader.ReadString ();
 							break;
 						}
 						break;
@@ -1123,7 +1123,7 @@ namespace PlayerIOClient.Internal {
 						default:
 							throw (new ProtobufException.InvalidWireType (2, "Progress"));
 						case WireType.Varint:
-							identifier536 = reader.ReadInt32 ();
+							Progress = reader.ReadInt32 ();
 							break;
 						}
 						break;
@@ -1140,11 +1140,11 @@ namespace PlayerIOClient.Internal {
 
 				// Message Fields:
 				var size = 0;
-				if (identifier535 != null)
-					size += 1 + ProtoSize.GetStringSize (identifier535);
+				if (AchievementId != null)
+					size += 1 + ProtoSize.GetStringSize (AchievementId);
 
-				if (0 != identifier536)
-					size += 1 + ProtoSize.GetInt32Size (identifier536);
+				if (0 != Progress)
+					size += 1 + ProtoSize.GetInt32Size (Progress);
 
 				this.cachedSizeId = sizeCacheId;
 				this.cachedSize = size;
@@ -1153,19 +1153,19 @@ namespace PlayerIOClient.Internal {
 			}
 			#endregion
 		}
-		public partial class identifier537 : IProtoMessage {
+		public partial class AchievementsProgressSetOutput : IProtoMessage {
 			#region Attributes
 			private object cachedSizeId;
 			private int cachedSize;
-			private identifier142.identifier517 _Achievement;
-			private Boolean _Unlock;
-			public identifier142.identifier517 identifier538 {
+			private BackendChannel.Achievement _Achievement;
+			private Boolean _CompletedNow;
+			public BackendChannel.Achievement Achievement {
 				get {return (this._Achievement); }
 				set {this._Achievement = value; }
 			}
-			public Boolean identifier539 {
-				get {return (this._Unlock); }
-				set {this._Unlock = value; }
+			public Boolean CompletedNow {
+				get {return (this._CompletedNow); }
+				set {this._CompletedNow = value; }
 			}
 			#endregion
 			#region Non-Inpected Serialization Garbage
@@ -1175,14 +1175,14 @@ namespace PlayerIOClient.Internal {
 			/// </summary>
 			public void Serialize (ProtoWriter writer, object sizeCacheId) {
 				// Message Fields:
-				if (identifier538 != null) {
+				if (Achievement != null) {
 					writer.WriteTag (1, WireType.LengthDelimited);
-					writer.WriteMessage (identifier538, sizeCacheId);
+					writer.WriteMessage (Achievement, sizeCacheId);
 				}
-				// False is left out, just as false is left out in identifier508.
-				if (false != identifier539) {
+				// False is left out, just as false is left out in GameRequestsDeleteOutput.
+				if (false != CompletedNow) {
 					writer.WriteTag (2, WireType.Varint);
-					writer.WriteBool (identifier539);
+					writer.WriteBool (CompletedNow);
 				}
 			}
 			#endregion

@@ -9,9 +9,9 @@ using PlayerIOClient.Internal;
 
 namespace PlayerIOClient.Internal
 {
-	public abstract partial class identifier142
+	public abstract partial class BackendChannel
 	{
-		public partial class identifier824 : global::PlayerIOClient.Internal.IProtoMessage
+		public partial class SocialRefreshArgs : global::PlayerIOClient.Internal.IProtoMessage
 		{
 			/// <summary>
 			/// Every incoming field is skipped, so any content deserializes to an empty message.
@@ -41,10 +41,10 @@ namespace PlayerIOClient.Internal
 				return size;
 			}
 		}
-		public class identifier825 : global::PlayerIOClient.Internal.IProtoMessage
+		public class SocialRefreshOutput : global::PlayerIOClient.Internal.IProtoMessage
 		{
-			private global::PlayerIOClient.Internal.identifier142.identifier829 myProfile;
-			public global::PlayerIOClient.Internal.identifier142.identifier829 identifier826 {
+			private global::PlayerIOClient.Internal.BackendChannel.SocialProfile myProfile;
+			public global::PlayerIOClient.Internal.BackendChannel.SocialProfile MyProfile {
 				get {
 					return myProfile;
 				}
@@ -53,8 +53,8 @@ namespace PlayerIOClient.Internal
 				}
 			}
 			
-			private global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier142.identifier829> friends;
-			public global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier142.identifier829> identifier827 {
+			private global::System.Collections.Generic.List<global::PlayerIOClient.Internal.BackendChannel.SocialProfile> friends;
+			public global::System.Collections.Generic.List<global::PlayerIOClient.Internal.BackendChannel.SocialProfile> Friends {
 				get {
 					return friends;
 				}
@@ -64,7 +64,7 @@ namespace PlayerIOClient.Internal
 			}
 			
 			private global::System.Collections.Generic.List<string> blocked;
-			public global::System.Collections.Generic.List<string> identifier828 {
+			public global::System.Collections.Generic.List<string> Blocked {
 				get {
 					return blocked;
 				}
@@ -79,20 +79,20 @@ namespace PlayerIOClient.Internal
 			/// </summary>
 			public void Serialize(global::PlayerIOClient.Internal.ProtoWriter writer, object sizeCacheId)
 			{
-				if (identifier826 != null) {
+				if (MyProfile != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteMessage(identifier826, sizeCacheId);
+					writer.WriteMessage(MyProfile, sizeCacheId);
 				}
-				if (identifier827 != null && identifier827.Count > 0) {
-					foreach (global::PlayerIOClient.Internal.identifier142.identifier829 field in identifier827) {
+				if (Friends != null && Friends.Count > 0) {
+					foreach (global::PlayerIOClient.Internal.BackendChannel.SocialProfile field in Friends) {
 						if (field != null) {
 							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(field, sizeCacheId);
 						}
 					}
 				}
-				if (identifier828 != null && identifier828.Count > 0) {
-					foreach (string field in identifier828) {
+				if (Blocked != null && Blocked.Count > 0) {
+					foreach (string field in Blocked) {
 						if (field != null) {
 							writer.WriteTag(3, WireType.LengthDelimited);
 							writer.WriteString(field);
@@ -111,31 +111,30 @@ namespace PlayerIOClient.Internal
 				int fieldNumber;
 				global::PlayerIOClient.Internal.WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType)) {
-					int field = fieldNumber;
-					switch (field) {
+					switch (fieldNumber) {
 						case 1:
 							if (wireType == WireType.LengthDelimited) {
-								identifier826 = reader.ReadMessage<global::PlayerIOClient.Internal.identifier142.identifier829>(new global::PlayerIOClient.Internal.identifier142.identifier829());
+								MyProfile = reader.ReadMessage<global::PlayerIOClient.Internal.BackendChannel.SocialProfile>(new global::PlayerIOClient.Internal.BackendChannel.SocialProfile());
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtobufException.InvalidWireType(1, "MyProfile");
 							}
 							break;
 						case 2:
 							if (wireType == WireType.LengthDelimited) {
-								if (identifier827 == null) {
-									identifier827 = new global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier142.identifier829>();
+								if (Friends == null) {
+									Friends = new global::System.Collections.Generic.List<global::PlayerIOClient.Internal.BackendChannel.SocialProfile>();
 								}
-								identifier827.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier142.identifier829>(new global::PlayerIOClient.Internal.identifier142.identifier829()));
+								Friends.Add(reader.ReadMessage<global::PlayerIOClient.Internal.BackendChannel.SocialProfile>(new global::PlayerIOClient.Internal.BackendChannel.SocialProfile()));
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtobufException.InvalidWireType(2, "Friends");
 							}
 							break;
 						case 3:
 							if (wireType == WireType.LengthDelimited) {
-								if (identifier828 == null) {
-									identifier828 = new global::System.Collections.Generic.List<string>();
+								if (Blocked == null) {
+									Blocked = new global::System.Collections.Generic.List<string>();
 								}
-								identifier828.Add(reader.ReadString());
+								Blocked.Add(reader.ReadString());
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtobufException.InvalidWireType(3, "Blocked");
 							}
@@ -161,20 +160,20 @@ namespace PlayerIOClient.Internal
 				}
 				
 				int size = 0;
-				if (identifier826 != null) {
+				if (MyProfile != null) {
 					// The same token is passed down, so nested messages cache their sizes under
 					// the same token during one encoding pass.
-					size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(1) + global::PlayerIOClient.Internal.ProtoSize.GetMessageSize(identifier826, sizeCacheId);
+					size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(1) + global::PlayerIOClient.Internal.ProtoSize.GetMessageSize(MyProfile, sizeCacheId);
 				}
-				if (identifier827 != null && identifier827.Count > 0) {
-					foreach (global::PlayerIOClient.Internal.identifier142.identifier829 field in identifier827) {
+				if (Friends != null && Friends.Count > 0) {
+					foreach (global::PlayerIOClient.Internal.BackendChannel.SocialProfile field in Friends) {
 						if (field != null) {
 							size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(2) + global::PlayerIOClient.Internal.ProtoSize.GetMessageSize(field, sizeCacheId);
 						}
 					}
 				}
-				if (identifier828 != null && identifier828.Count > 0) {
-					foreach (string field in identifier828) {
+				if (Blocked != null && Blocked.Count > 0) {
+					foreach (string field in Blocked) {
 						if (field != null) {
 							size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(3) + global::PlayerIOClient.Internal.ProtoSize.GetStringSize(field);
 						}
@@ -186,10 +185,10 @@ namespace PlayerIOClient.Internal
 				return size;
 			}
 		}
-		public class identifier829 : global::PlayerIOClient.Internal.IProtoMessage
+		public class SocialProfile : global::PlayerIOClient.Internal.IProtoMessage
 		{
 			private string userId;
-			public string identifier830 {
+			public string UserId {
 				get {
 					return userId;
 				}
@@ -199,7 +198,7 @@ namespace PlayerIOClient.Internal
 			}
 			
 			private string displayName;
-			public string identifier831 {
+			public string DisplayName {
 				get {
 					return displayName;
 				}
@@ -209,7 +208,7 @@ namespace PlayerIOClient.Internal
 			}
 			
 			private string avatarUrl;
-			public string identifier832 {
+			public string AvatarUrl {
 				get {
 					return avatarUrl;
 				}
@@ -219,7 +218,7 @@ namespace PlayerIOClient.Internal
 			}
 			
 			private long lastOnline;
-			public long identifier833 {
+			public long LastOnline {
 				get {
 					return lastOnline;
 				}
@@ -229,7 +228,7 @@ namespace PlayerIOClient.Internal
 			}
 			
 			private string countryCode;
-			public string identifier834 {
+			public string CountryCode {
 				get {
 					return countryCode;
 				}
@@ -239,7 +238,7 @@ namespace PlayerIOClient.Internal
 			}
 			
 			private string userToken;
-			public string identifier835 {
+			public string UserToken {
 				get {
 					return userToken;
 				}
@@ -250,31 +249,31 @@ namespace PlayerIOClient.Internal
 			
 			public void Serialize(global::PlayerIOClient.Internal.ProtoWriter writer, object sizeCacheId)
 			{
-				if (identifier830 != null) {
+				if (UserId != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(identifier830);
+					writer.WriteString(UserId);
 				}
-				if (identifier831 != null) {
+				if (DisplayName != null) {
 					writer.WriteTag(2, WireType.LengthDelimited);
-					writer.WriteString(identifier831);
+					writer.WriteString(DisplayName);
 				}
-				if (identifier832 != null) {
+				if (AvatarUrl != null) {
 					writer.WriteTag(3, WireType.LengthDelimited);
-					writer.WriteString(identifier832);
+					writer.WriteString(AvatarUrl);
 				}
 				// Zero is not written. A zero value reads back as the default 0, so nothing is
 				// lost.
-				if (identifier833 != 0) {
+				if (LastOnline != 0) {
 					writer.WriteTag(4, WireType.Varint);
-					writer.WriteInt64(identifier833);
+					writer.WriteInt64(LastOnline);
 				}
-				if (identifier834 != null) {
+				if (CountryCode != null) {
 					writer.WriteTag(5, WireType.LengthDelimited);
-					writer.WriteString(identifier834);
+					writer.WriteString(CountryCode);
 				}
-				if (identifier835 != null) {
+				if (UserToken != null) {
 					writer.WriteTag(6, WireType.LengthDelimited);
-					writer.WriteString(identifier835);
+					writer.WriteString(UserToken);
 				}
 			}
 			
@@ -283,46 +282,45 @@ namespace PlayerIOClient.Internal
 				int fieldNumber;
 				global::PlayerIOClient.Internal.WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType)) {
-					int field = fieldNumber;
-					switch (field) {
+					switch (fieldNumber) {
 						case 1:
 							if (wireType == WireType.LengthDelimited) {
-								identifier830 = reader.ReadString();
+								UserId = reader.ReadString();
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtobufException.InvalidWireType(1, "UserId");
 							}
 							break;
 						case 2:
 							if (wireType == WireType.LengthDelimited) {
-								identifier831 = reader.ReadString();
+								DisplayName = reader.ReadString();
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtobufException.InvalidWireType(2, "DisplayName");
 							}
 							break;
 						case 3:
 							if (wireType == WireType.LengthDelimited) {
-								identifier832 = reader.ReadString();
+								AvatarUrl = reader.ReadString();
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtobufException.InvalidWireType(3, "AvatarUrl");
 							}
 							break;
 						case 4:
 							if (wireType == WireType.Varint) {
-								identifier833 = reader.ReadInt64();
+								LastOnline = reader.ReadInt64();
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtobufException.InvalidWireType(4, "LastOnline");
 							}
 							break;
 						case 5:
 							if (wireType == WireType.LengthDelimited) {
-								identifier834 = reader.ReadString();
+								CountryCode = reader.ReadString();
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtobufException.InvalidWireType(5, "CountryCode");
 							}
 							break;
 						case 6:
 							if (wireType == WireType.LengthDelimited) {
-								identifier835 = reader.ReadString();
+								UserToken = reader.ReadString();
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtobufException.InvalidWireType(6, "UserToken");
 							}
@@ -344,24 +342,24 @@ namespace PlayerIOClient.Internal
 				}
 				
 				int size = 0;
-				if (identifier830 != null) {
-					size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(1) + global::PlayerIOClient.Internal.ProtoSize.GetStringSize(identifier830);
+				if (UserId != null) {
+					size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(1) + global::PlayerIOClient.Internal.ProtoSize.GetStringSize(UserId);
 				}
-				if (identifier831 != null) {
-					size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(2) + global::PlayerIOClient.Internal.ProtoSize.GetStringSize(identifier831);
+				if (DisplayName != null) {
+					size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(2) + global::PlayerIOClient.Internal.ProtoSize.GetStringSize(DisplayName);
 				}
-				if (identifier832 != null) {
-					size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(3) + global::PlayerIOClient.Internal.ProtoSize.GetStringSize(identifier832);
+				if (AvatarUrl != null) {
+					size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(3) + global::PlayerIOClient.Internal.ProtoSize.GetStringSize(AvatarUrl);
 				}
 				// This uses the same zero test as Serialize, so both agree.
-				if (identifier833 != 0) {
-					size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(4) + global::PlayerIOClient.Internal.ProtoSize.GetInt64Size(identifier833);
+				if (LastOnline != 0) {
+					size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(4) + global::PlayerIOClient.Internal.ProtoSize.GetInt64Size(LastOnline);
 				}
-				if (identifier834 != null) {
-					size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(5) + global::PlayerIOClient.Internal.ProtoSize.GetStringSize(identifier834);
+				if (CountryCode != null) {
+					size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(5) + global::PlayerIOClient.Internal.ProtoSize.GetStringSize(CountryCode);
 				}
-				if (identifier835 != null) {
-					size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(6) + global::PlayerIOClient.Internal.ProtoSize.GetStringSize(identifier835);
+				if (UserToken != null) {
+					size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(6) + global::PlayerIOClient.Internal.ProtoSize.GetStringSize(UserToken);
 				}
 				
 				cachedSizeId = sizeCacheId;
@@ -369,16 +367,16 @@ namespace PlayerIOClient.Internal
 				return size;
 			}
 		}
-		public abstract class identifier836<T>
+		public abstract class SocialRefreshCaller<T>
 		{
-			public global::PlayerIOClient.Internal.identifier142 Channel;
+			public global::PlayerIOClient.Internal.BackendChannel Channel;
 
-			public abstract T Convert(global::PlayerIOClient.Internal.identifier142.identifier825 output);
+			public abstract T Convert(global::PlayerIOClient.Internal.BackendChannel.SocialRefreshOutput output);
 
 			public T Call()
 			{
 				// This is method 601, which takes an empty argument message.
-				return Convert(Channel.Call<global::PlayerIOClient.Internal.identifier142.identifier824, global::PlayerIOClient.Internal.identifier142.identifier825, PlayerIOError>(601, new global::PlayerIOClient.Internal.identifier142.identifier824()));
+				return Convert(Channel.Call<global::PlayerIOClient.Internal.BackendChannel.SocialRefreshArgs, global::PlayerIOClient.Internal.BackendChannel.SocialRefreshOutput, PlayerIOError>(601, new global::PlayerIOClient.Internal.BackendChannel.SocialRefreshArgs()));
 			}
 
 			private bool inUse = false;
@@ -389,22 +387,22 @@ namespace PlayerIOClient.Internal
 				if (inUse) throw new Exception("Caller already in use");
 				inUse = true;
 				this.onSuccess = onSuccess;
-				Channel.Call<global::PlayerIOClient.Internal.identifier142.identifier824, global::PlayerIOClient.Internal.identifier142.identifier825, PlayerIOError>(601, new global::PlayerIOClient.Internal.identifier142.identifier824(), success, onError);
+				Channel.Call<global::PlayerIOClient.Internal.BackendChannel.SocialRefreshArgs, global::PlayerIOClient.Internal.BackendChannel.SocialRefreshOutput, PlayerIOError>(601, new global::PlayerIOClient.Internal.BackendChannel.SocialRefreshArgs(), success, onError);
 			}
 			/// <summary>
 			/// Convert runs on the thread that delivers the reply. If it throws, the error is
 			/// reported through the channel's error path, not to onSuccess.
 			/// </summary>
-			private void success(global::PlayerIOClient.Internal.identifier142.identifier825 output)
+			private void success(global::PlayerIOClient.Internal.BackendChannel.SocialRefreshOutput output)
 			{
 				T returnValue = Convert(output);
 				if (onSuccess != null) onSuccess(returnValue);
 			}
 		}
-		public class identifier837 : global::PlayerIOClient.Internal.IProtoMessage
+		public class SocialLoadProfilesArgs : global::PlayerIOClient.Internal.IProtoMessage
 		{
 			private global::System.Collections.Generic.List<string> userIds;
-			public global::System.Collections.Generic.List<string> identifier838 {
+			public global::System.Collections.Generic.List<string> UserIds {
 				get {
 					return userIds;
 				}
@@ -415,8 +413,8 @@ namespace PlayerIOClient.Internal
 			
 			public void Serialize(global::PlayerIOClient.Internal.ProtoWriter writer, object sizeCacheId)
 			{
-				if (identifier838 != null && identifier838.Count > 0) {
-					foreach (string field in identifier838) {
+				if (UserIds != null && UserIds.Count > 0) {
+					foreach (string field in UserIds) {
 						if (field != null) {
 							writer.WriteTag(1, WireType.LengthDelimited);
 							writer.WriteString(field);
@@ -430,14 +428,13 @@ namespace PlayerIOClient.Internal
 				int fieldNumber;
 				global::PlayerIOClient.Internal.WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType)) {
-					int field = fieldNumber;
-					switch (field) {
+					switch (fieldNumber) {
 						case 1:
 							if (wireType == WireType.LengthDelimited) {
-								if (identifier838 == null) {
-									identifier838 = new global::System.Collections.Generic.List<string>();
+								if (UserIds == null) {
+									UserIds = new global::System.Collections.Generic.List<string>();
 								}
-								identifier838.Add(reader.ReadString());
+								UserIds.Add(reader.ReadString());
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtobufException.InvalidWireType(1, "UserIds");
 							}
@@ -459,8 +456,8 @@ namespace PlayerIOClient.Internal
 				}
 				
 				int size = 0;
-				if (identifier838 != null && identifier838.Count > 0) {
-					foreach (string field in identifier838) {
+				if (UserIds != null && UserIds.Count > 0) {
+					foreach (string field in UserIds) {
 						if (field != null) {
 							size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(1) + global::PlayerIOClient.Internal.ProtoSize.GetStringSize(field);
 						}
@@ -472,10 +469,10 @@ namespace PlayerIOClient.Internal
 				return size;
 			}
 		}
-		public class identifier839 : global::PlayerIOClient.Internal.IProtoMessage
+		public class SocialLoadProfilesOutput : global::PlayerIOClient.Internal.IProtoMessage
 		{
-			private global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier142.identifier829> profiles;
-			public global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier142.identifier829> identifier840 {
+			private global::System.Collections.Generic.List<global::PlayerIOClient.Internal.BackendChannel.SocialProfile> profiles;
+			public global::System.Collections.Generic.List<global::PlayerIOClient.Internal.BackendChannel.SocialProfile> Profiles {
 				get {
 					return profiles;
 				}
@@ -486,8 +483,8 @@ namespace PlayerIOClient.Internal
 			
 			public void Serialize(global::PlayerIOClient.Internal.ProtoWriter writer, object sizeCacheId)
 			{
-				if (identifier840 != null && identifier840.Count > 0) {
-					foreach (global::PlayerIOClient.Internal.identifier142.identifier829 field in identifier840) {
+				if (Profiles != null && Profiles.Count > 0) {
+					foreach (global::PlayerIOClient.Internal.BackendChannel.SocialProfile field in Profiles) {
 						if (field != null) {
 							writer.WriteTag(1, WireType.LengthDelimited);
 							writer.WriteMessage(field, sizeCacheId);
@@ -501,14 +498,13 @@ namespace PlayerIOClient.Internal
 				int fieldNumber;
 				global::PlayerIOClient.Internal.WireType wireType;
 				while (reader.ReadHeader(out fieldNumber, out wireType)) {
-					int field = fieldNumber;
-					switch (field) {
+					switch (fieldNumber) {
 						case 1:
 							if (wireType == WireType.LengthDelimited) {
-								if (identifier840 == null) {
-									identifier840 = new global::System.Collections.Generic.List<global::PlayerIOClient.Internal.identifier142.identifier829>();
+								if (Profiles == null) {
+									Profiles = new global::System.Collections.Generic.List<global::PlayerIOClient.Internal.BackendChannel.SocialProfile>();
 								}
-								identifier840.Add(reader.ReadMessage<global::PlayerIOClient.Internal.identifier142.identifier829>(new global::PlayerIOClient.Internal.identifier142.identifier829()));
+								Profiles.Add(reader.ReadMessage<global::PlayerIOClient.Internal.BackendChannel.SocialProfile>(new global::PlayerIOClient.Internal.BackendChannel.SocialProfile()));
 							} else {
 								throw new global::PlayerIOClient.Internal.ProtobufException.InvalidWireType(1, "Profiles");
 							}
@@ -530,8 +526,8 @@ namespace PlayerIOClient.Internal
 				}
 				
 				int size = 0;
-				if (identifier840 != null && identifier840.Count > 0) {
-					foreach (global::PlayerIOClient.Internal.identifier142.identifier829 field in identifier840) {
+				if (Profiles != null && Profiles.Count > 0) {
+					foreach (global::PlayerIOClient.Internal.BackendChannel.SocialProfile field in Profiles) {
 						if (field != null) {
 							size += global::PlayerIOClient.Internal.ProtoSize.GetTagSize(1) + global::PlayerIOClient.Internal.ProtoSize.GetMessageSize(field, sizeCacheId);
 						}
@@ -543,19 +539,19 @@ namespace PlayerIOClient.Internal
 				return size;
 			}
 		}
-		public abstract class identifier841<T>
+		public abstract class SocialLoadProfilesCaller<T>
 		{
-			public global::PlayerIOClient.Internal.identifier142 Channel;
+			public global::PlayerIOClient.Internal.BackendChannel Channel;
 
 			public List<string> UserIds;
 
-			public abstract T Convert(global::PlayerIOClient.Internal.identifier142.identifier839 output);
+			public abstract T Convert(global::PlayerIOClient.Internal.BackendChannel.SocialLoadProfilesOutput output);
 
 			public T Call()
 			{
 				// This is method 604. The UserIds list is passed through as is; a null or empty
 				// list sends no ids.
-				return Convert(Channel.Call<global::PlayerIOClient.Internal.identifier142.identifier837, global::PlayerIOClient.Internal.identifier142.identifier839, PlayerIOError>(604, new global::PlayerIOClient.Internal.identifier142.identifier837 { identifier838 = UserIds}));
+				return Convert(Channel.Call<global::PlayerIOClient.Internal.BackendChannel.SocialLoadProfilesArgs, global::PlayerIOClient.Internal.BackendChannel.SocialLoadProfilesOutput, PlayerIOError>(604, new global::PlayerIOClient.Internal.BackendChannel.SocialLoadProfilesArgs { UserIds = UserIds}));
 			}
 
 			private bool inUse = false;
@@ -566,16 +562,16 @@ namespace PlayerIOClient.Internal
 				if (inUse) throw new Exception("Caller already in use");
 				inUse = true;
 				this.onSuccess = onSuccess;
-				Channel.Call<global::PlayerIOClient.Internal.identifier142.identifier837, global::PlayerIOClient.Internal.identifier142.identifier839, PlayerIOError>(604, new global::PlayerIOClient.Internal.identifier142.identifier837 { identifier838 = UserIds}, success, onError);
+				Channel.Call<global::PlayerIOClient.Internal.BackendChannel.SocialLoadProfilesArgs, global::PlayerIOClient.Internal.BackendChannel.SocialLoadProfilesOutput, PlayerIOError>(604, new global::PlayerIOClient.Internal.BackendChannel.SocialLoadProfilesArgs { UserIds = UserIds}, success, onError);
 			}
-			private void success(global::PlayerIOClient.Internal.identifier142.identifier839 output)
+			private void success(global::PlayerIOClient.Internal.BackendChannel.SocialLoadProfilesOutput output)
 			{
 				T returnValue = Convert(output);
 				if (onSuccess != null) onSuccess(returnValue);
 			}
 		}
 		
-		public class identifier842 : global::PlayerIOClient.Internal.identifier142
+		public class HttpChannel : global::PlayerIOClient.Internal.BackendChannel
 		{
 			private void logDebug(string message)
 			{
@@ -587,15 +583,15 @@ namespace PlayerIOClient.Internal
 			
 			bool isDebugEnabled;
 			
-			public identifier842(string endpointUrl) : this(endpointUrl, new Dictionary<string, string>()) { }
+			public HttpChannel(string endpointUrl) : this(endpointUrl, new Dictionary<string, string>()) { }
 			
-			public identifier842(string endpointUrl, Dictionary<string, string> headers)
+			public HttpChannel(string endpointUrl, Dictionary<string, string> headers)
 			{
-				base.identifier144 = endpointUrl;
+				base.EndpointUrl = endpointUrl;
 				this.headers = headers;
 			}
 			
-			public override string identifier143 {
+			public override string Token {
 				get {
 					// This throws if no token has been set yet, or if null was passed as the
 					// headers.
@@ -622,7 +618,7 @@ namespace PlayerIOClient.Internal
 			
 			private WebRequest getRequest(int method)
 			{
-				WebRequest request = WebRequest.Create(identifier144 + "/" + method);
+				WebRequest request = WebRequest.Create(EndpointUrl + "/" + method);
 				// Setting the proxy to null sends requests straight to the endpoint, without the
 				// system proxy.
 				request.Proxy = null;
@@ -679,7 +675,7 @@ namespace PlayerIOClient.Internal
 						}
 						countBandwidth(response);
 						if (readHeader(responseStream)) return ProtoSerializer.Deserialize<O>(responseStream);
-						else throw identifier142.GetError<E>(responseStream);
+						else throw BackendChannel.GetError<E>(responseStream);
 					}
 				}
 				catch (WebException ex)
@@ -689,9 +685,9 @@ namespace PlayerIOClient.Internal
 				}
 			}
 			
-			private string elapsed(int tstart)
+			private string elapsed(int startTime)
 			{
-				return (Environment.TickCount - tstart) + "ms";
+				return (Environment.TickCount - startTime) + "ms";
 			}
 
 			public override void Call<A, O, E>(int method, A args, Callback<O> success, Callback<E> error)
@@ -732,20 +728,20 @@ namespace PlayerIOClient.Internal
 						try
 						{
 							if (isDebugEnabled) {
-								logDebug(string.Concat("Writing request stream for request #", requestId, " to method #", method, ". Executing length is: ", identifier142.identifier842.executingRequests, ", Waiting to start: ", Interlocked.Decrement(ref identifier142.identifier842.waitingToStart), ", Elapsed=", elapsed(startTime)));
+								logDebug(string.Concat("Writing request stream for request #", requestId, " to method #", method, ". Executing length is: ", BackendChannel.HttpChannel.executingRequests, ", Waiting to start: ", Interlocked.Decrement(ref BackendChannel.HttpChannel.waitingToStart), ", Elapsed=", elapsed(startTime)));
 							}
 							using (Stream requestStream = request.EndGetRequestStream(res))
 								ProtoSerializer.Serialize(requestStream, args);
 						
 							countBandwidth(request);
 
-							request.BeginGetResponse((res2) => {
+							request.BeginGetResponse((responseResult) => {
 								if (isDebugEnabled) {
-									logDebug(string.Concat("Got http response for request #", requestId, " to method #", method, ". Executing length is: ", Interlocked.Decrement(ref identifier142.identifier842.executingRequests), ", Waiting to start: ", identifier142.identifier842.waitingToStart, ", Elapsed=", elapsed(startTime)));
+									logDebug(string.Concat("Got http response for request #", requestId, " to method #", method, ". Executing length is: ", Interlocked.Decrement(ref BackendChannel.HttpChannel.executingRequests), ", Waiting to start: ", BackendChannel.HttpChannel.waitingToStart, ", Elapsed=", elapsed(startTime)));
 								}
 								try
 								{
-									WebResponse response = request.EndGetResponse(res2);
+									WebResponse response = request.EndGetResponse(responseResult);
 									using (Stream responseStream = debugGetResponseStream(debug, response))
 									{
 										countBandwidth(response);
@@ -754,7 +750,7 @@ namespace PlayerIOClient.Internal
 											// silently dropped.
 											if (success != null) success(ProtoSerializer.Deserialize<O>(responseStream));
 										} else {
-											if (error != null) error(identifier142.GetError<E>(responseStream));
+											if (error != null) error(BackendChannel.GetError<E>(responseStream));
 										}
 									}
 								}

@@ -3,9 +3,9 @@ namespace PlayerIOClient.Internal
     using System;
     using System.Collections.Generic;
     
-    public abstract partial class identifier142
+    public abstract partial class BackendChannel
     {
-        public partial class identifier780 : IProtoMessage
+        public partial class UsedResource : IProtoMessage
         {
             /// <summary>
             /// Fields can arrive in any order and may repeat. A repeated scalar field overwrites
@@ -30,7 +30,7 @@ namespace PlayerIOClient.Internal
                             // so the mismatch can be traced.
                             if (wireType == WireType.Varint)
                             {
-                                identifier781 = reader.ReadUInt32();
+                                Type = reader.ReadUInt32();
                             }
                             else
                             {
@@ -45,7 +45,7 @@ namespace PlayerIOClient.Internal
                                 // This is the only 64-bit field in this message. Its size in
                                 // CalculateSize must use the Int64 helper so it stays in step with
                                 // this read.
-                                identifier782 = reader.ReadInt64();
+                                AvailableBytes = reader.ReadInt64();
                             }
                             else
                             {
@@ -57,7 +57,7 @@ namespace PlayerIOClient.Internal
                         {
                             if (wireType == WireType.Varint)
                             {
-                                identifier783 = reader.ReadUInt32();
+                                Available = reader.ReadUInt32();
                             }
                             else
                             {
@@ -69,7 +69,7 @@ namespace PlayerIOClient.Internal
                         {
                             if (wireType == WireType.Varint)
                             {
-                                identifier784 = reader.ReadUInt32();
+                                Used = reader.ReadUInt32();
                             }
                             else
                             {
@@ -81,7 +81,7 @@ namespace PlayerIOClient.Internal
                         {
                             if (wireType == WireType.Varint)
                             {
-                                identifier785 = reader.ReadUInt32();
+                                AvailableBytesMax = reader.ReadUInt32();
                             }
                             else
                             {
@@ -93,7 +93,7 @@ namespace PlayerIOClient.Internal
                         {
                             if (wireType == WireType.Varint)
                             {
-                                identifier786 = reader.ReadUInt32();
+                                AvailableMax = reader.ReadUInt32();
                             }
                             else
                             {
@@ -105,7 +105,7 @@ namespace PlayerIOClient.Internal
                         {
                             if (wireType == WireType.Varint)
                             {
-                                identifier787 = reader.ReadUInt32();
+                                UsedMax = reader.ReadUInt32();
                             }
                             else
                             {
@@ -117,7 +117,7 @@ namespace PlayerIOClient.Internal
                         {
                             if (wireType == WireType.Varint)
                             {
-                                identifier788 = reader.ReadUInt32();
+                                AvailableBytesRecorded = reader.ReadUInt32();
                             }
                             else
                             {
@@ -129,7 +129,7 @@ namespace PlayerIOClient.Internal
                         {
                             if (wireType == WireType.Varint)
                             {
-                                identifier789 = reader.ReadUInt32();
+                                AvailableRecorded = reader.ReadUInt32();
                             }
                             else
                             {
@@ -141,7 +141,7 @@ namespace PlayerIOClient.Internal
                         {
                             if (wireType == WireType.Varint)
                             {
-                                identifier790 = reader.ReadUInt32();
+                                UsedRecorded = reader.ReadUInt32();
                             }
                             else
                             {
@@ -153,7 +153,7 @@ namespace PlayerIOClient.Internal
                         {
                             if (wireType == WireType.Varint)
                             {
-                                identifier791 = reader.ReadUInt32();
+                                AvailableBytesMaxRecorded = reader.ReadUInt32();
                             }
                             else
                             {
@@ -165,7 +165,7 @@ namespace PlayerIOClient.Internal
                         {
                             if (wireType == WireType.Varint)
                             {
-                                identifier792 = reader.ReadUInt32();
+                                AvailableMaxRecorded = reader.ReadUInt32();
                             }
                             else
                             {
@@ -177,7 +177,7 @@ namespace PlayerIOClient.Internal
                         {
                             if (wireType == WireType.Varint)
                             {
-                                identifier793 = reader.ReadUInt32();
+                                UsedMaxRecorded = reader.ReadUInt32();
                             }
                             else
                             {
@@ -189,7 +189,7 @@ namespace PlayerIOClient.Internal
                         {
                             if (wireType == WireType.Varint)
                             {
-                                identifier794 = reader.ReadUInt32();
+                                TotalDatabaseSize = reader.ReadUInt32();
                             }
                             else
                             {
@@ -201,7 +201,7 @@ namespace PlayerIOClient.Internal
                         {
                             if (wireType == WireType.Varint)
                             {
-                                identifier795 = reader.ReadUInt32();
+                                LargestDatabaseSize = reader.ReadUInt32();
                             }
                             else
                             {
@@ -213,7 +213,7 @@ namespace PlayerIOClient.Internal
                         {
                             if (wireType == WireType.Varint)
                             {
-                                identifier796 = reader.ReadUInt32();
+                                DatabaseCount = reader.ReadUInt32();
                             }
                             else
                             {
@@ -243,71 +243,71 @@ namespace PlayerIOClient.Internal
                 int result = 0;
                 // A zero value adds nothing. Zero is treated as absent, so a zero counter costs no
                 // bytes.
-                if (this.identifier781 != 0)
+                if (this.Type != 0)
                 {
                     // Each set field adds its tag size plus its value size. The tag number must
                     // match the number used when reading and writing that field.
-                    result += ProtoSize.GetTagSize(1) + ProtoSize.GetUInt32Size(this.identifier781);
+                    result += ProtoSize.GetTagSize(1) + ProtoSize.GetUInt32Size(this.Type);
                 }
-                if (this.identifier782 != 0)
+                if (this.AvailableBytes != 0)
                 {
-                    result += ProtoSize.GetTagSize(2) + ProtoSize.GetInt64Size(this.identifier782);
+                    result += ProtoSize.GetTagSize(2) + ProtoSize.GetInt64Size(this.AvailableBytes);
                 }
-                if (this.identifier783 != 0)
+                if (this.Available != 0)
                 {
-                    result += ProtoSize.GetTagSize(3) + ProtoSize.GetUInt32Size(this.identifier783);
+                    result += ProtoSize.GetTagSize(3) + ProtoSize.GetUInt32Size(this.Available);
                 }
-                if (this.identifier784 != 0)
+                if (this.Used != 0)
                 {
-                    result += ProtoSize.GetTagSize(4) + ProtoSize.GetUInt32Size(this.identifier784);
+                    result += ProtoSize.GetTagSize(4) + ProtoSize.GetUInt32Size(this.Used);
                 }
-                if (this.identifier785 != 0)
+                if (this.AvailableBytesMax != 0)
                 {
-                    result += ProtoSize.GetTagSize(10) + ProtoSize.GetUInt32Size(this.identifier785);
+                    result += ProtoSize.GetTagSize(10) + ProtoSize.GetUInt32Size(this.AvailableBytesMax);
                 }
-                if (this.identifier786 != 0)
+                if (this.AvailableMax != 0)
                 {
-                    result += ProtoSize.GetTagSize(11) + ProtoSize.GetUInt32Size(this.identifier786);
+                    result += ProtoSize.GetTagSize(11) + ProtoSize.GetUInt32Size(this.AvailableMax);
                 }
-                if (this.identifier787 != 0)
+                if (this.UsedMax != 0)
                 {
-                    result += ProtoSize.GetTagSize(5) + ProtoSize.GetUInt32Size(this.identifier787);
+                    result += ProtoSize.GetTagSize(5) + ProtoSize.GetUInt32Size(this.UsedMax);
                 }
-                if (this.identifier788 != 0)
+                if (this.AvailableBytesRecorded != 0)
                 {
-                    result += ProtoSize.GetTagSize(6) + ProtoSize.GetUInt32Size(this.identifier788);
+                    result += ProtoSize.GetTagSize(6) + ProtoSize.GetUInt32Size(this.AvailableBytesRecorded);
                 }
-                if (this.identifier789 != 0)
+                if (this.AvailableRecorded != 0)
                 {
-                    result += ProtoSize.GetTagSize(14) + ProtoSize.GetUInt32Size(this.identifier789);
+                    result += ProtoSize.GetTagSize(14) + ProtoSize.GetUInt32Size(this.AvailableRecorded);
                 }
-                if (this.identifier790 != 0)
+                if (this.UsedRecorded != 0)
                 {
-                    result += ProtoSize.GetTagSize(15) + ProtoSize.GetUInt32Size(this.identifier790);
+                    result += ProtoSize.GetTagSize(15) + ProtoSize.GetUInt32Size(this.UsedRecorded);
                 }
-                if (this.identifier791 != 0)
+                if (this.AvailableBytesMaxRecorded != 0)
                 {
-                    result += ProtoSize.GetTagSize(16) + ProtoSize.GetUInt32Size(this.identifier791);
+                    result += ProtoSize.GetTagSize(16) + ProtoSize.GetUInt32Size(this.AvailableBytesMaxRecorded);
                 }
-                if (this.identifier792 != 0)
+                if (this.AvailableMaxRecorded != 0)
                 {
-                    result += ProtoSize.GetTagSize(17) + ProtoSize.GetUInt32Size(this.identifier792);
+                    result += ProtoSize.GetTagSize(17) + ProtoSize.GetUInt32Size(this.AvailableMaxRecorded);
                 }
-                if (this.identifier793 != 0)
+                if (this.UsedMaxRecorded != 0)
                 {
-                    result += ProtoSize.GetTagSize(7) + ProtoSize.GetUInt32Size(this.identifier793);
+                    result += ProtoSize.GetTagSize(7) + ProtoSize.GetUInt32Size(this.UsedMaxRecorded);
                 }
-                if (this.identifier794 != 0)
+                if (this.TotalDatabaseSize != 0)
                 {
-                    result += ProtoSize.GetTagSize(8) + ProtoSize.GetUInt32Size(this.identifier794);
+                    result += ProtoSize.GetTagSize(8) + ProtoSize.GetUInt32Size(this.TotalDatabaseSize);
                 }
-                if (this.identifier795 != 0)
+                if (this.LargestDatabaseSize != 0)
                 {
-                    result += ProtoSize.GetTagSize(12) + ProtoSize.GetUInt32Size(this.identifier795);
+                    result += ProtoSize.GetTagSize(12) + ProtoSize.GetUInt32Size(this.LargestDatabaseSize);
                 }
-                if (this.identifier796 != 0)
+                if (this.DatabaseCount != 0)
                 {
-                    result += ProtoSize.GetTagSize(9) + ProtoSize.GetUInt32Size(this.identifier796);
+                    result += ProtoSize.GetTagSize(9) + ProtoSize.GetUInt32Size(this.DatabaseCount);
                 }
                 // The cache is stored only after a full computation. The early return above never
                 // updates it.
@@ -320,14 +320,14 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Reply message with a single "State" string and a repeated "APIEndpoints" string list.
         /// </summary>
-        public class identifier797 : IProtoMessage
+        public class ServerHeartbeatOutput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
             private string state;
 
             /// <summary>Value of the "State" field.</summary>
-            public string identifier798
+            public string State
             {
                 get { return state; }
                 set
@@ -338,7 +338,7 @@ namespace PlayerIOClient.Internal
             private System.Collections.Generic.List<string> apiEndpoints;
             
             /// <summary>Value of the "APIEndpoints" field.</summary>
-            public System.Collections.Generic.List<string> identifier799
+            public System.Collections.Generic.List<string> APIEndpoints
             {
                 get { return apiEndpoints; }
                 set
@@ -355,16 +355,16 @@ namespace PlayerIOClient.Internal
             {
                 // A null string is not written, while an empty string is written as a present
                 // field. A reader can therefore tell the two apart only as set versus unset.
-                if (this.identifier798 != null)
+                if (this.State != null)
                 {
                     writer.WriteTag(1, WireType.LengthDelimited);
-                    writer.WriteString(this.identifier798);
+                    writer.WriteString(this.State);
                 }
                 // Each list entry becomes its own tag-2 field. Null entries are dropped, so the
                 // receiver sees a shorter list and entry positions can shift.
-                if (this.identifier799 != null && this.identifier799.Count > 0)
+                if (this.APIEndpoints != null && this.APIEndpoints.Count > 0)
                 {
-                    foreach (var item in this.identifier799)
+                    foreach (var item in this.APIEndpoints)
                     {
                         // This null check must match the one in CalculateSize, or the computed
                         // size will differ from the bytes written.
@@ -389,7 +389,7 @@ namespace PlayerIOClient.Internal
                         {
                             if (wireType == WireType.LengthDelimited)
                             {
-                                identifier798 = reader.ReadString();
+                                State = reader.ReadString();
                             }
                             else
                             {
@@ -404,10 +404,10 @@ namespace PlayerIOClient.Internal
                                 // The list is created only when the first entry arrives. With no
                                 // entries it stays null rather than empty, so callers must check
                                 // for null.
-                                if(identifier799 == null) identifier799 = new System.Collections.Generic.List<string>();
+                                if(APIEndpoints == null) APIEndpoints = new System.Collections.Generic.List<string>();
                                 // Each tag-2 field appends. Entries are kept in wire order, and
                                 // duplicates are kept.
-                                identifier799.Add(reader.ReadString());
+                                APIEndpoints.Add(reader.ReadString());
                             }
                             else
                             {
@@ -427,16 +427,16 @@ namespace PlayerIOClient.Internal
                     return this.cachedSize;
                 }
                 int result = 0;
-                if (this.identifier798 != null)
+                if (this.State != null)
                 {
-                    result += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.identifier798);
+                    result += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.State);
                 }
                 // Counts the entries exactly as Serialize writes them: one tag plus one string per
                 // non-null item. For example, two non-null URLs and one null add two tags plus the
                 // two string sizes.
-                if (this.identifier799 != null && this.identifier799.Count > 0)
+                if (this.APIEndpoints != null && this.APIEndpoints.Count > 0)
                 {
-                    foreach (var item in this.identifier799)
+                    foreach (var item in this.APIEndpoints)
                     {
                         if (item != null)
                         {
@@ -454,9 +454,9 @@ namespace PlayerIOClient.Internal
         /// Caller for the status-report request. The public fields are copied into a new request
         /// message on every call, so they can be changed between calls.
         /// </summary>
-        public abstract class identifier800<T>
+        public abstract class ServerHeartbeatCaller<T>
         {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             /// <summary>
             /// Set when an asynchronous call starts. While it is set, a further CallAsync on the
             /// same instance throws. Call does not look at this flag.
@@ -473,7 +473,7 @@ namespace PlayerIOClient.Internal
             public int AvaliableMemory;
             public int FreeMemory;
             public System.Collections.Generic.List<ControlChannel.RunningRooms> RunningRooms;
-            public System.Collections.Generic.List<identifier142.identifier780> UsedResources;
+            public System.Collections.Generic.List<BackendChannel.UsedResource> UsedResources;
             public uint APIRequests;
             public uint APIRequestsError;
             public uint APIRequestsFailed;
@@ -486,7 +486,7 @@ namespace PlayerIOClient.Internal
             public long ServerUnixTimeUtc;
 
             /// <summary>Konverterer intern output-message til den ønskede returtype.</summary>
-            public abstract T Convert(identifier142.identifier797 output);
+            public abstract T Convert(BackendChannel.ServerHeartbeatOutput output);
 
             /// <summary>Kalder servicen synkront og returner resultatet.</summary>
             /// <returns>Response fra Playerio-serveren.</returns>
@@ -494,7 +494,7 @@ namespace PlayerIOClient.Internal
             {
                 // The number passed first selects the remote method. Call and CallAsync must pass
                 // the same number, or the two paths reach different methods.
-                return Convert(Channel.Call<ControlChannel.ServerStatus, identifier142.identifier797, PlayerIOError>(510, new ControlChannel.ServerStatus
+                return Convert(Channel.Call<ControlChannel.ServerStatus, BackendChannel.ServerHeartbeatOutput, PlayerIOError>(510, new ControlChannel.ServerStatus
                 {
                     ServerId = this.ServerId,
                     AppDomains = this.AppDomains,
@@ -533,7 +533,7 @@ namespace PlayerIOClient.Internal
                     this.onSuccess = onSuccess;
                     // Errors go directly to onError. Only successful replies pass through success
                     // and Convert.
-                    Channel.Call<ControlChannel.ServerStatus, identifier142.identifier797, PlayerIOError>(510, new ControlChannel.ServerStatus
+                    Channel.Call<ControlChannel.ServerStatus, BackendChannel.ServerHeartbeatOutput, PlayerIOError>(510, new ControlChannel.ServerStatus
                     {
                     ServerId = this.ServerId,
                     AppDomains = this.AppDomains,
@@ -552,7 +552,7 @@ namespace PlayerIOClient.Internal
                     APIRequestsQueued = this.APIRequestsQueued,
                     APIRequestsTime = this.APIRequestsTime,
                     ServerUnixTimeUtc = this.ServerUnixTimeUtc,
-                    }, new Callback<identifier142.identifier797>(success), onError);
+                    }, new Callback<BackendChannel.ServerHeartbeatOutput>(success), onError);
                 }
                 else
                 {
@@ -564,7 +564,7 @@ namespace PlayerIOClient.Internal
             /// Convert runs even when no success callback was given, so any side effects of Convert
             /// still happen.
             /// </summary>
-            private void success(identifier142.identifier797 output)
+            private void success(BackendChannel.ServerHeartbeatOutput output)
             {
                 T result = Convert(output);
                 // A null success callback is allowed. The converted result is then discarded.
@@ -576,14 +576,14 @@ namespace PlayerIOClient.Internal
         /// Request message with three optional strings: "ClusterAccessKey", "GameCodeId" and
         /// "MachineId".
         /// </summary>
-        public class identifier801 : IProtoMessage
+        public class GetGameAssemblyUrlArgs : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
             private string clusterAccessKey;
 
             /// <summary>Value of the "ClusterAccessKey" field.</summary>
-            public string identifier802
+            public string ClusterAccessKey
             {
                 get { return clusterAccessKey; }
                 set
@@ -594,7 +594,7 @@ namespace PlayerIOClient.Internal
             private string gameCodeId;
 
             /// <summary>Value of the "GameCodeId" field.</summary>
-            public string identifier803
+            public string GameCodeId
             {
                 get { return gameCodeId; }
                 set
@@ -605,7 +605,7 @@ namespace PlayerIOClient.Internal
             private string machineId;
 
             /// <summary>Value of the "MachineId" field.</summary>
-            public string identifier804
+            public string MachineId
             {
                 get { return machineId; }
                 set
@@ -620,20 +620,20 @@ namespace PlayerIOClient.Internal
             /// </summary>
             public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
-                if (this.identifier802 != null)
+                if (this.ClusterAccessKey != null)
                 {
                     writer.WriteTag(1, WireType.LengthDelimited);
-                    writer.WriteString(this.identifier802);
+                    writer.WriteString(this.ClusterAccessKey);
                 }
-                if(this.identifier803 != null)
+                if(this.GameCodeId != null)
                 {
                     writer.WriteTag(2, WireType.LengthDelimited);
-                    writer.WriteString(this.identifier803);
+                    writer.WriteString(this.GameCodeId);
                 }
-                if(this.identifier804 != null)
+                if(this.MachineId != null)
                 {
                     writer.WriteTag(3, WireType.LengthDelimited);
-                    writer.WriteString(this.identifier804);
+                    writer.WriteString(this.MachineId);
                 }
             }
 
@@ -649,7 +649,7 @@ namespace PlayerIOClient.Internal
                         {
                             if (wireType == WireType.LengthDelimited)
                             {
-                                identifier802 = reader.ReadString();
+                                ClusterAccessKey = reader.ReadString();
                             }
                             else
                             {
@@ -661,7 +661,7 @@ namespace PlayerIOClient.Internal
                         {
                             if (wireType == WireType.LengthDelimited)
                             {
-                                identifier803 = reader.ReadString();
+                                GameCodeId = reader.ReadString();
                             }
                             else
                             {
@@ -673,7 +673,7 @@ namespace PlayerIOClient.Internal
                         {
                             if (wireType == WireType.LengthDelimited)
                             {
-                                identifier804 = reader.ReadString();
+                                MachineId = reader.ReadString();
                             }
                             else
                             {
@@ -697,17 +697,17 @@ namespace PlayerIOClient.Internal
                     return this.cachedSize;
                 }
                 int result = 0;
-                if (this.identifier802 != null)
+                if (this.ClusterAccessKey != null)
                 {
-                    result += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.identifier802);
+                    result += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.ClusterAccessKey);
                 }
-                if(this.identifier803 != null)
+                if(this.GameCodeId != null)
                 {
-                    result += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(this.identifier803);
+                    result += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(this.GameCodeId);
                 }
-                if(this.identifier804 != null)
+                if(this.MachineId != null)
                 {
-                    result += ProtoSize.GetTagSize(3) + ProtoSize.GetStringSize(this.identifier804);
+                    result += ProtoSize.GetTagSize(3) + ProtoSize.GetStringSize(this.MachineId);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = result;
@@ -718,14 +718,14 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Reply message holding a repeated "FileUrls" string list.
         /// </summary>
-        public class identifier805 : IProtoMessage
+        public class GetGameAssemblyUrlOutput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
             private System.Collections.Generic.List<string> fileUrls;
             
             /// <summary>Value of the "FileUrls" field.</summary>
-            public System.Collections.Generic.List<string> identifier806
+            public System.Collections.Generic.List<string> FileUrls
             {
                 get { return fileUrls; }
                 set
@@ -738,9 +738,9 @@ namespace PlayerIOClient.Internal
             {
                 // Both a null list and an empty list write nothing, so the receiver cannot tell
                 // them apart.
-                if (this.identifier806 != null && this.identifier806.Count > 0)
+                if (this.FileUrls != null && this.FileUrls.Count > 0)
                 {
-                    foreach (var item in this.identifier806)
+                    foreach (var item in this.FileUrls)
                     {
                         if (item != null)
                         {
@@ -764,8 +764,8 @@ namespace PlayerIOClient.Internal
                             if (wireType == WireType.LengthDelimited)
                             {
                                 // A reply with no URLs leaves this list null, not empty.
-                                if(identifier806 == null) identifier806 = new System.Collections.Generic.List<string>();
-                                identifier806.Add(reader.ReadString());
+                                if(FileUrls == null) FileUrls = new System.Collections.Generic.List<string>();
+                                FileUrls.Add(reader.ReadString());
                             }
                             else
                             {
@@ -785,9 +785,9 @@ namespace PlayerIOClient.Internal
                     return this.cachedSize;
                 }
                 int result = 0;
-                if (this.identifier806 != null && this.identifier806.Count > 0)
+                if (this.FileUrls != null && this.FileUrls.Count > 0)
                 {
-                    foreach (var item in this.identifier806)
+                    foreach (var item in this.FileUrls)
                     {
                         if (item != null)
                         {
@@ -805,9 +805,9 @@ namespace PlayerIOClient.Internal
         /// Caller for the game-code file request. It sends the three public strings and hands the
         /// reply to Convert.
         /// </summary>
-        public abstract class identifier807<T>
+        public abstract class GetGameAssemblyUrlCaller<T>
         {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
 
@@ -816,7 +816,7 @@ namespace PlayerIOClient.Internal
             public string MachineId;
 
             /// <summary>Konverterer intern output-message til den ønskede returtype.</summary>
-            public abstract T Convert(identifier142.identifier805 output);
+            public abstract T Convert(BackendChannel.GetGameAssemblyUrlOutput output);
 
             /// <summary>Kalder servicen synkront og returner resultatet.</summary>
             /// <returns>Response fra Playerio-serveren.</returns>
@@ -824,11 +824,11 @@ namespace PlayerIOClient.Internal
             {
                 // The request is built fresh from the public fields on each call. A null field is
                 // simply omitted from the request.
-                return Convert(Channel.Call<identifier142.identifier801, identifier142.identifier805, PlayerIOError>(513, new identifier142.identifier801
+                return Convert(Channel.Call<BackendChannel.GetGameAssemblyUrlArgs, BackendChannel.GetGameAssemblyUrlOutput, PlayerIOError>(513, new BackendChannel.GetGameAssemblyUrlArgs
                 {
-                    identifier802 = this.ClusterAccessKey,
-                    identifier803 = this.GameCodeId,
-                    identifier804 = this.MachineId,
+                    ClusterAccessKey = this.ClusterAccessKey,
+                    GameCodeId = this.GameCodeId,
+                    MachineId = this.MachineId,
                 }));
             }
 
@@ -842,12 +842,12 @@ namespace PlayerIOClient.Internal
                 {
                     this.inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<identifier142.identifier801, identifier142.identifier805, PlayerIOError>(513, new identifier142.identifier801
+                    Channel.Call<BackendChannel.GetGameAssemblyUrlArgs, BackendChannel.GetGameAssemblyUrlOutput, PlayerIOError>(513, new BackendChannel.GetGameAssemblyUrlArgs
                     {
-                    identifier802 = this.ClusterAccessKey,
-                    identifier803 = this.GameCodeId,
-                    identifier804 = this.MachineId,
-                    }, new Callback<identifier142.identifier805>(success), onError);
+                    ClusterAccessKey = this.ClusterAccessKey,
+                    GameCodeId = this.GameCodeId,
+                    MachineId = this.MachineId,
+                    }, new Callback<BackendChannel.GetGameAssemblyUrlOutput>(success), onError);
                 }
                 else
                 {
@@ -855,7 +855,7 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            private void success(identifier142.identifier805 output)
+            private void success(BackendChannel.GetGameAssemblyUrlOutput output)
             {
                 T result = Convert(output);
                 if (onSuccess != null) onSuccess(result);
@@ -865,14 +865,14 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Login request message carrying "Username" and "Password" strings.
         /// </summary>
-        public class identifier808 : IProtoMessage
+        public class DevServerLoginArgs : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
             private string username;
 
             /// <summary>Value of the "Username" field.</summary>
-            public string identifier809
+            public string Username
             {
                 get { return username; }
                 set
@@ -883,7 +883,7 @@ namespace PlayerIOClient.Internal
             private string password;
 
             /// <summary>Value of the "Password" field.</summary>
-            public string identifier810
+            public string Password
             {
                 get { return password; }
                 set
@@ -897,15 +897,15 @@ namespace PlayerIOClient.Internal
             /// </summary>
             public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
-                if (this.identifier809 != null)
+                if (this.Username != null)
                 {
                     writer.WriteTag(1, WireType.LengthDelimited);
-                    writer.WriteString(this.identifier809);
+                    writer.WriteString(this.Username);
                 }
-                if(this.identifier810 != null)
+                if(this.Password != null)
                 {
                     writer.WriteTag(2, WireType.LengthDelimited);
-                    writer.WriteString(this.identifier810);
+                    writer.WriteString(this.Password);
                 }
             }
 
@@ -921,7 +921,7 @@ namespace PlayerIOClient.Internal
                         {
                             if (wireType == WireType.LengthDelimited)
                             {
-                                identifier809 = reader.ReadString();
+                                Username = reader.ReadString();
                             }
                             else
                             {
@@ -933,7 +933,7 @@ namespace PlayerIOClient.Internal
                         {
                             if (wireType == WireType.LengthDelimited)
                             {
-                                identifier810 = reader.ReadString();
+                                Password = reader.ReadString();
                             }
                             else
                             {
@@ -953,13 +953,13 @@ namespace PlayerIOClient.Internal
                     return this.cachedSize;
                 }
                 int result = 0;
-                if (this.identifier809 != null)
+                if (this.Username != null)
                 {
-                    result += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.identifier809);
+                    result += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.Username);
                 }
-                if(this.identifier810 != null)
+                if(this.Password != null)
                 {
-                    result += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(this.identifier810);
+                    result += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(this.Password);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = result;
@@ -970,14 +970,14 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Login reply message with "ClusterAccessKey" and "Username" strings.
         /// </summary>
-        public class identifier811 : IProtoMessage
+        public class DevServerLoginOutput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
             private string clusterAccessKey;
 
             /// <summary>Value of the "ClusterAccessKey" field.</summary>
-            public string identifier812
+            public string ClusterAccessKey
             {
                 get { return clusterAccessKey; }
                 set
@@ -988,7 +988,7 @@ namespace PlayerIOClient.Internal
             private string username;
 
             /// <summary>Value of the "Username" field.</summary>
-            public string identifier813
+            public string Username
             {
                 get { return username; }
                 set
@@ -999,15 +999,15 @@ namespace PlayerIOClient.Internal
 
             public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
-                if (this.identifier812 != null)
+                if (this.ClusterAccessKey != null)
                 {
                     writer.WriteTag(1, WireType.LengthDelimited);
-                    writer.WriteString(this.identifier812);
+                    writer.WriteString(this.ClusterAccessKey);
                 }
-                if(this.identifier813 != null)
+                if(this.Username != null)
                 {
                     writer.WriteTag(2, WireType.LengthDelimited);
-                    writer.WriteString(this.identifier813);
+                    writer.WriteString(this.Username);
                 }
             }
 
@@ -1023,7 +1023,7 @@ namespace PlayerIOClient.Internal
                         {
                             if (wireType == WireType.LengthDelimited)
                             {
-                                identifier812 = reader.ReadString();
+                                ClusterAccessKey = reader.ReadString();
                             }
                             else
                             {
@@ -1035,7 +1035,7 @@ namespace PlayerIOClient.Internal
                         {
                             if (wireType == WireType.LengthDelimited)
                             {
-                                identifier813 = reader.ReadString();
+                                Username = reader.ReadString();
                             }
                             else
                             {
@@ -1055,13 +1055,13 @@ namespace PlayerIOClient.Internal
                     return this.cachedSize;
                 }
                 int result = 0;
-                if (this.identifier812 != null)
+                if (this.ClusterAccessKey != null)
                 {
-                    result += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.identifier812);
+                    result += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.ClusterAccessKey);
                 }
-                if(this.identifier813 != null)
+                if(this.Username != null)
                 {
-                    result += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(this.identifier813);
+                    result += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(this.Username);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = result;
@@ -1072,9 +1072,9 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Caller for the login request. It takes a user name and password and converts the reply.
         /// </summary>
-        public abstract class identifier814<T>
+        public abstract class DevServerLoginCaller<T>
         {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
 
@@ -1082,7 +1082,7 @@ namespace PlayerIOClient.Internal
             public string Password;
 
             /// <summary>Konverterer intern output-message til den ønskede returtype.</summary>
-            public abstract T Convert(identifier142.identifier811 output);
+            public abstract T Convert(BackendChannel.DevServerLoginOutput output);
 
             /// <summary>Kalder servicen synkront og returner resultatet.</summary>
             /// <returns>Response fra Playerio-serveren.</returns>
@@ -1090,10 +1090,10 @@ namespace PlayerIOClient.Internal
             {
                 // The Password field is copied into the request. The caller object keeps its own
                 // reference to it afterwards.
-                return Convert(Channel.Call<identifier142.identifier808, identifier142.identifier811, PlayerIOError>(524, new identifier142.identifier808
+                return Convert(Channel.Call<BackendChannel.DevServerLoginArgs, BackendChannel.DevServerLoginOutput, PlayerIOError>(524, new BackendChannel.DevServerLoginArgs
                 {
-                    identifier809 = this.Username,
-                    identifier810 = this.Password,
+                    Username = this.Username,
+                    Password = this.Password,
                 }));
             }
 
@@ -1107,11 +1107,11 @@ namespace PlayerIOClient.Internal
                 {
                     this.inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<identifier142.identifier808, identifier142.identifier811, PlayerIOError>(524, new identifier142.identifier808
+                    Channel.Call<BackendChannel.DevServerLoginArgs, BackendChannel.DevServerLoginOutput, PlayerIOError>(524, new BackendChannel.DevServerLoginArgs
                     {
-                    identifier809 = this.Username,
-                    identifier810 = this.Password,
-                    }, new Callback<identifier142.identifier811>(success), onError);
+                    Username = this.Username,
+                    Password = this.Password,
+                    }, new Callback<BackendChannel.DevServerLoginOutput>(success), onError);
                 }
                 else
                 {
@@ -1119,7 +1119,7 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            private void success(identifier142.identifier811 output)
+            private void success(BackendChannel.DevServerLoginOutput output)
             {
                 T result = Convert(output);
                 if (onSuccess != null) onSuccess(result);
@@ -1129,7 +1129,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Empty request message: it writes no bytes and its size is always 0.
         /// </summary>
-        public class identifier815 : IProtoMessage
+        public class WebserviceOnlineTestArgs : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -1172,14 +1172,14 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Reply message with a single "Message" string.
         /// </summary>
-        public class identifier816 : IProtoMessage
+        public class WebserviceOnlineTestOutput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
             private string message;
 
             /// <summary>Value of the "Message" field.</summary>
-            public string identifier817
+            public string Message
             {
                 get { return message; }
                 set
@@ -1190,10 +1190,10 @@ namespace PlayerIOClient.Internal
 
             public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
-                if (this.identifier817 != null)
+                if (this.Message != null)
                 {
                     writer.WriteTag(1, WireType.LengthDelimited);
-                    writer.WriteString(this.identifier817);
+                    writer.WriteString(this.Message);
                 }
             }
 
@@ -1209,7 +1209,7 @@ namespace PlayerIOClient.Internal
                         {
                             if (wireType == WireType.LengthDelimited)
                             {
-                                identifier817 = reader.ReadString();
+                                Message = reader.ReadString();
                             }
                             else
                             {
@@ -1229,9 +1229,9 @@ namespace PlayerIOClient.Internal
                     return this.cachedSize;
                 }
                 int result = 0;
-                if (this.identifier817 != null)
+                if (this.Message != null)
                 {
-                    result += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.identifier817);
+                    result += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.Message);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = result;
@@ -1243,15 +1243,15 @@ namespace PlayerIOClient.Internal
         /// Caller for a request that takes no input. Only the reply's message string comes back,
         /// passed to Convert.
         /// </summary>
-        public abstract class identifier818<T>
+        public abstract class WebserviceOnlineTestCaller<T>
         {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
 
 
             /// <summary>Konverterer intern output-message til den ønskede returtype.</summary>
-            public abstract T Convert(identifier142.identifier816 output);
+            public abstract T Convert(BackendChannel.WebserviceOnlineTestOutput output);
 
             /// <summary>Kalder servicen synkront og returner resultatet.</summary>
             /// <returns>Response fra Playerio-serveren.</returns>
@@ -1259,7 +1259,7 @@ namespace PlayerIOClient.Internal
             {
                 // An empty request object is still sent, because the channel call needs a message
                 // instance.
-                return Convert(Channel.Call<identifier142.identifier815, identifier142.identifier816, PlayerIOError>(533, new identifier142.identifier815
+                return Convert(Channel.Call<BackendChannel.WebserviceOnlineTestArgs, BackendChannel.WebserviceOnlineTestOutput, PlayerIOError>(533, new BackendChannel.WebserviceOnlineTestArgs
                 {
                 }));
             }
@@ -1274,9 +1274,9 @@ namespace PlayerIOClient.Internal
                 {
                     this.inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<identifier142.identifier815, identifier142.identifier816, PlayerIOError>(533, new identifier142.identifier815
+                    Channel.Call<BackendChannel.WebserviceOnlineTestArgs, BackendChannel.WebserviceOnlineTestOutput, PlayerIOError>(533, new BackendChannel.WebserviceOnlineTestArgs
                     {
-                    }, new Callback<identifier142.identifier816>(success), onError);
+                    }, new Callback<BackendChannel.WebserviceOnlineTestOutput>(success), onError);
                 }
                 else
                 {
@@ -1284,7 +1284,7 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            private void success(identifier142.identifier816 output)
+            private void success(BackendChannel.WebserviceOnlineTestOutput output)
             {
                 T result = Convert(output);
                 if (onSuccess != null) onSuccess(result);
@@ -1294,14 +1294,14 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Request message with a single "MachineId" string.
         /// </summary>
-        public class identifier819 : IProtoMessage
+        public class GetServerInfoArgs : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
             private string machineId;
 
             /// <summary>Value of the "MachineId" field.</summary>
-            public string identifier820
+            public string MachineId
             {
                 get { return machineId; }
                 set
@@ -1312,10 +1312,10 @@ namespace PlayerIOClient.Internal
 
             public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
-                if (this.identifier820 != null)
+                if (this.MachineId != null)
                 {
                     writer.WriteTag(1, WireType.LengthDelimited);
-                    writer.WriteString(this.identifier820);
+                    writer.WriteString(this.MachineId);
                 }
             }
 
@@ -1331,7 +1331,7 @@ namespace PlayerIOClient.Internal
                         {
                             if (wireType == WireType.LengthDelimited)
                             {
-                                identifier820 = reader.ReadString();
+                                MachineId = reader.ReadString();
                             }
                             else
                             {
@@ -1351,9 +1351,9 @@ namespace PlayerIOClient.Internal
                     return this.cachedSize;
                 }
                 int result = 0;
-                if (this.identifier820 != null)
+                if (this.MachineId != null)
                 {
-                    result += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.identifier820);
+                    result += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.MachineId);
                 }
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = result;
@@ -1364,14 +1364,14 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Reply message holding a repeated "ListenPorts" integer list.
         /// </summary>
-        public class identifier821 : IProtoMessage
+        public class GetServerInfoOutput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
             private System.Collections.Generic.List<int> listenPorts;
             
             /// <summary>Value of the "ListenPorts" field.</summary>
-            public System.Collections.Generic.List<int> identifier822
+            public System.Collections.Generic.List<int> ListenPorts
             {
                 get { return listenPorts; }
                 set
@@ -1383,9 +1383,9 @@ namespace PlayerIOClient.Internal
             public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
                 // Each port is written as its own tag-1 varint, not as one length-delimited block.
-                if (this.identifier822 != null && this.identifier822.Count > 0)
+                if (this.ListenPorts != null && this.ListenPorts.Count > 0)
                 {
-                    foreach (var item in this.identifier822)
+                    foreach (var item in this.ListenPorts)
                     {
                         // No null check is needed here, because the list holds value-type ints.
                         writer.WriteTag(1, WireType.Varint);
@@ -1409,9 +1409,9 @@ namespace PlayerIOClient.Internal
                             if (wireType == WireType.Varint)
                             {
                                 // With no ports in the reply, this list stays null.
-                                if(identifier822 == null) identifier822 = new System.Collections.Generic.List<int>();
+                                if(ListenPorts == null) ListenPorts = new System.Collections.Generic.List<int>();
                                 // Ports are appended in wire order, and duplicates are kept.
-                                identifier822.Add(reader.ReadInt32());
+                                ListenPorts.Add(reader.ReadInt32());
                             }
                             else
                             {
@@ -1431,9 +1431,9 @@ namespace PlayerIOClient.Internal
                     return this.cachedSize;
                 }
                 int result = 0;
-                if (this.identifier822 != null && this.identifier822.Count > 0)
+                if (this.ListenPorts != null && this.ListenPorts.Count > 0)
                 {
-                    foreach (var item in this.identifier822)
+                    foreach (var item in this.ListenPorts)
                     {
                         // Each entry costs one tag plus the size of its varint. This must match
                         // the per-item writes in Serialize.
@@ -1450,24 +1450,24 @@ namespace PlayerIOClient.Internal
         /// Caller for the listen-port request. It sends the machine id and converts the returned
         /// port list.
         /// </summary>
-        public abstract class identifier823<T>
+        public abstract class GetServerInfoCaller<T>
         {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
 
             public string MachineId;
 
             /// <summary>Konverterer intern output-message til den ønskede returtype.</summary>
-            public abstract T Convert(identifier142.identifier821 output);
+            public abstract T Convert(BackendChannel.GetServerInfoOutput output);
 
             /// <summary>Kalder servicen synkront og returner resultatet.</summary>
             /// <returns>Response fra Playerio-serveren.</returns>
             public T Call()
             {
-                return Convert(Channel.Call<identifier142.identifier819, identifier142.identifier821, PlayerIOError>(540, new identifier142.identifier819
+                return Convert(Channel.Call<BackendChannel.GetServerInfoArgs, BackendChannel.GetServerInfoOutput, PlayerIOError>(540, new BackendChannel.GetServerInfoArgs
                 {
-                    identifier820 = this.MachineId,
+                    MachineId = this.MachineId,
                 }));
             }
 
@@ -1481,10 +1481,10 @@ namespace PlayerIOClient.Internal
                 {
                     this.inUse = true;
                     this.onSuccess = onSuccess;
-                    Channel.Call<identifier142.identifier819, identifier142.identifier821, PlayerIOError>(540, new identifier142.identifier819
+                    Channel.Call<BackendChannel.GetServerInfoArgs, BackendChannel.GetServerInfoOutput, PlayerIOError>(540, new BackendChannel.GetServerInfoArgs
                     {
-                    identifier820 = this.MachineId,
-                    }, new Callback<identifier142.identifier821>(success), onError);
+                    MachineId = this.MachineId,
+                    }, new Callback<BackendChannel.GetServerInfoOutput>(success), onError);
                 }
                 else
                 {
@@ -1492,14 +1492,14 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            private void success(identifier142.identifier821 output)
+            private void success(BackendChannel.GetServerInfoOutput output)
             {
                 T result = Convert(output);
                 if (onSuccess != null) onSuccess(result);
             }
         }
 
-        public partial class identifier824 : IProtoMessage
+        public partial class SocialRefreshArgs : IProtoMessage
         {
             /// <summary>
             /// These cache fields are kept for the size calculation, which follows the same

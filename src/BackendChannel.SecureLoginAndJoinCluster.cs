@@ -3,9 +3,9 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-    public abstract partial class identifier142
+    public abstract partial class BackendChannel
     {
-        public partial class identifier717 : IProtoMessage
+        public partial class SimpleUserGetSecureLoginInfoArgs : IProtoMessage
         {
             /// <summary>
             /// An empty request message: every field on the wire is skipped, so any fields a sender
@@ -44,7 +44,7 @@ namespace PlayerIOClient.Internal
         /// Reply to call 424 holding a public key and a nonce; either may be absent and is then
         /// left null.
         /// </summary>
-        public class identifier718 : IProtoMessage
+        public class SimpleUserGetSecureLoginInfoOutput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -52,13 +52,13 @@ namespace PlayerIOClient.Internal
             private byte[] publicKey;
             private string nonce;
 
-            public byte[] identifier719
+            public byte[] PublicKey
             {
                 set { publicKey = value; }
                 get { return publicKey; }
             }
 
-            public string identifier720
+            public string Nonce
             {
                 set { nonce = value; }
                 get { return nonce; }
@@ -72,15 +72,15 @@ namespace PlayerIOClient.Internal
             {
                 // Null fields are omitted; an empty array is still written as a zero-length field
                 // and reads back as empty, not null.
-                if (identifier719 != null)
+                if (PublicKey != null)
                 {
                     writer.WriteTag(1, WireType.LengthDelimited);
-                    writer.WriteBytes(identifier719);
+                    writer.WriteBytes(PublicKey);
                 }
-                if (identifier720 != null)
+                if (Nonce != null)
                 {
                     writer.WriteTag(2, WireType.LengthDelimited);
-                    writer.WriteString(identifier720);
+                    writer.WriteString(Nonce);
                 }
             }
 
@@ -104,7 +104,7 @@ namespace PlayerIOClient.Internal
                                             1, "PublicKey");
                                     }
                                 }
-                                identifier719 = reader.ReadBytes();
+                                PublicKey = reader.ReadBytes();
 
                                 break;
                             }
@@ -117,7 +117,7 @@ namespace PlayerIOClient.Internal
                                             2, "Nonce");
                                     }
                                 }
-                                identifier720 = reader.ReadString();
+                                Nonce = reader.ReadString();
 
                                 break;
                             }
@@ -143,15 +143,15 @@ namespace PlayerIOClient.Internal
                 int result = 0;
                 // Each guard must mirror the one in Serialize, or the length written ahead of this
                 // message will not match its bytes.
-                if (identifier719 != null)
+                if (PublicKey != null)
                 {
                     result += ProtoSize.GetTagSize(1) +
-                        ProtoSize.GetBytesSize(identifier719);
+                        ProtoSize.GetBytesSize(PublicKey);
                 }
-                if (identifier720 != null)
+                if (Nonce != null)
                 {
                     result += ProtoSize.GetTagSize(2) +
-                        ProtoSize.GetStringSize(identifier720);
+                        ProtoSize.GetStringSize(Nonce);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = result;
@@ -163,9 +163,9 @@ namespace PlayerIOClient.Internal
         /// Wraps call 424, which sends an empty request and receives the key and nonce message;
         /// subclasses turn that reply into T.
         /// </summary>
-        public abstract class identifier721<T>
+        public abstract class SimpleUserGetSecureLoginInfoCaller<T>
         {
-            public identifier142 Channel;
+            public BackendChannel Channel;
 
             private bool inUse;
 
@@ -175,7 +175,7 @@ namespace PlayerIOClient.Internal
             /// Called on both the blocking and the async path, so any conversion failure surfaces
             /// to whichever caller used it.
             /// </summary>
-            public abstract T Convert(identifier718 output);
+            public abstract T Convert(SimpleUserGetSecureLoginInfoOutput output);
 
             /// <summary>
             /// Blocking call; it does not touch inUse, so it can run while an async call is
@@ -183,10 +183,10 @@ namespace PlayerIOClient.Internal
             /// </summary>
             public T Call()
             {
-                identifier717 input =
-                    new identifier717();
-                identifier718 output =
-                    Channel.Call<identifier717, identifier718, PlayerIOError>(424, input);
+                SimpleUserGetSecureLoginInfoArgs input =
+                    new SimpleUserGetSecureLoginInfoArgs();
+                SimpleUserGetSecureLoginInfoOutput output =
+                    Channel.Call<SimpleUserGetSecureLoginInfoArgs, SimpleUserGetSecureLoginInfoOutput, PlayerIOError>(424, input);
                 return Convert(output);
             }
 
@@ -204,10 +204,10 @@ namespace PlayerIOClient.Internal
                     // Stored before the call starts so success can find it even if the reply comes
                     // back at once.
                     this.onSuccess = onSuccess;
-                    identifier717 input =
-                        new identifier717();
+                    SimpleUserGetSecureLoginInfoArgs input =
+                        new SimpleUserGetSecureLoginInfoArgs();
                     // Errors go straight to onError; success goes through Convert first.
-                    Channel.Call<identifier717, identifier718, PlayerIOError>(
+                    Channel.Call<SimpleUserGetSecureLoginInfoArgs, SimpleUserGetSecureLoginInfoOutput, PlayerIOError>(
                         424, input, success, onError);
                 }
                 else
@@ -220,7 +220,7 @@ namespace PlayerIOClient.Internal
             /// A null onSuccess still runs Convert, so its side effects or exceptions happen either
             /// way.
             /// </summary>
-            private void success(identifier718 output)
+            private void success(SimpleUserGetSecureLoginInfoOutput output)
             {
                 var result = Convert(output);
                 if (onSuccess != null)
@@ -234,7 +234,7 @@ namespace PlayerIOClient.Internal
         /// A development server's registration: the access key, a dev flag, the ports it listens
         /// on, and machine and hardware figures that are sent only when non-zero.
         /// </summary>
-        public class identifier722 : IProtoMessage
+        public class JoinClusterArgs : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -254,85 +254,85 @@ namespace PlayerIOClient.Internal
             private uint ramMegabytes;
             private uint ramSpeed;
 
-            public string identifier723
+            public string ClusterAccessKey
             {
                 set { clusterAccessKey = value; }
                 get { return clusterAccessKey; }
             }
 
-            public bool identifier724
+            public bool IsDevelopmentServer
             {
                 set { isDevelopmentServer = value; }
                 get { return isDevelopmentServer; }
             }
 
-            public List<int> identifier725
+            public List<int> Ports
             {
                 set { ports = value; }
                 get { return ports; }
             }
 
-            public string identifier726
+            public string MachineName
             {
                 set { machineName = value; }
                 get { return machineName; }
             }
 
-            public string identifier727
+            public string Version
             {
                 set { version = value; }
                 get { return version; }
             }
 
-            public string identifier728
+            public string MachineId
             {
                 set { machineId = value; }
                 get { return machineId; }
             }
 
-            public string identifier729
+            public string Os
             {
                 set { os = value; }
                 get { return os; }
             }
 
-            public string identifier730
+            public string Cpu
             {
                 set { cpu = value; }
                 get { return cpu; }
             }
 
-            public uint identifier731
+            public uint CpuCores
             {
                 set { cpuCores = value; }
                 get { return cpuCores; }
             }
 
-            public uint identifier732
+            public uint CpuLogicalCores
             {
                 set { cpuLogicalCores = value; }
                 get { return cpuLogicalCores; }
             }
 
-            public uint identifier733
+            public uint CpuAddressWidth
             {
                 set { cpuAddressWidth = value; }
                 get { return cpuAddressWidth; }
             }
 
-            public uint identifier734
+            public uint CpuMaxClockSpeed
             {
                 set { cpuMaxClockSpeed = value; }
                 get { return cpuMaxClockSpeed; }
             }
 
-            public uint identifier735
+            public uint RamMegabytes
             {
                 set { ramMegabytes = value; }
                 get { return ramMegabytes; }
             }
 
-            public uint identifier736
+            public uint RamSpeed
             {
                 set { ramSpeed = value; }
                 get { return ramSpeed; }
@@ -342,23 +342,23 @@ namespace PlayerIOClient.Internal
             {
                 // Null is omitted; an empty string is written, so null and empty stay distinct
                 // over the wire.
-                if (identifier723 != null)
+                if (ClusterAccessKey != null)
                 {
                     writer.WriteTag(1, WireType.LengthDelimited);
-                    writer.WriteString(identifier723);
+                    writer.WriteString(ClusterAccessKey);
                 }
                 {
                     // The boolean is written even when false, so this field is always present and
                     // always counts toward the size; keep this in step with CalculateSize.
                     writer.WriteTag(2, WireType.Varint);
-                    writer.WriteBool(identifier724);
+                    writer.WriteBool(IsDevelopmentServer);
                 }
-                if (identifier725 != null &&
-                    identifier725.Count > 0)
+                if (Ports != null &&
+                    Ports.Count > 0)
                 {
                     // Ports go out unpacked, one tag per value, which is why the reader accepts
                     // only Varint for field 3 and appends each occurrence.
-                    foreach (var port in identifier725)
+                    foreach (var port in Ports)
                     {
                         // Each value repeats the tag, so a list of 3 ports costs 3 tags plus 3
                         // varints.
@@ -369,62 +369,62 @@ namespace PlayerIOClient.Internal
                         writer.WriteInt32(port);
                     }
                 }
-                if (identifier726 != null)
+                if (MachineName != null)
                 {
                     writer.WriteTag(4, WireType.LengthDelimited);
-                    writer.WriteString(identifier726);
+                    writer.WriteString(MachineName);
                 }
-                if (identifier727 != null)
+                if (Version != null)
                 {
                     writer.WriteTag(5, WireType.LengthDelimited);
-                    writer.WriteString(identifier727);
+                    writer.WriteString(Version);
                 }
-                if (identifier728 != null)
+                if (MachineId != null)
                 {
                     writer.WriteTag(10, WireType.LengthDelimited);
-                    writer.WriteString(identifier728);
+                    writer.WriteString(MachineId);
                 }
-                if (identifier729 != null)
+                if (Os != null)
                 {
                     writer.WriteTag(11, WireType.LengthDelimited);
-                    writer.WriteString(identifier729);
+                    writer.WriteString(Os);
                 }
-                if (identifier730 != null)
+                if (Cpu != null)
                 {
                     writer.WriteTag(12, WireType.LengthDelimited);
-                    writer.WriteString(identifier730);
+                    writer.WriteString(Cpu);
                 }
                 // Zero counts as absent and is not written; a reader leaves the property at its
                 // default 0, so zero survives a round trip.
-                if (identifier731 != 0)
+                if (CpuCores != 0)
                 {
                     writer.WriteTag(13, WireType.Varint);
-                    writer.WriteUInt32(identifier731);
+                    writer.WriteUInt32(CpuCores);
                 }
-                if (identifier732 != 0)
+                if (CpuLogicalCores != 0)
                 {
                     writer.WriteTag(14, WireType.Varint);
-                    writer.WriteUInt32(identifier732);
+                    writer.WriteUInt32(CpuLogicalCores);
                 }
-                if (identifier733 != 0)
+                if (CpuAddressWidth != 0)
                 {
                     writer.WriteTag(15, WireType.Varint);
-                    writer.WriteUInt32(identifier733);
+                    writer.WriteUInt32(CpuAddressWidth);
                 }
-                if (identifier734 != 0)
+                if (CpuMaxClockSpeed != 0)
                 {
                     writer.WriteTag(16, WireType.Varint);
-                    writer.WriteUInt32(identifier734);
+                    writer.WriteUInt32(CpuMaxClockSpeed);
                 }
-                if (identifier735 != 0)
+                if (RamMegabytes != 0)
                 {
                     writer.WriteTag(17, WireType.Varint);
-                    writer.WriteUInt32(identifier735);
+                    writer.WriteUInt32(RamMegabytes);
                 }
-                if (identifier736 != 0)
+                if (RamSpeed != 0)
                 {
                     writer.WriteTag(18, WireType.Varint);
-                    writer.WriteUInt32(identifier736);
+                    writer.WriteUInt32(RamSpeed);
                 }
             }
 
@@ -445,7 +445,7 @@ namespace PlayerIOClient.Internal
                                             1, "ClusterAccessKey");
                                     }
                                 }
-                                identifier723 = reader.ReadString();
+                                ClusterAccessKey = reader.ReadString();
 
                                 break;
                             }
@@ -458,7 +458,7 @@ namespace PlayerIOClient.Internal
                                             2, "IsDevelopmentServer");
                                     }
                                 }
-                                identifier724 = reader.ReadBool();
+                                IsDevelopmentServer = reader.ReadBool();
 
                                 break;
                             }
@@ -473,13 +473,13 @@ namespace PlayerIOClient.Internal
                                 }
                                 // The list is created lazily on the first port, so a message with
                                 // no ports leaves it null rather than empty.
-                                if (identifier725 == null)
+                                if (Ports == null)
                                 {
-                                    identifier725 = new List<int>();
+                                    Ports = new List<int>();
                                 }
                                 // Repeated field: each occurrence is appended, so reading into an
                                 // object that already has ports adds to them instead of replacing.
-                                identifier725.Add(reader.ReadInt32());
+                                Ports.Add(reader.ReadInt32());
 
                                 break;
                             }
@@ -492,7 +492,7 @@ namespace PlayerIOClient.Internal
                                             4, "MachineName");
                                     }
                                 }
-                                identifier726 = reader.ReadString();
+                                MachineName = reader.ReadString();
 
                                 break;
                             }
@@ -505,7 +505,7 @@ namespace PlayerIOClient.Internal
                                             5, "Version");
                                     }
                                 }
-                                identifier727 = reader.ReadString();
+                                Version = reader.ReadString();
 
                                 break;
                             }
@@ -518,7 +518,7 @@ namespace PlayerIOClient.Internal
                                             10, "MachineId");
                                     }
                                 }
-                                identifier728 = reader.ReadString();
+                                MachineId = reader.ReadString();
 
                                 break;
                             }
@@ -531,7 +531,7 @@ namespace PlayerIOClient.Internal
                                             11, "os");
                                     }
                                 }
-                                identifier729 = reader.ReadString();
+                                Os = reader.ReadString();
 
                                 break;
                             }
@@ -544,7 +544,7 @@ namespace PlayerIOClient.Internal
                                             12, "cpu");
                                     }
                                 }
-                                identifier730 = reader.ReadString();
+                                Cpu = reader.ReadString();
 
                                 break;
                             }
@@ -557,7 +557,7 @@ namespace PlayerIOClient.Internal
                                             13, "cpuCores");
                                     }
                                 }
-                                identifier731 = reader.ReadUInt32();
+                                CpuCores = reader.ReadUInt32();
 
                                 break;
                             }
@@ -570,7 +570,7 @@ namespace PlayerIOClient.Internal
                                             14, "cpuLogicalCores");
                                     }
                                 }
-                                identifier732 = reader.ReadUInt32();
+                                CpuLogicalCores = reader.ReadUInt32();
 
                                 break;
                             }
@@ -583,7 +583,7 @@ namespace PlayerIOClient.Internal
                                             15, "cpuAddressWidth");
                                     }
                                 }
-                                identifier733 = reader.ReadUInt32();
+                                CpuAddressWidth = reader.ReadUInt32();
 
                                 break;
                             }
@@ -596,7 +596,7 @@ namespace PlayerIOClient.Internal
                                             16, "cpuMaxClockSpeed");
                                     }
                                 }
-                                identifier734 = reader.ReadUInt32();
+                                CpuMaxClockSpeed = reader.ReadUInt32();
 
                                 break;
                             }
@@ -609,7 +609,7 @@ namespace PlayerIOClient.Internal
                                             17, "ramMegabytes");
                                     }
                                 }
-                                identifier735 = reader.ReadUInt32();
+                                RamMegabytes = reader.ReadUInt32();
 
                                 break;
                             }
@@ -622,7 +622,7 @@ namespace PlayerIOClient.Internal
                                             18, "ramSpeed");
                                     }
                                 }
-                                identifier736 = reader.ReadUInt32();
+                                RamSpeed = reader.ReadUInt32();
 
                                 break;
                             }
@@ -650,82 +650,82 @@ namespace PlayerIOClient.Internal
                     return cachedSize;
                 }
                 int result = 0;
-                if (identifier723 != null)
+                if (ClusterAccessKey != null)
                 {
                     result += ProtoSize.GetTagSize(1) +
-                        ProtoSize.GetStringSize(identifier723);
+                        ProtoSize.GetStringSize(ClusterAccessKey);
                 }
                 {
                     // Counted unconditionally to match Serialize, which always writes field 2;
                     // guarding it here alone would make the declared size too small by the tag and
                     // one byte.
                     result += ProtoSize.GetTagSize(2) +
-                        ProtoSize.GetBoolSize(identifier724);
+                        ProtoSize.GetBoolSize(IsDevelopmentServer);
                 }
-                if (identifier725 != null &&
-                    identifier725.Count > 0)
+                if (Ports != null &&
+                    Ports.Count > 0)
                 {
-                    foreach (var port in identifier725)
+                    foreach (var port in Ports)
                     {
                         result += ProtoSize.GetTagSize(3) +
                             ProtoSize.GetInt32Size(port);
                     }
                 }
-                if (identifier726 != null)
+                if (MachineName != null)
                 {
                     result += ProtoSize.GetTagSize(4) +
-                        ProtoSize.GetStringSize(identifier726);
+                        ProtoSize.GetStringSize(MachineName);
                 }
-                if (identifier727 != null)
+                if (Version != null)
                 {
                     result += ProtoSize.GetTagSize(5) +
-                        ProtoSize.GetStringSize(identifier727);
+                        ProtoSize.GetStringSize(Version);
                 }
-                if (identifier728 != null)
+                if (MachineId != null)
                 {
                     result += ProtoSize.GetTagSize(10) +
-                        ProtoSize.GetStringSize(identifier728);
+                        ProtoSize.GetStringSize(MachineId);
                 }
-                if (identifier729 != null)
+                if (Os != null)
                 {
                     result += ProtoSize.GetTagSize(11) +
-                        ProtoSize.GetStringSize(identifier729);
+                        ProtoSize.GetStringSize(Os);
                 }
-                if (identifier730 != null)
+                if (Cpu != null)
                 {
                     result += ProtoSize.GetTagSize(12) +
-                        ProtoSize.GetStringSize(identifier730);
+                        ProtoSize.GetStringSize(Cpu);
                 }
                 // Zero-valued uints add nothing, matching Serialize.
-                if (identifier731 != 0)
+                if (CpuCores != 0)
                 {
                     result += ProtoSize.GetTagSize(13) +
-                        ProtoSize.GetUInt32Size(identifier731);
+                        ProtoSize.GetUInt32Size(CpuCores);
                 }
-                if (identifier732 != 0)
+                if (CpuLogicalCores != 0)
                 {
                     result += ProtoSize.GetTagSize(14) +
-                        ProtoSize.GetUInt32Size(identifier732);
+                        ProtoSize.GetUInt32Size(CpuLogicalCores);
                 }
-                if (identifier733 != 0)
+                if (CpuAddressWidth != 0)
                 {
                     result += ProtoSize.GetTagSize(15) +
-                        ProtoSize.GetUInt32Size(identifier733);
+                        ProtoSize.GetUInt32Size(CpuAddressWidth);
                 }
-                if (identifier734 != 0)
+                if (CpuMaxClockSpeed != 0)
                 {
                     result += ProtoSize.GetTagSize(16) +
-                        ProtoSize.GetUInt32Size(identifier734);
+                        ProtoSize.GetUInt32Size(CpuMaxClockSpeed);
                 }
-                if (identifier735 != 0)
+                if (RamMegabytes != 0)
                 {
                     result += ProtoSize.GetTagSize(17) +
-                        ProtoSize.GetUInt32Size(identifier735);
+                        ProtoSize.GetUInt32Size(RamMegabytes);
                 }
-                if (identifier736 != 0)
+                if (RamSpeed != 0)
                 {
                     result += ProtoSize.GetTagSize(18) +
-                        ProtoSize.GetUInt32Size(identifier736);
+                        ProtoSize.GetUInt32Size(RamSpeed);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = result;
@@ -737,7 +737,7 @@ namespace PlayerIOClient.Internal
         /// Cluster settings returned to the server: room limits, an encryption key, the lists of
         /// valid and API endpoints, required and latest dev server versions, and server identity.
         /// </summary>
-        public class identifier737 : IProtoMessage
+        public class JoinClusterOutput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -760,103 +760,103 @@ namespace PlayerIOClient.Internal
             private string apiServerVersion;
             private string activityLog;
 
-            public string identifier738
+            public string InstanceId
             {
                 set { instanceId = value; }
                 get { return instanceId; }
             }
 
-            public string identifier739
+            public string JoinedClusterName
             {
                 set { joinedClusterName = value; }
                 get { return joinedClusterName; }
             }
 
-            public uint identifier740
+            public uint MaxPlayersPerRoom
             {
                 set { maxPlayersPerRoom = value; }
                 get { return maxPlayersPerRoom; }
             }
 
-            public uint identifier741
+            public uint MaxCPUWatchTime
             {
                 set { maxCpuWatchTime = value; }
                 get { return maxCpuWatchTime; }
             }
 
-            public uint identifier742
+            public uint MaxRoomMB
             {
                 set { maxRoomMB = value; }
                 get { return maxRoomMB; }
             }
 
-            public bool identifier743
+            public bool CodescanGameCode
             {
                 set { codescanGameCode = value; }
                 get { return codescanGameCode; }
             }
 
-            public byte[] identifier744
+            public byte[] EncryptionKey
             {
                 set { encryptionKey = value; }
                 get { return encryptionKey; }
             }
 
-            public List<RPC.Endpoint> identifier745
+            public List<RPC.Endpoint> ValidEndpoints
             {
                 set { validEndpoints = value; }
                 get { return validEndpoints; }
             }
 
-            public string identifier746
+            public string DevelopmentServerRequiredVersion
             {
                 set { developmentServerRequiredVersion = value; }
                 get { return developmentServerRequiredVersion; }
             }
 
-            public string identifier747
+            public string DevelopmentServerLatestVersion
             {
                 set { developmentServerLatestVersion = value; }
                 get { return developmentServerLatestVersion; }
             }
 
-            public string identifier748
+            public string DevelopmentServerDownloadUrl
             {
                 set { developmentServerDownloadUrl = value; }
                 get { return developmentServerDownloadUrl; }
             }
 
-            public string identifier749
+            public string DevelopmentServerReleaseNotes
             {
                 set { developmentServerReleaseNotes = value; }
                 get { return developmentServerReleaseNotes; }
             }
 
-            public List<string> identifier750
+            public List<string> APIEndpoints
             {
                 set { apiEndpoints = value; }
                 get { return apiEndpoints; }
             }
 
-            public uint identifier751
+            public uint MaxRoomCloseAPIRequests
             {
                 set { maxRoomCloseApiRequests = value; }
                 get { return maxRoomCloseApiRequests; }
             }
 
-            public string identifier752
+            public string ApiServerName
             {
                 set { apiServerName = value; }
                 get { return apiServerName; }
             }
 
-            public string identifier753
+            public string ApiServerVersion
             {
                 set { apiServerVersion = value; }
                 get { return apiServerVersion; }
             }
 
-            public string identifier754
+            public string ActivityLog
             {
                 set { activityLog = value; }
                 get { return activityLog; }
@@ -864,48 +864,48 @@ namespace PlayerIOClient.Internal
 
             public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
-                if (identifier738 != null)
+                if (InstanceId != null)
                 {
                     writer.WriteTag(1, WireType.LengthDelimited);
-                    writer.WriteString(identifier738);
+                    writer.WriteString(InstanceId);
                 }
-                if (identifier739 != null)
+                if (JoinedClusterName != null)
                 {
                     writer.WriteTag(2, WireType.LengthDelimited);
-                    writer.WriteString(identifier739);
+                    writer.WriteString(JoinedClusterName);
                 }
                 // Zero is not sent; reading gives back 0 by default, so the value cannot be told
                 // apart from one never set.
-                if (identifier740 != 0)
+                if (MaxPlayersPerRoom != 0)
                 {
                     writer.WriteTag(3, WireType.Varint);
-                    writer.WriteUInt32(identifier740);
+                    writer.WriteUInt32(MaxPlayersPerRoom);
                 }
-                if (identifier741 != 0)
+                if (MaxCPUWatchTime != 0)
                 {
                     writer.WriteTag(4, WireType.Varint);
-                    writer.WriteUInt32(identifier741);
+                    writer.WriteUInt32(MaxCPUWatchTime);
                 }
-                if (identifier742 != 0)
+                if (MaxRoomMB != 0)
                 {
                     writer.WriteTag(5, WireType.Varint);
-                    writer.WriteUInt32(identifier742);
+                    writer.WriteUInt32(MaxRoomMB);
                 }
                 {
                     // Always written, including false, unlike the uint fields that are dropped at
                     // zero; CalculateSize counts it the same way.
                     writer.WriteTag(6, WireType.Varint);
-                    writer.WriteBool(identifier743);
+                    writer.WriteBool(CodescanGameCode);
                 }
-                if (identifier744 != null)
+                if (EncryptionKey != null)
                 {
                     writer.WriteTag(7, WireType.LengthDelimited);
-                    writer.WriteBytes(identifier744);
+                    writer.WriteBytes(EncryptionKey);
                 }
-                if (identifier745 != null &&
-                    identifier745.Count > 0)
+                if (ValidEndpoints != null &&
+                    ValidEndpoints.Count > 0)
                 {
-                    foreach (var endpoint in identifier745)
+                    foreach (var endpoint in ValidEndpoints)
                     {
                         // Null endpoints are silently dropped; the reader never sees a placeholder
                         // for them, so list positions can shift after a round trip.
@@ -918,30 +918,30 @@ namespace PlayerIOClient.Internal
                         }
                     }
                 }
-                if (identifier746 != null)
+                if (DevelopmentServerRequiredVersion != null)
                 {
                     writer.WriteTag(9, WireType.LengthDelimited);
-                    writer.WriteString(identifier746);
+                    writer.WriteString(DevelopmentServerRequiredVersion);
                 }
-                if (identifier747 != null)
+                if (DevelopmentServerLatestVersion != null)
                 {
                     writer.WriteTag(10, WireType.LengthDelimited);
-                    writer.WriteString(identifier747);
+                    writer.WriteString(DevelopmentServerLatestVersion);
                 }
-                if (identifier748 != null)
+                if (DevelopmentServerDownloadUrl != null)
                 {
                     writer.WriteTag(11, WireType.LengthDelimited);
-                    writer.WriteString(identifier748);
+                    writer.WriteString(DevelopmentServerDownloadUrl);
                 }
-                if (identifier749 != null)
+                if (DevelopmentServerReleaseNotes != null)
                 {
                     writer.WriteTag(12, WireType.LengthDelimited);
-                    writer.WriteString(identifier749);
+                    writer.WriteString(DevelopmentServerReleaseNotes);
                 }
-                if (identifier750 != null &&
-                    identifier750.Count > 0)
+                if (APIEndpoints != null &&
+                    APIEndpoints.Count > 0)
                 {
-                    foreach (var apiEndpoint in identifier750)
+                    foreach (var apiEndpoint in APIEndpoints)
                     {
                         if (apiEndpoint != null)
                         {
@@ -950,25 +950,25 @@ namespace PlayerIOClient.Internal
                         }
                     }
                 }
-                if (identifier751 != 0)
+                if (MaxRoomCloseAPIRequests != 0)
                 {
                     writer.WriteTag(14, WireType.Varint);
-                    writer.WriteUInt32(identifier751);
+                    writer.WriteUInt32(MaxRoomCloseAPIRequests);
                 }
-                if (identifier752 != null)
+                if (ApiServerName != null)
                 {
                     writer.WriteTag(15, WireType.LengthDelimited);
-                    writer.WriteString(identifier752);
+                    writer.WriteString(ApiServerName);
                 }
-                if (identifier753 != null)
+                if (ApiServerVersion != null)
                 {
                     writer.WriteTag(16, WireType.LengthDelimited);
-                    writer.WriteString(identifier753);
+                    writer.WriteString(ApiServerVersion);
                 }
-                if (identifier754 != null)
+                if (ActivityLog != null)
                 {
                     writer.WriteTag(17, WireType.LengthDelimited);
-                    writer.WriteString(identifier754);
+                    writer.WriteString(ActivityLog);
                 }
             }
 
@@ -989,7 +989,7 @@ namespace PlayerIOClient.Internal
                                             1, "InstanceId");
                                     }
                                 }
-                                identifier738 = reader.ReadString();
+                                InstanceId = reader.ReadString();
 
                                 break;
                             }
@@ -1002,7 +1002,7 @@ namespace PlayerIOClient.Internal
                                             2, "JoinedClusterName");
                                     }
                                 }
-                                identifier739 = reader.ReadString();
+                                JoinedClusterName = reader.ReadString();
 
                                 break;
                             }
@@ -1015,7 +1015,7 @@ namespace PlayerIOClient.Internal
                                             3, "MaxPlayersPerRoom");
                                     }
                                 }
-                                identifier740 = reader.ReadUInt32();
+                                MaxPlayersPerRoom = reader.ReadUInt32();
 
                                 break;
                             }
@@ -1028,7 +1028,7 @@ namespace PlayerIOClient.Internal
                                             4, "MaxCPUWatchTime");
                                     }
                                 }
-                                identifier741 = reader.ReadUInt32();
+                                MaxCPUWatchTime = reader.ReadUInt32();
 
                                 break;
                             }
@@ -1041,7 +1041,7 @@ namespace PlayerIOClient.Internal
                                             5, "MaxRoomMB");
                                     }
                                 }
-                                identifier742 = reader.ReadUInt32();
+                                MaxRoomMB = reader.ReadUInt32();
 
                                 break;
                             }
@@ -1054,7 +1054,7 @@ namespace PlayerIOClient.Internal
                                             6, "CodescanGameCode");
                                     }
                                 }
-                                identifier743 = reader.ReadBool();
+                                CodescanGameCode = reader.ReadBool();
 
                                 break;
                             }
@@ -1067,7 +1067,7 @@ namespace PlayerIOClient.Internal
                                             7, "EncryptionKey");
                                     }
                                 }
-                                identifier744 = reader.ReadBytes();
+                                EncryptionKey = reader.ReadBytes();
 
                                 break;
                             }
@@ -1082,13 +1082,13 @@ namespace PlayerIOClient.Internal
                                 }
                                 // Lazily created; with no field 8 on the wire the property stays
                                 // null.
-                                if (identifier745 == null)
+                                if (ValidEndpoints == null)
                                 {
-                                    identifier745 = new List<RPC.Endpoint>();
+                                    ValidEndpoints = new List<RPC.Endpoint>();
                                 }
                                 // A fresh endpoint is made per occurrence, so entries never share
                                 // state.
-                                identifier745.Add(reader.ReadMessage<RPC.Endpoint>(new RPC.Endpoint()));
+                                ValidEndpoints.Add(reader.ReadMessage<RPC.Endpoint>(new RPC.Endpoint()));
 
                                 break;
                             }
@@ -1101,7 +1101,7 @@ namespace PlayerIOClient.Internal
                                             9, "DevelopmentServerRequiredVersion");
                                     }
                                 }
-                                identifier746 = reader.ReadString();
+                                DevelopmentServerRequiredVersion = reader.ReadString();
 
                                 break;
                             }
@@ -1114,7 +1114,7 @@ namespace PlayerIOClient.Internal
                                             10, "DevelopmentServerLatestVersion");
                                     }
                                 }
-                                identifier747 = reader.ReadString();
+                                DevelopmentServerLatestVersion = reader.ReadString();
 
                                 break;
                             }
@@ -1127,7 +1127,7 @@ namespace PlayerIOClient.Internal
                                             11, "DevelopmentServerDownloadUrl");
                                     }
                                 }
-                                identifier748 = reader.ReadString();
+                                DevelopmentServerDownloadUrl = reader.ReadString();
 
                                 break;
                             }
@@ -1140,7 +1140,7 @@ namespace PlayerIOClient.Internal
                                             12, "DevelopmentServerReleaseNotes");
                                     }
                                 }
-                                identifier749 = reader.ReadString();
+                                DevelopmentServerReleaseNotes = reader.ReadString();
 
                                 break;
                             }
@@ -1154,13 +1154,13 @@ namespace PlayerIOClient.Internal
                                     }
                                 }
                                 // Stays null when no field 13 arrives; appends on each occurrence.
-                                if (identifier750 == null)
+                                if (APIEndpoints == null)
                                 {
-                                    identifier750 = new List<string>();
+                                    APIEndpoints = new List<string>();
                                 }
                                 // Reading the same object twice keeps the earlier endpoints and
                                 // adds the new ones.
-                                identifier750.Add(reader.ReadString());
+                                APIEndpoints.Add(reader.ReadString());
 
                                 break;
                             }
@@ -1173,7 +1173,7 @@ namespace PlayerIOClient.Internal
                                             14, "MaxRoomCloseAPIRequests");
                                     }
                                 }
-                                identifier751 = reader.ReadUInt32();
+                                MaxRoomCloseAPIRequests = reader.ReadUInt32();
 
                                 break;
                             }
@@ -1186,7 +1186,7 @@ namespace PlayerIOClient.Internal
                                             15, "ApiServerName");
                                     }
                                 }
-                                identifier752 = reader.ReadString();
+                                ApiServerName = reader.ReadString();
 
                                 break;
                             }
@@ -1199,7 +1199,7 @@ namespace PlayerIOClient.Internal
                                             16, "ApiServerVersion");
                                     }
                                 }
-                                identifier753 = reader.ReadString();
+                                ApiServerVersion = reader.ReadString();
 
                                 break;
                             }
@@ -1212,7 +1212,7 @@ namespace PlayerIOClient.Internal
                                             17, "ActivityLog");
                                     }
                                 }
-                                identifier754 = reader.ReadString();
+                                ActivityLog = reader.ReadString();
 
                                 break;
                             }
@@ -1240,48 +1240,48 @@ namespace PlayerIOClient.Internal
                     return cachedSize;
                 }
                 int result = 0;
-                if (identifier738 != null)
+                if (InstanceId != null)
                 {
                     result += ProtoSize.GetTagSize(1) +
-                        ProtoSize.GetStringSize(identifier738);
+                        ProtoSize.GetStringSize(InstanceId);
                 }
-                if (identifier739 != null)
+                if (JoinedClusterName != null)
                 {
                     result += ProtoSize.GetTagSize(2) +
-                        ProtoSize.GetStringSize(identifier739);
+                        ProtoSize.GetStringSize(JoinedClusterName);
                 }
-                if (identifier740 != 0)
+                if (MaxPlayersPerRoom != 0)
                 {
                     result += ProtoSize.GetTagSize(3) +
-                        ProtoSize.GetUInt32Size(identifier740);
+                        ProtoSize.GetUInt32Size(MaxPlayersPerRoom);
                 }
-                if (identifier741 != 0)
+                if (MaxCPUWatchTime != 0)
                 {
                     result += ProtoSize.GetTagSize(4) +
-                        ProtoSize.GetUInt32Size(identifier741);
+                        ProtoSize.GetUInt32Size(MaxCPUWatchTime);
                 }
-                if (identifier742 != 0)
+                if (MaxRoomMB != 0)
                 {
                     result += ProtoSize.GetTagSize(5) +
-                        ProtoSize.GetUInt32Size(identifier742);
+                        ProtoSize.GetUInt32Size(MaxRoomMB);
                 }
                 {
                     // Field 6 is always written by Serialize, so it must always be counted here or
                     // the length prefix would disagree with the bytes written.
                     result += ProtoSize.GetTagSize(6) +
-                        ProtoSize.GetBoolSize(identifier743);
+                        ProtoSize.GetBoolSize(CodescanGameCode);
                 }
-                if (identifier744 != null)
+                if (EncryptionKey != null)
                 {
                     result += ProtoSize.GetTagSize(7) +
-                        ProtoSize.GetBytesSize(identifier744);
+                        ProtoSize.GetBytesSize(EncryptionKey);
                 }
-                if (identifier745 != null &&
-                    identifier745.Count > 0)
+                if (ValidEndpoints != null &&
+                    ValidEndpoints.Count > 0)
                 {
                     // Null entries in the list are skipped here and in Serialize alike, so the sum
                     // matches the bytes written; an all-null list adds nothing.
-                    foreach (var endpoint in identifier745)
+                    foreach (var endpoint in ValidEndpoints)
                     {
                         if (endpoint != null)
                         {
@@ -1292,32 +1292,32 @@ namespace PlayerIOClient.Internal
                         }
                     }
                 }
-                if (identifier746 != null)
+                if (DevelopmentServerRequiredVersion != null)
                 {
                     result += ProtoSize.GetTagSize(9) +
-                        ProtoSize.GetStringSize(identifier746);
+                        ProtoSize.GetStringSize(DevelopmentServerRequiredVersion);
                 }
-                if (identifier747 != null)
+                if (DevelopmentServerLatestVersion != null)
                 {
                     result += ProtoSize.GetTagSize(10) +
-                        ProtoSize.GetStringSize(identifier747);
+                        ProtoSize.GetStringSize(DevelopmentServerLatestVersion);
                 }
-                if (identifier748 != null)
+                if (DevelopmentServerDownloadUrl != null)
                 {
                     result += ProtoSize.GetTagSize(11) +
-                        ProtoSize.GetStringSize(identifier748);
+                        ProtoSize.GetStringSize(DevelopmentServerDownloadUrl);
                 }
-                if (identifier749 != null)
+                if (DevelopmentServerReleaseNotes != null)
                 {
                     result += ProtoSize.GetTagSize(12) +
-                        ProtoSize.GetStringSize(identifier749);
+                        ProtoSize.GetStringSize(DevelopmentServerReleaseNotes);
                 }
-                if (identifier750 != null &&
-                    identifier750.Count > 0)
+                if (APIEndpoints != null &&
+                    APIEndpoints.Count > 0)
                 {
                     // Null strings are skipped in both places so the size and the output stay
                     // equal.
-                    foreach (var apiEndpoint in identifier750)
+                    foreach (var apiEndpoint in APIEndpoints)
                     {
                         if (apiEndpoint != null)
                         {
@@ -1326,25 +1326,25 @@ namespace PlayerIOClient.Internal
                         }
                     }
                 }
-                if (identifier751 != 0)
+                if (MaxRoomCloseAPIRequests != 0)
                 {
                     result += ProtoSize.GetTagSize(14) +
-                        ProtoSize.GetUInt32Size(identifier751);
+                        ProtoSize.GetUInt32Size(MaxRoomCloseAPIRequests);
                 }
-                if (identifier752 != null)
+                if (ApiServerName != null)
                 {
                     result += ProtoSize.GetTagSize(15) +
-                        ProtoSize.GetStringSize(identifier752);
+                        ProtoSize.GetStringSize(ApiServerName);
                 }
-                if (identifier753 != null)
+                if (ApiServerVersion != null)
                 {
                     result += ProtoSize.GetTagSize(16) +
-                        ProtoSize.GetStringSize(identifier753);
+                        ProtoSize.GetStringSize(ApiServerVersion);
                 }
-                if (identifier754 != null)
+                if (ActivityLog != null)
                 {
                     result += ProtoSize.GetTagSize(17) +
-                        ProtoSize.GetStringSize(identifier754);
+                        ProtoSize.GetStringSize(ActivityLog);
                 }
                 cachedSizeId = sizeCacheId;
                 cachedSize = result;

@@ -2,9 +2,9 @@ using System;
 
 namespace PlayerIOClient.Internal
 {
-	public abstract partial class identifier142
+	public abstract partial class BackendChannel
 	{
-		public partial class identifier368 : IProtoMessage
+		public partial class PayVaultRefreshArgs : IProtoMessage
 		{
 			public int CalculateSize(object sizeCacheId)
 			{
@@ -16,13 +16,13 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int num = 0;
-				if (identifier369 != null)
+				if (LastVersion != null)
 				{
-					num += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(identifier369);
+					num += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(LastVersion);
 				}
-				if (identifier370 != null)
+				if (TargetUserId != null)
 				{
-					num += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(identifier370);
+					num += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(TargetUserId);
 				}
 				// The id and the size are stored together, so a later call with the same id skips
 				// the field walk.
@@ -32,15 +32,15 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class identifier371 : IProtoMessage
+		public class PayVaultRefreshOutput : IProtoMessage
 		{
 			private object cachedSizeId;
 
 			private int cachedSize;
 
-			private identifier373 vaultContents;
+			private VaultContents vaultContents;
 
-			public identifier373 identifier372
+			public VaultContents VaultContents
 			{
 				get
 				{
@@ -59,10 +59,10 @@ namespace PlayerIOClient.Internal
 			/// </summary>
 			public void Serialize(ProtoWriter writer, object sizeCacheId)
 			{
-				if (identifier372 != null)
+				if (VaultContents != null)
 				{
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteMessage(identifier372, sizeCacheId);
+					writer.WriteMessage(VaultContents, sizeCacheId);
 				}
 			}
 
@@ -81,7 +81,7 @@ namespace PlayerIOClient.Internal
 						}
 						// A later field-1 occurrence replaces the earlier contents; it does not
 						// merge with them.
-						identifier372 = reader.ReadMessage(new identifier373());
+						VaultContents = reader.ReadMessage(new VaultContents());
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -97,9 +97,9 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int num = 0;
-				if (identifier372 != null)
+				if (VaultContents != null)
 				{
-					num += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(identifier372, sizeCacheId);
+					num += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(VaultContents, sizeCacheId);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = num;
@@ -108,10 +108,10 @@ namespace PlayerIOClient.Internal
 		}
 
 		/// <summary>
-		/// Vault contents holds a version string, a coin count and a list of identifier377 items.
+		/// Vault contents holds a version string, a coin count and a list of VaultItem items.
 		/// Every field is optional on the wire.
 		/// </summary>
-		public class identifier373 : IProtoMessage
+		public class VaultContents : IProtoMessage
 		{
 			private object cachedSizeId;
 
@@ -121,9 +121,9 @@ namespace PlayerIOClient.Internal
 
 			private int coins;
 
-			private System.Collections.Generic.List<identifier377> items;
+			private System.Collections.Generic.List<VaultItem> items;
 
-			public string identifier374
+			public string Version
 			{
 				get
 				{
@@ -135,7 +135,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public int identifier375
+			public int Coins
 			{
 				get
 				{
@@ -147,7 +147,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public System.Collections.Generic.List<identifier377> identifier376
+			public System.Collections.Generic.List<VaultItem> Items
 			{
 				get
 				{
@@ -161,24 +161,24 @@ namespace PlayerIOClient.Internal
 
 			public void Serialize(ProtoWriter writer, object sizeCacheId)
 			{
-				if (identifier374 != null)
+				if (Version != null)
 				{
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(identifier374);
+					writer.WriteString(Version);
 				}
 				// Zero coins are never written. A decoded message then keeps the default 0, so 0
 				// and absent cannot be told apart. A negative value is encoded as a 64-bit varint
 				// and costs 10 bytes under protobuf rules.
-				if (identifier375 != 0)
+				if (Coins != 0)
 				{
 					writer.WriteTag(2, WireType.Varint);
-					writer.WriteInt32(identifier375);
+					writer.WriteInt32(Coins);
 				}
 				// Null items are skipped here and in CalculateSize alike. The byte count must
 				// match what is written, or the enclosing length prefix would be wrong.
-				if (identifier376 != null && identifier376.Count > 0)
+				if (Items != null && Items.Count > 0)
 				{
-					foreach (identifier377 current in identifier376)
+					foreach (VaultItem current in Items)
 					{
 						if (current != null)
 						{
@@ -204,14 +204,14 @@ namespace PlayerIOClient.Internal
 						{
 							throw new ProtobufException.InvalidWireType(1, "Version");
 						}
-						identifier374 = reader.ReadString();
+						Version = reader.ReadString();
 						break;
 					case 2:
 						if (wireType != WireType.Varint)
 						{
 							throw new ProtobufException.InvalidWireType(2, "Coins");
 						}
-						identifier375 = reader.ReadInt32();
+						Coins = reader.ReadInt32();
 						break;
 					// Each occurrence of field 3 appends one element. A list that already holds
 					// items is extended, not replaced, so reusing an instance for a second decode
@@ -221,11 +221,11 @@ namespace PlayerIOClient.Internal
 						{
 							throw new ProtobufException.InvalidWireType(3, "Items");
 						}
-						if (identifier376 == null)
+						if (Items == null)
 						{
-							identifier376 = new System.Collections.Generic.List<identifier377>();
+							Items = new System.Collections.Generic.List<VaultItem>();
 						}
-						identifier376.Add(reader.ReadMessage(new identifier377()));
+						Items.Add(reader.ReadMessage(new VaultItem()));
 						break;
 					// Unknown fields are skipped rather than rejected. This lets newer peers add
 					// fields without breaking this decoder.
@@ -243,19 +243,19 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int num = 0;
-				if (identifier374 != null)
+				if (Version != null)
 				{
-					num += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(identifier374);
+					num += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(Version);
 				}
 				// The size check mirrors the Serialize condition exactly. If either side changes,
 				// the other must change with it.
-				if (identifier375 != 0)
+				if (Coins != 0)
 				{
-					num += ProtoSize.GetTagSize(2) + ProtoSize.GetInt32Size(identifier375);
+					num += ProtoSize.GetTagSize(2) + ProtoSize.GetInt32Size(Coins);
 				}
-				if (identifier376 != null && identifier376.Count > 0)
+				if (Items != null && Items.Count > 0)
 				{
-					foreach (identifier377 current in identifier376)
+					foreach (VaultItem current in Items)
 					{
 						if (current != null)
 						{
@@ -273,7 +273,7 @@ namespace PlayerIOClient.Internal
 		/// A single item holds an id, an item key, a purchase date and a list of PlayerIOChannel.ObjectProperty
 		/// properties. Null or zero fields are omitted.
 		/// </summary>
-		public class identifier377 : IProtoMessage
+		public class VaultItem : IProtoMessage
 		{
 			private object cachedSizeId;
 
@@ -287,7 +287,7 @@ namespace PlayerIOClient.Internal
 
 			private System.Collections.Generic.List<PlayerIOChannel.ObjectProperty> properties;
 
-			public string identifier378
+			public string Id
 			{
 				get
 				{
@@ -299,7 +299,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public string identifier379
+			public string ItemKey
 			{
 				get
 				{
@@ -311,7 +311,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public long identifier380
+			public long PurchaseDate
 			{
 				get
 				{
@@ -323,7 +323,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public System.Collections.Generic.List<PlayerIOChannel.ObjectProperty> identifier381
+			public System.Collections.Generic.List<PlayerIOChannel.ObjectProperty> Properties
 			{
 				get
 				{
@@ -337,27 +337,27 @@ namespace PlayerIOClient.Internal
 
 			public void Serialize(ProtoWriter writer, object sizeCacheId)
 			{
-				if (identifier378 != null)
+				if (Id != null)
 				{
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(identifier378);
+					writer.WriteString(Id);
 				}
-				if (identifier379 != null)
+				if (ItemKey != null)
 				{
 					writer.WriteTag(2, WireType.LengthDelimited);
-					writer.WriteString(identifier379);
+					writer.WriteString(ItemKey);
 				}
 				// Only a non-zero date is written. 0 round-trips as absent, and GetInt64Size
 				// counts the varint length, for example 1 byte for 1 and 10 bytes for any negative
 				// value.
-				if (identifier380 != 0L)
+				if (PurchaseDate != 0L)
 				{
 					writer.WriteTag(3, WireType.Varint);
-					writer.WriteInt64(identifier380);
+					writer.WriteInt64(PurchaseDate);
 				}
-				if (identifier381 != null && identifier381.Count > 0)
+				if (Properties != null && Properties.Count > 0)
 				{
-					foreach (PlayerIOChannel.ObjectProperty current in identifier381)
+					foreach (PlayerIOChannel.ObjectProperty current in Properties)
 					{
 						if (current != null)
 						{
@@ -381,21 +381,21 @@ namespace PlayerIOClient.Internal
 						{
 							throw new ProtobufException.InvalidWireType(1, "Id");
 						}
-						identifier378 = reader.ReadString();
+						Id = reader.ReadString();
 						break;
 					case 2:
 						if (wireType != WireType.LengthDelimited)
 						{
 							throw new ProtobufException.InvalidWireType(2, "ItemKey");
 						}
-						identifier379 = reader.ReadString();
+						ItemKey = reader.ReadString();
 						break;
 					case 3:
 						if (wireType != WireType.Varint)
 						{
 							throw new ProtobufException.InvalidWireType(3, "PurchaseDate");
 						}
-						identifier380 = reader.ReadInt64();
+						PurchaseDate = reader.ReadInt64();
 						break;
 					case 4:
 						if (wireType != WireType.LengthDelimited)
@@ -403,12 +403,12 @@ namespace PlayerIOClient.Internal
 							throw new ProtobufException.InvalidWireType(4, "Properties");
 						}
 						// Properties accumulate across repeated field-4 entries, as Items do in
-						// identifier373.
-						if (identifier381 == null)
+						// VaultContents.
+						if (Properties == null)
 						{
-							identifier381 = new System.Collections.Generic.List<PlayerIOChannel.ObjectProperty>();
+							Properties = new System.Collections.Generic.List<PlayerIOChannel.ObjectProperty>();
 						}
-						identifier381.Add(reader.ReadMessage(new PlayerIOChannel.ObjectProperty()));
+						Properties.Add(reader.ReadMessage(new PlayerIOChannel.ObjectProperty()));
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -424,21 +424,21 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int num = 0;
-				if (identifier378 != null)
+				if (Id != null)
 				{
-					num += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(identifier378);
+					num += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(Id);
 				}
-				if (identifier379 != null)
+				if (ItemKey != null)
 				{
-					num += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(identifier379);
+					num += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(ItemKey);
 				}
-				if (identifier380 != 0L)
+				if (PurchaseDate != 0L)
 				{
-					num += ProtoSize.GetTagSize(3) + ProtoSize.GetInt64Size(identifier380);
+					num += ProtoSize.GetTagSize(3) + ProtoSize.GetInt64Size(PurchaseDate);
 				}
-				if (identifier381 != null && identifier381.Count > 0)
+				if (Properties != null && Properties.Count > 0)
 				{
-					foreach (PlayerIOChannel.ObjectProperty current in identifier381)
+					foreach (PlayerIOChannel.ObjectProperty current in Properties)
 					{
 						if (current != null)
 						{
@@ -453,13 +453,13 @@ namespace PlayerIOClient.Internal
 		}
 
 		/// <summary>
-		/// Caller for request 163. It builds an identifier368 from LastVersion and TargetUserId and
-		/// hands the identifier371 reply to Convert. The request object is built at call time, so
+		/// Caller for request 163. It builds an PayVaultRefreshArgs from LastVersion and TargetUserId and
+		/// hands the PayVaultRefreshOutput reply to Convert. The request object is built at call time, so
 		/// changing the fields afterwards does not affect a call already sent.
 		/// </summary>
-		public abstract class identifier382<T>
+		public abstract class PayVaultRefreshCaller<T>
 		{
-			public identifier142 Channel;
+			public BackendChannel Channel;
 
 			private bool inUse;
 
@@ -469,14 +469,14 @@ namespace PlayerIOClient.Internal
 
 			public string TargetUserId;
 
-			public abstract T Convert(identifier371 output);
+			public abstract T Convert(PayVaultRefreshOutput output);
 
 			public T Call()
 			{
-				return Convert(Channel.Call<identifier368, identifier371, PlayerIOError>(163, new identifier368
+				return Convert(Channel.Call<PayVaultRefreshArgs, PayVaultRefreshOutput, PlayerIOError>(163, new PayVaultRefreshArgs
 				{
-					identifier369 = LastVersion,
-					identifier370 = TargetUserId
+					LastVersion = LastVersion,
+					TargetUserId = TargetUserId
 				}));
 			}
 
@@ -493,11 +493,11 @@ namespace PlayerIOClient.Internal
 				}
 				inUse = true;
 				this.onSuccess = onSuccess;
-				Channel.Call<identifier368, identifier371, PlayerIOError>(163, new identifier368
+				Channel.Call<PayVaultRefreshArgs, PayVaultRefreshOutput, PlayerIOError>(163, new PayVaultRefreshArgs
 				{
-					identifier369 = LastVersion,
-					identifier370 = TargetUserId
-				}, new Callback<identifier371>(success), onError);
+					LastVersion = LastVersion,
+					TargetUserId = TargetUserId
+				}, new Callback<PayVaultRefreshOutput>(success), onError);
 			}
 
 			/// <summary>
@@ -505,7 +505,7 @@ namespace PlayerIOClient.Internal
 			/// exception thrown by Convert propagates into the channel's callback path and does not
 			/// reach onError.
 			/// </summary>
-			private void success(identifier371 output)
+			private void success(PayVaultRefreshOutput output)
 			{
 				T t = Convert(output);
 				if (onSuccess != null)
@@ -515,7 +515,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class identifier383 : IProtoMessage
+		public class PayVaultConsumeArgs : IProtoMessage
 		{
 			private object cachedSizeId;
 
@@ -525,7 +525,7 @@ namespace PlayerIOClient.Internal
 
 			private string targetUserId;
 
-			public System.Collections.Generic.List<string> identifier384
+			public System.Collections.Generic.List<string> Ids
 			{
 				get
 				{
@@ -537,7 +537,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public string identifier385
+			public string TargetUserId
 			{
 				get
 				{
@@ -554,9 +554,9 @@ namespace PlayerIOClient.Internal
 				// Each id is written as its own field-1 entry, so 3 ids produce 3 tagged strings.
 				// Null ids are dropped, which means a decoded list can be shorter than the one
 				// sent.
-				if (identifier384 != null && identifier384.Count > 0)
+				if (Ids != null && Ids.Count > 0)
 				{
-					foreach (string current in identifier384)
+					foreach (string current in Ids)
 					{
 						if (current != null)
 						{
@@ -565,10 +565,10 @@ namespace PlayerIOClient.Internal
 						}
 					}
 				}
-				if (identifier385 != null)
+				if (TargetUserId != null)
 				{
 					writer.WriteTag(2, WireType.LengthDelimited);
-					writer.WriteString(identifier385);
+					writer.WriteString(TargetUserId);
 				}
 			}
 
@@ -587,18 +587,18 @@ namespace PlayerIOClient.Internal
 						}
 						// The list is created lazily. An empty or absent Ids field leaves the
 						// property null, not empty.
-						if (identifier384 == null)
+						if (Ids == null)
 						{
-							identifier384 = new System.Collections.Generic.List<string>();
+							Ids = new System.Collections.Generic.List<string>();
 						}
-						identifier384.Add(reader.ReadString());
+						Ids.Add(reader.ReadString());
 						break;
 					case 2:
 						if (wireType != WireType.LengthDelimited)
 						{
 							throw new ProtobufException.InvalidWireType(2, "TargetUserId");
 						}
-						identifier385 = reader.ReadString();
+						TargetUserId = reader.ReadString();
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -614,9 +614,9 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int num = 0;
-				if (identifier384 != null && identifier384.Count > 0)
+				if (Ids != null && Ids.Count > 0)
 				{
-					foreach (string current in identifier384)
+					foreach (string current in Ids)
 					{
 						if (current != null)
 						{
@@ -624,9 +624,9 @@ namespace PlayerIOClient.Internal
 						}
 					}
 				}
-				if (identifier385 != null)
+				if (TargetUserId != null)
 				{
-					num += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(identifier385);
+					num += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(TargetUserId);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = num;
@@ -638,15 +638,15 @@ namespace PlayerIOClient.Internal
 		/// Reply wrapper holding vault contents after request 166; it carries one optional nested
 		/// message.
 		/// </summary>
-		public class identifier386 : IProtoMessage
+		public class PayVaultConsumeOutput : IProtoMessage
 		{
 			private object cachedSizeId;
 
 			private int cachedSize;
 
-			private identifier373 vaultContents;
+			private VaultContents vaultContents;
 
-			public identifier373 identifier387
+			public VaultContents VaultContents
 			{
 				get
 				{
@@ -660,10 +660,10 @@ namespace PlayerIOClient.Internal
 
 			public void Serialize(ProtoWriter writer, object sizeCacheId)
 			{
-				if (identifier387 != null)
+				if (VaultContents != null)
 				{
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteMessage(identifier387, sizeCacheId);
+					writer.WriteMessage(VaultContents, sizeCacheId);
 				}
 			}
 
@@ -680,7 +680,7 @@ namespace PlayerIOClient.Internal
 						{
 							throw new ProtobufException.InvalidWireType(1, "VaultContents");
 						}
-						identifier387 = reader.ReadMessage(new identifier373());
+						VaultContents = reader.ReadMessage(new VaultContents());
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -696,9 +696,9 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int num = 0;
-				if (identifier387 != null)
+				if (VaultContents != null)
 				{
-					num += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(identifier387, sizeCacheId);
+					num += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(VaultContents, sizeCacheId);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = num;
@@ -707,12 +707,12 @@ namespace PlayerIOClient.Internal
 		}
 
 		/// <summary>
-		/// Caller for request 166. It sends Ids and TargetUserId and converts the identifier386
+		/// Caller for request 166. It sends Ids and TargetUserId and converts the PayVaultConsumeOutput
 		/// reply. The same single-use rule on CallAsync applies.
 		/// </summary>
-		public abstract class identifier388<T>
+		public abstract class PayVaultConsumeCaller<T>
 		{
-			public identifier142 Channel;
+			public BackendChannel Channel;
 
 			private bool inUse;
 
@@ -722,14 +722,14 @@ namespace PlayerIOClient.Internal
 
 			public string TargetUserId;
 
-			public abstract T Convert(identifier386 output);
+			public abstract T Convert(PayVaultConsumeOutput output);
 
 			public T Call()
 			{
-				return Convert(Channel.Call<identifier383, identifier386, PlayerIOError>(166, new identifier383
+				return Convert(Channel.Call<PayVaultConsumeArgs, PayVaultConsumeOutput, PlayerIOError>(166, new PayVaultConsumeArgs
 				{
-					identifier384 = Ids,
-					identifier385 = TargetUserId
+					Ids = Ids,
+					TargetUserId = TargetUserId
 				}));
 			}
 
@@ -745,14 +745,14 @@ namespace PlayerIOClient.Internal
 				}
 				inUse = true;
 				this.onSuccess = onSuccess;
-				Channel.Call<identifier383, identifier386, PlayerIOError>(166, new identifier383
+				Channel.Call<PayVaultConsumeArgs, PayVaultConsumeOutput, PlayerIOError>(166, new PayVaultConsumeArgs
 				{
-					identifier384 = Ids,
-					identifier385 = TargetUserId
-				}, new Callback<identifier386>(success), onError);
+					Ids = Ids,
+					TargetUserId = TargetUserId
+				}, new Callback<PayVaultConsumeOutput>(success), onError);
 			}
 
-			private void success(identifier386 output)
+			private void success(PayVaultConsumeOutput output)
 			{
 				T t = Convert(output);
 				if (onSuccess != null)
@@ -766,7 +766,7 @@ namespace PlayerIOClient.Internal
 		/// Request body for 169. Fields are written in the order 1, 2, 3, each only when
 		/// non-default.
 		/// </summary>
-		public class identifier389 : IProtoMessage
+		public class PayVaultCreditArgs : IProtoMessage
 		{
 			private object cachedSizeId;
 
@@ -778,7 +778,7 @@ namespace PlayerIOClient.Internal
 
 			private string targetUserId;
 
-			public uint identifier390
+			public uint Amount
 			{
 				get
 				{
@@ -790,7 +790,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public string identifier391
+			public string Reason
 			{
 				get
 				{
@@ -802,7 +802,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public string identifier392
+			public string TargetUserId
 			{
 				get
 				{
@@ -818,20 +818,20 @@ namespace PlayerIOClient.Internal
 			{
 				// Amount is unsigned, so only 0 is omitted. Under protobuf varint rules 300 costs
 				// 2 bytes and 127 costs 1, each plus the tag.
-				if (identifier390 != 0u)
+				if (Amount != 0u)
 				{
 					writer.WriteTag(1, WireType.Varint);
-					writer.WriteUInt32(identifier390);
+					writer.WriteUInt32(Amount);
 				}
-				if (identifier391 != null)
+				if (Reason != null)
 				{
 					writer.WriteTag(2, WireType.LengthDelimited);
-					writer.WriteString(identifier391);
+					writer.WriteString(Reason);
 				}
-				if (identifier392 != null)
+				if (TargetUserId != null)
 				{
 					writer.WriteTag(3, WireType.LengthDelimited);
-					writer.WriteString(identifier392);
+					writer.WriteString(TargetUserId);
 				}
 			}
 
@@ -848,21 +848,21 @@ namespace PlayerIOClient.Internal
 						{
 							throw new ProtobufException.InvalidWireType(1, "Amount");
 						}
-						identifier390 = reader.ReadUInt32();
+						Amount = reader.ReadUInt32();
 						break;
 					case 2:
 						if (wireType != WireType.LengthDelimited)
 						{
 							throw new ProtobufException.InvalidWireType(2, "Reason");
 						}
-						identifier391 = reader.ReadString();
+						Reason = reader.ReadString();
 						break;
 					case 3:
 						if (wireType != WireType.LengthDelimited)
 						{
 							throw new ProtobufException.InvalidWireType(3, "TargetUserId");
 						}
-						identifier392 = reader.ReadString();
+						TargetUserId = reader.ReadString();
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -879,17 +879,17 @@ namespace PlayerIOClient.Internal
 				}
 				int num = 0;
 				// Must match Serialize: a 0 amount adds nothing to the size.
-				if (identifier390 != 0u)
+				if (Amount != 0u)
 				{
-					num += ProtoSize.GetTagSize(1) + ProtoSize.GetUInt32Size(identifier390);
+					num += ProtoSize.GetTagSize(1) + ProtoSize.GetUInt32Size(Amount);
 				}
-				if (identifier391 != null)
+				if (Reason != null)
 				{
-					num += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(identifier391);
+					num += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(Reason);
 				}
-				if (identifier392 != null)
+				if (TargetUserId != null)
 				{
-					num += ProtoSize.GetTagSize(3) + ProtoSize.GetStringSize(identifier392);
+					num += ProtoSize.GetTagSize(3) + ProtoSize.GetStringSize(TargetUserId);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = num;
@@ -900,15 +900,15 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Reply wrapper holding vault contents after request 169.
 		/// </summary>
-		public class identifier393 : IProtoMessage
+		public class PayVaultCreditOutput : IProtoMessage
 		{
 			private object cachedSizeId;
 
 			private int cachedSize;
 
-			private identifier373 vaultContents;
+			private VaultContents vaultContents;
 
-			public identifier373 identifier394
+			public VaultContents VaultContents
 			{
 				get
 				{
@@ -922,10 +922,10 @@ namespace PlayerIOClient.Internal
 
 			public void Serialize(ProtoWriter writer, object sizeCacheId)
 			{
-				if (identifier394 != null)
+				if (VaultContents != null)
 				{
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteMessage(identifier394, sizeCacheId);
+					writer.WriteMessage(VaultContents, sizeCacheId);
 				}
 			}
 
@@ -942,7 +942,7 @@ namespace PlayerIOClient.Internal
 						{
 							throw new ProtobufException.InvalidWireType(1, "VaultContents");
 						}
-						identifier394 = reader.ReadMessage(new identifier373());
+						VaultContents = reader.ReadMessage(new VaultContents());
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -958,9 +958,9 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int num = 0;
-				if (identifier394 != null)
+				if (VaultContents != null)
 				{
-					num += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(identifier394, sizeCacheId);
+					num += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(VaultContents, sizeCacheId);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = num;
@@ -969,12 +969,12 @@ namespace PlayerIOClient.Internal
 		}
 
 		/// <summary>
-		/// Caller for request 169. It copies Amount, Reason and TargetUserId into an identifier389
+		/// Caller for request 169. It copies Amount, Reason and TargetUserId into an PayVaultCreditArgs
 		/// when the call is made. Null strings are simply not sent.
 		/// </summary>
-		public abstract class identifier395<T>
+		public abstract class PayVaultCreditCaller<T>
 		{
-			public identifier142 Channel;
+			public BackendChannel Channel;
 
 			private bool inUse;
 
@@ -986,15 +986,15 @@ namespace PlayerIOClient.Internal
 
 			public string TargetUserId;
 
-			public abstract T Convert(identifier393 output);
+			public abstract T Convert(PayVaultCreditOutput output);
 
 			public T Call()
 			{
-				return Convert(Channel.Call<identifier389, identifier393, PlayerIOError>(169, new identifier389
+				return Convert(Channel.Call<PayVaultCreditArgs, PayVaultCreditOutput, PlayerIOError>(169, new PayVaultCreditArgs
 				{
-					identifier390 = Amount,
-					identifier391 = Reason,
-					identifier392 = TargetUserId
+					Amount = Amount,
+					Reason = Reason,
+					TargetUserId = TargetUserId
 				}));
 			}
 
@@ -1009,15 +1009,15 @@ namespace PlayerIOClient.Internal
 				}
 				inUse = true;
 				this.onSuccess = onSuccess;
-				Channel.Call<identifier389, identifier393, PlayerIOError>(169, new identifier389
+				Channel.Call<PayVaultCreditArgs, PayVaultCreditOutput, PlayerIOError>(169, new PayVaultCreditArgs
 				{
-					identifier390 = Amount,
-					identifier391 = Reason,
-					identifier392 = TargetUserId
-				}, new Callback<identifier393>(success), onError);
+					Amount = Amount,
+					Reason = Reason,
+					TargetUserId = TargetUserId
+				}, new Callback<PayVaultCreditOutput>(success), onError);
 			}
 
-			private void success(identifier393 output)
+			private void success(PayVaultCreditOutput output)
 			{
 				T t = Convert(output);
 				if (onSuccess != null)
@@ -1027,7 +1027,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class identifier396 : IProtoMessage
+		public class PayVaultDebitArgs : IProtoMessage
 		{
 			private object cachedSizeId;
 
@@ -1039,7 +1039,7 @@ namespace PlayerIOClient.Internal
 
 			private string targetUserId;
 
-			public uint identifier397
+			public uint Amount
 			{
 				get
 				{
@@ -1051,7 +1051,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public string identifier398
+			public string Reason
 			{
 				get
 				{
@@ -1063,7 +1063,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public string identifier399
+			public string TargetUserId
 			{
 				get
 				{
@@ -1077,20 +1077,20 @@ namespace PlayerIOClient.Internal
 
 			public void Serialize(ProtoWriter writer, object sizeCacheId)
 			{
-				if (identifier397 != 0u)
+				if (Amount != 0u)
 				{
 					writer.WriteTag(1, WireType.Varint);
-					writer.WriteUInt32(identifier397);
+					writer.WriteUInt32(Amount);
 				}
-				if (identifier398 != null)
+				if (Reason != null)
 				{
 					writer.WriteTag(2, WireType.LengthDelimited);
-					writer.WriteString(identifier398);
+					writer.WriteString(Reason);
 				}
-				if (identifier399 != null)
+				if (TargetUserId != null)
 				{
 					writer.WriteTag(3, WireType.LengthDelimited);
-					writer.WriteString(identifier399);
+					writer.WriteString(TargetUserId);
 				}
 			}
 
@@ -1107,21 +1107,21 @@ namespace PlayerIOClient.Internal
 						{
 							throw new ProtobufException.InvalidWireType(1, "Amount");
 						}
-						identifier397 = reader.ReadUInt32();
+						Amount = reader.ReadUInt32();
 						break;
 					case 2:
 						if (wireType != WireType.LengthDelimited)
 						{
 							throw new ProtobufException.InvalidWireType(2, "Reason");
 						}
-						identifier398 = reader.ReadString();
+						Reason = reader.ReadString();
 						break;
 					case 3:
 						if (wireType != WireType.LengthDelimited)
 						{
 							throw new ProtobufException.InvalidWireType(3, "TargetUserId");
 						}
-						identifier399 = reader.ReadString();
+						TargetUserId = reader.ReadString();
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -1137,17 +1137,17 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int num = 0;
-				if (identifier397 != 0u)
+				if (Amount != 0u)
 				{
-					num += ProtoSize.GetTagSize(1) + ProtoSize.GetUInt32Size(identifier397);
+					num += ProtoSize.GetTagSize(1) + ProtoSize.GetUInt32Size(Amount);
 				}
-				if (identifier398 != null)
+				if (Reason != null)
 				{
-					num += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(identifier398);
+					num += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(Reason);
 				}
-				if (identifier399 != null)
+				if (TargetUserId != null)
 				{
-					num += ProtoSize.GetTagSize(3) + ProtoSize.GetStringSize(identifier399);
+					num += ProtoSize.GetTagSize(3) + ProtoSize.GetStringSize(TargetUserId);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = num;
@@ -1158,15 +1158,15 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Reply wrapper holding vault contents after request 172.
 		/// </summary>
-		public class identifier400 : IProtoMessage
+		public class PayVaultDebitOutput : IProtoMessage
 		{
 			private object cachedSizeId;
 
 			private int cachedSize;
 
-			private identifier373 vaultContents;
+			private VaultContents vaultContents;
 
-			public identifier373 identifier401
+			public VaultContents VaultContents
 			{
 				get
 				{
@@ -1180,10 +1180,10 @@ namespace PlayerIOClient.Internal
 
 			public void Serialize(ProtoWriter writer, object sizeCacheId)
 			{
-				if (identifier401 != null)
+				if (VaultContents != null)
 				{
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteMessage(identifier401, sizeCacheId);
+					writer.WriteMessage(VaultContents, sizeCacheId);
 				}
 			}
 
@@ -1200,7 +1200,7 @@ namespace PlayerIOClient.Internal
 						{
 							throw new ProtobufException.InvalidWireType(1, "VaultContents");
 						}
-						identifier401 = reader.ReadMessage(new identifier373());
+						VaultContents = reader.ReadMessage(new VaultContents());
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -1216,9 +1216,9 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int num = 0;
-				if (identifier401 != null)
+				if (VaultContents != null)
 				{
-					num += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(identifier401, sizeCacheId);
+					num += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(VaultContents, sizeCacheId);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = num;
@@ -1230,9 +1230,9 @@ namespace PlayerIOClient.Internal
 		/// Caller for request 172. Its request has the same shape as 169's but a separate message
 		/// type, so each pairing of request and reply types must stay with its own number.
 		/// </summary>
-		public abstract class identifier402<T>
+		public abstract class PayVaultDebitCaller<T>
 		{
-			public identifier142 Channel;
+			public BackendChannel Channel;
 
 			private bool inUse;
 
@@ -1244,15 +1244,15 @@ namespace PlayerIOClient.Internal
 
 			public string TargetUserId;
 
-			public abstract T Convert(identifier400 output);
+			public abstract T Convert(PayVaultDebitOutput output);
 
 			public T Call()
 			{
-				return Convert(Channel.Call<identifier396, identifier400, PlayerIOError>(172, new identifier396
+				return Convert(Channel.Call<PayVaultDebitArgs, PayVaultDebitOutput, PlayerIOError>(172, new PayVaultDebitArgs
 				{
-					identifier397 = Amount,
-					identifier398 = Reason,
-					identifier399 = TargetUserId
+					Amount = Amount,
+					Reason = Reason,
+					TargetUserId = TargetUserId
 				}));
 			}
 
@@ -1267,19 +1267,19 @@ namespace PlayerIOClient.Internal
 				}
 				inUse = true;
 				this.onSuccess = onSuccess;
-				Channel.Call<identifier396, identifier400, PlayerIOError>(172, new identifier396
+				Channel.Call<PayVaultDebitArgs, PayVaultDebitOutput, PlayerIOError>(172, new PayVaultDebitArgs
 				{
-					identifier397 = Amount,
-					identifier398 = Reason,
-					identifier399 = TargetUserId
-				}, new Callback<identifier400>(success), onError);
+					Amount = Amount,
+					Reason = Reason,
+					TargetUserId = TargetUserId
+				}, new Callback<PayVaultDebitOutput>(success), onError);
 			}
 
 			/// <summary>
 			/// The reply's vault contents may be null if the server omitted field 1, and Convert
 			/// must cope with that.
 			/// </summary>
-			private void success(identifier400 output)
+			private void success(PayVaultDebitOutput output)
 			{
 				T t = Convert(output);
 				if (onSuccess != null)
@@ -1289,7 +1289,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public partial class identifier403 : IProtoMessage
+		public partial class AddToStoreMessage : IProtoMessage
 		{
 			private object cachedSizeId;
 
@@ -1301,7 +1301,7 @@ namespace PlayerIOClient.Internal
 
 			private string text;
 
-			public System.Collections.Generic.List<PlayerIO.IncStoreItem> identifier404
+			public System.Collections.Generic.List<PlayerIO.IncStoreItem> Items
 			{
 				get
 				{
@@ -1313,7 +1313,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public bool identifier405
+			public bool StoreItems
 			{
 				get
 				{
@@ -1325,7 +1325,7 @@ namespace PlayerIOClient.Internal
 				}
 			}
 
-			public string identifier406
+			public string TargetUserId
 			{
 				get
 				{
@@ -1340,10 +1340,10 @@ namespace PlayerIOClient.Internal
 			public void Serialize(ProtoWriter writer, object sizeCacheId)
 			{
 				// Null entries are skipped, so the count on the wire can be lower than
-				// identifier404.Count.
-				if (identifier404 != null && identifier404.Count > 0)
+				// Items.Count.
+				if (Items != null && Items.Count > 0)
 				{
-					foreach (PlayerIO.IncStoreItem current in identifier404)
+					foreach (PlayerIO.IncStoreItem current in Items)
 					{
 						if (current != null)
 						{
@@ -1353,15 +1353,15 @@ namespace PlayerIOClient.Internal
 					}
 				}
 				// A bool is written only when true, so false and absent decode the same.
-				if (identifier405)
+				if (StoreItems)
 				{
 					writer.WriteTag(2, WireType.Varint);
-					writer.WriteBool(identifier405);
+					writer.WriteBool(StoreItems);
 				}
-				if (identifier406 != null)
+				if (TargetUserId != null)
 				{
 					writer.WriteTag(3, WireType.LengthDelimited);
-					writer.WriteString(identifier406);
+					writer.WriteString(TargetUserId);
 				}
 			}
 		}

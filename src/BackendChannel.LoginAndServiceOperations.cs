@@ -13,37 +13,7 @@ using PushNotificationEndpoint = PlayerIOClient.Internal.PlayerIOChannel.Endpoin
 using NotificationsSendInput = PlayerIOClient.Internal.PlayerIOChannel.SendServiceNotificationsInput;
 using NotificationsSendOutput = PlayerIOClient.Internal.PlayerIOChannel.SendServiceNotificationsOutput;
 using PushNotificationMessage = PlayerIOClient.Internal.PlayerIOChannel.NotificationInstruction;
-using NotificationsToggleEndpointsInput = PlayerIOClient.Internal.identifier142.identifier469;
-using NotificationsToggleEndpointsOutput = PlayerIOClient.Internal.identifier142.identifier476;
-using PushNotificationEndpointRef = PlayerIOClient.Internal.identifier142.identifier473;
-using NotificationsDeleteEndpointsInput = PlayerIOClient.Internal.identifier142.identifier480;
-using NotificationsDeleteEndpointsOutput = PlayerIOClient.Internal.identifier142.identifier483;
-using GameRequestsSendInput = PlayerIOClient.Internal.identifier142.identifier487;
-using GameRequestsSendOutput = PlayerIOClient.Internal.identifier142.identifier491;
-using GameRequestsRefreshInput = PlayerIOClient.Internal.identifier142.identifier493;
-using GameRequestsRefreshOutput = PlayerIOClient.Internal.identifier142.identifier495;
-using GameRequestsDeleteInput = PlayerIOClient.Internal.identifier142.identifier506;
-using GameRequestsDeleteOutput = PlayerIOClient.Internal.identifier142.identifier508;
-using AchievementsRefreshInput = PlayerIOClient.Internal.identifier142.identifier512;
-using AchievementsRefreshOutput = PlayerIOClient.Internal.identifier142.identifier514;
-using AchievementsLoadInput = PlayerIOClient.Internal.identifier142.identifier526;
-using AchievementsLoadOutput = PlayerIOClient.Internal.identifier142.identifier528;
-using PlayerAchievement = PlayerIOClient.Internal.identifier142.identifier530;
-using AchievementsProgressSetInput = PlayerIOClient.Internal.identifier142.identifier534;
-using AchievementsProgressSetOutput = PlayerIOClient.Internal.identifier142.identifier537;
-using AchievementsProgressAddInput = PlayerIOClient.Internal.identifier142.identifier541;
-using AchievementsProgressAddOutput = PlayerIOClient.Internal.identifier142.identifier544;
-using AchievementsProgressMaxInput = PlayerIOClient.Internal.identifier142.identifier548;
-using AchievementsProgressMaxOutput = PlayerIOClient.Internal.identifier142.identifier551;
-using AchievementsProgressCompleteInput = PlayerIOClient.Internal.identifier142.identifier555;
-using AchievementsProgressCompleteOutput = PlayerIOClient.Internal.identifier142.identifier557;
-using PlayerInsightRefreshInput = PlayerIOClient.Internal.identifier142.identifier561;
-using PlayerInsightRefreshOutput = PlayerIOClient.Internal.identifier142.identifier562;
-using PlayerInsightSetSegmentsInput = PlayerIOClient.Internal.identifier142.identifier565;
-using PlayerInsightSetSegmentsOutput = PlayerIOClient.Internal.identifier142.identifier567;
-using PlayerInsightTrackInvitedByInput = PlayerIOClient.Internal.identifier142.identifier570;
-using PlayerInsightTrackInvitedByOutput = PlayerIOClient.Internal.identifier142.identifier573;
-using PlayerInsightTrackEventsInput = PlayerIOClient.Internal.identifier142.identifier575;
+using PlayerInsightTrackEventsInput = PlayerIOClient.Internal.BackendChannel.SendEventRequest;
 using PlayerInsightTrackEventsOutput = PlayerIOClient.Internal.PlayerIOServer.SendEventResponse;
 using PlayerInsightEvent = PlayerIOClient.Internal.PlayerIOServer.Event;
 using PlayerInsightTrackExternalPaymentInput = PlayerIOClient.Internal.PlayerIOServer.AddPayVaultCurrencyRequest;
@@ -76,7 +46,7 @@ using SteamConnectInput = PlayerIOClient.Internal.Serializer.SteamConnectArgs;
 using SteamConnectOutput = PlayerIOClient.Internal.Serializer.SteamConnectOutput;
 namespace PlayerIOClient.Internal
 {
-	public abstract partial class identifier142 {
+	public abstract partial class BackendChannel {
 		#region PartnerPaySetTag — Sets the partner pay user tag that will be used when making partner pay purchases
 
 		/// <param name="partnerId">Partner Id</param>
@@ -116,13 +86,12 @@ namespace PlayerIOClient.Internal
 			// The blocking form returns whatever Call returns and catches nothing. Any error Call
 			// raises reaches the caller unchanged, and every blocking overload in this class
 			// behaves the same way.
-			NotificationsRefreshOutput output = Call<NotificationsRefreshInput, NotificationsRefreshOutput, PlayerIOError>(
+			return Call<NotificationsRefreshInput, NotificationsRefreshOutput, PlayerIOError>(
 				213,
 				new NotificationsRefreshInput() {
 					LastVersion = lastVersion
 				}
 			);
-			return output;
 		}
 		/// <returns>Key-value pairs related to push notification status of the user.  If it is a new user iOS status information may be missing.</returns>
 		/// <param name="lastVersion">Last known version key. Used in status information syncing.</param>
@@ -148,14 +117,13 @@ namespace PlayerIOClient.Internal
 		public NotificationsRegisterEndpointsOutput NotificationsRegisterEndpoints(String lastVersion, List<PushNotificationEndpoint> endpoints) {
 			// lastVersion and endpoints are assigned as given. Call is made even when endpoints is
 			// empty or null.
-			NotificationsRegisterEndpointsOutput output = Call<NotificationsRegisterEndpointsInput, NotificationsRegisterEndpointsOutput, PlayerIOError>(
+			return Call<NotificationsRegisterEndpointsInput, NotificationsRegisterEndpointsOutput, PlayerIOError>(
 				216,
 				new NotificationsRegisterEndpointsInput() {
 					LastVersion = lastVersion,
 					Endpoints = endpoints
 				}
 			);
-			return output;
 		}
 		/// <returns>Key-value pairs that are modified by this operation. The version needs to be store and sent back to the server to keep the synced version integrity.  If the version key information is invalid or not existing, the whole data set is returned as an output. In case of mismatching user id, key value will be "fail" in both cases server will not perform any operation.</returns>
 		/// <param name="lastVersion">Last version, minimises data transmit.</param>
@@ -207,7 +175,7 @@ namespace PlayerIOClient.Internal
 		public NotificationsToggleEndpointsOutput NotificationsToggleEndpoints(String lastVersion, List<PushNotificationEndpointRef> endpoints, Boolean enabled) {
 			// A single Boolean applies to every endpoint in the list. One call cannot enable some
 			// endpoints and disable others, so mixed changes need separate calls.
-			NotificationsToggleEndpointsOutput output = Call<NotificationsToggleEndpointsInput, NotificationsToggleEndpointsOutput, PlayerIOError>(
+			return Call<NotificationsToggleEndpointsInput, NotificationsToggleEndpointsOutput, PlayerIOError>(
 				222,
 				new NotificationsToggleEndpointsInput() {
 					LastVersion = lastVersion,
@@ -215,7 +183,6 @@ namespace PlayerIOClient.Internal
 					Enabled = enabled
 				}
 			);
-			return output;
 		}
 		/// <returns>Key-value pairs that are modified by this operation. The version needs to be store and sent back to the server to keep the synced version integrity.  If the version key information is invalid or not existing, the whole data set is returned as an output. In case of mismatching user id, key value will be "fail" in both cases server will not perform any operation.</returns>
 		/// <param name="lastVersion">Last version, minimises data transmit.</param>
@@ -242,14 +209,13 @@ namespace PlayerIOClient.Internal
 		/// <param name="endpoints">Endpoints to be removed</param>
 		public NotificationsDeleteEndpointsOutput NotificationsDeleteEndpoints(String lastVersion, List<PushNotificationEndpointRef> endpoints) {
 			// No check on endpoints here. An empty list still makes the remote call.
-			NotificationsDeleteEndpointsOutput output = Call<NotificationsDeleteEndpointsInput, NotificationsDeleteEndpointsOutput, PlayerIOError>(
+			return Call<NotificationsDeleteEndpointsInput, NotificationsDeleteEndpointsOutput, PlayerIOError>(
 				225,
 				new NotificationsDeleteEndpointsInput() {
 					LastVersion = lastVersion,
 					Endpoints = endpoints
 				}
 			);
-			return output;
 		}
 		/// <returns>Key-value pairs that are modified by this operation. The version needs to be store and sent back to the server to keep the synced version integrity.  If the version key information is invalid or not existing, the whole data set is returned as an output. In case of mismatching user id, key value will be "fail" in both cases server will not perform any operation.</returns>
 		/// <param name="lastVersion">Last version, minimises data transmit.</param>
@@ -309,13 +275,12 @@ namespace PlayerIOClient.Internal
 		public GameRequestsRefreshOutput GameRequestsRefresh(List<String> playCodes) {
 			// The whole GameRequestsRefreshOutput is returned. playCodes is sent without a null or
 			// empty check.
-			GameRequestsRefreshOutput output = Call<GameRequestsRefreshInput, GameRequestsRefreshOutput, PlayerIOError>(
+			return Call<GameRequestsRefreshInput, GameRequestsRefreshOutput, PlayerIOError>(
 				244,
 				new GameRequestsRefreshInput() {
 					PlayCodes = playCodes
 				}
 			);
-			return output;
 		}
 		/// <param name="playCodes">List of playcodes to get the requests for.</param>
 		public void GameRequestsRefresh(List<String> playCodes, Callback<GameRequestsRefreshOutput> onSuccess, Callback<PlayerIOError> onError) {
@@ -335,20 +300,19 @@ namespace PlayerIOClient.Internal
 		public GameRequestsDeleteOutput GameRequestsDelete(List<String> requestIds) {
 			// Unlike GameRequestsSend, this returns its full output, so callers can inspect the
 			// server's reply.
-			GameRequestsDeleteOutput output = Call<GameRequestsDeleteInput, GameRequestsDeleteOutput, PlayerIOError>(
+			return Call<GameRequestsDeleteInput, GameRequestsDeleteOutput, PlayerIOError>(
 				247,
 				new GameRequestsDeleteInput() {
-					identifier507 = requestIds
+					RequestIds = requestIds
 				}
 			);
-			return output;
 		}
 		/// <param name="requestIds">Request ids to be deleted.</param>
 		public void GameRequestsDelete(List<String> requestIds, Callback<GameRequestsDeleteOutput> onSuccess, Callback<PlayerIOError> onError) {
 			Call<GameRequestsDeleteInput, GameRequestsDeleteOutput, PlayerIOError>(
 				247,
 				new GameRequestsDeleteInput() {
-					identifier507 = requestIds
+					RequestIds = requestIds
 				},
 				onSuccess == null ? null : delegate(GameRequestsDeleteOutput o) { onSuccess(o); },
 				onError
@@ -360,13 +324,12 @@ namespace PlayerIOClient.Internal
 		/// <returns>The achievements that has changed since the client supplied version.  The lastRefreshedVersion needs to be store and sent back to the server to to keep the achievement versioning working.</returns>
 		/// <param name="lastVersion">Last Refreshed Achievements Version</param>
 		public AchievementsRefreshOutput AchievementsRefresh(String lastVersion) {
-			AchievementsRefreshOutput output = Call<AchievementsRefreshInput, AchievementsRefreshOutput, PlayerIOError>(
+			return Call<AchievementsRefreshInput, AchievementsRefreshOutput, PlayerIOError>(
 				271,
 				new AchievementsRefreshInput() {
-					identifier513 = lastVersion
+					LastVersion = lastVersion
 				}
 			);
-			return output;
 		}
 		/// <returns>The achievements that has changed since the client supplied version.  The lastRefreshedVersion needs to be store and sent back to the server to to keep the achievement versioning working.</returns>
 		/// <param name="lastVersion">Last Refreshed Achievements Version</param>
@@ -374,7 +337,7 @@ namespace PlayerIOClient.Internal
 			Call<AchievementsRefreshInput, AchievementsRefreshOutput, PlayerIOError>(
 				271,
 				new AchievementsRefreshInput() {
-					identifier513 = lastVersion
+					LastVersion = lastVersion
 				},
 				onSuccess == null ? null : delegate(AchievementsRefreshOutput o) { onSuccess(o); },
 				onError
@@ -392,10 +355,10 @@ namespace PlayerIOClient.Internal
 			AchievementsLoadOutput output = Call<AchievementsLoadInput, AchievementsLoadOutput, PlayerIOError>(
 				274,
 				new AchievementsLoadInput() {
-					identifier527 = userIds
+					UserIds = userIds
 				}
 			);
-			return output.identifier529;
+			return output.UserAchievements;
 		}
 		/// <returns>The player achievements.</returns>
 		/// <param name="userIds">The user ids to load the achievements for. Only allowed by secure connections</param>
@@ -405,9 +368,9 @@ namespace PlayerIOClient.Internal
 			Call<AchievementsLoadInput, AchievementsLoadOutput, PlayerIOError>(
 				274,
 				new AchievementsLoadInput() {
-					identifier527 = userIds
+					UserIds = userIds
 				},
-				onSuccess == null ? null : delegate(AchievementsLoadOutput o) { onSuccess(o.identifier529); },
+				onSuccess == null ? null : delegate(AchievementsLoadOutput o) { onSuccess(o.UserAchievements); },
 				onError
 			);
 		}
@@ -420,14 +383,13 @@ namespace PlayerIOClient.Internal
 		public AchievementsProgressSetOutput AchievementsProgressSet(String achievementId, Int32 progress) {
 			// progress is sent unchecked. Zero and negative values reach the server, which decides
 			// how to treat them.
-			AchievementsProgressSetOutput output = Call<AchievementsProgressSetInput, AchievementsProgressSetOutput, PlayerIOError>(
+			return Call<AchievementsProgressSetInput, AchievementsProgressSetOutput, PlayerIOError>(
 				277,
 				new AchievementsProgressSetInput() {
-					identifier535 = achievementId,
-					identifier536 = progress
+					AchievementId = achievementId,
+					Progress = progress
 				}
 			);
-			return output;
 		}
 		/// <returns>The status of the achievement</returns>
 		/// <param name="achievementId">Id of the achievement to set the progress</param>
@@ -436,8 +398,8 @@ namespace PlayerIOClient.Internal
 			Call<AchievementsProgressSetInput, AchievementsProgressSetOutput, PlayerIOError>(
 				277,
 				new AchievementsProgressSetInput() {
-					identifier535 = achievementId,
-					identifier536 = progress
+					AchievementId = achievementId,
+					Progress = progress
 				},
 				onSuccess == null ? null : delegate(AchievementsProgressSetOutput o) { onSuccess(o); },
 				onError
@@ -453,14 +415,13 @@ namespace PlayerIOClient.Internal
 			// progressDelta is added to the stored progress, not assigned. For example, progress 5
 			// with a delta of 3 gives 8. Zero or negative deltas are not rejected here and go to
 			// the server as given.
-			AchievementsProgressAddOutput output = Call<AchievementsProgressAddInput, AchievementsProgressAddOutput, PlayerIOError>(
+			return Call<AchievementsProgressAddInput, AchievementsProgressAddOutput, PlayerIOError>(
 				280,
 				new AchievementsProgressAddInput() {
-					identifier542 = achievementId,
-					identifier543 = progressDelta
+					AchievementId = achievementId,
+					ProgressDelta = progressDelta
 				}
 			);
-			return output;
 		}
 		/// <returns>The status of the achievement</returns>
 		/// <param name="achievementId">Id of the achievement to add progress to</param>
@@ -469,8 +430,8 @@ namespace PlayerIOClient.Internal
 			Call<AchievementsProgressAddInput, AchievementsProgressAddOutput, PlayerIOError>(
 				280,
 				new AchievementsProgressAddInput() {
-					identifier542 = achievementId,
-					identifier543 = progressDelta
+					AchievementId = achievementId,
+					ProgressDelta = progressDelta
 				},
 				onSuccess == null ? null : delegate(AchievementsProgressAddOutput o) { onSuccess(o); },
 				onError
@@ -486,14 +447,13 @@ namespace PlayerIOClient.Internal
 			// The region title says the stored progress becomes the larger of the current value
 			// and progress. For example, current 7 with progress 4 stays 7, while current 7 with
 			// progress 10 becomes 10.
-			AchievementsProgressMaxOutput output = Call<AchievementsProgressMaxInput, AchievementsProgressMaxOutput, PlayerIOError>(
+			return Call<AchievementsProgressMaxInput, AchievementsProgressMaxOutput, PlayerIOError>(
 				283,
 				new AchievementsProgressMaxInput() {
-					identifier549 = achievementId,
-					identifier550 = progress
+					AchievementId = achievementId,
+					Progress = progress
 				}
 			);
-			return output;
 		}
 		/// <returns>The status of the achievement</returns>
 		/// <param name="achievementId">Id of the achievement to set the progress</param>
@@ -502,8 +462,8 @@ namespace PlayerIOClient.Internal
 			Call<AchievementsProgressMaxInput, AchievementsProgressMaxOutput, PlayerIOError>(
 				283,
 				new AchievementsProgressMaxInput() {
-					identifier549 = achievementId,
-					identifier550 = progress
+					AchievementId = achievementId,
+					Progress = progress
 				},
 				onSuccess == null ? null : delegate(AchievementsProgressMaxOutput o) { onSuccess(o); },
 				onError
@@ -517,13 +477,12 @@ namespace PlayerIOClient.Internal
 		public AchievementsProgressCompleteOutput AchievementsProgressComplete(String achievementId) {
 			// Completion sends only the achievement id and no progress value, unlike the Set, Add
 			// and Max calls above.
-			AchievementsProgressCompleteOutput output = Call<AchievementsProgressCompleteInput, AchievementsProgressCompleteOutput, PlayerIOError>(
+			return Call<AchievementsProgressCompleteInput, AchievementsProgressCompleteOutput, PlayerIOError>(
 				286,
 				new AchievementsProgressCompleteInput() {
-					identifier556 = achievementId
+					AchievementId = achievementId
 				}
 			);
-			return output;
 		}
 		/// <returns>The status of the achievement</returns>
 		/// <param name="achievementId">Id of the achievement to set the progress</param>
@@ -531,7 +490,7 @@ namespace PlayerIOClient.Internal
 			Call<AchievementsProgressCompleteInput, AchievementsProgressCompleteOutput, PlayerIOError>(
 				286,
 				new AchievementsProgressCompleteInput() {
-					identifier556 = achievementId
+					AchievementId = achievementId
 				},
 				onSuccess == null ? null : delegate(AchievementsProgressCompleteOutput o) { onSuccess(o); },
 				onError
@@ -549,7 +508,7 @@ namespace PlayerIOClient.Internal
 				301,
 				new PlayerInsightRefreshInput()
 			);
-			return o.identifier563;
+			return o.State;
 		}
 		/// <summary>
 		/// The callback gets o.State, the same value the blocking overload returns.
@@ -558,7 +517,7 @@ namespace PlayerIOClient.Internal
 			Call<PlayerInsightRefreshInput, PlayerInsightRefreshOutput, PlayerIOError>(
 				301,
 				new PlayerInsightRefreshInput(),
-				onSuccess == null ? null : delegate(PlayerInsightRefreshOutput o) { onSuccess(o.identifier563); },
+				onSuccess == null ? null : delegate(PlayerInsightRefreshOutput o) { onSuccess(o.State); },
 				onError
 			);
 		}
@@ -572,10 +531,10 @@ namespace PlayerIOClient.Internal
 			PlayerInsightSetSegmentsOutput output = Call<PlayerInsightSetSegmentsInput, PlayerInsightSetSegmentsOutput, PlayerIOError>(
 				304,
 				new PlayerInsightSetSegmentsInput() {
-					identifier566 = segments
+					Segments = segments
 				}
 			);
-			return output.identifier568;
+			return output.State;
 		}
 		/// <returns>The current state after the set segments operation.</returns>
 		public void PlayerInsightSetSegments(List<String> segments, Callback<PlayerInsightState> onSuccess, Callback<PlayerIOError> onError) {
@@ -583,9 +542,9 @@ namespace PlayerIOClient.Internal
 			Call<PlayerInsightSetSegmentsInput, PlayerInsightSetSegmentsOutput, PlayerIOError>(
 				304,
 				new PlayerInsightSetSegmentsInput() {
-					identifier566 = segments
+					Segments = segments
 				},
-				onSuccess == null ? null : delegate(PlayerInsightSetSegmentsOutput o) { onSuccess(o.identifier568); },
+				onSuccess == null ? null : delegate(PlayerInsightSetSegmentsOutput o) { onSuccess(o.State); },
 				onError
 			);
 		}
@@ -600,8 +559,8 @@ namespace PlayerIOClient.Internal
 			Call<PlayerInsightTrackInvitedByInput, PlayerInsightTrackInvitedByOutput, PlayerIOError>(
 				307,
 				new PlayerInsightTrackInvitedByInput() {
-					identifier571 = invitingUserId,
-					identifier572 = invitationChannel
+					InvitingUserId = invitingUserId,
+					InvitationChannel = invitationChannel
 				}
 			);
 		}
@@ -611,8 +570,8 @@ namespace PlayerIOClient.Internal
 			Call<PlayerInsightTrackInvitedByInput, PlayerInsightTrackInvitedByOutput, PlayerIOError>(
 				307,
 				new PlayerInsightTrackInvitedByInput() {
-					identifier571 = invitingUserId,
-					identifier572 = invitationChannel
+					InvitingUserId = invitingUserId,
+					InvitationChannel = invitationChannel
 				},
 				onSuccess == null ? null : delegate(PlayerInsightTrackInvitedByOutput o) { onSuccess(); },
 				onError
@@ -628,7 +587,7 @@ namespace PlayerIOClient.Internal
 			Call<PlayerInsightTrackEventsInput, PlayerInsightTrackEventsOutput, PlayerIOError>(
 				311,
 				new PlayerInsightTrackEventsInput() {
-					identifier576 = events
+					Events = events
 				}
 			);
 		}
@@ -637,7 +596,7 @@ namespace PlayerIOClient.Internal
 			Call<PlayerInsightTrackEventsInput, PlayerInsightTrackEventsOutput, PlayerIOError>(
 				311,
 				new PlayerInsightTrackEventsInput() {
-					identifier576 = events
+					Events = events
 				},
 				onSuccess == null ? null : delegate(PlayerInsightTrackEventsOutput o) { onSuccess(); },
 				onError
@@ -844,7 +803,7 @@ namespace PlayerIOClient.Internal
 		public SimpleConnectOutput SimpleConnect(String gameId, String usernameOrEmail, String password, List<String> playerInsightSegments, String clientAPI, Dictionary<String,String> clientInfo) {
 			// clientInfo is converted through Extensions.Convert, but playerInsightSegments is
 			// assigned directly. The whole SimpleConnectOutput is returned, not a single field.
-			SimpleConnectOutput output = Call<SimpleConnectInput, SimpleConnectOutput, PlayerIOError>(
+			return Call<SimpleConnectInput, SimpleConnectOutput, PlayerIOError>(
 				400,
 				new SimpleConnectInput() {
 					GameId = gameId,
@@ -855,7 +814,6 @@ namespace PlayerIOClient.Internal
 					ClientInfo = Extensions.Convert(clientInfo)
 				}
 			);
-			return output;
 		}
 		/// <param name="gameId">The game id to connect to.</param>
 		/// <param name="usernameOrEmail">Username or email credential.</param>
@@ -995,7 +953,7 @@ namespace PlayerIOClient.Internal
 		public KongregateConnectOutput KongregateConnect(String gameId, String userId, String gameAuthToken, List<String> playerInsightSegments, String clientAPI, Dictionary<String,String> clientInfo) {
 			// userId and gameAuthToken are sent as given. clientInfo is converted like the other
 			// connect calls.
-			KongregateConnectOutput output = Call<KongregateConnectInput, KongregateConnectOutput, PlayerIOError>(
+			return Call<KongregateConnectInput, KongregateConnectOutput, PlayerIOError>(
 				412,
 				new KongregateConnectInput() {
 					GameId = gameId,
@@ -1006,7 +964,6 @@ namespace PlayerIOClient.Internal
 					ClientInfo = Extensions.Convert(clientInfo)
 				}
 			);
-			return output;
 		}
 		/// <param name="gameId">The gameId the user resides in.</param>
 		/// <param name="userId">The Kongregate userId.</param>
@@ -1038,7 +995,7 @@ namespace PlayerIOClient.Internal
 		public Serializer.CaptchaOutput SimpleGetCaptcha(String gameId, Int32 width, Int32 height) {
 			// The docs describe width and height as maximum sizes. Neither is range checked here,
 			// so zero or negative values are sent unchanged.
-			Serializer.CaptchaOutput output = Call<SimpleGetCaptchaInput, Serializer.CaptchaOutput, PlayerIOError>(
+			return Call<SimpleGetCaptchaInput, Serializer.CaptchaOutput, PlayerIOError>(
 				415,
 				new SimpleGetCaptchaInput() {
 					GameId = gameId,
@@ -1046,7 +1003,6 @@ namespace PlayerIOClient.Internal
 					Height = height
 				}
 			);
-			return output;
 		}
 		/// <param name="gameId">The game id to get the captcha for.</param>
 		/// <param name="width">Max width of the captcha image.</param>
@@ -1077,7 +1033,7 @@ namespace PlayerIOClient.Internal
 		public FacebookOAuthConnectOutput FacebookOAuthConnect(String gameId, String accessToken, String partnerId, List<String> playerInsightSegments, String clientAPI, Dictionary<String,String> clientInfo) {
 			// partnerId is sent alongside the access token. clientInfo is converted with
 			// Extensions.Convert and the segments are assigned directly.
-			FacebookOAuthConnectOutput output = Call<FacebookOAuthConnectInput, FacebookOAuthConnectOutput, PlayerIOError>(
+			return Call<FacebookOAuthConnectInput, FacebookOAuthConnectOutput, PlayerIOError>(
 				418,
 				new FacebookOAuthConnectInput() {
 					GameId = gameId,
@@ -1088,7 +1044,6 @@ namespace PlayerIOClient.Internal
 					ClientInfo = Extensions.Convert(clientInfo)
 				}
 			);
-			return output;
 		}
 		/// <param name="gameId">The game id to connect to.</param>
 		/// <param name="accessToken">The Facebook generated access token.</param>
@@ -1123,7 +1078,7 @@ namespace PlayerIOClient.Internal
 		public SteamConnectOutput SteamConnect(String gameId, String steamAppId, String steamSessionTicket, List<String> playerInsightSegments, String clientAPI, Dictionary<String,String> clientInfo) {
 			// steamAppId and steamSessionTicket are both strings and are sent unchanged.
 			// clientInfo is converted like the other connect calls.
-			SteamConnectOutput output = Call<SteamConnectInput, SteamConnectOutput, PlayerIOError>(
+			return Call<SteamConnectInput, SteamConnectOutput, PlayerIOError>(
 				421,
 				new SteamConnectInput() {
 					GameId = gameId,
@@ -1134,7 +1089,6 @@ namespace PlayerIOClient.Internal
 					ClientInfo = Extensions.Convert(clientInfo)
 				}
 			);
-			return output;
 		}
 		#endregion
 	}

@@ -1,10 +1,10 @@
 namespace PlayerIOClient.Internal {
 
-	public abstract partial class identifier142
+	public abstract partial class BackendChannel
 	{
 
 		
-		public partial class identifier469 : IProtoMessage {
+		public partial class NotificationsToggleEndpointsInput : IProtoMessage {
 		  
 		  /// <summary>
 		  /// Repeated field 2 entries are appended to Endpoints, so deserializing into an instance
@@ -16,8 +16,7 @@ namespace PlayerIOClient.Internal {
 			// The loop runs until ReadHeader reports no further field. Fields may arrive in any
 			// order, and a repeated singular field such as LastVersion keeps the last value read.
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
-			  int key = fieldNumber;
-			  switch (key) {
+			  switch (fieldNumber) {
 			    case 1: {
 			      if (wireType == WireType.LengthDelimited) {
 					LastVersion = reader.ReadString();
@@ -35,9 +34,9 @@ namespace PlayerIOClient.Internal {
 					// present, Endpoints stays null rather than empty, and callers must handle
 					// null.
 					if(Endpoints == null) {
-					  Endpoints = new global::System.Collections.Generic.List<identifier142.identifier473>();
+					  Endpoints = new global::System.Collections.Generic.List<BackendChannel.PushNotificationEndpointRef>();
 					}
-					Endpoints.Add(reader.ReadMessage<identifier142.identifier473>(new identifier142.identifier473()));
+					Endpoints.Add(reader.ReadMessage<BackendChannel.PushNotificationEndpointRef>(new BackendChannel.PushNotificationEndpointRef()));
 				  }
 			      else {
 			        throw new ProtobufException.InvalidWireType(2, "Endpoints");
@@ -77,7 +76,7 @@ namespace PlayerIOClient.Internal {
 		    // Null entries are left out here, as they are when writing. A list of [a, null, b]
 		    // therefore sizes and writes as two field 2 entries.
 		    if (Endpoints != null && Endpoints.Count > 0) {
-		      foreach (identifier142.identifier473 item in Endpoints) {
+		      foreach (BackendChannel.PushNotificationEndpointRef item in Endpoints) {
 		        if (item != null) {
 		          size += ProtoSize.GetTagSize(2) + ProtoSize.GetMessageSize(item, sizeCacheId);
 		        }
@@ -100,7 +99,7 @@ namespace PlayerIOClient.Internal {
 		/// CalculateSize must use the same numbers and the same null checks, or the computed size
 		/// will not match the bytes written.
 		/// </summary>
-		public class identifier473 : IProtoMessage {
+		public class PushNotificationEndpointRef : IProtoMessage {
 		  private object cachedSizeId = null;
 		  private int cachedSize = 0;
 		
@@ -143,8 +142,7 @@ namespace PlayerIOClient.Internal {
 			int fieldNumber;
 			WireType wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
-			  int key = fieldNumber;
-			  switch (key) {
+			  switch (fieldNumber) {
 			    case 1: {
 			      if (wireType == WireType.LengthDelimited) {
 					Type = reader.ReadString();
@@ -197,7 +195,7 @@ namespace PlayerIOClient.Internal {
 		/// Holds a Version string and repeated field 2 entries. Endpoints stays null when none
 		/// arrive.
 		/// </summary>
-		public class identifier476 : IProtoMessage {
+		public class NotificationsToggleEndpointsOutput : IProtoMessage {
 		  private object cachedSizeId = null;
 		  private int cachedSize = 0;
 		
@@ -242,8 +240,7 @@ namespace PlayerIOClient.Internal {
 			int fieldNumber;
 			WireType wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
-			  int key = fieldNumber;
-			  switch (key) {
+			  switch (fieldNumber) {
 			    case 1: {
 			      if (wireType == WireType.LengthDelimited) {
 					Version = reader.ReadString();
@@ -305,20 +302,20 @@ namespace PlayerIOClient.Internal {
 		/// Wraps one remote call numbered 222: the request is built from the public fields, and the
 		/// reply is passed through Convert. Set Channel and the fields before calling.
 		/// </summary>
-		public abstract class identifier479<T> {
-			public identifier142 Channel;
+		public abstract class NotificationsToggleEndpointsCaller<T> {
+			public BackendChannel Channel;
 			private bool inUse = false;
 			private Callback<T> onSuccess;
 		  		public string LastVersion;
-  		public global::System.Collections.Generic.List<identifier142.identifier473> Endpoints;
+  		public global::System.Collections.Generic.List<BackendChannel.PushNotificationEndpointRef> Endpoints;
   		public bool Enabled;
 
-			public abstract T Convert(identifier142.identifier476 output);
+			public abstract T Convert(BackendChannel.NotificationsToggleEndpointsOutput output);
 
 			public T Call() {
 				// The blocking form neither checks nor sets inUse, so it can be repeated on the
 				// same instance.
-				return Convert (Channel.Call<identifier142.identifier469, identifier142.identifier476, PlayerIOError>(222, new identifier142.identifier469 { LastVersion = this.LastVersion, Endpoints = this.Endpoints, Enabled = this.Enabled } ));
+				return Convert (Channel.Call<BackendChannel.NotificationsToggleEndpointsInput, BackendChannel.NotificationsToggleEndpointsOutput, PlayerIOError>(222, new BackendChannel.NotificationsToggleEndpointsInput { LastVersion = this.LastVersion, Endpoints = this.Endpoints, Enabled = this.Enabled } ));
 			}
 
 			/// <summary>
@@ -332,7 +329,7 @@ namespace PlayerIOClient.Internal {
 					// The request is built from the field values at this moment, but the Endpoints
 					// list is passed by reference, not copied. Changing that list before the call
 					// is sent may change what is sent.
-					Channel.Call<identifier142.identifier469, identifier142.identifier476, PlayerIOError>(222, new identifier142.identifier469 { LastVersion = this.LastVersion, Endpoints = this.Endpoints, Enabled = this.Enabled }, success, onError);
+					Channel.Call<BackendChannel.NotificationsToggleEndpointsInput, BackendChannel.NotificationsToggleEndpointsOutput, PlayerIOError>(222, new BackendChannel.NotificationsToggleEndpointsInput { LastVersion = this.LastVersion, Endpoints = this.Endpoints, Enabled = this.Enabled }, success, onError);
 				} else {
 					throw new global::System.Exception("Caller already in use");
 				}
@@ -342,7 +339,7 @@ namespace PlayerIOClient.Internal {
 			/// Convert runs even when no success callback was given. Any exception it throws
 			/// happens on the path that delivers the reply.
 			/// </summary>
-			private void success(identifier142.identifier476 output) {
+			private void success(BackendChannel.NotificationsToggleEndpointsOutput output) {
 				T newOutput = Convert(output);
 				if (onSuccess != null) {
 					onSuccess.Invoke(newOutput);
@@ -354,7 +351,7 @@ namespace PlayerIOClient.Internal {
 		/// Same layout as the request side of call 225: LastVersion in field 1 and repeated entries
 		/// in field 2.
 		/// </summary>
-		public class identifier480 : IProtoMessage {
+		public class NotificationsDeleteEndpointsInput : IProtoMessage {
 		  private object cachedSizeId = null;
 		  private int cachedSize = 0;
 		
@@ -368,8 +365,8 @@ namespace PlayerIOClient.Internal {
 		    }
 		  }
 		
-		  private global::System.Collections.Generic.List<identifier142.identifier473> _Endpoints;
-		  public global::System.Collections.Generic.List<identifier142.identifier473> Endpoints {
+		  private global::System.Collections.Generic.List<BackendChannel.PushNotificationEndpointRef> _Endpoints;
+		  public global::System.Collections.Generic.List<BackendChannel.PushNotificationEndpointRef> Endpoints {
 			get {
 			  return _Endpoints;
 			}
@@ -388,7 +385,7 @@ namespace PlayerIOClient.Internal {
 		      writer.WriteString(LastVersion);
 		    }
 		    if (Endpoints != null) {
-		      foreach (identifier142.identifier473 item in Endpoints) {
+		      foreach (BackendChannel.PushNotificationEndpointRef item in Endpoints) {
 		        if (item != null) {
 		          writer.WriteTag(2, WireType.LengthDelimited);
 		          writer.WriteMessage(item, sizeCacheId);
@@ -401,8 +398,7 @@ namespace PlayerIOClient.Internal {
 			int fieldNumber;
 			WireType wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
-			  int key = fieldNumber;
-			  switch (key) {
+			  switch (fieldNumber) {
 			    case 1: {
 			      if (wireType == WireType.LengthDelimited) {
 					LastVersion = reader.ReadString();
@@ -415,9 +411,9 @@ namespace PlayerIOClient.Internal {
 			    case 2: {
 			      if (wireType == WireType.LengthDelimited) {
 					if(Endpoints == null) {
-					  Endpoints = new global::System.Collections.Generic.List<identifier142.identifier473>();
+					  Endpoints = new global::System.Collections.Generic.List<BackendChannel.PushNotificationEndpointRef>();
 					}
-					Endpoints.Add(reader.ReadMessage<identifier142.identifier473>(new identifier142.identifier473()));
+					Endpoints.Add(reader.ReadMessage<BackendChannel.PushNotificationEndpointRef>(new BackendChannel.PushNotificationEndpointRef()));
 				  }
 			      else {
 			        throw new ProtobufException.InvalidWireType(2, "Endpoints");
@@ -444,7 +440,7 @@ namespace PlayerIOClient.Internal {
 		      size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(LastVersion);
 		    }
 		    if (Endpoints != null && Endpoints.Count > 0) {
-		      foreach (identifier142.identifier473 item in Endpoints) {
+		      foreach (BackendChannel.PushNotificationEndpointRef item in Endpoints) {
 		        if (item != null) {
 		          size += ProtoSize.GetTagSize(2) + ProtoSize.GetMessageSize(item, sizeCacheId);
 		        }
@@ -460,7 +456,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Reply for call 225: Version in field 1 and repeated nested entries in field 2.
 		/// </summary>
-		public class identifier483 : IProtoMessage {
+		public class NotificationsDeleteEndpointsOutput : IProtoMessage {
 		  private object cachedSizeId = null;
 		  private int cachedSize = 0;
 		
@@ -503,8 +499,7 @@ namespace PlayerIOClient.Internal {
 			int fieldNumber;
 			WireType wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
-			  int key = fieldNumber;
-			  switch (key) {
+			  switch (fieldNumber) {
 			    case 1: {
 			      if (wireType == WireType.LengthDelimited) {
 					Version = reader.ReadString();
@@ -564,32 +559,32 @@ namespace PlayerIOClient.Internal {
 		/// Wraps remote call 225 in the same way as the call-222 wrapper. It is single-use for
 		/// CallAsync and reusable for Call.
 		/// </summary>
-		public abstract class identifier486<T> {
-			public identifier142 Channel;
+		public abstract class NotificationsDeleteEndpointsCaller<T> {
+			public BackendChannel Channel;
 			private bool inUse = false;
 			private Callback<T> onSuccess;
 		  		public string LastVersion;
-  		public global::System.Collections.Generic.List<identifier142.identifier473> Endpoints;
+  		public global::System.Collections.Generic.List<BackendChannel.PushNotificationEndpointRef> Endpoints;
 
-			public abstract T Convert(identifier142.identifier483 output);
+			public abstract T Convert(BackendChannel.NotificationsDeleteEndpointsOutput output);
 
 			public T Call() {
 				// The same number, 225, appears in Call and CallAsync. Both must stay in step with
 				// each other and with the request and reply types used.
-				return Convert (Channel.Call<identifier142.identifier480, identifier142.identifier483, PlayerIOError>(225, new identifier142.identifier480 { LastVersion = this.LastVersion, Endpoints = this.Endpoints } ));
+				return Convert (Channel.Call<BackendChannel.NotificationsDeleteEndpointsInput, BackendChannel.NotificationsDeleteEndpointsOutput, PlayerIOError>(225, new BackendChannel.NotificationsDeleteEndpointsInput { LastVersion = this.LastVersion, Endpoints = this.Endpoints } ));
 			}
 
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
 				if (!inUse) {
 					inUse = true;
 					this.onSuccess = onSuccess;
-					Channel.Call<identifier142.identifier480, identifier142.identifier483, PlayerIOError>(225, new identifier142.identifier480 { LastVersion = this.LastVersion, Endpoints = this.Endpoints }, success, onError);
+					Channel.Call<BackendChannel.NotificationsDeleteEndpointsInput, BackendChannel.NotificationsDeleteEndpointsOutput, PlayerIOError>(225, new BackendChannel.NotificationsDeleteEndpointsInput { LastVersion = this.LastVersion, Endpoints = this.Endpoints }, success, onError);
 				} else {
 					throw new global::System.Exception("Caller already in use");
 				}
 			}
 
-			private void success(identifier142.identifier483 output) {
+			private void success(BackendChannel.NotificationsDeleteEndpointsOutput output) {
 				T newOutput = Convert(output);
 				if (onSuccess != null) {
 					onSuccess.Invoke(newOutput);
@@ -601,7 +596,7 @@ namespace PlayerIOClient.Internal {
 		/// Fields: RequestType (1), RequestData as repeated nested entries (2), and
 		/// RequestRecipients as repeated strings (3).
 		/// </summary>
-		public class identifier487 : IProtoMessage {
+		public class GameRequestsSendInput : IProtoMessage {
 		  private object cachedSizeId = null;
 		  private int cachedSize = 0;
 		
@@ -615,8 +610,8 @@ namespace PlayerIOClient.Internal {
 		    }
 		  }
 		
-		  private global::System.Collections.Generic.List<identifier142.ClientInfoKVPair> _RequestData;
-		  public global::System.Collections.Generic.List<identifier142.ClientInfoKVPair> RequestData {
+		  private global::System.Collections.Generic.List<BackendChannel.ClientInfoKVPair> _RequestData;
+		  public global::System.Collections.Generic.List<BackendChannel.ClientInfoKVPair> RequestData {
 			get {
 			  return _RequestData;
 			}
@@ -641,7 +636,7 @@ namespace PlayerIOClient.Internal {
 		      writer.WriteString(RequestType);
 		    }
 		    if (RequestData != null) {
-		      foreach (identifier142.ClientInfoKVPair item in RequestData) {
+		      foreach (BackendChannel.ClientInfoKVPair item in RequestData) {
 		        if (item != null) {
 		          writer.WriteTag(2, WireType.LengthDelimited);
 		          writer.WriteMessage(item, sizeCacheId);
@@ -664,8 +659,7 @@ namespace PlayerIOClient.Internal {
 			int fieldNumber;
 			WireType wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
-			  int key = fieldNumber;
-			  switch (key) {
+			  switch (fieldNumber) {
 			    case 1: {
 			      if (wireType == WireType.LengthDelimited) {
 					RequestType = reader.ReadString();
@@ -678,9 +672,9 @@ namespace PlayerIOClient.Internal {
 			    case 2: {
 			      if (wireType == WireType.LengthDelimited) {
 					if(RequestData == null) {
-					  RequestData = new global::System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
+					  RequestData = new global::System.Collections.Generic.List<BackendChannel.ClientInfoKVPair>();
 					}
-					RequestData.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
+					RequestData.Add(reader.ReadMessage<BackendChannel.ClientInfoKVPair>(new BackendChannel.ClientInfoKVPair()));
 				  }
 			      else {
 			        throw new ProtobufException.InvalidWireType(2, "RequestData");
@@ -718,7 +712,7 @@ namespace PlayerIOClient.Internal {
 		      size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(RequestType);
 		    }
 		    if (RequestData != null && RequestData.Count > 0) {
-		      foreach (identifier142.ClientInfoKVPair item in RequestData) {
+		      foreach (BackendChannel.ClientInfoKVPair item in RequestData) {
 		        if (item != null) {
 		          size += ProtoSize.GetTagSize(2) + ProtoSize.GetMessageSize(item, sizeCacheId);
 		        }
@@ -744,7 +738,7 @@ namespace PlayerIOClient.Internal {
 		/// A message with no fields. It writes nothing and sizes to 0, and on reading every field
 		/// is skipped, so any reply body is accepted.
 		/// </summary>
-		public class identifier491 : IProtoMessage {
+		public class GameRequestsSendOutput : IProtoMessage {
 		  private object cachedSizeId = null;
 		  private int cachedSize = 0;
 		
@@ -777,8 +771,8 @@ namespace PlayerIOClient.Internal {
 		/// Wraps remote call 241. It has no result, so success invokes a callback that takes no
 		/// arguments.
 		/// </summary>
-		public class identifier492 {
-			public identifier142 Channel;
+		public class GameRequestsSendCaller {
+			public BackendChannel Channel;
 			private bool inUse = false;
 			private Callback onSuccess;
 		  		public string RequestType;
@@ -793,7 +787,7 @@ namespace PlayerIOClient.Internal {
 			public void Call() {
 				// No reply value is returned. A failure surfaces through whatever Channel.Call
 				// does on error.
-				Channel.Call<identifier142.identifier487, identifier142.identifier491, PlayerIOError>(241, new identifier142.identifier487 { RequestType = this.RequestType, RequestData = Internal.identifier29.Convert(this.RequestData), RequestRecipients = this.RequestRecipients } );
+				Channel.Call<BackendChannel.GameRequestsSendInput, BackendChannel.GameRequestsSendOutput, PlayerIOError>(241, new BackendChannel.GameRequestsSendInput { RequestType = this.RequestType, RequestData = Internal.identifier29.Convert(this.RequestData), RequestRecipients = this.RequestRecipients } );
 			}
 			public void CallAsync(Callback onSuccess, Callback<PlayerIOError> onError) {
 				// Single use, as in the other wrappers: the flag is never reset, so a second
@@ -801,7 +795,7 @@ namespace PlayerIOClient.Internal {
 				if (!inUse) {
 					inUse = true;
 					this.onSuccess = onSuccess;
-					Channel.Call<identifier142.identifier487, identifier142.identifier491, PlayerIOError>(241, new identifier142.identifier487 { RequestType = this.RequestType, RequestData = Internal.identifier29.Convert(this.RequestData), RequestRecipients = this.RequestRecipients }, success, onError);
+					Channel.Call<BackendChannel.GameRequestsSendInput, BackendChannel.GameRequestsSendOutput, PlayerIOError>(241, new BackendChannel.GameRequestsSendInput { RequestType = this.RequestType, RequestData = Internal.identifier29.Convert(this.RequestData), RequestRecipients = this.RequestRecipients }, success, onError);
 				} else {
 					throw new global::System.Exception("Caller already in use");
 				}
@@ -810,7 +804,7 @@ namespace PlayerIOClient.Internal {
 			/// <summary>
 			/// The empty reply is ignored. Only completion is reported.
 			/// </summary>
-			private void success(identifier142.identifier491 output) {
+			private void success(BackendChannel.GameRequestsSendOutput output) {
 				if (onSuccess != null) {
 					onSuccess.Invoke();
 				}
@@ -820,7 +814,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Only one field: repeated PlayCodes strings under field 1, kept in the order received.
 		/// </summary>
-		public class identifier493 : IProtoMessage {
+		public class GameRequestsRefreshInput : IProtoMessage {
 		  private object cachedSizeId = null;
 		  private int cachedSize = 0;
 		
@@ -849,8 +843,7 @@ namespace PlayerIOClient.Internal {
 			int fieldNumber;
 			WireType wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
-			  int key = fieldNumber;
-			  switch (key) {
+			  switch (fieldNumber) {
 			    case 1: {
 			      if (wireType == WireType.LengthDelimited) {
 					if(PlayCodes == null) {
@@ -896,12 +889,12 @@ namespace PlayerIOClient.Internal {
 		/// Reply carrying repeated requests (1), a MoreRequestsWaiting flag (2) and repeated new
 		/// play codes (3).
 		/// </summary>
-		public class identifier495 : IProtoMessage {
+		public class GameRequestsRefreshOutput : IProtoMessage {
 		  private object cachedSizeId = null;
 		  private int cachedSize = 0;
 		
-		  private global::System.Collections.Generic.List<identifier142.identifier499> _Requests;
-		  public global::System.Collections.Generic.List<identifier142.identifier499> Requests {
+		  private global::System.Collections.Generic.List<BackendChannel.GameRequestMessage> _Requests;
+		  public global::System.Collections.Generic.List<BackendChannel.GameRequestMessage> Requests {
 			get {
 			  return _Requests;
 			}
@@ -932,7 +925,7 @@ namespace PlayerIOClient.Internal {
 		
 		  public void Serialize(ProtoWriter writer, object sizeCacheId) {
 		    if (Requests != null) {
-		      foreach (identifier142.identifier499 item in Requests) {
+		      foreach (BackendChannel.GameRequestMessage item in Requests) {
 		        if (item != null) {
 		          writer.WriteTag(1, WireType.LengthDelimited);
 		          writer.WriteMessage(item, sizeCacheId);
@@ -959,14 +952,13 @@ namespace PlayerIOClient.Internal {
 			int fieldNumber;
 			WireType wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
-			  int key = fieldNumber;
-			  switch (key) {
+			  switch (fieldNumber) {
 			    case 1: {
 			      if (wireType == WireType.LengthDelimited) {
 					if(Requests == null) {
-					  Requests = new global::System.Collections.Generic.List<identifier142.identifier499>();
+					  Requests = new global::System.Collections.Generic.List<BackendChannel.GameRequestMessage>();
 					}
-					Requests.Add(reader.ReadMessage<identifier142.identifier499>(new identifier142.identifier499()));
+					Requests.Add(reader.ReadMessage<BackendChannel.GameRequestMessage>(new BackendChannel.GameRequestMessage()));
 				  }
 			      else {
 			        throw new ProtobufException.InvalidWireType(1, "Requests");
@@ -1010,7 +1002,7 @@ namespace PlayerIOClient.Internal {
 		    // Each request is sized as a nested message with the shared sizeCacheId, and its
 		    // cached size is reused when the message is written.
 		    if (Requests != null && Requests.Count > 0) {
-		      foreach (identifier142.identifier499 item in Requests) {
+		      foreach (BackendChannel.GameRequestMessage item in Requests) {
 		        if (item != null) {
 		          size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(item, sizeCacheId);
 		        }
@@ -1033,7 +1025,7 @@ namespace PlayerIOClient.Internal {
 		}
 		
 		
-		public partial class identifier499 : IProtoMessage {
+		public partial class GameRequestMessage : IProtoMessage {
 		  /// <summary>
 		  /// Fields 1 to 5: Id, Type, SenderUserId, Created as a 64-bit varint, and repeated Data
 		  /// entries.
@@ -1081,8 +1073,8 @@ namespace PlayerIOClient.Internal {
 		    }
 		  }
 		
-		  private global::System.Collections.Generic.List<identifier142.ClientInfoKVPair> _Data;
-		  public global::System.Collections.Generic.List<identifier142.ClientInfoKVPair> Data {
+		  private global::System.Collections.Generic.List<BackendChannel.ClientInfoKVPair> _Data;
+		  public global::System.Collections.Generic.List<BackendChannel.ClientInfoKVPair> Data {
 			get {
 			  return _Data;
 			}
@@ -1111,7 +1103,7 @@ namespace PlayerIOClient.Internal {
 		      writer.WriteInt64(Created);
 		    }
 		    if (Data != null) {
-		      foreach (identifier142.ClientInfoKVPair item in Data) {
+		      foreach (BackendChannel.ClientInfoKVPair item in Data) {
 		        if (item != null) {
 		          writer.WriteTag(5, WireType.LengthDelimited);
 		          writer.WriteMessage(item, sizeCacheId);
@@ -1124,8 +1116,7 @@ namespace PlayerIOClient.Internal {
 			int fieldNumber;
 			WireType wireType;
 			while (reader.ReadHeader(out fieldNumber, out wireType)) {
-			  int key = fieldNumber;
-			  switch (key) {
+			  switch (fieldNumber) {
 			    case 1: {
 			      if (wireType == WireType.LengthDelimited) {
 					Id = reader.ReadString();
@@ -1169,9 +1160,9 @@ namespace PlayerIOClient.Internal {
 					// Data stays null when the request carries no entries. Code that reads it must
 					// check for null.
 					if(Data == null) {
-					  Data = new global::System.Collections.Generic.List<identifier142.ClientInfoKVPair>();
+					  Data = new global::System.Collections.Generic.List<BackendChannel.ClientInfoKVPair>();
 					}
-					Data.Add(reader.ReadMessage<identifier142.ClientInfoKVPair>(new identifier142.ClientInfoKVPair()));
+					Data.Add(reader.ReadMessage<BackendChannel.ClientInfoKVPair>(new BackendChannel.ClientInfoKVPair()));
 				  }
 			      else {
 			        throw new ProtobufException.InvalidWireType(5, "Data");

@@ -4,9 +4,9 @@ using System.Collections.Generic;
 namespace PlayerIOClient.Internal
 {
 
-    public abstract partial class identifier142
+    public abstract partial class BackendChannel
     {
-        public partial class identifier537 : IProtoMessage
+        public partial class AchievementsProgressSetOutput : IProtoMessage
         {
             /// <summary>
             /// Reads fields until the reader reports no further header. Field 1 must be
@@ -24,18 +24,16 @@ namespace PlayerIOClient.Internal
                     {
                         case 1:
                             if (wireType == WireType.LengthDelimited)
-                                this.identifier538 = reader.ReadMessage<identifier142.identifier517>(new identifier142.identifier517());
+                                this.Achievement = reader.ReadMessage<BackendChannel.Achievement>(new BackendChannel.Achievement());
                             else
                                 throw new ProtobufException.InvalidWireType(1, "Achievement");
                             break;
                         case 2:
-                            // Wire type 0 is the varint type. Any other value cast to uint is
-                            // greater than zero, so this one comparison rejects every non-varint
-                            // encoding of the flag.
-                            if ((uint)wireType > 0U)
+                            // Every encoding of the flag other than a varint is rejected.
+                            if (wireType != WireType.Varint)
                                 throw new ProtobufException.InvalidWireType(2, "CompletedNow");
                             else
-                                this.identifier539 = reader.ReadBool();
+                                this.CompletedNow = reader.ReadBool();
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -53,13 +51,13 @@ namespace PlayerIOClient.Internal
                 if (this.cachedSizeId == sizeCacheId)
                     return this.cachedSize;
                 int size = 0;
-                if (this.identifier538 != null)
-                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(this.identifier538, sizeCacheId);
+                if (this.Achievement != null)
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(this.Achievement, sizeCacheId);
                 // A false flag adds nothing because Serialize never writes it. Sizes and written
                 // bytes must stay in step, or a parent's length prefix will not match the bytes
                 // that follow.
-                if (this.identifier539)
-                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetBoolSize(this.identifier539);
+                if (this.CompletedNow)
+                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetBoolSize(this.CompletedNow);
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
                 return size;
@@ -68,25 +66,25 @@ namespace PlayerIOClient.Internal
 
         /// <summary>
         /// Blocking and async caller for request 277, which sends AchievementId and Progress and
-        /// converts the identifier537 reply through Convert. Subclasses decide the result type.
+        /// converts the AchievementsProgressSetOutput reply through Convert. Subclasses decide the result type.
         /// </summary>
-        public abstract class identifier540<T>
+        public abstract class AchievementsProgressSetCaller<T>
         {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public string AchievementId;
             public int Progress;
-            public abstract T Convert(identifier142.identifier537 output);
+            public abstract T Convert(BackendChannel.AchievementsProgressSetOutput output);
 
             public T Call()
             {
                 // The blocking path does not check or set inUse, so it can run while an async call
                 // on the same instance is pending.
-                return this.Convert(this.Channel.Call<identifier142.identifier534, identifier142.identifier537, PlayerIOError>(277, new identifier142.identifier534()
+                return this.Convert(this.Channel.Call<BackendChannel.AchievementsProgressSetInput, BackendChannel.AchievementsProgressSetOutput, PlayerIOError>(277, new BackendChannel.AchievementsProgressSetInput()
                 {
-                    identifier535 = this.AchievementId,
-                    identifier536 = this.Progress
+                    AchievementId = this.AchievementId,
+                    Progress = this.Progress
                 }));
             }
 
@@ -103,18 +101,18 @@ namespace PlayerIOClient.Internal
                 // Channel.Call is rejected too.
                 this.inUse = true;
                 this.onSuccess = onSuccess;
-                this.Channel.Call<identifier142.identifier534, identifier142.identifier537, PlayerIOError>(277, new identifier142.identifier534()
+                this.Channel.Call<BackendChannel.AchievementsProgressSetInput, BackendChannel.AchievementsProgressSetOutput, PlayerIOError>(277, new BackendChannel.AchievementsProgressSetInput()
         {
-            identifier535 = this.AchievementId,
-            identifier536 = this.Progress
-        }, new Callback<identifier142.identifier537>(this.success), onError);
+            AchievementId = this.AchievementId,
+            Progress = this.Progress
+        }, new Callback<BackendChannel.AchievementsProgressSetOutput>(this.success), onError);
             }
 
             /// <summary>
             /// Convert runs even when no success callback was given, so any side effects or
             /// exceptions in Convert happen either way.
             /// </summary>
-            private void success(identifier142.identifier537 output)
+            private void success(BackendChannel.AchievementsProgressSetOutput output)
             {
                 T result = this.Convert(output);
                 if (this.onSuccess == null)
@@ -127,14 +125,14 @@ namespace PlayerIOClient.Internal
         /// Request for 280. Field 1 is the achievement id as a string and field 2 is a signed
         /// progress delta as a varint.
         /// </summary>
-        public class identifier541 : IProtoMessage
+        public class AchievementsProgressAddInput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
             private string achievementId;
             private int progressDelta;
 
-            public string identifier542
+            public string AchievementId
             {
                 get
                 {
@@ -146,7 +144,7 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public int identifier543
+            public int ProgressDelta
             {
                 get
                 {
@@ -164,18 +162,18 @@ namespace PlayerIOClient.Internal
             /// </summary>
             public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
-                if (this.identifier542 != null)
+                if (this.AchievementId != null)
                 {
                     writer.WriteTag(1, WireType.LengthDelimited);
-                    writer.WriteString(this.identifier542);
+                    writer.WriteString(this.AchievementId);
                 }
-                if (this.identifier543 != 0)
+                if (this.ProgressDelta != 0)
                 {
                     writer.WriteTag(2, WireType.Varint);
                     // WriteInt32 on a negative delta usually takes ten bytes, because protobuf
                     // sign-extends negative int32 values to 64 bits. CalculateSize must count the
                     // same way through GetInt32Size.
-                    writer.WriteInt32(this.identifier543);
+                    writer.WriteInt32(this.ProgressDelta);
                 }
             }
 
@@ -189,17 +187,17 @@ namespace PlayerIOClient.Internal
                     {
                         case 1:
                             if (wireType == WireType.LengthDelimited)
-                                this.identifier542 = reader.ReadString();
+                                this.AchievementId = reader.ReadString();
                             else
                                 throw new ProtobufException.InvalidWireType(1, "AchievementId");
                             break;
                         case 2:
                             // Only the varint wire type (0) is accepted for the delta. Anything
                             // else throws rather than being skipped.
-                            if ((uint)wireType > 0U)
+                            if (wireType != WireType.Varint)
                                 throw new ProtobufException.InvalidWireType(2, "ProgressDelta");
                             else
-                                this.identifier543 = reader.ReadInt32();
+                                this.ProgressDelta = reader.ReadInt32();
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -217,10 +215,10 @@ namespace PlayerIOClient.Internal
                 if (this.cachedSizeId == sizeCacheId)
                     return this.cachedSize;
                 int size = 0;
-                if (this.identifier542 != null)
-                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.identifier542);
-                if (this.identifier543 != 0)
-                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetInt32Size(this.identifier543);
+                if (this.AchievementId != null)
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.AchievementId);
+                if (this.ProgressDelta != 0)
+                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetInt32Size(this.ProgressDelta);
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
                 return size;
@@ -228,17 +226,17 @@ namespace PlayerIOClient.Internal
         }
 
         /// <summary>
-        /// Reply to 280, with the same layout as identifier537: the achievement as a nested message
+        /// Reply to 280, with the same layout as AchievementsProgressSetOutput: the achievement as a nested message
         /// in field 1, and field 2 as a flag that is written only when true.
         /// </summary>
-        public class identifier544 : IProtoMessage
+        public class AchievementsProgressAddOutput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
-            private identifier142.identifier517 achievement;
+            private BackendChannel.Achievement achievement;
             private bool completedNow;
 
-            public identifier142.identifier517 identifier545
+            public BackendChannel.Achievement Achievement
             {
                 get
                 {
@@ -250,7 +248,7 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public bool identifier546
+            public bool CompletedNow
             {
                 get
                 {
@@ -264,17 +262,17 @@ namespace PlayerIOClient.Internal
 
             public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
-                if (this.identifier545 != null)
+                if (this.Achievement != null)
                 {
                     writer.WriteTag(1, WireType.LengthDelimited);
                     // The nested message is written with the same sizeCacheId, so its cached size
                     // from CalculateSize can be reused for the length prefix.
-                    writer.WriteMessage(this.identifier545, sizeCacheId);
+                    writer.WriteMessage(this.Achievement, sizeCacheId);
                 }
-                if (this.identifier546)
+                if (this.CompletedNow)
                 {
                     writer.WriteTag(2, WireType.Varint);
-                    writer.WriteBool(this.identifier546);
+                    writer.WriteBool(this.CompletedNow);
                 }
             }
 
@@ -288,15 +286,15 @@ namespace PlayerIOClient.Internal
                     {
                         case 1:
                             if (wireType == WireType.LengthDelimited)
-                                this.identifier545 = reader.ReadMessage<identifier142.identifier517>(new identifier142.identifier517());
+                                this.Achievement = reader.ReadMessage<BackendChannel.Achievement>(new BackendChannel.Achievement());
                             else
                                 throw new ProtobufException.InvalidWireType(1, "Achievement");
                             break;
                         case 2:
-                            if ((uint)wireType > 0U)
+                            if (wireType != WireType.Varint)
                                 throw new ProtobufException.InvalidWireType(2, "CompletedNow");
                             else
-                                this.identifier546 = reader.ReadBool();
+                                this.CompletedNow = reader.ReadBool();
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -310,10 +308,10 @@ namespace PlayerIOClient.Internal
                 if (this.cachedSizeId == sizeCacheId)
                     return this.cachedSize;
                 int size = 0;
-                if (this.identifier545 != null)
-                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(this.identifier545, sizeCacheId);
-                if (this.identifier546)
-                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetBoolSize(this.identifier546);
+                if (this.Achievement != null)
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(this.Achievement, sizeCacheId);
+                if (this.CompletedNow)
+                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetBoolSize(this.CompletedNow);
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
                 return size;
@@ -322,25 +320,25 @@ namespace PlayerIOClient.Internal
 
         /// <summary>
         /// Blocking and async caller for request 280. It has the same single-use async rule as
-        /// identifier540.
+        /// AchievementsProgressSetCaller.
         /// </summary>
-        public abstract class identifier547<T>
+        public abstract class AchievementsProgressAddCaller<T>
         {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public string AchievementId;
             public int ProgressDelta;
-            public abstract T Convert(identifier142.identifier544 output);
+            public abstract T Convert(BackendChannel.AchievementsProgressAddOutput output);
 
             public T Call()
             {
                 // The request is built fresh from the public fields on every call, so changing
                 // AchievementId or ProgressDelta between blocking calls takes effect.
-                return this.Convert(this.Channel.Call<identifier142.identifier541, identifier142.identifier544, PlayerIOError>(280, new identifier142.identifier541()
+                return this.Convert(this.Channel.Call<BackendChannel.AchievementsProgressAddInput, BackendChannel.AchievementsProgressAddOutput, PlayerIOError>(280, new BackendChannel.AchievementsProgressAddInput()
                 {
-                    identifier542 = this.AchievementId,
-                    identifier543 = this.ProgressDelta
+                    AchievementId = this.AchievementId,
+                    ProgressDelta = this.ProgressDelta
                 }));
             }
 
@@ -350,14 +348,14 @@ namespace PlayerIOClient.Internal
                     throw new Exception("Caller already in use");
                 this.inUse = true;
                 this.onSuccess = onSuccess;
-                this.Channel.Call<identifier142.identifier541, identifier142.identifier544, PlayerIOError>(280, new identifier142.identifier541()
+                this.Channel.Call<BackendChannel.AchievementsProgressAddInput, BackendChannel.AchievementsProgressAddOutput, PlayerIOError>(280, new BackendChannel.AchievementsProgressAddInput()
         {
-            identifier542 = this.AchievementId,
-            identifier543 = this.ProgressDelta
-        }, new Callback<identifier142.identifier544>(this.success), onError);
+            AchievementId = this.AchievementId,
+            ProgressDelta = this.ProgressDelta
+        }, new Callback<BackendChannel.AchievementsProgressAddOutput>(this.success), onError);
             }
 
-            private void success(identifier142.identifier544 output)
+            private void success(BackendChannel.AchievementsProgressAddOutput output)
             {
                 T result = this.Convert(output);
                 if (this.onSuccess == null)
@@ -367,17 +365,17 @@ namespace PlayerIOClient.Internal
         }
 
         /// <summary>
-        /// Request for 283. It has the same wire shape as identifier541, but field 2 is an absolute
+        /// Request for 283. It has the same wire shape as AchievementsProgressAddInput, but field 2 is an absolute
         /// progress value, not a delta.
         /// </summary>
-        public class identifier548 : IProtoMessage
+        public class AchievementsProgressMaxInput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
             private string achievementId;
             private int progress;
 
-            public string identifier549
+            public string AchievementId
             {
                 get
                 {
@@ -389,7 +387,7 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public int identifier550
+            public int Progress
             {
                 get
                 {
@@ -403,17 +401,17 @@ namespace PlayerIOClient.Internal
 
             public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
-                if (this.identifier549 != null)
+                if (this.AchievementId != null)
                 {
                     writer.WriteTag(1, WireType.LengthDelimited);
-                    writer.WriteString(this.identifier549);
+                    writer.WriteString(this.AchievementId);
                 }
                 // A progress of zero is not sent at all, so the receiver sees it the same as an
                 // unset field.
-                if (this.identifier550 != 0)
+                if (this.Progress != 0)
                 {
                     writer.WriteTag(2, WireType.Varint);
-                    writer.WriteInt32(this.identifier550);
+                    writer.WriteInt32(this.Progress);
                 }
             }
 
@@ -427,15 +425,15 @@ namespace PlayerIOClient.Internal
                     {
                         case 1:
                             if (wireType == WireType.LengthDelimited)
-                                this.identifier549 = reader.ReadString();
+                                this.AchievementId = reader.ReadString();
                             else
                                 throw new ProtobufException.InvalidWireType(1, "AchievementId");
                             break;
                         case 2:
-                            if ((uint)wireType > 0U)
+                            if (wireType != WireType.Varint)
                                 throw new ProtobufException.InvalidWireType(2, "Progress");
                             else
-                                this.identifier550 = reader.ReadInt32();
+                                this.Progress = reader.ReadInt32();
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -449,10 +447,10 @@ namespace PlayerIOClient.Internal
                 if (this.cachedSizeId == sizeCacheId)
                     return this.cachedSize;
                 int size = 0;
-                if (this.identifier549 != null)
-                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.identifier549);
-                if (this.identifier550 != 0)
-                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetInt32Size(this.identifier550);
+                if (this.AchievementId != null)
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.AchievementId);
+                if (this.Progress != 0)
+                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetInt32Size(this.Progress);
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
                 return size;
@@ -462,14 +460,14 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Reply to 283, with the same layout as the other achievement replies.
         /// </summary>
-        public class identifier551 : IProtoMessage
+        public class AchievementsProgressMaxOutput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
-            private identifier142.identifier517 achievement;
+            private BackendChannel.Achievement achievement;
             private bool completedNow;
 
-            public identifier142.identifier517 identifier552
+            public BackendChannel.Achievement Achievement
             {
                 get
                 {
@@ -481,7 +479,7 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public bool identifier553
+            public bool CompletedNow
             {
                 get
                 {
@@ -495,15 +493,15 @@ namespace PlayerIOClient.Internal
 
             public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
-                if (this.identifier552 != null)
+                if (this.Achievement != null)
                 {
                     writer.WriteTag(1, WireType.LengthDelimited);
-                    writer.WriteMessage(this.identifier552, sizeCacheId);
+                    writer.WriteMessage(this.Achievement, sizeCacheId);
                 }
-                if (this.identifier553)
+                if (this.CompletedNow)
                 {
                     writer.WriteTag(2, WireType.Varint);
-                    writer.WriteBool(this.identifier553);
+                    writer.WriteBool(this.CompletedNow);
                 }
             }
 
@@ -517,15 +515,15 @@ namespace PlayerIOClient.Internal
                     {
                         case 1:
                             if (wireType == WireType.LengthDelimited)
-                                this.identifier552 = reader.ReadMessage<identifier142.identifier517>(new identifier142.identifier517());
+                                this.Achievement = reader.ReadMessage<BackendChannel.Achievement>(new BackendChannel.Achievement());
                             else
                                 throw new ProtobufException.InvalidWireType(1, "Achievement");
                             break;
                         case 2:
-                            if ((uint)wireType > 0U)
+                            if (wireType != WireType.Varint)
                                 throw new ProtobufException.InvalidWireType(2, "CompletedNow");
                             else
-                                this.identifier553 = reader.ReadBool();
+                                this.CompletedNow = reader.ReadBool();
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -539,10 +537,10 @@ namespace PlayerIOClient.Internal
                 if (this.cachedSizeId == sizeCacheId)
                     return this.cachedSize;
                 int size = 0;
-                if (this.identifier552 != null)
-                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(this.identifier552, sizeCacheId);
-                if (this.identifier553)
-                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetBoolSize(this.identifier553);
+                if (this.Achievement != null)
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(this.Achievement, sizeCacheId);
+                if (this.CompletedNow)
+                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetBoolSize(this.CompletedNow);
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
                 return size;
@@ -553,21 +551,21 @@ namespace PlayerIOClient.Internal
         /// Caller for request 283. The async path can be used once per instance, and Convert always
         /// runs on success.
         /// </summary>
-        public abstract class identifier554<T>
+        public abstract class AchievementsProgressMaxCaller<T>
         {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public string AchievementId;
             public int Progress;
-            public abstract T Convert(identifier142.identifier551 output);
+            public abstract T Convert(BackendChannel.AchievementsProgressMaxOutput output);
 
             public T Call()
             {
-                return this.Convert(this.Channel.Call<identifier142.identifier548, identifier142.identifier551, PlayerIOError>(283, new identifier142.identifier548()
+                return this.Convert(this.Channel.Call<BackendChannel.AchievementsProgressMaxInput, BackendChannel.AchievementsProgressMaxOutput, PlayerIOError>(283, new BackendChannel.AchievementsProgressMaxInput()
                 {
-                    identifier549 = this.AchievementId,
-                    identifier550 = this.Progress
+                    AchievementId = this.AchievementId,
+                    Progress = this.Progress
                 }));
             }
 
@@ -577,14 +575,14 @@ namespace PlayerIOClient.Internal
                     throw new Exception("Caller already in use");
                 this.inUse = true;
                 this.onSuccess = onSuccess;
-                this.Channel.Call<identifier142.identifier548, identifier142.identifier551, PlayerIOError>(283, new identifier142.identifier548()
+                this.Channel.Call<BackendChannel.AchievementsProgressMaxInput, BackendChannel.AchievementsProgressMaxOutput, PlayerIOError>(283, new BackendChannel.AchievementsProgressMaxInput()
         {
-            identifier549 = this.AchievementId,
-            identifier550 = this.Progress
-        }, new Callback<identifier142.identifier551>(this.success), onError);
+            AchievementId = this.AchievementId,
+            Progress = this.Progress
+        }, new Callback<BackendChannel.AchievementsProgressMaxOutput>(this.success), onError);
             }
 
-            private void success(identifier142.identifier551 output)
+            private void success(BackendChannel.AchievementsProgressMaxOutput output)
             {
                 T result = this.Convert(output);
                 if (this.onSuccess == null)
@@ -596,13 +594,13 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Request for 286, which carries only the achievement id.
         /// </summary>
-        public class identifier555 : IProtoMessage
+        public class AchievementsProgressCompleteInput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
             private string achievementId;
 
-            public string identifier556
+            public string AchievementId
             {
                 get
                 {
@@ -618,10 +616,10 @@ namespace PlayerIOClient.Internal
             {
                 // With a null id nothing is written, which gives an empty message body.
                 // CalculateSize returns 0 to match.
-                if (this.identifier556 == null)
+                if (this.AchievementId == null)
                     return;
                 writer.WriteTag(1, WireType.LengthDelimited);
-                writer.WriteString(this.identifier556);
+                writer.WriteString(this.AchievementId);
             }
 
             public void Deserialize(ProtoReader reader)
@@ -635,7 +633,7 @@ namespace PlayerIOClient.Internal
                     if (fieldNumber == 1)
                     {
                         if (wireType == WireType.LengthDelimited)
-                            this.identifier556 = reader.ReadString();
+                            this.AchievementId = reader.ReadString();
                         else
                             throw new ProtobufException.InvalidWireType(1, "AchievementId");
                     }
@@ -649,8 +647,8 @@ namespace PlayerIOClient.Internal
                 if (this.cachedSizeId == sizeCacheId)
                     return this.cachedSize;
                 int size = 0;
-                if (this.identifier556 != null)
-                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.identifier556);
+                if (this.AchievementId != null)
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.AchievementId);
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
                 return size;
@@ -660,14 +658,14 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Reply to 286, with the same achievement and completed-now layout.
         /// </summary>
-        public class identifier557 : IProtoMessage
+        public class AchievementsProgressCompleteOutput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
-            private identifier142.identifier517 achievement;
+            private BackendChannel.Achievement achievement;
             private bool completedNow;
 
-            public identifier142.identifier517 identifier558
+            public BackendChannel.Achievement Achievement
             {
                 get
                 {
@@ -679,7 +677,7 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public bool identifier559
+            public bool CompletedNow
             {
                 get
                 {
@@ -693,15 +691,15 @@ namespace PlayerIOClient.Internal
 
             public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
-                if (this.identifier558 != null)
+                if (this.Achievement != null)
                 {
                     writer.WriteTag(1, WireType.LengthDelimited);
-                    writer.WriteMessage(this.identifier558, sizeCacheId);
+                    writer.WriteMessage(this.Achievement, sizeCacheId);
                 }
-                if (this.identifier559)
+                if (this.CompletedNow)
                 {
                     writer.WriteTag(2, WireType.Varint);
-                    writer.WriteBool(this.identifier559);
+                    writer.WriteBool(this.CompletedNow);
                 }
             }
 
@@ -715,15 +713,15 @@ namespace PlayerIOClient.Internal
                     {
                         case 1:
                             if (wireType == WireType.LengthDelimited)
-                                this.identifier558 = reader.ReadMessage<identifier142.identifier517>(new identifier142.identifier517());
+                                this.Achievement = reader.ReadMessage<BackendChannel.Achievement>(new BackendChannel.Achievement());
                             else
                                 throw new ProtobufException.InvalidWireType(1, "Achievement");
                             break;
                         case 2:
-                            if ((uint)wireType > 0U)
+                            if (wireType != WireType.Varint)
                                 throw new ProtobufException.InvalidWireType(2, "CompletedNow");
                             else
-                                this.identifier559 = reader.ReadBool();
+                                this.CompletedNow = reader.ReadBool();
                             break;
                         default:
                             reader.Skip(fieldNumber, wireType);
@@ -737,10 +735,10 @@ namespace PlayerIOClient.Internal
                 if (this.cachedSizeId == sizeCacheId)
                     return this.cachedSize;
                 int size = 0;
-                if (this.identifier558 != null)
-                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(this.identifier558, sizeCacheId);
-                if (this.identifier559)
-                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetBoolSize(this.identifier559);
+                if (this.Achievement != null)
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(this.Achievement, sizeCacheId);
+                if (this.CompletedNow)
+                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetBoolSize(this.CompletedNow);
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
                 return size;
@@ -750,19 +748,19 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Caller for request 286. It has the same single-use async rule as the other callers.
         /// </summary>
-        public abstract class identifier560<T>
+        public abstract class AchievementsProgressCompleteCaller<T>
         {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public string AchievementId;
-            public abstract T Convert(identifier142.identifier557 output);
+            public abstract T Convert(BackendChannel.AchievementsProgressCompleteOutput output);
 
             public T Call()
             {
-                return this.Convert(this.Channel.Call<identifier142.identifier555, identifier142.identifier557, PlayerIOError>(286, new identifier142.identifier555()
+                return this.Convert(this.Channel.Call<BackendChannel.AchievementsProgressCompleteInput, BackendChannel.AchievementsProgressCompleteOutput, PlayerIOError>(286, new BackendChannel.AchievementsProgressCompleteInput()
                 {
-                    identifier556 = this.AchievementId
+                    AchievementId = this.AchievementId
                 }));
             }
 
@@ -772,13 +770,13 @@ namespace PlayerIOClient.Internal
                     throw new Exception("Caller already in use");
                 this.inUse = true;
                 this.onSuccess = onSuccess;
-                this.Channel.Call<identifier142.identifier555, identifier142.identifier557, PlayerIOError>(286, new identifier142.identifier555()
+                this.Channel.Call<BackendChannel.AchievementsProgressCompleteInput, BackendChannel.AchievementsProgressCompleteOutput, PlayerIOError>(286, new BackendChannel.AchievementsProgressCompleteInput()
         {
-            identifier556 = this.AchievementId
-        }, new Callback<identifier142.identifier557>(this.success), onError);
+            AchievementId = this.AchievementId
+        }, new Callback<BackendChannel.AchievementsProgressCompleteOutput>(this.success), onError);
             }
 
-            private void success(identifier142.identifier557 output)
+            private void success(BackendChannel.AchievementsProgressCompleteOutput output)
             {
                 T result = this.Convert(output);
                 if (this.onSuccess == null)
@@ -791,7 +789,7 @@ namespace PlayerIOClient.Internal
         /// Empty request message. Serialize writes nothing and CalculateSize is always 0, so the
         /// request body is zero bytes.
         /// </summary>
-        public class identifier561 : IProtoMessage
+        public class PlayerInsightRefreshInput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -820,15 +818,15 @@ namespace PlayerIOClient.Internal
         }
 
         /// <summary>
-        /// Reply to 301, holding one nested identifier142.PlayerInsightState in field 1.
+        /// Reply to 301, holding one nested BackendChannel.PlayerInsightState in field 1.
         /// </summary>
-        public class identifier562 : IProtoMessage
+        public class PlayerInsightRefreshOutput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
-            private identifier142.PlayerInsightState state;
+            private BackendChannel.PlayerInsightState state;
 
-            public identifier142.PlayerInsightState identifier563
+            public BackendChannel.PlayerInsightState State
             {
                 get
                 {
@@ -842,12 +840,12 @@ namespace PlayerIOClient.Internal
 
             public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
-                // A null state means an empty reply body. A reader then leaves identifier563 null,
+                // A null state means an empty reply body. A reader then leaves State null,
                 // so callers must handle null.
-                if (this.identifier563 == null)
+                if (this.State == null)
                     return;
                 writer.WriteTag(1, WireType.LengthDelimited);
-                writer.WriteMessage(this.identifier563, sizeCacheId);
+                writer.WriteMessage(this.State, sizeCacheId);
             }
 
             public void Deserialize(ProtoReader reader)
@@ -859,7 +857,7 @@ namespace PlayerIOClient.Internal
                     if (fieldNumber == 1)
                     {
                         if (wireType == WireType.LengthDelimited)
-                            this.identifier563 = reader.ReadMessage<identifier142.PlayerInsightState>(new identifier142.PlayerInsightState());
+                            this.State = reader.ReadMessage<BackendChannel.PlayerInsightState>(new BackendChannel.PlayerInsightState());
                         else
                             throw new ProtobufException.InvalidWireType(1, "State");
                     }
@@ -873,8 +871,8 @@ namespace PlayerIOClient.Internal
                 if (this.cachedSizeId == sizeCacheId)
                     return this.cachedSize;
                 int size = 0;
-                if (this.identifier563 != null)
-                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(this.identifier563, sizeCacheId);
+                if (this.State != null)
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(this.State, sizeCacheId);
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
                 return size;
@@ -882,18 +880,18 @@ namespace PlayerIOClient.Internal
         }
 
         /// <summary>
-        /// Caller for request 301, which sends an empty body and converts the identifier562 reply.
+        /// Caller for request 301, which sends an empty body and converts the PlayerInsightRefreshOutput reply.
         /// </summary>
-        public abstract class identifier564<T>
+        public abstract class PlayerInsightRefreshCaller<T>
         {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
-            public abstract T Convert(identifier142.identifier562 output);
+            public abstract T Convert(BackendChannel.PlayerInsightRefreshOutput output);
 
             public T Call()
             {
-                return this.Convert(this.Channel.Call<identifier142.identifier561, identifier142.identifier562, PlayerIOError>(301, new identifier142.identifier561()));
+                return this.Convert(this.Channel.Call<BackendChannel.PlayerInsightRefreshInput, BackendChannel.PlayerInsightRefreshOutput, PlayerIOError>(301, new BackendChannel.PlayerInsightRefreshInput()));
             }
 
             public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -902,10 +900,10 @@ namespace PlayerIOClient.Internal
                     throw new Exception("Caller already in use");
                 this.inUse = true;
                 this.onSuccess = onSuccess;
-                this.Channel.Call<identifier142.identifier561, identifier142.identifier562, PlayerIOError>(301, new identifier142.identifier561(), new Callback<identifier142.identifier562>(this.success), onError);
+                this.Channel.Call<BackendChannel.PlayerInsightRefreshInput, BackendChannel.PlayerInsightRefreshOutput, PlayerIOError>(301, new BackendChannel.PlayerInsightRefreshInput(), new Callback<BackendChannel.PlayerInsightRefreshOutput>(this.success), onError);
             }
 
-            private void success(identifier142.identifier562 output)
+            private void success(BackendChannel.PlayerInsightRefreshOutput output)
             {
                 T result = this.Convert(output);
                 if (this.onSuccess == null)
@@ -917,13 +915,13 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Request for 304. It holds a repeated string in field 1, one tag per element, not packed.
         /// </summary>
-        public class identifier565 : IProtoMessage
+        public class PlayerInsightSetSegmentsInput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
             private List<string> segments;
 
-            public List<string> identifier566
+            public List<string> Segments
             {
                 get
                 {
@@ -940,9 +938,9 @@ namespace PlayerIOClient.Internal
                 // A null or empty list writes nothing. Null elements are dropped one by one, so
                 // the receiver may get fewer items than Count. For example, ["a", null, "b"] goes
                 // out as two entries.
-                if (this.identifier566 == null || this.identifier566.Count <= 0)
+                if (this.Segments == null || this.Segments.Count <= 0)
                     return;
-                foreach (string segment in this.identifier566)
+                foreach (string segment in this.Segments)
                 {
                     if (segment != null)
                     {
@@ -965,9 +963,9 @@ namespace PlayerIOClient.Internal
                             // The list is created lazily, so it stays null when no field 1 is
                             // present instead of becoming an empty list. Decoding into an object
                             // that already has items appends to them.
-                            if (this.identifier566 == null)
-                                this.identifier566 = new List<string>();
-                            this.identifier566.Add(reader.ReadString());
+                            if (this.Segments == null)
+                                this.Segments = new List<string>();
+                            this.Segments.Add(reader.ReadString());
                         }
                         else
                             throw new ProtobufException.InvalidWireType(1, "Segments");
@@ -984,9 +982,9 @@ namespace PlayerIOClient.Internal
                 int size = 0;
                 // This must skip the same null elements that Serialize skips, or the computed size
                 // will not match the bytes written.
-                if (this.identifier566 != null && this.identifier566.Count > 0)
+                if (this.Segments != null && this.Segments.Count > 0)
                 {
-                    foreach (string segment in this.identifier566)
+                    foreach (string segment in this.Segments)
                     {
                         if (segment != null)
                             size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(segment);
@@ -999,16 +997,16 @@ namespace PlayerIOClient.Internal
         }
 
         /// <summary>
-        /// Reply to 304, holding one nested identifier142.PlayerInsightState in field 1. It is laid out like
-        /// identifier562.
+        /// Reply to 304, holding one nested BackendChannel.PlayerInsightState in field 1. It is laid out like
+        /// PlayerInsightRefreshOutput.
         /// </summary>
-        public class identifier567 : IProtoMessage
+        public class PlayerInsightSetSegmentsOutput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
-            private identifier142.PlayerInsightState state;
+            private BackendChannel.PlayerInsightState state;
 
-            public identifier142.PlayerInsightState identifier568
+            public BackendChannel.PlayerInsightState State
             {
                 get
                 {
@@ -1022,10 +1020,10 @@ namespace PlayerIOClient.Internal
 
             public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
-                if (this.identifier568 == null)
+                if (this.State == null)
                     return;
                 writer.WriteTag(1, WireType.LengthDelimited);
-                writer.WriteMessage(this.identifier568, sizeCacheId);
+                writer.WriteMessage(this.State, sizeCacheId);
             }
 
             public void Deserialize(ProtoReader reader)
@@ -1037,7 +1035,7 @@ namespace PlayerIOClient.Internal
                     if (fieldNumber == 1)
                     {
                         if (wireType == WireType.LengthDelimited)
-                            this.identifier568 = reader.ReadMessage<identifier142.PlayerInsightState>(new identifier142.PlayerInsightState());
+                            this.State = reader.ReadMessage<BackendChannel.PlayerInsightState>(new BackendChannel.PlayerInsightState());
                         else
                             throw new ProtobufException.InvalidWireType(1, "State");
                     }
@@ -1051,8 +1049,8 @@ namespace PlayerIOClient.Internal
                 if (this.cachedSizeId == sizeCacheId)
                     return this.cachedSize;
                 int size = 0;
-                if (this.identifier568 != null)
-                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(this.identifier568, sizeCacheId);
+                if (this.State != null)
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetMessageSize(this.State, sizeCacheId);
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
                 return size;
@@ -1063,19 +1061,19 @@ namespace PlayerIOClient.Internal
         /// Caller for request 304. Segments is passed by reference into the request, so changing
         /// the list before the send happens changes what is sent.
         /// </summary>
-        public abstract class identifier569<T>
+        public abstract class PlayerInsightSetSegmentsCaller<T>
         {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback<T> onSuccess;
             public List<string> Segments;
-            public abstract T Convert(identifier142.identifier567 output);
+            public abstract T Convert(BackendChannel.PlayerInsightSetSegmentsOutput output);
 
             public T Call()
             {
-                return this.Convert(this.Channel.Call<identifier142.identifier565, identifier142.identifier567, PlayerIOError>(304, new identifier142.identifier565()
+                return this.Convert(this.Channel.Call<BackendChannel.PlayerInsightSetSegmentsInput, BackendChannel.PlayerInsightSetSegmentsOutput, PlayerIOError>(304, new BackendChannel.PlayerInsightSetSegmentsInput()
                 {
-                    identifier566 = this.Segments
+                    Segments = this.Segments
                 }));
             }
 
@@ -1085,13 +1083,13 @@ namespace PlayerIOClient.Internal
                     throw new Exception("Caller already in use");
                 this.inUse = true;
                 this.onSuccess = onSuccess;
-                this.Channel.Call<identifier142.identifier565, identifier142.identifier567, PlayerIOError>(304, new identifier142.identifier565()
+                this.Channel.Call<BackendChannel.PlayerInsightSetSegmentsInput, BackendChannel.PlayerInsightSetSegmentsOutput, PlayerIOError>(304, new BackendChannel.PlayerInsightSetSegmentsInput()
         {
-            identifier566 = this.Segments
-        }, new Callback<identifier142.identifier567>(this.success), onError);
+            Segments = this.Segments
+        }, new Callback<BackendChannel.PlayerInsightSetSegmentsOutput>(this.success), onError);
             }
 
-            private void success(identifier142.identifier567 output)
+            private void success(BackendChannel.PlayerInsightSetSegmentsOutput output)
             {
                 T result = this.Convert(output);
                 if (this.onSuccess == null)
@@ -1104,14 +1102,14 @@ namespace PlayerIOClient.Internal
         /// Request for 307. It holds two optional strings in fields 1 and 2, and each is left out
         /// when null.
         /// </summary>
-        public class identifier570 : IProtoMessage
+        public class PlayerInsightTrackInvitedByInput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
             private string invitingUserId;
             private string invitationChannel;
 
-            public string identifier571
+            public string InvitingUserId
             {
                 get
                 {
@@ -1123,7 +1121,7 @@ namespace PlayerIOClient.Internal
                 }
             }
 
-            public string identifier572
+            public string InvitationChannel
             {
                 get
                 {
@@ -1137,17 +1135,17 @@ namespace PlayerIOClient.Internal
 
             public void Serialize(ProtoWriter writer, object sizeCacheId)
             {
-                if (this.identifier571 != null)
+                if (this.InvitingUserId != null)
                 {
                     writer.WriteTag(1, WireType.LengthDelimited);
-                    writer.WriteString(this.identifier571);
+                    writer.WriteString(this.InvitingUserId);
                 }
                 // Field 2 is written after field 1 so that fields go out in ascending order.
                 // Returning early here is only safe because field 2 is the last field.
-                if (this.identifier572 == null)
+                if (this.InvitationChannel == null)
                     return;
                 writer.WriteTag(2, WireType.LengthDelimited);
-                writer.WriteString(this.identifier572);
+                writer.WriteString(this.InvitationChannel);
             }
 
             public void Deserialize(ProtoReader reader)
@@ -1160,13 +1158,13 @@ namespace PlayerIOClient.Internal
                     {
                         case 1:
                             if (wireType == WireType.LengthDelimited)
-                                this.identifier571 = reader.ReadString();
+                                this.InvitingUserId = reader.ReadString();
                             else
                                 throw new ProtobufException.InvalidWireType(1, "InvitingUserId");
                             break;
                         case 2:
                             if (wireType == WireType.LengthDelimited)
-                                this.identifier572 = reader.ReadString();
+                                this.InvitationChannel = reader.ReadString();
                             else
                                 throw new ProtobufException.InvalidWireType(2, "InvitationChannel");
                             break;
@@ -1182,10 +1180,10 @@ namespace PlayerIOClient.Internal
                 if (this.cachedSizeId == sizeCacheId)
                     return this.cachedSize;
                 int size = 0;
-                if (this.identifier571 != null)
-                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.identifier571);
-                if (this.identifier572 != null)
-                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(this.identifier572);
+                if (this.InvitingUserId != null)
+                    size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.InvitingUserId);
+                if (this.InvitationChannel != null)
+                    size += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(this.InvitationChannel);
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
                 return size;
@@ -1195,7 +1193,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Empty reply to 307. Any fields received are skipped.
         /// </summary>
-        public class identifier573 : IProtoMessage
+        public class PlayerInsightTrackInvitedByOutput : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -1226,9 +1224,9 @@ namespace PlayerIOClient.Internal
         /// Caller for request 307, which has no result. Call returns nothing and the success
         /// callback takes no arguments.
         /// </summary>
-        public class identifier574
+        public class PlayerInsightTrackInvitedByCaller
         {
-            public identifier142 Channel;
+            public BackendChannel Channel;
             private bool inUse;
             private Callback onSuccess;
             public string InvitingUserId;
@@ -1238,10 +1236,10 @@ namespace PlayerIOClient.Internal
             {
                 // The reply body is empty and is dropped, so a blocking call reports failure only
                 // through Channel.Call.
-                this.Channel.Call<identifier142.identifier570, identifier142.identifier573, PlayerIOError>(307, new identifier142.identifier570()
+                this.Channel.Call<BackendChannel.PlayerInsightTrackInvitedByInput, BackendChannel.PlayerInsightTrackInvitedByOutput, PlayerIOError>(307, new BackendChannel.PlayerInsightTrackInvitedByInput()
                 {
-                    identifier571 = this.InvitingUserId,
-                    identifier572 = this.InvitationChannel
+                    InvitingUserId = this.InvitingUserId,
+                    InvitationChannel = this.InvitationChannel
                 });
             }
 
@@ -1254,17 +1252,17 @@ namespace PlayerIOClient.Internal
                     throw new Exception("Caller already in use");
                 this.inUse = true;
                 this.onSuccess = onSuccess;
-                this.Channel.Call<identifier142.identifier570, identifier142.identifier573, PlayerIOError>(307, new identifier142.identifier570()
+                this.Channel.Call<BackendChannel.PlayerInsightTrackInvitedByInput, BackendChannel.PlayerInsightTrackInvitedByOutput, PlayerIOError>(307, new BackendChannel.PlayerInsightTrackInvitedByInput()
         {
-            identifier571 = this.InvitingUserId,
-            identifier572 = this.InvitationChannel
-        }, new Callback<identifier142.identifier573>(this.success), onError);
+            InvitingUserId = this.InvitingUserId,
+            InvitationChannel = this.InvitationChannel
+        }, new Callback<BackendChannel.PlayerInsightTrackInvitedByOutput>(this.success), onError);
             }
 
             /// <summary>
             /// The empty reply object is ignored, and only the optional callback is run.
             /// </summary>
-            private void success(identifier142.identifier573 output)
+            private void success(BackendChannel.PlayerInsightTrackInvitedByOutput output)
             {
                 if (this.onSuccess == null)
                     return;
@@ -1272,7 +1270,7 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        public partial class identifier575 : IProtoMessage
+        public partial class SendEventRequest : IProtoMessage
         {
             private object cachedSizeId;
             private int cachedSize;
@@ -1282,7 +1280,7 @@ namespace PlayerIOClient.Internal
             /// </summary>
             private List<PlayerIOServer.Event> items;
 
-            public List<PlayerIOServer.Event> identifier576
+            public List<PlayerIOServer.Event> Events
             {
                 get
                 {

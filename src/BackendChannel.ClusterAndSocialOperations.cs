@@ -9,29 +9,11 @@ using PbFieldType = PlayerIOClient.Internal.WireType;
 using DictionaryConverter = PlayerIOClient.Internal.identifier29;
 using SteamConnectArgs = PlayerIOClient.Internal.Serializer.SteamConnectArgs;
 using SteamConnectOutput = PlayerIOClient.Internal.Serializer.SteamConnectOutput;
-using SimpleUserGetSecureLoginInfoArgs = PlayerIOClient.Internal.identifier142.identifier717;
-using SimpleUserGetSecureLoginInfoOutput = PlayerIOClient.Internal.identifier142.identifier718;
-using JoinClusterArgs = PlayerIOClient.Internal.identifier142.identifier722;
-using JoinClusterOutput = PlayerIOClient.Internal.identifier142.identifier737;
 using ServerHeartbeatArgs = PlayerIOClient.Internal.ControlChannel.ServerStatus;
-using ServerHeartbeatOutput = PlayerIOClient.Internal.identifier142.identifier797;
-using ResourceInfo = PlayerIOClient.Internal.identifier142.identifier780;
-using GetGameAssemblyUrlArgs = PlayerIOClient.Internal.identifier142.identifier801;
-using GetGameAssemblyUrlOutput = PlayerIOClient.Internal.identifier142.identifier805;
-using DevServerLoginArgs = PlayerIOClient.Internal.identifier142.identifier808;
-using DevServerLoginOutput = PlayerIOClient.Internal.identifier142.identifier811;
-using WebserviceOnlineTestArgs = PlayerIOClient.Internal.identifier142.identifier815;
-using WebserviceOnlineTestOutput = PlayerIOClient.Internal.identifier142.identifier816;
-using GetServerInfoArgs = PlayerIOClient.Internal.identifier142.identifier819;
-using GetServerInfoOutput = PlayerIOClient.Internal.identifier142.identifier821;
-using SocialRefreshArgs = PlayerIOClient.Internal.identifier142.identifier824;
-using SocialRefreshOutput = PlayerIOClient.Internal.identifier142.identifier825;
-using SocialLoadProfilesArgs = PlayerIOClient.Internal.identifier142.identifier837;
-using SocialLoadProfilesOutput = PlayerIOClient.Internal.identifier142.identifier839;
-using SocialProfile = PlayerIOClient.Internal.identifier142.identifier829;
+using ResourceInfo = PlayerIOClient.Internal.BackendChannel.UsedResource;
 namespace PlayerIOClient.Internal
 {
-public abstract partial class identifier142
+public abstract partial class BackendChannel
 {
     /// <summary>
     /// Each remote call is identified by a fixed numeric method id (421 here), which must match the
@@ -66,7 +48,7 @@ public abstract partial class identifier142
     /// </summary>
     public JoinClusterOutput JoinCluster(string clusterAccessKey, bool isDevelopmentServer, List<int> ports, string machineName, string version, string machineId, string os, string cpu, uint cpuCores, uint cpuLogicalCores, uint cpuAddressWidth, uint cpuMaxClockSpeed, uint ramMegabytes, uint ramSpeed)
     {
-        JoinClusterArgs args = new JoinClusterArgs { identifier723 = clusterAccessKey, identifier724 = isDevelopmentServer, identifier725 = ports, identifier726 = machineName, identifier727 = version, identifier728 = machineId, identifier729 = os, identifier730 = cpu, identifier731 = cpuCores, identifier732 = cpuLogicalCores, identifier733 = cpuAddressWidth, identifier734 = cpuMaxClockSpeed, identifier735 = ramMegabytes, identifier736 = ramSpeed };
+        JoinClusterArgs args = new JoinClusterArgs { ClusterAccessKey = clusterAccessKey, IsDevelopmentServer = isDevelopmentServer, Ports = ports, MachineName = machineName, Version = version, MachineId = machineId, Os = os, Cpu = cpu, CpuCores = cpuCores, CpuLogicalCores = cpuLogicalCores, CpuAddressWidth = cpuAddressWidth, CpuMaxClockSpeed = cpuMaxClockSpeed, RamMegabytes = ramMegabytes, RamSpeed = ramSpeed };
         // Method id 504 is shared with the callback overload below. Both overloads must build
         // identical arguments, or a synchronous join and an asynchronous join would register the
         // machine differently.
@@ -75,7 +57,7 @@ public abstract partial class identifier142
     
     public void JoinCluster(string clusterAccessKey, bool isDevelopmentServer, List<int> ports, string machineName, string version, string machineId, string os, string cpu, uint cpuCores, uint cpuLogicalCores, uint cpuAddressWidth, uint cpuMaxClockSpeed, uint ramMegabytes, uint ramSpeed, Callback<JoinClusterOutput> onSuccess, Callback<PlayerIOError> onError)
     {
-        JoinClusterArgs args = new JoinClusterArgs { identifier723 = clusterAccessKey, identifier724 = isDevelopmentServer, identifier725 = ports, identifier726 = machineName, identifier727 = version, identifier728 = machineId, identifier729 = os, identifier730 = cpu, identifier731 = cpuCores, identifier732 = cpuLogicalCores, identifier733 = cpuAddressWidth, identifier734 = cpuMaxClockSpeed, identifier735 = ramMegabytes, identifier736 = ramSpeed };
+        JoinClusterArgs args = new JoinClusterArgs { ClusterAccessKey = clusterAccessKey, IsDevelopmentServer = isDevelopmentServer, Ports = ports, MachineName = machineName, Version = version, MachineId = machineId, Os = os, Cpu = cpu, CpuCores = cpuCores, CpuLogicalCores = cpuLogicalCores, CpuAddressWidth = cpuAddressWidth, CpuMaxClockSpeed = cpuMaxClockSpeed, RamMegabytes = ramMegabytes, RamSpeed = ramSpeed };
         Call<JoinClusterArgs, JoinClusterOutput, PlayerIOError>(504, args, onSuccess == null ? null : new Callback<JoinClusterOutput>(result => onSuccess(result)), onError);
     }
     
@@ -104,52 +86,52 @@ public abstract partial class identifier142
     /// </summary>
     public List<string> GetGameAssemblyUrl(string clusterAccessKey, string gameCodeId, string machineId)
     {
-        GetGameAssemblyUrlArgs args = new GetGameAssemblyUrlArgs { identifier802 = clusterAccessKey, identifier803 = gameCodeId, identifier804 = machineId };
-        return Call<GetGameAssemblyUrlArgs, GetGameAssemblyUrlOutput, PlayerIOError>(513, args).identifier806;
+        GetGameAssemblyUrlArgs args = new GetGameAssemblyUrlArgs { ClusterAccessKey = clusterAccessKey, GameCodeId = gameCodeId, MachineId = machineId };
+        return Call<GetGameAssemblyUrlArgs, GetGameAssemblyUrlOutput, PlayerIOError>(513, args).FileUrls;
     }
     
     public void GetGameAssemblyUrl(string clusterAccessKey, string gameCodeId, string machineId, Callback<List<string>> onSuccess, Callback<PlayerIOError> onError)
     {
-        GetGameAssemblyUrlArgs args = new GetGameAssemblyUrlArgs { identifier802 = clusterAccessKey, identifier803 = gameCodeId, identifier804 = machineId };
+        GetGameAssemblyUrlArgs args = new GetGameAssemblyUrlArgs { ClusterAccessKey = clusterAccessKey, GameCodeId = gameCodeId, MachineId = machineId };
         // The reply is unwrapped to its Urls list before onSuccess runs, so both overloads hand
         // the caller the same value.
-        Call<GetGameAssemblyUrlArgs, GetGameAssemblyUrlOutput, PlayerIOError>(513, args, onSuccess == null ? null : new Callback<GetGameAssemblyUrlOutput>(result => onSuccess(result.identifier806)), onError);
+        Call<GetGameAssemblyUrlArgs, GetGameAssemblyUrlOutput, PlayerIOError>(513, args, onSuccess == null ? null : new Callback<GetGameAssemblyUrlOutput>(result => onSuccess(result.FileUrls)), onError);
     }
     
     public DevServerLoginOutput DevServerLogin(string username, string password)
     {
-        DevServerLoginArgs args = new DevServerLoginArgs { identifier809 = username, identifier810 = password };
+        DevServerLoginArgs args = new DevServerLoginArgs { Username = username, Password = password };
         return Call<DevServerLoginArgs, DevServerLoginOutput, PlayerIOError>(524, args);
     }
     
     public void DevServerLogin(string username, string password, Callback<DevServerLoginOutput> onSuccess, Callback<PlayerIOError> onError)
     {
-        DevServerLoginArgs args = new DevServerLoginArgs { identifier809 = username, identifier810 = password };
+        DevServerLoginArgs args = new DevServerLoginArgs { Username = username, Password = password };
         Call<DevServerLoginArgs, DevServerLoginOutput, PlayerIOError>(524, args, onSuccess == null ? null : new Callback<DevServerLoginOutput>(result => onSuccess(result)), onError);
     }
     
     public string WebserviceOnlineTest()
     {
         // Only the Message text of the reply is returned to the caller.
-        return Call<WebserviceOnlineTestArgs, WebserviceOnlineTestOutput, PlayerIOError>(533, new WebserviceOnlineTestArgs()).identifier817;
+        return Call<WebserviceOnlineTestArgs, WebserviceOnlineTestOutput, PlayerIOError>(533, new WebserviceOnlineTestArgs()).Message;
     }
     
     public void WebserviceOnlineTest(Callback<string> onSuccess, Callback<PlayerIOError> onError)
     {
-        Call<WebserviceOnlineTestArgs, WebserviceOnlineTestOutput, PlayerIOError>(533, new WebserviceOnlineTestArgs(), onSuccess == null ? null : new Callback<WebserviceOnlineTestOutput>(result => onSuccess(result.identifier817)), onError);
+        Call<WebserviceOnlineTestArgs, WebserviceOnlineTestOutput, PlayerIOError>(533, new WebserviceOnlineTestArgs(), onSuccess == null ? null : new Callback<WebserviceOnlineTestOutput>(result => onSuccess(result.Message)), onError);
     }
     
     public List<int> GetServerInfo(string machineId)
     {
-        GetServerInfoArgs args = new GetServerInfoArgs { identifier820 = machineId };
+        GetServerInfoArgs args = new GetServerInfoArgs { MachineId = machineId };
         // Only the Ports list of the reply is returned.
-        return Call<GetServerInfoArgs, GetServerInfoOutput, PlayerIOError>(540, args).identifier822;
+        return Call<GetServerInfoArgs, GetServerInfoOutput, PlayerIOError>(540, args).ListenPorts;
     }
     
     public void GetServerInfo(string machineId, Callback<List<int>> onSuccess, Callback<PlayerIOError> onError)
     {
-        GetServerInfoArgs args = new GetServerInfoArgs { identifier820 = machineId };
-        Call<GetServerInfoArgs, GetServerInfoOutput, PlayerIOError>(540, args, onSuccess == null ? null : new Callback<GetServerInfoOutput>(result => onSuccess(result.identifier822)), onError);
+        GetServerInfoArgs args = new GetServerInfoArgs { MachineId = machineId };
+        Call<GetServerInfoArgs, GetServerInfoOutput, PlayerIOError>(540, args, onSuccess == null ? null : new Callback<GetServerInfoOutput>(result => onSuccess(result.ListenPorts)), onError);
     }
     
     public SocialRefreshOutput SocialRefresh()
@@ -164,18 +146,18 @@ public abstract partial class identifier142
     
     public List<SocialProfile> SocialLoadProfiles(List<string> userIds)
     {
-        SocialLoadProfilesArgs args = new SocialLoadProfilesArgs { identifier838 = userIds };
+        SocialLoadProfilesArgs args = new SocialLoadProfilesArgs { UserIds = userIds };
         // Only the Profiles list of the reply is returned. The order of the ids in userIds is
         // passed through as given.
-        return Call<SocialLoadProfilesArgs, SocialLoadProfilesOutput, PlayerIOError>(604, args).identifier840;
+        return Call<SocialLoadProfilesArgs, SocialLoadProfilesOutput, PlayerIOError>(604, args).Profiles;
     }
     
     public void SocialLoadProfiles(List<string> userIds, Callback<List<SocialProfile>> onSuccess, Callback<PlayerIOError> onError)
     {
-        SocialLoadProfilesArgs args = new SocialLoadProfilesArgs { identifier838 = userIds };
+        SocialLoadProfilesArgs args = new SocialLoadProfilesArgs { UserIds = userIds };
         // The reply is unwrapped to Profiles before onSuccess runs, which matches the synchronous
         // overload.
-        Call<SocialLoadProfilesArgs, SocialLoadProfilesOutput, PlayerIOError>(604, args, onSuccess == null ? null : new Callback<SocialLoadProfilesOutput>(result => onSuccess(result.identifier840)), onError);
+        Call<SocialLoadProfilesArgs, SocialLoadProfilesOutput, PlayerIOError>(604, args, onSuccess == null ? null : new Callback<SocialLoadProfilesOutput>(result => onSuccess(result.Profiles)), onError);
     }
     
     /// <summary>
