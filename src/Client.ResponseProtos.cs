@@ -12,15 +12,15 @@ namespace PlayerIOClient.Internal {
 			/// numbers are skipped, so fields added later by the sender do not break this reader.
 			/// </summary>
 			public void Deserialize(ProtoReader reader) {
-				int _MsgType;
+				int fieldNumber;
 
-				WireType _FieldType;
-				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
-					switch (_MsgType) {
+				WireType wireType;
+				while (reader.ReadHeader(out fieldNumber, out wireType)) {
+					switch (fieldNumber) {
 						case 1:
 							// RoomType is a length-delimited string. If the field appears more
 							// than once, the last value read replaces the earlier ones.
-							if (_FieldType == WireType.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								RoomType = reader.ReadString();
 							} else throw new ProtobufException.InvalidWireType(1, "RoomType");
 							break;
@@ -28,7 +28,7 @@ namespace PlayerIOClient.Internal {
 							// SearchCriteria is a repeated field: each occurrence adds one
 							// Property to the list. The list is created only when the first entry
 							// arrives, so it stays null when the message has no criteria.
-							if (_FieldType == WireType.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								if (SearchCriteria == null) SearchCriteria = new System.Collections.Generic.List<BackendChannel.ClientInfoKVPair>();
 								SearchCriteria.Add(reader.ReadMessage(new BackendChannel.ClientInfoKVPair()));
 							} else throw new ProtobufException.InvalidWireType(2, "SearchCriteria");
@@ -37,22 +37,22 @@ namespace PlayerIOClient.Internal {
 							// ResultLimit, ResultOffset and OnlyDevRooms are varints. If they are
 							// absent on the wire they keep their current value, which is 0 or
 							// false for a new instance.
-							if (_FieldType == WireType.Varint) {
+							if (wireType == WireType.Varint) {
 								ResultLimit = reader.ReadInt32();
 							} else throw new ProtobufException.InvalidWireType(3, "ResultLimit");
 							break;
 						case 4:
-							if (_FieldType == WireType.Varint) {
+							if (wireType == WireType.Varint) {
 								ResultOffset = reader.ReadInt32();
 							} else throw new ProtobufException.InvalidWireType(4, "ResultOffset");
 							break;
 						case 5:
-							if (_FieldType == WireType.Varint) {
+							if (wireType == WireType.Varint) {
 								OnlyDevRooms = reader.ReadBool();
 							} else throw new ProtobufException.InvalidWireType(5, "OnlyDevRooms");
 							break;
 						default:
-							reader.Skip(_MsgType, _FieldType);
+							reader.Skip(fieldNumber, wireType);
 							break;
 					}
 				}
@@ -91,15 +91,15 @@ namespace PlayerIOClient.Internal {
 				// Zero and false are default values and are not counted. They are also not
 				// expected on the wire, so a reader sees a 0 limit or offset the same as an absent
 				// one.
-				if (this.ResultLimit != (int)(0)) {
+				if (this.ResultLimit != 0) {
 					size += ProtoSize.GetTagSize(3) + ProtoSize.GetInt32Size(this.ResultLimit);
 				}
 
-				if (this.ResultOffset != (int)(0)) {
+				if (this.ResultOffset != 0) {
 					size += ProtoSize.GetTagSize(4) + ProtoSize.GetInt32Size(this.ResultOffset);
 				}
 
-				if (this.OnlyDevRooms != (bool)false) {
+				if (this.OnlyDevRooms != false) {
 					size += ProtoSize.GetTagSize(5) + ProtoSize.GetBoolSize(this.OnlyDevRooms);
 				}
 
@@ -140,13 +140,13 @@ namespace PlayerIOClient.Internal {
 			}
 
 			public void Deserialize(ProtoReader reader) {
-				int _MsgType;
+				int fieldNumber;
 
-				WireType _FieldType;
-				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
-					switch (_MsgType) {
+				WireType wireType;
+				while (reader.ReadHeader(out fieldNumber, out wireType)) {
+					switch (fieldNumber) {
 						case 1:
-							if (_FieldType == WireType.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								// Rooms accumulate in arrival order. Callers must handle rooms_
 								// being null when the response held no rooms.
 								if (this.rooms_ == null) this.rooms_ = new System.Collections.Generic.List<global::PlayerIOClient.Internal.Channel.RoomInfo>();
@@ -154,7 +154,7 @@ namespace PlayerIOClient.Internal {
 							} else throw new ProtobufException.InvalidWireType(1, "Rooms");
 							break;
 						default:
-							reader.Skip(_MsgType, _FieldType);
+							reader.Skip(fieldNumber, wireType);
 							break;
 					}
 				}
@@ -195,7 +195,7 @@ namespace PlayerIOClient.Internal {
 			private int _CachedSize;
 			private string _Id;
 			private string _RoomType;
-			private int _OnlineUsers = (int)0;
+			private int _OnlineUsers = 0;
 			private List<BackendChannel.ClientInfoKVPair> _RoomData = null;
 
 			/// <summary>
@@ -247,7 +247,7 @@ namespace PlayerIOClient.Internal {
 
 				// OnlineUsers is written as an Int32 varint, so a negative value still encodes but
 				// takes the full varint width.
-				if (this.OnlineUsers != (int)0) {
+				if (this.OnlineUsers != 0) {
 					writer.WriteTag(3, WireType.Varint);
 					writer.WriteInt32(this.OnlineUsers);
 				}
@@ -265,28 +265,28 @@ namespace PlayerIOClient.Internal {
 			}
 
 			public void Deserialize(ProtoReader reader) {
-				int _MsgType;
+				int fieldNumber;
 
-				WireType _FieldType;
-				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
-					switch (_MsgType) {
+				WireType wireType;
+				while (reader.ReadHeader(out fieldNumber, out wireType)) {
+					switch (fieldNumber) {
 						case 1:
-							if (_FieldType == WireType.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								this.Id = reader.ReadString();
 							} else throw new ProtobufException.InvalidWireType(1, "Id");
 							break;
 						case 2:
-							if (_FieldType == WireType.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								this.RoomType = reader.ReadString();
 							} else throw new ProtobufException.InvalidWireType(2, "RoomType");
 							break;
 						case 3:
-							if (_FieldType == WireType.Varint) {
+							if (wireType == WireType.Varint) {
 								this.OnlineUsers = reader.ReadInt32();
 							} else throw new ProtobufException.InvalidWireType(3, "OnlineUsers");
 							break;
 						case 4:
-							if (_FieldType == WireType.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								// RoomData is created on the first field-4 entry, so it remains
 								// null for rooms that carry no data.
 								if (this.RoomData == null) this.RoomData = new System.Collections.Generic.List<BackendChannel.ClientInfoKVPair>();
@@ -294,7 +294,7 @@ namespace PlayerIOClient.Internal {
 							} else throw new ProtobufException.InvalidWireType(4, "RoomData");
 							break;
 						default:
-							reader.Skip(_MsgType, _FieldType);
+							reader.Skip(fieldNumber, wireType);
 							break;
 					}
 				}
@@ -317,7 +317,7 @@ namespace PlayerIOClient.Internal {
 					size += ProtoSize.GetTagSize(2) + ProtoSize.GetStringSize(this.RoomType);
 				}
 
-				if (this.OnlineUsers != (int)0) {
+				if (this.OnlineUsers != 0) {
 					size += ProtoSize.GetTagSize(3) + ProtoSize.GetInt32Size(this.OnlineUsers);
 				}
 
@@ -358,14 +358,13 @@ namespace PlayerIOClient.Internal {
 			public T Call() {
 				// Call and CallAsync must pass the same first argument to Channel.Call, since that
 				// argument selects the request being made.
-				GetRoomsOutput output = this.Channel.Call<GetRoomsArgs, GetRoomsOutput, PlayerIOError>(30, new GetRoomsArgs {
+				return this.Convert(this.Channel.Call<GetRoomsArgs, GetRoomsOutput, PlayerIOError>(30, new GetRoomsArgs {
 					RoomType = this.RoomType,
 					SearchCriteria = Converter.Convert(this.SearchCriteria),
 					ResultLimit = this.ResultLimit,
 					ResultOffset = this.ResultOffset,
 					OnlyDevRooms = this.OnlyDevRooms
-				});
-				return this.Convert(output);
+				}));
 			}
 
 			/// <summary>
@@ -410,7 +409,7 @@ namespace PlayerIOClient.Internal {
 			private object _CachedSizeId;
 			private int _CachedSize;
 			private string _ExtendedRoomId;
-			private int _NewPlayerCount = (int)0;
+			private int _NewPlayerCount = 0;
 			private bool _Closed = false;
 
 			/// <summary>
@@ -445,12 +444,12 @@ namespace PlayerIOClient.Internal {
 
 				// A player count of 0 and closed == false are not written. The receiver cannot
 				// tell them apart from the fields being absent.
-				if (this.newPlayerCount != (int)0) {
+				if (this.newPlayerCount != 0) {
 					writer.WriteTag(2, WireType.Varint);
 					writer.WriteInt32(this.newPlayerCount);
 				}
 
-				if (this.closed != (bool)false) {
+				if (this.closed != false) {
 					writer.WriteTag(3, WireType.Varint);
 					writer.WriteBool(this.closed);
 				}
@@ -461,28 +460,28 @@ namespace PlayerIOClient.Internal {
 			/// fields are skipped.
 			/// </summary>
 			public void Deserialize(ProtoReader reader) {
-				int _MsgType;
+				int fieldNumber;
 
-				WireType _FieldType;
-				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
-					switch (_MsgType) {
+				WireType wireType;
+				while (reader.ReadHeader(out fieldNumber, out wireType)) {
+					switch (fieldNumber) {
 						case 1:
-							if (_FieldType == WireType.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								this.extendedRoomId = reader.ReadString();
 							} else throw new ProtobufException.InvalidWireType(1, "ExtendedRoomId");
 							break;
 						case 2:
-							if (_FieldType == WireType.Varint) {
+							if (wireType == WireType.Varint) {
 								this.newPlayerCount = reader.ReadInt32();
 							} else throw new ProtobufException.InvalidWireType(2, "NewPlayerCount");
 							break;
 						case 3:
-							if (_FieldType == WireType.Varint) {
+							if (wireType == WireType.Varint) {
 								this.closed = reader.ReadBool();
 							} else throw new ProtobufException.InvalidWireType(3, "Closed");
 							break;
 						default:
-							reader.Skip(_MsgType, _FieldType);
+							reader.Skip(fieldNumber, wireType);
 							break;
 					}
 				}
@@ -501,11 +500,11 @@ namespace PlayerIOClient.Internal {
 					size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.extendedRoomId);
 				}
 
-				if (this.newPlayerCount != (int)0) {
+				if (this.newPlayerCount != 0) {
 					size += ProtoSize.GetTagSize(2) + ProtoSize.GetInt32Size(this.newPlayerCount);
 				}
 
-				if (this.closed != (bool)false) {
+				if (this.closed != false) {
 					size += ProtoSize.GetTagSize(3) + ProtoSize.GetBoolSize(this.closed);
 				}
 
@@ -524,13 +523,13 @@ namespace PlayerIOClient.Internal {
 			}
 
 			public void Deserialize(ProtoReader reader) {
-				int _MsgType;
+				int fieldNumber;
 
-				WireType _FieldType;
-				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
-					switch (_MsgType) {
+				WireType wireType;
+				while (reader.ReadHeader(out fieldNumber, out wireType)) {
+					switch (fieldNumber) {
 						default:
-							reader.Skip(_MsgType, _FieldType);
+							reader.Skip(fieldNumber, wireType);
 							break;
 					}
 				}
@@ -684,33 +683,33 @@ namespace PlayerIOClient.Internal {
 			}
 
 			public void Deserialize(ProtoReader reader) {
-				int _MsgType;
+				int fieldNumber;
 
-				WireType _FieldType;
-				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
-					switch (_MsgType) {
+				WireType wireType;
+				while (reader.ReadHeader(out fieldNumber, out wireType)) {
+					switch (fieldNumber) {
 						case 1:
-							if (_FieldType == WireType.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								this.Source = reader.ReadString();
 							} else throw new ProtobufException.InvalidWireType(1, "Source");
 							break;
 						case 2:
-							if (_FieldType == WireType.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								this.Error = reader.ReadString();
 							} else throw new ProtobufException.InvalidWireType(2, "Error");
 							break;
 						case 3:
-							if (_FieldType == WireType.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								this.Details = reader.ReadString();
 							} else throw new ProtobufException.InvalidWireType(3, "Details");
 							break;
 						case 4:
-							if (_FieldType == WireType.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								this.Stacktrace = reader.ReadString();
 							} else throw new ProtobufException.InvalidWireType(4, "Stacktrace");
 							break;
 						case 5:
-							if (_FieldType == WireType.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								// ExtraData is created on the first field-5 entry, so it stays
 								// null when no extra data was sent.
 								if (ExtraData == null) this.ExtraData = new List<BackendChannel.ClientInfoKVPair>();
@@ -718,7 +717,7 @@ namespace PlayerIOClient.Internal {
 							} else throw new ProtobufException.InvalidWireType(5, "ExtraData");
 							break;
 						default:
-							reader.Skip(_MsgType, _FieldType);
+							reader.Skip(fieldNumber, wireType);
 							break;
 					}
 				}
@@ -773,13 +772,13 @@ namespace PlayerIOClient.Internal {
 			}
 
 			public void Deserialize(ProtoReader reader) {
-				int _MsgType;
+				int fieldNumber;
 
-				WireType _FieldType;
-				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
-					switch (_MsgType) {
+				WireType wireType;
+				while (reader.ReadHeader(out fieldNumber, out wireType)) {
+					switch (fieldNumber) {
 						default:
-							reader.Skip(_MsgType, _FieldType);
+							reader.Skip(fieldNumber, wireType);
 							break;
 					}
 				}
@@ -894,7 +893,7 @@ namespace PlayerIOClient.Internal {
 				// A Visible value of 0 is omitted, so it is indistinguishable from leaving
 				// visibility unset. Any other value, including a negative one, is written as an
 				// Int32 varint.
-				if (this.Visible != (int)0) {
+				if (this.Visible != 0) {
 					writer.WriteTag(2, WireType.Varint);
 					writer.WriteInt32(this.Visible);
 				}
@@ -911,29 +910,29 @@ namespace PlayerIOClient.Internal {
 			}
 
 			public void Deserialize(ProtoReader reader) {
-				int _MsgType;
+				int fieldNumber;
 
-				WireType _FieldType;
-				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
-					switch (_MsgType) {
+				WireType wireType;
+				while (reader.ReadHeader(out fieldNumber, out wireType)) {
+					switch (fieldNumber) {
 						case 1:
-							if (_FieldType == WireType.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								this.ExtendedRoomId = reader.ReadString();
 							} else throw new ProtobufException.InvalidWireType(1, "ExtendedRoomId");
 							break;
 						case 2:
-							if (_FieldType == WireType.Varint) {
+							if (wireType == WireType.Varint) {
 								this.Visible = reader.ReadInt32();
 							} else throw new ProtobufException.InvalidWireType(2, "Visible");
 							break;
 						case 3:
-							if (_FieldType == WireType.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								if (this.RoomData == null) this.RoomData = new System.Collections.Generic.List<BackendChannel.ClientInfoKVPair>();
 								this.RoomData.Add(reader.ReadMessage(new BackendChannel.ClientInfoKVPair()));
 							} else throw new ProtobufException.InvalidWireType(3, "RoomData");
 							break;
 						default:
-							reader.Skip(_MsgType, _FieldType);
+							reader.Skip(fieldNumber, wireType);
 							break;
 					}
 				}
@@ -952,7 +951,7 @@ namespace PlayerIOClient.Internal {
 					size += ProtoSize.GetTagSize(1) + ProtoSize.GetStringSize(this.ExtendedRoomId);
 				}
 
-				if (this.Visible != (int)0) {
+				if (this.Visible != 0) {
 					size += ProtoSize.GetTagSize(2) + ProtoSize.GetInt32Size(this.Visible);
 				}
 
@@ -979,13 +978,13 @@ namespace PlayerIOClient.Internal {
 			}
 
 			public void Deserialize(ProtoReader reader) {
-				int _MsgType;
+				int fieldNumber;
 
-				WireType _FieldType;
-				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
-					switch (_MsgType) {
+				WireType wireType;
+				while (reader.ReadHeader(out fieldNumber, out wireType)) {
+					switch (fieldNumber) {
 						default:
-							reader.Skip(_MsgType, _FieldType);
+							reader.Skip(fieldNumber, wireType);
 							break;
 					}
 				}
@@ -1090,20 +1089,20 @@ namespace PlayerIOClient.Internal {
 					}
 				}
 
-				if (this.LoadExisting != (bool)false) {
+				if (this.LoadExisting != false) {
 					writer.WriteTag(2, WireType.Varint);
 					writer.WriteBool(this.LoadExisting);
 				}
 			}
 
 			public void Deserialize(ProtoReader reader) {
-				int _MsgType;
+				int fieldNumber;
 
-				WireType _FieldType;
-				while (reader.ReadHeader(out _MsgType, out _FieldType)) {
-					switch (_MsgType) {
+				WireType wireType;
+				while (reader.ReadHeader(out fieldNumber, out wireType)) {
+					switch (fieldNumber) {
 						case 1:
-							if (_FieldType == WireType.LengthDelimited) {
+							if (wireType == WireType.LengthDelimited) {
 								// Objects is created on the first field-1 entry, so it stays null
 								// if none arrive.
 								if (this.Objects == null) this.Objects = new System.Collections.Generic.List<PlayerIOChannel.NewBigDBObject>();
@@ -1111,12 +1110,12 @@ namespace PlayerIOClient.Internal {
 							} else throw new ProtobufException.InvalidWireType(1, "Objects");
 							break;
 						case 2:
-							if (_FieldType == WireType.Varint) {
+							if (wireType == WireType.Varint) {
 								this.LoadExisting = reader.ReadBool();
 							} else throw new ProtobufException.InvalidWireType(2, "LoadExisting");
 							break;
 						default:
-							reader.Skip(_MsgType, _FieldType);
+							reader.Skip(fieldNumber, wireType);
 							break;
 					}
 				}
@@ -1140,7 +1139,7 @@ namespace PlayerIOClient.Internal {
 					}
 				}
 
-				if (this.LoadExisting != (bool)false) {
+				if (this.LoadExisting != false) {
 					size += ProtoSize.GetTagSize(2) + ProtoSize.GetBoolSize(this.LoadExisting);
 				}
 

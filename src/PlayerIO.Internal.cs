@@ -1135,17 +1135,17 @@ namespace PlayerIOClient.Internal
 				{
 						private object cachedSizeId;
 						private int cachedSize;
-						private string localLoad;
-						private string awayLoad;
+						private string captchaKey;
+						private string captchaImageUrl;
 
 						public string CaptchaKey  {
-								get { return localLoad; }
-								set { localLoad = value; }
+								get { return captchaKey; }
+								set { captchaKey = value; }
 						}
 
 						public string CaptchaImageUrl  {
-								get { return awayLoad; }
-								set { awayLoad = value; }
+								get { return captchaImageUrl; }
+								set { captchaImageUrl = value; }
 						}
 				}
 		}

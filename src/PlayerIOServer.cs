@@ -1004,7 +1004,7 @@ namespace PlayerIOClient.Internal {
         public partial class OneScoreRefreshOutput : IProtoMessage {
             private object cachedSizeId;
             private int cachedSize;
-            private PlayerIOServer.LeaderboardOneScore qa;
+            private PlayerIOServer.LeaderboardOneScore oneScore;
         }
     }
 }

@@ -11,8 +11,8 @@ namespace PlayerIOClient.Internal {
 	public abstract partial class Protocol {
 		public partial class OneScoreRefreshOutput : ProtocolTypeSerializer {
 			public OneScoreValue OneScore {
-				get { return qa; }
-				set { qa = value; }
+				get { return oneScore; }
+				set { oneScore = value; }
 			}
 
 			/// <summary>

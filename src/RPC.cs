@@ -264,12 +264,10 @@ namespace PlayerIOClient.Internal
 			{
 				// 21 is the method id this request is sent under; the reply is parsed as
 				// CallRoomFunctionOutputMessage and a failure is raised as PlayerIOError.
-				CallRoomFunctionOutputMessage requestResult = Channel.Call<CallRoomFunctionMessage, CallRoomFunctionOutputMessage, PlayerIOError>(
+				return Convert(Channel.Call<CallRoomFunctionMessage, CallRoomFunctionOutputMessage, PlayerIOError>(
 					21,
 					new CallRoomFunctionMessage { RoomId = RoomId, RoomType = RoomType, Visible = Visible, RoomData = Util.Convert(RoomData), IsDevRoom = IsDevRoom }
-				);
-				
-				return Convert(requestResult);
+				));
 			}
 
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -619,12 +617,10 @@ namespace PlayerIOClient.Internal
 			
 			public T Call()
 			{
-				GetRoomJoinDataOutputMessage requestResult = Channel.Call<GetRoomJoinDataMessage, GetRoomJoinDataOutputMessage, PlayerIOError>(
+				return Convert(Channel.Call<GetRoomJoinDataMessage, GetRoomJoinDataOutputMessage, PlayerIOError>(
 					24,
 					new GetRoomJoinDataMessage { RoomId = RoomId, JoinData = Util.Convert(JoinData), IsDevRoom = IsDevRoom }
-				);
-				
-				return Convert(requestResult);
+				));
 			}
 
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -673,12 +669,10 @@ namespace PlayerIOClient.Internal
 
 			public T Call()
 			{
-				CreateJoinRoomOutputMessage requestResult = Channel.Call<CreateJoinRoomMessage, CreateJoinRoomOutputMessage, PlayerIOError>(
+				return Convert(Channel.Call<CreateJoinRoomMessage, CreateJoinRoomOutputMessage, PlayerIOError>(
 					27,
 					new CreateJoinRoomMessage { RoomId = RoomId, RoomType = RoomType, Visible = Visible, RoomData = Util.Convert(RoomData), JoinData = Util.Convert(JoinData), IsDevRoom = IsDevRoom }
-				);
-
-				return Convert(requestResult);
+				));
 			}
 
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
