@@ -21,7 +21,7 @@ namespace PlayerIOClient.Internal
             delegate(char c) { return (byte) c; });
             inverseCodex = new int[256];
             for (int i = 0; i != codex.Length; ++i)
-                inverseCodex[(int) codex[i]] = i;
+                inverseCodex[codex[i]] = i;
             // Byte 64 fills the missing characters of a short group and must decode as padding
             // (64). Bytes not in the table decode as 0.
             inverseCodex[64] = 64;
@@ -52,7 +52,7 @@ namespace PlayerIOClient.Internal
             int unframedTop = 0;
             for (int next = start; next < end; ++next) {
                 if (!inMessage) {
-                    if (bytes[next] == (byte) 0) {
+                    if (bytes[next] == 0) {
                         // We only need to identify when the current frame starts
                         inMessage = true;
                         messageStart = unframedTop = next + 1;
@@ -67,40 +67,40 @@ namespace PlayerIOClient.Internal
                     byte b2 = ++next < end ? bytes[next] : (byte) 64;
                     byte b3 = ++next < end ? bytes[next] : (byte) 64;
                     byte b4 = ++next < end ? bytes[next] : (byte) 64;
-                    if (next >= end && b1 != (byte) 255 && b2 != (byte) 255 && b3 != (byte) 255) {
+                    if (next >= end && b1 != 255 && b2 != 255 && b3 != 255) {
                         // The read ends inside this group: keep its characters for the next call.
                         partialGroup = new byte[end - (next - 3)];
                         Array.Copy(bytes, next - 3, partialGroup, 0, partialGroup.Length);
                         break;
                     }
-                    if (b1 == (byte) 255) {
+                    if (b1 == 255) {
                         // End of message
                         inMessage = false;
                         next = next - 3; // Continue after b1
                     }
                     else {
-                        if (b2 == (byte) 255) {
+                        if (b2 == 255) {
                             // End of message arrived after the first byte of the group.
                             inMessage = false;
                             next = next - 2; // Continue after b2
-                            b2 = b3 = b4 = (byte) 64; // Stop decoding after b1
+                            b2 = b3 = b4 = 64; // Stop decoding after b1
                         }
-                        else if (b3 == (byte) 255) {
+                        else if (b3 == 255) {
                             // End of message arrived in the middle of these four bytes.
                             inMessage = false;
                             next = next - 1; // Continue after b3
-                            b3 = b4 = (byte) 64; // Stop decoding after b2
+                            b3 = b4 = 64; // Stop decoding after b2
                         }
-                        else if (b4 == (byte) 255) {
+                        else if (b4 == 255) {
                             // End of message was encountered as the last of these four bytes.
                             inMessage = false;
-                            b4 = (byte) 64; // Stop decoding after b3
+                            b4 = 64; // Stop decoding after b3
                         }
                         
-                        int i1 = inverseCodex[(int) b1];
-                        int i2 = inverseCodex[(int) b2];
-                        int i3 = inverseCodex[(int) b3];
-                        int i4 = inverseCodex[(int) b4];
+                        int i1 = inverseCodex[b1];
+                        int i2 = inverseCodex[b2];
+                        int i3 = inverseCodex[b3];
+                        int i4 = inverseCodex[b4];
                         
                         int d1 = ((i1 << 2) | (i2 >> 4));
                         int d2 = (((i2 & 15) << 4) | (i3 >> 2));
@@ -187,8 +187,7 @@ namespace PlayerIOClient.Internal
                 writer.Write(codex[o4]);
             }
             writer.Write((byte) 255);
-            byte[] framedMessage = writer.GetBytes();
-            return new Message.ByteSegment(framedMessage, 0,(int)writer.Position);
+            return new Message.ByteSegment(writer.GetBytes(), 0,(int)writer.Position);
         }
     }
 }

@@ -7,7 +7,7 @@ namespace PlayerIOClient.Internal
         internal void SafeFireGotMessage(Message message)
 		{
 			// The message is counted before dispatch, so it is counted even if the handler throws.
-			Connection.Received(0, 1);
+			Bandwidth.Received(0, 1);
 
 			// We need to catch any exceptions fired by the user, as this is otherwise unreported and forces connection down for no reason.
 			try

@@ -81,7 +81,7 @@ namespace PlayerIOClient.Internal
                 channel.Token = null;
             }
 
-            protected override Multiplayer CreateMultiplayer() { return new identifier940(channel); }
+            protected override Multiplayer CreateMultiplayer() { return new MultiplayerFromChannel(channel); }
             protected override Web CreateWeb() { return new identifier953(); }
             protected override ErrorLog CreateErrorLog() { return new ErrorLogFromChannel(channel, GetClientAPI()); }
             protected override BigDB CreateBigDB() { return new BigDB(); }

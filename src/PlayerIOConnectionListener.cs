@@ -43,8 +43,7 @@ namespace PlayerIOClient.Internal
 
         public void AddListener(string address, int port)
         {
-            string strHostName = Dns.GetHostName();
-            IPHostEntry ipHostEntry = Dns.GetHostEntry(strHostName);
+            IPHostEntry ipHostEntry = Dns.GetHostEntry(Dns.GetHostName());
 
             // The address must equal the string form of one of this host's resolved addresses.
             foreach (IPAddress ipAddress in ipHostEntry.AddressList)

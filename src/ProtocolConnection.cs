@@ -71,7 +71,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public void Send(Message message)
         {
-            Connection.Sent(0, 1);
+            Bandwidth.Sent(0, 1);
             Message.ByteSegment bytes = null;
 
             // Serialized forms are cached on the message, so a message sent on several connections

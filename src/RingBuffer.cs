@@ -90,12 +90,12 @@ namespace PlayerIOClient.Internal
         /// Any array is accepted, including null, a foreign array or one returned twice, and it
         /// will later be handed out again.
         /// </summary>
-        public void ReturnBuffer(byte[] buffers)
+        public void ReturnBuffer(byte[] buffer)
         {
             lock (this)
             {
                 checkin++;
-                bufferStack.Push(buffers);
+                bufferStack.Push(buffer);
             }
         }
 

@@ -112,7 +112,7 @@ namespace PlayerIOClient.Internal
 		private EndPoint remoteEndPoint;
 
 		private bool isSendPaused = false;
-		public void Setup(Socket socket, EndPoint remoteEndPoint, byte[] initialBytes, int initalBytesStart, int initialBytesCount, bool useSecureConnection)
+		public void Setup(Socket socket, EndPoint remoteEndPoint, byte[] initialBytes, int initialBytesStart, int initialBytesCount, bool useSecureConnection)
 		{
 			if (IsDebugEnabled)
 				LogDebug("Connection setup from " + remoteEndPoint);
@@ -132,7 +132,7 @@ namespace PlayerIOClient.Internal
 				{
 					// Initial bytes are delivered before the stream exists. A failure here is
 					// reported but does not stop the setup.
-					ReceivedBytes(initialBytes, initalBytesStart, initialBytesCount);
+					ReceivedBytes(initialBytes, initialBytesStart, initialBytesCount);
 				}
 				catch (Exception e)
 				{
@@ -281,7 +281,7 @@ namespace PlayerIOClient.Internal
 
 		private void receiveFinish(int read)
 		{
-			Connection.Received(read, 0);
+			Bandwidth.Received(read, 0);
 
 			try
 			{
@@ -334,7 +334,7 @@ namespace PlayerIOClient.Internal
 
 			// Disconnected is called last; exceptions from it are ignored because the connection
 			// is already gone.
-			Connection.Closed();
+			Bandwidth.Closed();
 
 			try
 			{
@@ -437,7 +437,7 @@ namespace PlayerIOClient.Internal
                     if (!UseAsynchronousSockets)
                     {
                         stream.Write(buf.Array, buf.Start, buf.Count);
-                        Connection.Sent(buf.Count, 0);
+                        Bandwidth.Sent(buf.Count, 0);
 
                         // The synchronous path recurses until the queue is empty or reaches the
                         // stop marker.
@@ -465,7 +465,7 @@ namespace PlayerIOClient.Internal
 				try
 				{
 					stream.EndWrite(ar);
-					Connection.Sent(buf.Count, 0);
+					Bandwidth.Sent(buf.Count, 0);
 				}
 				catch (Exception e)
 				{
@@ -486,11 +486,11 @@ namespace PlayerIOClient.Internal
 		}
 
 		private TrafficMonitor _bandwidth;
-		public TrafficMonitor Connection
+		public TrafficMonitor Bandwidth
 		{
 			get
 			{
-				// By default this lazily creates a PersonalBandwidth with a one-second window.
+				// By default this lazily creates a BandwidthMonitor with a one-second window.
 				return _bandwidth ?? (_bandwidth = new BandwidthMonitor(TimeSpan.FromSeconds(1)));
 			}
 			set
@@ -502,10 +502,10 @@ namespace PlayerIOClient.Internal
 		public BandwidthMonitor.Snapshot GetBandwidthSnapshot()
 		{
 			// Returns null when a Bandwidth of another type has been assigned.
-			var personalBandwidth = Connection as BandwidthMonitor;
-			if (personalBandwidth == null)
+			var bandwidthMonitor = Bandwidth as BandwidthMonitor;
+			if (bandwidthMonitor == null)
 				return null;
-			return personalBandwidth.GetSnapshot();
+			return bandwidthMonitor.GetSnapshot();
 		}
 
 		private void authenticateAsClientComplete(IAsyncResult ar)

@@ -95,9 +95,9 @@ namespace PlayerIOClient.Internal {
 									// The length bytes were reversed above, so they are written
 									// again in network order.
 									if (pingReplyHeader == 126) {
-										this.pingReply.Write(identifier979.GetBytes((ushort)bytes), 0, 2);
+										this.pingReply.Write(BigEndianBitConverter.GetBytes((ushort)bytes), 0, 2);
 									} else if (pingReplyHeader == 127) {
-										this.pingReply.Write(identifier979.GetBytes((ulong)bytes), 0, 8);
+										this.pingReply.Write(BigEndianBitConverter.GetBytes((ulong)bytes), 0, 8);
 									}
 								}
 
@@ -189,7 +189,7 @@ namespace PlayerIOClient.Internal {
 			serializer.Serialize(message, writer);
 			var buffer = writer.GetBytes();
 			int len = (int)writer.Position - websocketPadding.Length;
-			serializedMessage = new Message.ByteSegment(buffer, 10, len);
+			serializedMessage = new Message.ByteSegment(buffer, websocketPadding.Length, len);
 
 			return frame(buffer, len);
 		}
@@ -202,8 +202,7 @@ namespace PlayerIOClient.Internal {
 			writer.Write(serializedMessage.Array, serializedMessage.Start, serializedMessage.Count);
 
 			//Get array and do framing
-			var buffer = writer.GetBytes();
-			return frame(buffer, serializedMessage.Count);
+			return frame(writer.GetBytes(), serializedMessage.Count);
 		}
 
 		/// <summary>
@@ -218,8 +217,8 @@ namespace PlayerIOClient.Internal {
 				return new Message.ByteSegment(bytes, 8, bytesWritten + 2);
 			}
 
-			if (bytesWritten <= 65535) {
-				var lengthBytes = identifier979.GetBytes((ushort)bytesWritten);
+			if (bytesWritten <= ushort.MaxValue) {
+				var lengthBytes = BigEndianBitConverter.GetBytes((ushort)bytesWritten);
 				bytes[6] = 130;
 				bytes[7] = 126;
 				bytes[8] = lengthBytes[0];
@@ -227,7 +226,7 @@ namespace PlayerIOClient.Internal {
 				return new Message.ByteSegment(bytes, 6, bytesWritten + 4);
 			}
 
-			var larger = identifier979.GetBytes((ulong)bytesWritten);
+			var larger = BigEndianBitConverter.GetBytes((ulong)bytesWritten);
 			bytes[0] = 130;
 			bytes[1] = 127;
 			Array.Copy(larger, 0, bytes, 2, 8);

@@ -80,7 +80,6 @@ namespace PlayerIOClient
         }
         
         internal Connection( ServerEndpoint endpoint, string joinKey, Dictionary<string, string> joinData, Callback<Connection> connectedCallback, Callback<PlayerIOError> errorCallback, bool useSecureConnection) {            
-            Connection con = this;            
             EndPoint ipEndpoint = getEndpoint(endpoint);            
             // The socket is IPv4 only, so the server address must resolve to an IPv4 address.
             Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
@@ -110,7 +109,7 @@ namespace PlayerIOClient
                         // Set before the callback so it already sees a connected instance. On
                         // success connectedCallback must not be null.
                         Connected = true;
-                        connectedCallback(con);
+                        connectedCallback(this);
                     }
                 }
             };

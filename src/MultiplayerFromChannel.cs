@@ -7,11 +7,11 @@ namespace PlayerIOClient.Internal {
   /// Room operations go through the channel; joins then try each returned game server in order
   /// until one accepts the connection.
   /// </summary>
-  internal class identifier940 : Multiplayer {
+  internal class MultiplayerFromChannel : Multiplayer {
     private BackendChannel channel;
     private Action<string> debugChannel;
 
-    public identifier940(BackendChannel channel) : base() {
+    public MultiplayerFromChannel(BackendChannel channel) : base() {
       this.channel = channel;
     }
     /// <summary>

@@ -5,7 +5,7 @@ namespace PlayerIOClient.Internal
     /// <summary>
     /// Bytes of a number in network (big-endian) order.
     /// </summary>
-    internal static class identifier979
+    internal static class BigEndianBitConverter
     {
         public static byte[] GetBytes(ushort value)
         {
