@@ -88,9 +88,9 @@ namespace PlayerIOClient.Internal {
             // callers.
             if (clone == null) {
                 
-                byte[] org = value.ByteArray;
-                clone = new byte[org.Length];
-                Array.Copy(org, clone, org.Length);
+                byte[] original = value.ByteArray;
+                clone = new byte[original.Length];
+                Array.Copy(original, clone, original.Length);
             }
             return clone;
         }

@@ -190,17 +190,17 @@ namespace PlayerIOClient.Internal
                 sb.Append(indention).Append("]");
             } else {
                 sb.AppendLine("{");
-                // Despite its name, this flag is true after the first entry; it puts a separator
-                // before every entry except the first.
-                bool first = false;
+                // This flag is true after the first entry; it puts a separator before every entry
+                // except the first.
+                bool pastFirst = false;
                 foreach (var kv in Values) {
-                    if (first) {
+                    if (pastFirst) {
                         sb.Append(", ");
                         sb.AppendLine();
                     }
                     sb.Append(indention).Append("\t").Append(kv.Key).Append(": ");
                     kv.Value.ToString(indention + "\t", sb);
-                    first = true;
+                    pastFirst = true;
                 }
                 sb.AppendLine();
                 sb.Append(indention).Append("}");
@@ -241,11 +241,11 @@ namespace PlayerIOClient.Internal
                     } else {
                         // Builds the prefix up to and including the segment that is not a
                         // container, to use in the error message.
-                        string v = "";
+                        string prefix = "";
                         for (int i = 0; i != chainIndex + 1; i++) {
-                            v += (i == 0 ? "" : ".") + propertyChain[i];
+                            prefix += (i == 0 ? "" : ".") + propertyChain[i];
                         }
-                        throw new Exception("Cannot access " + string.Join(".", propertyChain) + " because " + v + " is not an object, but rather of type: " + val.Type);
+                        throw new Exception("Cannot access " + string.Join(".", propertyChain) + " because " + prefix + " is not an object, but rather of type: " + val.Type);
                     }
                 } else {
                     // Set creates any missing intermediate level as a new object, so "a.b.c" on an

@@ -8,7 +8,7 @@ namespace PlayerIOClient {
         internal string Version;
 
         public DatabaseObject() {
-            Core = new Internal.identifier960();
+            Core = new Internal.StringPropertyContainer();
         }
 
         internal DatabaseObject(BigDB owner, string table, string key, string version, Internal.DBStructure<string> core, bool createIfMissingSave) {
@@ -24,7 +24,7 @@ namespace PlayerIOClient {
         internal Internal.DBStructure<int> Core;
 
         public DatabaseArray() {
-            Core = new Internal.identifier961();
+            Core = new Internal.IntPropertyContainer();
         }
 
         internal DatabaseArray(Internal.DBStructure<int> core) {

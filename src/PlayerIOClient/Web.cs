@@ -11,7 +11,7 @@ namespace PlayerIOClient {
     public class BuyItemInfo : IEnumerable<KeyValuePair<string, object>> {
         public string ItemKey { get; private set; }
         
-        internal Internal.DBStructure<string> Core = new Internal.identifier960();
+        internal Internal.DBStructure<string> Core = new Internal.StringPropertyContainer();
 
         public BuyItemInfo(string itemKey) {
             this.ItemKey = itemKey;

@@ -1,11 +1,10 @@
 using System.Collections.Generic;
-using identifier922 = PlayerIOClient.Internal.DBValue;
 
 namespace PlayerIOClient.Internal
 {
-    class identifier961 : DBStructure<int>
+    class IntPropertyContainer : DBStructure<int>
     {
-        public override void AddInitialValues(IDictionary<int, identifier922> dict)
+        public override void AddInitialValues(IDictionary<int, DBValue> dict)
         {
         }
 

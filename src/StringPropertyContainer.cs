@@ -1,11 +1,10 @@
 using System.Collections.Generic;
-using identifier922 = PlayerIOClient.Internal.DBValue;
 
 namespace PlayerIOClient.Internal
 {
-    class identifier960 : DBStructure<string>
+    class StringPropertyContainer : DBStructure<string>
     {
-        public override void AddInitialValues(IDictionary<string, identifier922> dict)
+        public override void AddInitialValues(IDictionary<string, DBValue> dict)
         {
         }
 
