@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.Collections.Generic;
 using PlayerIOClient;
-using Extensions = PlayerIOClient.Internal.identifier29;
+using Extensions = PlayerIOClient.Internal.Converter;
 using PartnerPaySetTagInput = PlayerIOClient.Internal.PlayerIOChannel.CreatePlayServicesAccountInput;
 using PartnerPaySetTagOutput = PlayerIOClient.Internal.PlayerIOChannel.CreatePlayServicesAccountOutput;
 using NotificationsRefreshInput = PlayerIOClient.Internal.PlayerIOChannel.CheckForUpdateAndGetEndpointsInput;

@@ -778,7 +778,7 @@ namespace PlayerIOClient.Internal {
 		  		public string RequestType;
   		/// <summary>
   		/// RequestData is held as a string dictionary and turned into nested entries by
-  		/// identifier29.Convert at call time. Changes made after the call starts do not reach the
+  		/// Converter.Convert at call time. Changes made after the call starts do not reach the
   		/// request.
   		/// </summary>
   		public global::System.Collections.Generic.Dictionary<string, string> RequestData;
@@ -787,7 +787,7 @@ namespace PlayerIOClient.Internal {
 			public void Call() {
 				// No reply value is returned. A failure surfaces through whatever Channel.Call
 				// does on error.
-				Channel.Call<BackendChannel.GameRequestsSendInput, BackendChannel.GameRequestsSendOutput, PlayerIOError>(241, new BackendChannel.GameRequestsSendInput { RequestType = this.RequestType, RequestData = Internal.identifier29.Convert(this.RequestData), RequestRecipients = this.RequestRecipients } );
+				Channel.Call<BackendChannel.GameRequestsSendInput, BackendChannel.GameRequestsSendOutput, PlayerIOError>(241, new BackendChannel.GameRequestsSendInput { RequestType = this.RequestType, RequestData = Internal.Converter.Convert(this.RequestData), RequestRecipients = this.RequestRecipients } );
 			}
 			public void CallAsync(Callback onSuccess, Callback<PlayerIOError> onError) {
 				// Single use, as in the other wrappers: the flag is never reset, so a second
@@ -795,7 +795,7 @@ namespace PlayerIOClient.Internal {
 				if (!inUse) {
 					inUse = true;
 					this.onSuccess = onSuccess;
-					Channel.Call<BackendChannel.GameRequestsSendInput, BackendChannel.GameRequestsSendOutput, PlayerIOError>(241, new BackendChannel.GameRequestsSendInput { RequestType = this.RequestType, RequestData = Internal.identifier29.Convert(this.RequestData), RequestRecipients = this.RequestRecipients }, success, onError);
+					Channel.Call<BackendChannel.GameRequestsSendInput, BackendChannel.GameRequestsSendOutput, PlayerIOError>(241, new BackendChannel.GameRequestsSendInput { RequestType = this.RequestType, RequestData = Internal.Converter.Convert(this.RequestData), RequestRecipients = this.RequestRecipients }, success, onError);
 				} else {
 					throw new global::System.Exception("Caller already in use");
 				}

@@ -79,7 +79,7 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Operation id 10. The id, the argument type and the output type form one operation, so a
         /// change to any of them must be made in both Connect overloads together. Dictionaries go
-        /// through identifier29.Convert before being placed in the message, and lists are assigned
+        /// through Converter.Convert before being placed in the message, and lists are assigned
         /// as given.
         /// </summary>
         public UserInfoMessage Connect(String gameId, String connectionId, String userId, String auth, String partnerId, List<String> playerInsightSegments, String clientAPI, Dictionary<String, String> clientInfo)
@@ -93,7 +93,7 @@ namespace PlayerIOClient.Internal
                 PartnerId = partnerId,
                 PlayerInsightSegments = playerInsightSegments,
                 ClientAPI = clientAPI,
-                ClientInfo = identifier29.Convert(clientInfo),
+                ClientInfo = Converter.Convert(clientInfo),
             });
         }
 
@@ -111,12 +111,12 @@ namespace PlayerIOClient.Internal
                 PartnerId = partnerId,
                 PlayerInsightSegments = playerInsightSegments,
                 ClientAPI = clientAPI,
-                ClientInfo = identifier29.Convert(clientInfo),
+                ClientInfo = Converter.Convert(clientInfo),
             }, onSuccess == null ? null : new Callback<UserInfoMessage>((UserInfoMessage result) => { onSuccess(result); }), onError);
         }
 
         /// <summary>
-        /// Operation id 13. Both dictionaries are converted through identifier29.Convert, while
+        /// Operation id 13. Both dictionaries are converted through Converter.Convert, while
         /// playerInsightSegments and playCodes are placed in the message as given.
         /// </summary>
         public PlayerIOChannel.AuthenticateOutput Authenticate(String gameId, String connectionId, Dictionary<String, String> authenticationArguments, List<String> playerInsightSegments, String clientAPI, Dictionary<String, String> clientInfo, List<String> playCodes)
@@ -125,10 +125,10 @@ namespace PlayerIOClient.Internal
             {
                 GameId = gameId,
                 ConnectionId = connectionId,
-                AuthenticationArguments = identifier29.Convert(authenticationArguments),
+                AuthenticationArguments = Converter.Convert(authenticationArguments),
                 PlayerInsightSegments = playerInsightSegments,
                 ClientAPI = clientAPI,
-                ClientInfo = identifier29.Convert(clientInfo),
+                ClientInfo = Converter.Convert(clientInfo),
                 PlayCodes = playCodes,
             });
         }
@@ -139,10 +139,10 @@ namespace PlayerIOClient.Internal
             {
                 GameId = gameId,
                 ConnectionId = connectionId,
-                AuthenticationArguments = identifier29.Convert(authenticationArguments),
+                AuthenticationArguments = Converter.Convert(authenticationArguments),
                 PlayerInsightSegments = playerInsightSegments,
                 ClientAPI = clientAPI,
-                ClientInfo = identifier29.Convert(clientInfo),
+                ClientInfo = Converter.Convert(clientInfo),
                 PlayCodes = playCodes,
             }, onSuccess == null ? null : new Callback<PlayerIOChannel.AuthenticateOutput>((PlayerIOChannel.AuthenticateOutput result) => { onSuccess(result); }), onError);
         }
@@ -158,7 +158,7 @@ namespace PlayerIOClient.Internal
                 RoomId = roomId,
                 RoomType = roomType,
                 Visible = visible,
-                RoomData = identifier29.Convert(roomData),
+                RoomData = Converter.Convert(roomData),
                 IsDevRoom = isDevRoom,
             });
             return output.RoomId;
@@ -171,7 +171,7 @@ namespace PlayerIOClient.Internal
                 RoomId = roomId,
                 RoomType = roomType,
                 Visible = visible,
-                RoomData = identifier29.Convert(roomData),
+                RoomData = Converter.Convert(roomData),
                 IsDevRoom = isDevRoom,
             }, onSuccess == null ? null : new Callback<RPC.CallRoomFunctionOutputMessage>((RPC.CallRoomFunctionOutputMessage result) => { onSuccess(result.RoomId); }), onError);
         }
@@ -181,7 +181,7 @@ namespace PlayerIOClient.Internal
             return this.Call<RPC.GetRoomJoinDataMessage, RPC.GetRoomJoinDataOutputMessage, PlayerIOError>(24, new RPC.GetRoomJoinDataMessage
             {
                 RoomId = roomId,
-                JoinData = identifier29.Convert(joinData),
+                JoinData = Converter.Convert(joinData),
                 IsDevRoom = isDevRoom,
             });
         }
@@ -191,7 +191,7 @@ namespace PlayerIOClient.Internal
             this.Call<RPC.GetRoomJoinDataMessage, RPC.GetRoomJoinDataOutputMessage, PlayerIOError>(24, new RPC.GetRoomJoinDataMessage
             {
                 RoomId = roomId,
-                JoinData = identifier29.Convert(joinData),
+                JoinData = Converter.Convert(joinData),
                 IsDevRoom = isDevRoom,
             }, onSuccess == null ? null : new Callback<RPC.GetRoomJoinDataOutputMessage>((RPC.GetRoomJoinDataOutputMessage result) => { onSuccess(result); }), onError);
         }
@@ -207,8 +207,8 @@ namespace PlayerIOClient.Internal
                 RoomId = roomId,
                 RoomType = roomType,
                 Visible = visible,
-                RoomData = identifier29.Convert(roomData),
-                JoinData = identifier29.Convert(joinData),
+                RoomData = Converter.Convert(roomData),
+                JoinData = Converter.Convert(joinData),
                 IsDevRoom = isDevRoom,
             });
         }
@@ -220,15 +220,15 @@ namespace PlayerIOClient.Internal
                 RoomId = roomId,
                 RoomType = roomType,
                 Visible = visible,
-                RoomData = identifier29.Convert(roomData),
-                JoinData = identifier29.Convert(joinData),
+                RoomData = Converter.Convert(roomData),
+                JoinData = Converter.Convert(joinData),
                 IsDevRoom = isDevRoom,
             }, onSuccess == null ? null : new Callback<RPC.CreateJoinRoomOutputMessage>((RPC.CreateJoinRoomOutputMessage result) => { onSuccess(result); }), onError);
         }
 
 
         /// <summary>
-        /// The output list is converted through identifier29.Convert into RoomInfo[] in both forms.
+        /// The output list is converted through Converter.Convert into RoomInfo[] in both forms.
         /// resultLimit and resultOffset are sent as given, and negative values are not rejected
         /// here.
         /// </summary>
@@ -237,12 +237,12 @@ namespace PlayerIOClient.Internal
             Channel.GetRoomsOutput output = this.Call<Channel.GetRoomsArgs, Channel.GetRoomsOutput, PlayerIOError>(30, new Channel.GetRoomsArgs
             {
                 RoomType = roomType,
-                SearchCriteria = identifier29.Convert(searchCriteria),
+                SearchCriteria = Converter.Convert(searchCriteria),
                 ResultLimit = resultLimit,
                 ResultOffset = resultOffset,
                 OnlyDevRooms = onlyDevRooms,
             });
-            return identifier29.Convert(output.rooms_);
+            return Converter.Convert(output.rooms_);
         }
 
         public void ListRooms(String roomType, Dictionary<String, String> searchCriteria, Int32 resultLimit, Int32 resultOffset, Boolean onlyDevRooms, Callback<RoomInfo[]> onSuccess, Callback<PlayerIOError> onError)
@@ -250,11 +250,11 @@ namespace PlayerIOClient.Internal
             this.Call<Channel.GetRoomsArgs, Channel.GetRoomsOutput, PlayerIOError>(30, new Channel.GetRoomsArgs
             {
                 RoomType = roomType,
-                SearchCriteria = identifier29.Convert(searchCriteria),
+                SearchCriteria = Converter.Convert(searchCriteria),
                 ResultLimit = resultLimit,
                 ResultOffset = resultOffset,
                 OnlyDevRooms = onlyDevRooms,
-            }, onSuccess == null ? null : new Callback<Channel.GetRoomsOutput>((Channel.GetRoomsOutput result) => { onSuccess(identifier29.Convert(result.rooms_)); }), onError);
+            }, onSuccess == null ? null : new Callback<Channel.GetRoomsOutput>((Channel.GetRoomsOutput result) => { onSuccess(Converter.Convert(result.rooms_)); }), onError);
         }
 
         /// <summary>
@@ -298,7 +298,7 @@ namespace PlayerIOClient.Internal
                 Error = error,
                 Details = details,
                 Stacktrace = stacktrace,
-                ExtraData = identifier29.Convert(extraData),
+                ExtraData = Converter.Convert(extraData),
             });
         }
 
@@ -310,7 +310,7 @@ namespace PlayerIOClient.Internal
                 Error = error,
                 Details = details,
                 Stacktrace = stacktrace,
-                ExtraData = identifier29.Convert(extraData),
+                ExtraData = Converter.Convert(extraData),
             }, onSuccess == null ? null : new Callback<Channel.PlayerInsightEventOutput>((Channel.PlayerInsightEventOutput result) => { onSuccess(); }), onError);
         }
 
@@ -324,7 +324,7 @@ namespace PlayerIOClient.Internal
             {
                 ExtendedRoomId = extendedRoomId,
                 Visible = visible,
-                RoomData = identifier29.Convert(roomData),
+                RoomData = Converter.Convert(roomData),
             });
         }
 
@@ -334,7 +334,7 @@ namespace PlayerIOClient.Internal
             {
                 ExtendedRoomId = extendedRoomId,
                 Visible = visible,
-                RoomData = identifier29.Convert(roomData),
+                RoomData = Converter.Convert(roomData),
             }, onSuccess == null ? null : new Callback<Channel.updateRoomOutput>((Channel.updateRoomOutput result) => { onSuccess(); }), onError);
         }
 
@@ -695,10 +695,10 @@ namespace PlayerIOClient.Internal
             PlayerIO.BeginPurchaseOutput output = this.Call<PlayerIO.BeginPurchaseMessage, PlayerIO.BeginPurchaseOutput, PlayerIOError>(181, new PlayerIO.BeginPurchaseMessage
             {
                 Provider = provider,
-                PurchaseArguments = identifier29.Convert(purchaseArguments),
+                PurchaseArguments = Converter.Convert(purchaseArguments),
                 Items = items,
             });
-            return identifier29.Convert(output.ProviderArguments);
+            return Converter.Convert(output.ProviderArguments);
         }
 
         public void PayVaultPaymentInfo(String provider, Dictionary<String, String> purchaseArguments, List<PlayerIO.IncStoreItem> items, Callback<Dictionary<String, String>> onSuccess, Callback<PlayerIOError> onError)
@@ -706,9 +706,9 @@ namespace PlayerIOClient.Internal
             this.Call<PlayerIO.BeginPurchaseMessage, PlayerIO.BeginPurchaseOutput, PlayerIOError>(181, new PlayerIO.BeginPurchaseMessage
             {
                 Provider = provider,
-                PurchaseArguments = identifier29.Convert(purchaseArguments),
+                PurchaseArguments = Converter.Convert(purchaseArguments),
                 Items = items,
-            }, onSuccess == null ? null : new Callback<PlayerIO.BeginPurchaseOutput>((PlayerIO.BeginPurchaseOutput result) => { onSuccess(identifier29.Convert(result.ProviderArguments)); }), onError);
+            }, onSuccess == null ? null : new Callback<PlayerIO.BeginPurchaseOutput>((PlayerIO.BeginPurchaseOutput result) => { onSuccess(Converter.Convert(result.ProviderArguments)); }), onError);
         }
 
         /// <summary>
@@ -719,7 +719,7 @@ namespace PlayerIOClient.Internal
             return this.Call<PlayerIO.FinishPurchaseMessage, PlayerIO.FinishPurchaseOutput, PlayerIOError>(184, new PlayerIO.FinishPurchaseMessage
             {
                 Provider = provider,
-                ProviderArguments = identifier29.Convert(providerArguments),
+                ProviderArguments = Converter.Convert(providerArguments),
             });
         }
 
@@ -728,7 +728,7 @@ namespace PlayerIOClient.Internal
             this.Call<PlayerIO.FinishPurchaseMessage, PlayerIO.FinishPurchaseOutput, PlayerIOError>(184, new PlayerIO.FinishPurchaseMessage
             {
                 Provider = provider,
-                ProviderArguments = identifier29.Convert(providerArguments),
+                ProviderArguments = Converter.Convert(providerArguments),
             }, onSuccess == null ? null : new Callback<PlayerIO.FinishPurchaseOutput>((PlayerIO.FinishPurchaseOutput result) => { onSuccess(result); }), onError);
         }
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using IRespBase = PlayerIOClient.Internal.IProtoMessage;
-using Converter = PlayerIOClient.Internal.identifier29;
 namespace PlayerIOClient.Internal {
 	public abstract partial class Channel {
 		public partial class GetRoomsArgs : IRespBase {

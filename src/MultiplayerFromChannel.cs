@@ -221,7 +221,7 @@ private void connect(
   }
 
   new Connection(
-    identifier29.Convert(endpoints[0]),
+    Converter.Convert(endpoints[0]),
     joinKey,
     joinData,
     connection => {

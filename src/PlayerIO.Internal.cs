@@ -2,7 +2,6 @@ using ISerializable = PlayerIOClient.Internal.IProtoMessage;
 using IWriter = PlayerIOClient.Internal.ProtoWriter;
 using IReader = PlayerIOClient.Internal.ProtoReader;
 using WireSize = PlayerIOClient.Internal.ProtoSize;
-using Converter = PlayerIOClient.Internal.identifier29;
 using PlayerInsightState = PlayerIOClient.Internal.BackendChannel.PlayerInsightState;
 using RegisterRequest = PlayerIOClient.Internal.Protocol.UserRegisterInput;
 namespace PlayerIOClient.Internal

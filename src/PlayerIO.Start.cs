@@ -41,12 +41,12 @@ namespace PlayerIOClient.Internal
 
         public static QuickConnect QuickConnect
         {
-            get { return new identifier947(GetChannel(), createClient); }
+            get { return new QuickConnectFromChannel(GetChannel(), createClient); }
         }
 
         public static Client Authenticate(string gameId, string connectionId, Dictionary<string, string> authenticationArguments, string[] playerInsightSegments)
         {
-            PlayerIOChannel.AuthenticateOutput r = GetChannel().Authenticate(gameId, connectionId, authenticationArguments, identifier73.GetSegments(playerInsightSegments), GetClientAPI(), GetClientInfo(), identifier958.GetPlayCodes());
+            PlayerIOChannel.AuthenticateOutput r = GetChannel().Authenticate(gameId, connectionId, authenticationArguments, PlayerInsightSegments.GetSegments(playerInsightSegments), GetClientAPI(), GetClientInfo(), PlayCodes.GetPlayCodes());
             return createClient(gameId, r.GameFSRedirectMap, r.Token, r.UserId, r.ShowBranding, null, r.PlayerInsightState);
         }
 
@@ -82,7 +82,7 @@ namespace PlayerIOClient.Internal
             }
 
             protected override Multiplayer CreateMultiplayer() { return new MultiplayerFromChannel(channel); }
-            protected override Web CreateWeb() { return new identifier953(); }
+            protected override Web CreateWeb() { return new WebFromWebRequest(); }
             protected override ErrorLog CreateErrorLog() { return new ErrorLogFromChannel(channel, GetClientAPI()); }
             protected override BigDB CreateBigDB() { return new BigDB(); }
             protected override GameFS CreateGameFS() { return new GameFS(); }
@@ -98,9 +98,9 @@ namespace PlayerIOClient.Internal
     /// <summary>
     /// Makes the Client for a login's result.
     /// </summary>
-    internal delegate Client identifier946(string gameId, string gameFSRedirectMap, string token, string userId, bool showBranding, string partnerId, BackendChannel.PlayerInsightState playerInsightState);
+    internal delegate Client CreateClientDelegate(string gameId, string gameFSRedirectMap, string token, string userId, bool showBranding, string partnerId, BackendChannel.PlayerInsightState playerInsightState);
 
-    internal static class identifier73
+    internal static class PlayerInsightSegments
     {
         public static List<string> GetSegments(string[] playerInsightSegments)
         {

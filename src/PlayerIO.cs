@@ -1,4 +1,4 @@
-using KeyValueConverter = PlayerIOClient.Internal.identifier29;
+using KeyValueConverter = PlayerIOClient.Internal.Converter;
 namespace PlayerIOClient.Internal
 {
     public abstract partial class BackendChannel

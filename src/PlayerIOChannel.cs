@@ -8,7 +8,7 @@ using IMessage = PlayerIOClient.Internal.IProtoMessage;
 using ProtocolWriter = PlayerIOClient.Internal.ProtoWriter;
 using ProtocolReader = PlayerIOClient.Internal.ProtoReader;
 using ProtocolSize = PlayerIOClient.Internal.ProtoSize;
-using KeyValueConverter = PlayerIOClient.Internal.identifier29;
+using KeyValueConverter = PlayerIOClient.Internal.Converter;
 namespace PlayerIOClient.Internal {
     public abstract partial class BackendChannel {
         public partial class CodeMessage : IMessage {

@@ -2,7 +2,7 @@ using IBufferMessage = PlayerIOClient.Internal.IProtoMessage;
 using Writer = PlayerIOClient.Internal.ProtoWriter;
 using Reader = PlayerIOClient.Internal.ProtoReader;
 using SizeCalculator = PlayerIOClient.Internal.ProtoSize;
-using Util = PlayerIOClient.Internal.identifier29;
+using Util = PlayerIOClient.Internal.Converter;
 namespace PlayerIOClient.Internal
 {
 	public abstract partial class RPC

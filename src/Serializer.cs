@@ -1,4 +1,3 @@
-using Converter = PlayerIOClient.Internal.identifier29;
 using PlayerInsightState = PlayerIOClient.Internal.BackendChannel.PlayerInsightState;
 using KeyValuePair = PlayerIOClient.Internal.BackendChannel.ClientInfoKVPair;
 using CaptchaInput = PlayerIOClient.Internal.TestClient.LoadMatchmakingStatsRequest;

@@ -44,12 +44,12 @@ namespace PlayerIOStandIn
             });
             on<Channel.GetRoomsArgs, Channel.GetRoomsOutput>(30, (me, r) => {
                 require(me);
-                Dictionary<string, string> criteria = identifier29.Convert(r.SearchCriteria);
+                Dictionary<string, string> criteria = Converter.Convert(r.SearchCriteria);
                 IEnumerable<Room> found = rooms.Values.Where(room => room.Visible && room.RoomType == r.RoomType && room.IsDevRoom == r.OnlyDevRooms
                     && criteria.All(c => room.RoomData.ContainsKey(c.Key) && room.RoomData[c.Key] == c.Value)).Skip(r.ResultOffset);
                 // A limit of 0 is not sent, and means no limit.
                 if (r.ResultLimit > 0) found = found.Take(r.ResultLimit);
-                return new Channel.GetRoomsOutput { rooms_ = found.Select(room => new Channel.RoomInfo { Id = room.Id, RoomType = room.RoomType, OnlineUsers = room.OnlineUsers, RoomData = identifier29.Convert(room.RoomData) }).ToList() };
+                return new Channel.GetRoomsOutput { rooms_ = found.Select(room => new Channel.RoomInfo { Id = room.Id, RoomType = room.RoomType, OnlineUsers = room.OnlineUsers, RoomData = Converter.Convert(room.RoomData) }).ToList() };
             });
             on<Channel.joinRoomArgs, Channel.joinRoomOutput>(40, (me, r) => {
                 Room room = roomOf(r.extendedRoomId);
@@ -61,7 +61,7 @@ namespace PlayerIOStandIn
                 Room room = roomOf(r.ExtendedRoomId);
                 // Visible 0 is not sent and leaves the room as it is; 1 shows it, another value hides it.
                 if (r.Visible != 0) room.Visible = r.Visible == 1;
-                if (r.RoomData != null) room.RoomData = identifier29.Convert(r.RoomData);
+                if (r.RoomData != null) room.RoomData = Converter.Convert(r.RoomData);
                 return new Channel.updateRoomOutput();
             });
         }
@@ -70,7 +70,7 @@ namespace PlayerIOStandIn
         {
             roomId = roomId ?? Guid.NewGuid().ToString("N");
             if (rooms.ContainsKey(roomId)) throw new StandInError(GeneralError, "The room already exists: " + roomId);
-            Room room = new Room { Id = roomId, RoomType = roomType, Visible = visible, RoomData = identifier29.Convert(roomData), IsDevRoom = isDevRoom };
+            Room room = new Room { Id = roomId, RoomType = roomType, Visible = visible, RoomData = Converter.Convert(roomData), IsDevRoom = isDevRoom };
             rooms[roomId] = room;
             return room;
         }

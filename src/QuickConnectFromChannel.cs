@@ -6,12 +6,12 @@ namespace PlayerIOClient.Internal
     /// Each login or registration result is turned into a Client through the createClient delegate,
     /// using the same game id that was sent.
     /// </summary>
-    class identifier947 : QuickConnect
+    class QuickConnectFromChannel : QuickConnect
     {
         BackendChannel channel;
-        identifier946 createClient;
+        CreateClientDelegate createClient;
 
-        public identifier947(BackendChannel channel, identifier946 createClient)
+        public QuickConnectFromChannel(BackendChannel channel, CreateClientDelegate createClient)
         {
             this.channel = channel;
             this.createClient = createClient;
@@ -21,13 +21,13 @@ namespace PlayerIOClient.Internal
         {
             // Every connect call sends the parsed insight segments together with the client API
             // and client info.
-            Protocol.AccountRegisterOutput r = channel.SimpleConnect(gameId, usernameOrEmail, password, identifier73.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo());
+            Protocol.AccountRegisterOutput r = channel.SimpleConnect(gameId, usernameOrEmail, password, PlayerInsightSegments.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo());
             return createClient(gameId, r.GameFSRedirectMap, r.Token, r.UserId, r.ShowBranding, r.PartnerId, r.PlayerInsightState);
         }
 
         public override void SimpleConnect(string gameId, string usernameOrEmail, string password, string[] playerInsightSegments, Callback<Client> successCallback, Callback<PlayerIOError> errorCallback)
         {
-            channel.SimpleConnect(gameId, usernameOrEmail, password, identifier73.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo(),
+            channel.SimpleConnect(gameId, usernameOrEmail, password, PlayerInsightSegments.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo(),
                 delegate(Protocol.AccountRegisterOutput result) {
                     // When no success callback is given, the result is dropped and no Client is
                     // created.
@@ -56,7 +56,7 @@ namespace PlayerIOClient.Internal
 
         public override Client SimpleRegister(string gameId, string username, string password, string email, string captchaKey, string captchaValue, Dictionary<string, string> extraData, string partnerId, string[] playerInsightSegments)
         {
-            TestClient.RegisterResponse r = channel.SimpleRegister(gameId, username, password, email, captchaKey, captchaValue, extraData, partnerId, identifier73.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo());
+            TestClient.RegisterResponse r = channel.SimpleRegister(gameId, username, password, email, captchaKey, captchaValue, extraData, partnerId, PlayerInsightSegments.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo());
             return createClient(gameId, r.GameFSRedirectMap, r.Token, r.UserId, r.ShowBranding, r.PartnerId, r.PlayerInsightState);
         }
 
@@ -66,7 +66,7 @@ namespace PlayerIOClient.Internal
         /// </summary>
         public override void SimpleRegister(string gameId, string username, string password, string email, string captchaKey, string captchaValue, Dictionary<string, string> extraData, string partnerId, string[] playerInsightSegments, Callback<Client> successCallback, Callback<PlayerIORegistrationError> errorCallback)
         {
-            channel.SimpleRegister(gameId, username, password, email, captchaKey, captchaValue, extraData, partnerId, identifier73.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo(),
+            channel.SimpleRegister(gameId, username, password, email, captchaKey, captchaValue, extraData, partnerId, PlayerInsightSegments.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo(),
                 delegate(TestClient.RegisterResponse result)
                 {
                     if (successCallback != null)
@@ -89,13 +89,13 @@ namespace PlayerIOClient.Internal
 
         public override Client FacebookOAuthConnect(string gameId, string access_token, string partnerId, string[] playerInsightSegments)
         {
-            Serializer.FacebookOAuthConnectOutput result = channel.FacebookOAuthConnect(gameId, access_token, partnerId, identifier73.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo());
+            Serializer.FacebookOAuthConnectOutput result = channel.FacebookOAuthConnect(gameId, access_token, partnerId, PlayerInsightSegments.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo());
             return createClient(gameId, result.GameFSRedirectMap, result.Token, result.UserId, result.ShowBranding, result.PartnerId, result.PlayerInsightState);
         }
 
         public override void FacebookOAuthConnect(string gameId, string access_token, string partnerId, string[] playerInsightSegments, Callback<Client> successCallback, Callback<PlayerIOError> errorCallback)
         {
-            channel.FacebookOAuthConnect(gameId, access_token, partnerId, identifier73.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo(), delegate(Serializer.FacebookOAuthConnectOutput result)
+            channel.FacebookOAuthConnect(gameId, access_token, partnerId, PlayerInsightSegments.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo(), delegate(Serializer.FacebookOAuthConnectOutput result)
             {
                 if (successCallback != null)
                     successCallback(createClient(gameId, result.GameFSRedirectMap, result.Token, result.UserId, result.ShowBranding, result.PartnerId, result.PlayerInsightState));
@@ -104,7 +104,7 @@ namespace PlayerIOClient.Internal
 
         public override Client KongregateConnect(string gameId, string userId, string gameAuthToken, string[] playerInsightSegments)
         {
-            TestClient.LoginResponse result = channel.KongregateConnect(gameId, userId, gameAuthToken, identifier73.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo());
+            TestClient.LoginResponse result = channel.KongregateConnect(gameId, userId, gameAuthToken, PlayerInsightSegments.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo());
             // Kongregate results fill only five of the six client fields, so null is passed in the
             // fifth position.
             return createClient(gameId, result.GameFSRedirectMap, result.Token, result.UserId, result.ShowBranding, null, result.PlayerInsightState);
@@ -113,7 +113,7 @@ namespace PlayerIOClient.Internal
         public override void KongregateConnect(string gameId, string userId, string gameAuthToken, string[] playerInsightSegments, Callback<Client> successCallback, Callback<PlayerIOError> errorCallback)
         {
             // Uses the same field mapping as the blocking form, with null in the fifth position.
-            channel.KongregateConnect(gameId, userId, gameAuthToken, identifier73.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo(), delegate(TestClient.LoginResponse result) {
+            channel.KongregateConnect(gameId, userId, gameAuthToken, PlayerInsightSegments.GetSegments(playerInsightSegments), PlayerIO.GetClientAPI(), PlayerIO.GetClientInfo(), delegate(TestClient.LoginResponse result) {
                 if (successCallback != null)
                     successCallback(createClient(gameId, result.GameFSRedirectMap, result.Token, result.UserId, result.ShowBranding, null, result.PlayerInsightState));
             }, errorCallback);

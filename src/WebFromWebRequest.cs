@@ -8,9 +8,9 @@ using System.Net;
 
 namespace PlayerIOClient.Internal
 {
-    class identifier953 : Web
+    class WebFromWebRequest : Web
     {
-        public identifier953()
+        public WebFromWebRequest()
         {
         }
 
@@ -72,21 +72,14 @@ namespace PlayerIOClient.Internal
 
         void request(string url, string method, Dictionary<string, string> post, Callback<HttpResponse> successCallback, Callback<PlayerIOError> errorCallback)
         {
-            request_(url, method, post, successCallback, errorCallback);
-        }
-
-        void request_(string url, string method, Dictionary<string, string> post, Callback<HttpResponse> successCallback, Callback<PlayerIOError> errorCallback)
-        {
-            bool isHttps = false;
             bool isHttp = url.StartsWith("http://");
-            isHttps = url.StartsWith("https://");
+            bool isHttps = url.StartsWith("https://");
 
             if (!isHttp && !isHttps)
             {
-                string message = "Urls for web requests must start with http:// or https://";
                 // This throws on the caller's thread before any request is created, rather than
                 // going through errorCallback.
-                throw new PlayerIOError(ErrorCode.GeneralError, message);
+                throw new PlayerIOError(ErrorCode.GeneralError, "Urls for web requests must start with http:// or https://");
             }
 
             WebRequest request = WebRequest.Create(url);
@@ -121,10 +114,8 @@ namespace PlayerIOClient.Internal
                                 // Rewinds the buffer so the consumer reads from the first byte
                                 // rather than from the end.
                                 output.Position = 0;
-                                HttpResponse r = new HttpResponse((int)((HttpWebResponse)response).StatusCode, output);
-
                                 //Finished, return the output
-                                successCallback(r);
+                                successCallback(new HttpResponse((int)((HttpWebResponse)response).StatusCode, output));
                             }
                         }
                     }
@@ -192,10 +183,8 @@ namespace PlayerIOClient.Internal
                         {
                             // Failures while writing the body reach the caller only through
                             // errorCallback; nothing is thrown from this thread.
-                            PlayerIOError err = new PlayerIOError(ErrorCode.InternalError, e.Message);
                             if (errorCallback != null)
-                                errorCallback(err);
-                            return;
+                                errorCallback(new PlayerIOError(ErrorCode.InternalError, e.Message));
                         }
                     }, null);
                 }

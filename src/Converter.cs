@@ -4,7 +4,7 @@ namespace PlayerIOClient.Internal {
     /// <summary>
     /// Turns the public types into the message types and back.
     /// </summary>
-    internal static class identifier29 {
+    internal static class Converter {
         public static List<BackendChannel.ClientInfoKVPair> Convert(Dictionary<string, string> values) {
             if (values == null) return null;
             List<BackendChannel.ClientInfoKVPair> pairs = new List<BackendChannel.ClientInfoKVPair>();

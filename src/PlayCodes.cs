@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-    internal class identifier958
+    internal class PlayCodes
     {
         public static List<string> GetPlayCodes()
         {
