@@ -394,7 +394,7 @@ namespace PlayerIOClient.Internal
                     {
                         case 1:
                             if (wire == WireType.Varint) {
-                                // Any int read is cast to SetLockType without range checking, so
+                                // Any int read is cast to LockType without range checking, so
                                 // unknown values from the wire are kept as undefined enum values.
                                 LockType = (PlayerIOChannel.LockType)reader.ReadInt32();
                             } else {

@@ -321,7 +321,7 @@ namespace PlayerIOClient.Internal
 			}
 
 			public void Serialize(ICodedOutputStream writer, object sizeCacheId) {
-				// A ValueKind whose numeric value is 0 is never written, so the reader sees it
+				// An ObjectValueType whose numeric value is 0 is never written, so the reader sees it
 				// only as the enum's default.
 				if ((int)ValueType != 0)
 				{

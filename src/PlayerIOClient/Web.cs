@@ -229,7 +229,7 @@ namespace PlayerIOClient {
         }
 
         /// <summary>
-        /// Every Set wraps the value in its typed PropertyValue and returns this, so calls chain,
+        /// Every Set wraps the value in its typed DBValue and returns this, so calls chain,
         /// e.g. info.Set("a", 1).Set("b", "x").
         /// </summary>
         public BuyItemInfo Set(string propertyExpression, string value)
