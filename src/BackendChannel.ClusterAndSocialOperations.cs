@@ -439,8 +439,8 @@ if (_Value != null) { size += PbSizeCalculator.GetTagSize(2) + PbSizeCalculator.
         private object cachedSizeId;
         private int cachedSize = 0;
         
+        private string _Token;
         private string _UserId;
-        private string _ConnectionId;
         /// <summary>
         /// A false ShowBranding is never written. When the field is absent, decoding leaves it at
         /// false, so false and "not sent" cannot be told apart.
@@ -454,8 +454,8 @@ if (_Value != null) { size += PbSizeCalculator.GetTagSize(2) + PbSizeCalculator.
         /// </summary>
         private PlayerInsightState _PlayerInsightState = null;
         
+        public string Token { get { return _Token; } set { _Token = value; } }
         public string UserId { get { return _UserId; } set { _UserId = value; } }
-        public string ConnectionId { get { return _ConnectionId; } set { _ConnectionId = value; } }
         public bool ShowBranding { get { return _ShowBranding; } set { _ShowBranding = value; } }
         public string GameFSRedirectMap { get { return _GameFSRedirectMap; } set { _GameFSRedirectMap = value; } }
         public string PartnerId { get { return _PartnerId; } set { _PartnerId = value; } }
@@ -464,8 +464,8 @@ if (_Value != null) { size += PbSizeCalculator.GetTagSize(2) + PbSizeCalculator.
         
         public void Serialize(PbWriter writer, object sizeCacheId)
         {
-			if (_UserId != null) { writer.WriteTag(1, PbFieldType.LengthDelimited); writer.WriteString(_UserId); }
-if (_ConnectionId != null) { writer.WriteTag(2, PbFieldType.LengthDelimited); writer.WriteString(_ConnectionId); }
+			if (_Token != null) { writer.WriteTag(1, PbFieldType.LengthDelimited); writer.WriteString(_Token); }
+if (_UserId != null) { writer.WriteTag(2, PbFieldType.LengthDelimited); writer.WriteString(_UserId); }
 // This check must match the one in CalculateSize, or the computed size will differ from the bytes
 // written.
 if (_ShowBranding) { writer.WriteTag(3, PbFieldType.Varint); writer.WriteBool(_ShowBranding); }
@@ -487,7 +487,7 @@ if (_PlayerInsightState != null) { writer.WriteTag(6, PbFieldType.LengthDelimite
 					case 1: 
                         if (_type == PbFieldType.LengthDelimited)
                         {
-                            _UserId = reader.ReadString();
+                            _Token = reader.ReadString();
                         }
                         else
                         {
@@ -497,7 +497,7 @@ if (_PlayerInsightState != null) { writer.WriteTag(6, PbFieldType.LengthDelimite
 					case 2: 
                         if (_type == PbFieldType.LengthDelimited)
                         {
-                            _ConnectionId = reader.ReadString();
+                            _UserId = reader.ReadString();
                         }
                         else
                         {
@@ -559,8 +559,8 @@ if (_PlayerInsightState != null) { writer.WriteTag(6, PbFieldType.LengthDelimite
             if (cachedSizeId == sizeCacheId) { return cachedSize; }
 			
 			int size = 0;
-			if (_UserId != null) { size += PbSizeCalculator.GetTagSize(1) + PbSizeCalculator.GetStringSize(_UserId); }
-if (_ConnectionId != null) { size += PbSizeCalculator.GetTagSize(2) + PbSizeCalculator.GetStringSize(_ConnectionId); }
+			if (_Token != null) { size += PbSizeCalculator.GetTagSize(1) + PbSizeCalculator.GetStringSize(_Token); }
+if (_UserId != null) { size += PbSizeCalculator.GetTagSize(2) + PbSizeCalculator.GetStringSize(_UserId); }
 // A bool encodes as a one-byte varint, so this adds 2 bytes when ShowBranding is true and nothing
 // when it is false.
 if (_ShowBranding) { size += PbSizeCalculator.GetTagSize(3) + PbSizeCalculator.GetBoolSize(_ShowBranding); }

@@ -21,12 +21,11 @@ namespace PlayerIOStandIn
         // Each captcha key's value, until a registration uses it.
         private readonly Dictionary<string, string> captchas = new Dictionary<string, string>();
 
-        private void AddAccounts()
+        private void addAccounts()
         {
             on<BackendChannel.PublicKeyMessage, BackendChannel.UserInfoMessage>(10, (me, r) => {
                 string userId = signIn("connect", r.UserId, r.Auth);
-                // Field 1 carries the token and field 2 the user id.
-                return new BackendChannel.UserInfoMessage { UserId = replyToken, ConnectionId = userId, PartnerId = r.PartnerId };
+                return new BackendChannel.UserInfoMessage { Token = replyToken, UserId = userId, PartnerId = r.PartnerId };
             });
             on<PlayerIOChannel.AuthenticateArgs, PlayerIOChannel.AuthenticateOutput>(13, (me, r) => {
                 Dictionary<string, string> args = new Dictionary<string, string>();
@@ -38,7 +37,7 @@ namespace PlayerIOStandIn
                 return new PlayerIOChannel.AuthenticateOutput { Token = replyToken, UserId = userId, NewPlayCodes = r.PlayCodes };
             });
             on<Protocol.AccountRegisterInput, Protocol.AccountRegisterOutput>(400, (me, r) => {
-                User user = find(r.UsernameOrEmail);
+                User user = findUser(r.UsernameOrEmail);
                 if (user == null) throw new StandInError(GeneralError, "Unknown user: " + r.UsernameOrEmail);
                 if (user.Password != r.Password) throw new StandInError(GeneralError, "Wrong password");
                 return new Protocol.AccountRegisterOutput { Token = issueToken(user.UserId), UserId = user.UserId };
@@ -57,7 +56,7 @@ namespace PlayerIOStandIn
                 return new TestClient.RegisterResponse { Token = issueToken(user.UserId), UserId = user.UserId, PartnerId = r.PartnerId };
             });
             on<TestClient.PingRequest, TestClient.EmptyResponse>(406, (me, r) => {
-                User user = find(r.UsernameOrEmail);
+                User user = findUser(r.UsernameOrEmail);
                 if (user == null || string.IsNullOrEmpty(user.Email)) throw new StandInError(GeneralError, "No user with an email: " + r.UsernameOrEmail);
                 return new TestClient.EmptyResponse();
             });
@@ -96,7 +95,7 @@ namespace PlayerIOStandIn
             context.Response.Close();
         }
 
-        private User find(string usernameOrEmail)
+        private User findUser(string usernameOrEmail)
         {
             User user;
             if (usernameOrEmail != null && usersByName.TryGetValue(usernameOrEmail, out user)) return user;

@@ -22,7 +22,7 @@ namespace PlayerIOStandIn
         {
             // 524 DevServerLogin
             on<DevServerLoginArgs, DevServerLoginOutput>(524, (me, r) => {
-                User user = find(r.Username);
+                User user = findUser(r.Username);
                 if (user == null || user.Password != r.Password) throw new StandInError(GeneralError, "Wrong development-server login");
                 return new DevServerLoginOutput { ClusterAccessKey = clusterAccessKey, Username = user.Username };
             });

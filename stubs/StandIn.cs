@@ -29,7 +29,7 @@ namespace PlayerIOStandIn
     {
         public string UsernameError, PasswordError, EmailError, CaptchaError;
 
-        public RegistrationError(string message) : base(0, message) { }
+        public RegistrationError(string message) : base(StandIn.GeneralError, message) { }
     }
 
     public partial class StandIn : IDisposable
@@ -51,7 +51,7 @@ namespace PlayerIOStandIn
             ApiEndpoint = "http://127.0.0.1:" + apiPort + "/api";
             listener.Prefixes.Add(ApiEndpoint + "/");
             listener.Start();
-            AddAccounts();
+            addAccounts();
             addRooms(roomPort);
             addErrorLog();
             addDatabase();

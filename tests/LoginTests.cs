@@ -87,6 +87,6 @@ public class LoginTests {
         Assert.Equal("kongk1", Wait<Client>((ok, fail) => PlayerIO.QuickConnect.KongregateConnect(Game, "k1", "auth", null, ok, fail)).ConnectUserId);
         var arguments = new Dictionary<string, string> { { "userId", "u1" }, { "auth", "signed" } };
         Assert.Equal("authu1", PlayerIO.Authenticate(Game, "public", arguments, null).ConnectUserId);
-        Assert.Equal("connectu2", PlayerIO.GetChannel().Connect(Game, "public", "u2", "signed", null, null, "csharp", null).ConnectionId);
+        Assert.Equal("connectu2", PlayerIO.GetChannel().Connect(Game, "public", "u2", "signed", null, null, "csharp", null).UserId);
     }
 }
