@@ -3,14 +3,13 @@
 // it. An index is named by the property it orders by, and only the first part of an index value
 // counts. LoadMyPlayerObject serves the object in the table "PlayerObjects" whose key is the user's
 // id, made empty on its first load.
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using PlayerIOClient.Internal;
 using BigDBObject = PlayerIOClient.Internal.PlayerIOChannel.BigDBObject;
 using ObjectProperty = PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty;
 using ValueObject = PlayerIOClient.Internal.PlayerIOChannel.ValueObject;
-using ValueType = PlayerIOClient.Internal.PlayerIOChannel.ObjectValueType;
+using ObjectValueType = PlayerIOClient.Internal.PlayerIOChannel.ObjectValueType;
 
 namespace PlayerIOStandIn
 {
@@ -89,8 +88,7 @@ namespace PlayerIOStandIn
                 return new BackendChannel.DeleteIndexRangeOutput();
             });
             on<BackendChannel.LoadMyPlayerObjectArgs, BackendChannel.LoadMyPlayerObjectOutput>(103, (me, r) => {
-                BigDBObject o = find(PlayerObjects, require(me)) ?? store(PlayerObjects, me, new List<ObjectProperty>(), creatorOf(me));
-                return new BackendChannel.LoadMyPlayerObjectOutput { PlayerObject = o };
+                return new BackendChannel.LoadMyPlayerObjectOutput { PlayerObject = find(PlayerObjects, require(me)) ?? store(PlayerObjects, me, new List<ObjectProperty>(), creatorOf(me)) };
             });
         }
 
@@ -156,14 +154,14 @@ namespace PlayerIOStandIn
         {
             if (a.ValueType != b.ValueType) return a.ValueType.CompareTo(b.ValueType);
             switch (a.ValueType) {
-                case ValueType.String: return string.CompareOrdinal(a.String, b.String);
-                case ValueType.Int: return a.Int.CompareTo(b.Int);
-                case ValueType.UInt: return a.UInt.CompareTo(b.UInt);
-                case ValueType.Long: return a.Long.CompareTo(b.Long);
-                case ValueType.Bool: return a.Bool.CompareTo(b.Bool);
-                case ValueType.Float: return a.Float.CompareTo(b.Float);
-                case ValueType.Double: return a.Double.CompareTo(b.Double);
-                case ValueType.DateTime: return a.DateTime.CompareTo(b.DateTime);
+                case ObjectValueType.String: return string.CompareOrdinal(a.String, b.String);
+                case ObjectValueType.Int: return a.Int.CompareTo(b.Int);
+                case ObjectValueType.UInt: return a.UInt.CompareTo(b.UInt);
+                case ObjectValueType.Long: return a.Long.CompareTo(b.Long);
+                case ObjectValueType.Bool: return a.Bool.CompareTo(b.Bool);
+                case ObjectValueType.Float: return a.Float.CompareTo(b.Float);
+                case ObjectValueType.Double: return a.Double.CompareTo(b.Double);
+                case ObjectValueType.DateTime: return a.DateTime.CompareTo(b.DateTime);
                 default: return 0;
             }
         }

@@ -34,8 +34,7 @@ namespace PlayerIOStandIn
             });
             on<RPC.GetRoomJoinDataMessage, RPC.GetRoomJoinDataOutputMessage>(24, (me, r) => {
                 require(me);
-                Room room = roomOf(r.RoomId);
-                return new RPC.GetRoomJoinDataOutputMessage { JoinKey = issueJoinKey(room), Endpoints = roomServerEndpoints() };
+                return new RPC.GetRoomJoinDataOutputMessage { JoinKey = issueJoinKey(roomOf(r.RoomId)), Endpoints = roomServerEndpoints() };
             });
             on<RPC.CreateJoinRoomMessage, RPC.CreateJoinRoomOutputMessage>(27, (me, r) => {
                 require(me);

@@ -10,9 +10,9 @@ using System.Collections.Generic;
 using System.Linq;
 using PlayerIOClient.Internal;
 using BigDBObject = PlayerIOClient.Internal.PlayerIOChannel.BigDBObject;
-using Contents = PlayerIOClient.Internal.BackendChannel.VaultContents;
-using HistoryEntry = PlayerIOClient.Internal.BackendChannel.PayVaultHistoryEntry;
-using Item = PlayerIOClient.Internal.BackendChannel.VaultItem;
+using VaultContents = PlayerIOClient.Internal.BackendChannel.VaultContents;
+using PayVaultHistoryEntry = PlayerIOClient.Internal.BackendChannel.PayVaultHistoryEntry;
+using VaultItem = PlayerIOClient.Internal.BackendChannel.VaultItem;
 using ObjectProperty = PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty;
 
 namespace PlayerIOStandIn
@@ -24,8 +24,8 @@ namespace PlayerIOStandIn
         private class Vault
         {
             public int Version, Coins, LastItem;
-            public readonly List<Item> Items = new List<Item>();
-            public readonly List<HistoryEntry> History = new List<HistoryEntry>();
+            public readonly List<VaultItem> Items = new List<VaultItem>();
+            public readonly List<PayVaultHistoryEntry> History = new List<PayVaultHistoryEntry>();
         }
 
         private class Payment
@@ -43,7 +43,7 @@ namespace PlayerIOStandIn
         partial void addVault()
         {
             on<BackendChannel.PayVaultReadHistoryArgs, BackendChannel.PayVaultReadHistoryOutput>(160, (me, r) => {
-                List<HistoryEntry> history = vaultOf(me, r.TargetUserId).History.AsEnumerable().Reverse().ToList();
+                List<PayVaultHistoryEntry> history = vaultOf(me, r.TargetUserId).History.AsEnumerable().Reverse().ToList();
                 if (r.PageSize > 0) history = history.Skip((int)(r.Page * r.PageSize)).Take((int)r.PageSize).ToList();
                 return new BackendChannel.PayVaultReadHistoryOutput { Entries = history };
             });
@@ -52,9 +52,9 @@ namespace PlayerIOStandIn
             });
             on<BackendChannel.PayVaultConsumeArgs, BackendChannel.PayVaultConsumeOutput>(166, (me, r) => {
                 Vault vault = vaultOf(me, r.TargetUserId);
-                List<Item> consumed = new List<Item>();
+                List<VaultItem> consumed = new List<VaultItem>();
                 foreach (string id in r.Ids ?? new List<string>()) {
-                    Item item = vault.Items.Find(i => i.Id == id);
+                    VaultItem item = vault.Items.Find(i => i.Id == id);
                     if (item == null) throw new StandInError(GeneralError, "No such item in the vault: " + id);
                     consumed.Add(item);
                 }
@@ -157,10 +157,10 @@ namespace PlayerIOStandIn
         private static void addItems(Vault vault, List<PlayerIO.IncStoreItem> items)
         {
             foreach (PlayerIO.IncStoreItem i in items) {
-                vault.Items.Add(new Item {
+                vault.Items.Add(new VaultItem {
                     Id = "item" + ++vault.LastItem,
                     ItemKey = i.ItemKey,
-                    PurchaseDate = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(),
+                    PurchaseDate = now(),
                     Properties = (i.Payload ?? new List<BigDBObject>()).SelectMany(p => p.Properties ?? new List<ObjectProperty>()).ToList(),
                 });
             }
@@ -169,16 +169,16 @@ namespace PlayerIOStandIn
         /// <summary>
         /// Records a change in the history and gives the vault's contents after it.
         /// </summary>
-        private static Contents change(Vault vault, string type, int amount, string reason, List<string> itemKeys)
+        private static VaultContents change(Vault vault, string type, int amount, string reason, List<string> itemKeys)
         {
             vault.Version++;
-            vault.History.Add(new HistoryEntry { Amount = amount, Type = type, Timestamp = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), ItemKeys = itemKeys, Reason = reason });
+            vault.History.Add(new PayVaultHistoryEntry { Amount = amount, Type = type, Timestamp = now(), ItemKeys = itemKeys, Reason = reason });
             return contents(vault);
         }
 
-        private static Contents contents(Vault vault)
+        private static VaultContents contents(Vault vault)
         {
-            return new Contents { Version = vault.Version.ToString(), Coins = vault.Coins, Items = new List<Item>(vault.Items) };
+            return new VaultContents { Version = vault.Version.ToString(), Coins = vault.Coins, Items = new List<VaultItem>(vault.Items) };
         }
     }
 }

@@ -2,11 +2,12 @@ using System;
 using System.Collections.Generic;
 using PlayerIOClient;
 using PlayerIOClient.Internal;
+using PlayerIOStandIn;
 using Xunit;
-using Id = PlayerIOClient.Internal.PlayerIOChannel.BigDBObjectId;
-using Kind = PlayerIOClient.Internal.PlayerIOChannel.ObjectValueType;
-using Prop = PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty;
-using V = PlayerIOClient.Internal.PlayerIOChannel.ValueObject;
+using BigDBObjectId = PlayerIOClient.Internal.PlayerIOChannel.BigDBObjectId;
+using ObjectValueType = PlayerIOClient.Internal.PlayerIOChannel.ObjectValueType;
+using ObjectProperty = PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty;
+using ValueObject = PlayerIOClient.Internal.PlayerIOChannel.ValueObject;
 
 [Collection("stand-in")]
 public class DatabaseTests {
@@ -18,16 +19,16 @@ public class DatabaseTests {
         userId = PlayerIO.QuickConnect.SimpleRegister("game-1", "db" + Guid.NewGuid().ToString("N").Substring(0, 8), "secret", null, null, null, null, null, null).ConnectUserId;
     }
 
-    static Prop P(string name, V value) {
-        return new Prop { Name = name, Value = value };
+    static ObjectProperty P(string name, ValueObject value) {
+        return new ObjectProperty { Name = name, Value = value };
     }
 
-    static V Int(int i) {
-        return new V { ValueType = Kind.Int, Int = i };
+    static ValueObject Int(int i) {
+        return new ValueObject { ValueType = ObjectValueType.Int, Int = i };
     }
 
-    void Create(string key, params Prop[] properties) {
-        channel.CreateObjects(new List<PlayerIOChannel.NewBigDBObject> { new PlayerIOChannel.NewBigDBObject { Table = table, Key = key, Properties = new List<Prop>(properties) } }, false);
+    void Create(string key, params ObjectProperty[] properties) {
+        channel.CreateObjects(new List<PlayerIOChannel.NewBigDBObject> { new PlayerIOChannel.NewBigDBObject { Table = table, Key = key, Properties = new List<ObjectProperty>(properties) } }, false);
     }
 
     // The library's own conversion of a wire object into a model object, read through its core.
@@ -42,12 +43,12 @@ public class DatabaseTests {
     [Fact]
     public void CreateLoadChangeAndLoadAgain() {
         Create("a", P("n", Int(1)));
-        var loaded = channel.LoadObjects(new List<Id> { new Id { Table = table, Keys = new List<string> { "a" } } })[0];
+        var loaded = channel.LoadObjects(new List<BigDBObjectId> { new BigDBObjectId { Table = table, Keys = new List<string> { "a" } } })[0];
         Assert.Equal(1, Model(loaded).DeepGet("n", true).GetInt());
 
-        var change = new Messages.Changeset { Table = table, Key = "a", OnlyIfVersion = loaded.Version, Changes = new List<Prop> { P("n", Int(2)) } };
+        var change = new Messages.Changeset { Table = table, Key = "a", OnlyIfVersion = loaded.Version, Changes = new List<ObjectProperty> { P("n", Int(2)) } };
         string version = channel.SaveObjectChanges(PlayerIOChannel.LockType.LockIndividual, new List<Messages.Changeset> { change }, false)[0];
-        var again = channel.LoadObjects(new List<Id> { new Id { Table = table, Keys = new List<string> { "a" } } })[0];
+        var again = channel.LoadObjects(new List<BigDBObjectId> { new BigDBObjectId { Table = table, Keys = new List<string> { "a" } } })[0];
         Assert.NotEqual(loaded.Version, again.Version);
         Assert.Equal(version, again.Version);
         Assert.Equal(2, Model(again).DeepGet("n", true).GetInt());
@@ -57,7 +58,7 @@ public class DatabaseTests {
         change.Key = "new";
         Assert.Throws<PlayerIOError>(() => channel.SaveObjectChanges(PlayerIOChannel.LockType.NoLocks, new List<Messages.Changeset> { change }, false));
         channel.SaveObjectChanges(PlayerIOChannel.LockType.LockAll, new List<Messages.Changeset> { change }, true);
-        Assert.Equal(new[] { "a", "new" }, Keys(channel.LoadObjects(new List<Id> { new Id { Table = table, Keys = new List<string> { "a", "new" } } })));
+        Assert.Equal(new[] { "a", "new" }, Keys(channel.LoadObjects(new List<BigDBObjectId> { new BigDBObjectId { Table = table, Keys = new List<string> { "a", "new" } } })));
     }
 
     [Fact]
@@ -67,37 +68,37 @@ public class DatabaseTests {
         Create("b", P("score", Int(2)));
         Create("d");
 
-        Assert.Equal(new[] { "b" }, Keys(channel.LoadMatchingObjects(table, "score", new List<V> { Int(2) }, 0)));
-        Assert.Equal(new[] { "a", "b" }, Keys(channel.LoadIndexRange(table, "score", new List<V> { Int(1) }, new List<V> { Int(3) }, 2)));
-        channel.DeleteIndexRange(table, "score", null, new List<V> { Int(2) });
+        Assert.Equal(new[] { "b" }, Keys(channel.LoadMatchingObjects(table, "score", new List<ValueObject> { Int(2) }, 0)));
+        Assert.Equal(new[] { "a", "b" }, Keys(channel.LoadIndexRange(table, "score", new List<ValueObject> { Int(1) }, new List<ValueObject> { Int(3) }, 2)));
+        channel.DeleteIndexRange(table, "score", null, new List<ValueObject> { Int(2) });
         Assert.Equal(new[] { "c" }, Keys(channel.LoadIndexRange(table, "score", null, null, 0)));
-        channel.DeleteObjects(new List<Id> { new Id { Table = table, Keys = new List<string> { "c", "d" } } });
-        Assert.Null(channel.LoadObjects(new List<Id> { new Id { Table = table, Keys = new List<string> { "a", "b", "c", "d" } } }));
+        channel.DeleteObjects(new List<BigDBObjectId> { new BigDBObjectId { Table = table, Keys = new List<string> { "c", "d" } } });
+        Assert.Null(channel.LoadObjects(new List<BigDBObjectId> { new BigDBObjectId { Table = table, Keys = new List<string> { "a", "b", "c", "d" } } }));
     }
 
     [Fact]
     public void PlayerObjectIsTheUsersOwn() {
         var mine = channel.LoadMyPlayerObject();
         Assert.Equal(userId, mine.Key);
-        var change = new Messages.Changeset { Table = "PlayerObjects", Key = userId, OnlyIfVersion = mine.Version, Changes = new List<Prop> { P("level", Int(4)) } };
+        var change = new Messages.Changeset { Table = StandIn.PlayerObjects, Key = userId, OnlyIfVersion = mine.Version, Changes = new List<ObjectProperty> { P("level", Int(4)) } };
         channel.SaveObjectChanges(PlayerIOChannel.LockType.LockIndividual, new List<Messages.Changeset> { change }, false);
         Assert.Equal(4, Model(channel.LoadMyPlayerObject()).DeepGet("level", true).GetInt());
     }
 
     [Fact]
     public void EveryValueTypeReadsThroughTheObjectModel() {
-        var nested = new V { ValueType = Kind.Obj, ObjectProperties = new List<Prop> { P("name", new V { ValueType = Kind.String, String = "inner" }) } };
-        var array = new V { ValueType = Kind.Array, ArrayProperties = new List<PlayerIOChannel.ArrayProperty> {
+        var nested = new ValueObject { ValueType = ObjectValueType.Obj, ObjectProperties = new List<ObjectProperty> { P("name", new ValueObject { ValueType = ObjectValueType.String, String = "inner" }) } };
+        var array = new ValueObject { ValueType = ObjectValueType.Array, ArrayProperties = new List<PlayerIOChannel.ArrayProperty> {
             new PlayerIOChannel.ArrayProperty { Index = 0, Value = Int(7) },
             new PlayerIOChannel.ArrayProperty { Index = 1, Value = nested } } };
         Create("all",
-            P("s", new V { ValueType = Kind.String, String = "text" }), P("i", Int(-5)),
-            P("u", new V { ValueType = Kind.UInt, UInt = 6u }), P("l", new V { ValueType = Kind.Long, Long = 1L << 40 }),
-            P("b", new V { ValueType = Kind.Bool, Bool = true }), P("f", new V { ValueType = Kind.Float, Float = 1.5f }),
-            P("d", new V { ValueType = Kind.Double, Double = 2.25 }), P("bytes", new V { ValueType = Kind.ByteArray, ByteArray = new byte[] { 1, 2 } }),
-            P("when", new V { ValueType = Kind.DateTime, DateTime = 86400000L }), P("o", nested), P("list", array));
+            P("s", new ValueObject { ValueType = ObjectValueType.String, String = "text" }), P("i", Int(-5)),
+            P("u", new ValueObject { ValueType = ObjectValueType.UInt, UInt = 6u }), P("l", new ValueObject { ValueType = ObjectValueType.Long, Long = 1L << 40 }),
+            P("b", new ValueObject { ValueType = ObjectValueType.Bool, Bool = true }), P("f", new ValueObject { ValueType = ObjectValueType.Float, Float = 1.5f }),
+            P("d", new ValueObject { ValueType = ObjectValueType.Double, Double = 2.25 }), P("bytes", new ValueObject { ValueType = ObjectValueType.ByteArray, ByteArray = new byte[] { 1, 2 } }),
+            P("when", new ValueObject { ValueType = ObjectValueType.DateTime, DateTime = 86400000L }), P("o", nested), P("list", array));
 
-        var all = Model(channel.LoadObjects(new List<Id> { new Id { Table = table, Keys = new List<string> { "all" } } })[0]);
+        var all = Model(channel.LoadObjects(new List<BigDBObjectId> { new BigDBObjectId { Table = table, Keys = new List<string> { "all" } } })[0]);
         Assert.Equal("text", all.DeepGet("s", true).GetString());
         Assert.Equal(-5, all.DeepGet("i", true).GetInt());
         Assert.Equal(6u, all.DeepGet("u", true).GetUInt());

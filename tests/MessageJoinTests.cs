@@ -11,7 +11,7 @@ using Xunit;
 /// back: a join that lost or misnumbered a field comes back different.
 /// </summary>
 public class MessageJoinTests {
-    public static IEnumerable<object[]> Messages() {
+    public static IEnumerable<object[]> MessageTypes() {
         Type[] types = {
             typeof(BackendChannel.LoadIndexRangePartsInputs), typeof(BackendChannel.GameRequestsRefreshOutput),
             typeof(BackendChannel.PublicKeyMessage), typeof(BackendChannel.UserInfoMessage), typeof(BackendChannel.CodeMessage),
@@ -31,7 +31,7 @@ public class MessageJoinTests {
     }
 
     [Theory]
-    [MemberData(nameof(Messages))]
+    [MemberData(nameof(MessageTypes))]
     public void EveryFieldSurvivesTheWire(Type type) {
         object message = Fill(type, 0);
         var stream = new MemoryStream();

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PlayerIOClient;
 using PlayerIOClient.Internal;
 using Xunit;
 using static PlayerIOClient.Internal.BackendChannel;

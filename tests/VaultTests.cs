@@ -4,9 +4,9 @@ using PlayerIOClient;
 using PlayerIOClient.Internal;
 using PlayerIOStandIn;
 using Xunit;
-using Item = PlayerIOClient.Internal.PlayerIO.IncStoreItem;
-using Prop = PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty;
-using V = PlayerIOClient.Internal.PlayerIOChannel.ValueObject;
+using IncStoreItem = PlayerIOClient.Internal.PlayerIO.IncStoreItem;
+using ObjectProperty = PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty;
+using ValueObject = PlayerIOClient.Internal.PlayerIOChannel.ValueObject;
 
 [Collection("stand-in")]
 public class VaultTests {
@@ -19,9 +19,9 @@ public class VaultTests {
         userId = PlayerIO.QuickConnect.SimpleRegister("game-1", "pay" + Guid.NewGuid().ToString("N").Substring(0, 8), "secret", null, null, null, null, null, null).ConnectUserId;
     }
 
-    static List<Item> Items(string key, string color) {
-        var payload = new PlayerIOChannel.BigDBObject { Properties = new List<Prop> { new Prop { Name = "color", Value = new V { String = color } } } };
-        return new List<Item> { new Item { ItemKey = key, Payload = new List<PlayerIOChannel.BigDBObject> { payload } } };
+    static List<IncStoreItem> Items(string key, string color) {
+        var payload = new PlayerIOChannel.BigDBObject { Properties = new List<ObjectProperty> { new ObjectProperty { Name = "color", Value = new ValueObject { String = color } } } };
+        return new List<IncStoreItem> { new IncStoreItem { ItemKey = key, Payload = new List<PlayerIOChannel.BigDBObject> { payload } } };
     }
 
     static string Color(BackendChannel.VaultItem item) {
@@ -31,8 +31,8 @@ public class VaultTests {
     [Fact]
     public void CoinsItemsAndHistory() {
         string sword = "sword" + Guid.NewGuid().ToString("N");
-        channel.CreateObjects(new List<PlayerIOChannel.NewBigDBObject> { new PlayerIOChannel.NewBigDBObject { Table = "PayVaultItems", Key = sword,
-            Properties = new List<Prop> { new Prop { Name = "PriceCoins", Value = new V { ValueType = PlayerIOChannel.ObjectValueType.Int, Int = 50 } } } } }, false);
+        channel.CreateObjects(new List<PlayerIOChannel.NewBigDBObject> { new PlayerIOChannel.NewBigDBObject { Table = StandIn.PayVaultItems, Key = sword,
+            Properties = new List<ObjectProperty> { new ObjectProperty { Name = "PriceCoins", Value = new ValueObject { ValueType = PlayerIOChannel.ObjectValueType.Int, Int = 50 } } } } }, false);
 
         channel.PayVaultCredit(100, "start", null);
         Assert.Equal(100, channel.PayVaultRefresh(null, null).Coins);
